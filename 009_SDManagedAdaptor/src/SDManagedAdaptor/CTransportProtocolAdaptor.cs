@@ -1,0 +1,29 @@
+using System;
+using System.Runtime.CompilerServices;
+using Microsoft.VisualC;
+using std;
+using SDManagedInterfaces;
+
+namespace SDManagedAdaptor
+{
+	/// <summary>
+	/// Holds a transport protocol connection for one server; the connection is created as soon as
+	/// the adaptor is built.
+	/// </summary>
+	public class CTransportProtocolAdaptor
+	{
+		private CTransportProtocolConnection _conn;
+
+		private static LogUtility logutility;
+
+		private string szRemoteServerName;
+
+		public CTransportProtocolAdaptor(string serverName)
+		{
+			this.szRemoteServerName = serverName;
+			LogUtility.WriteLog(String.Concat("CTransportProtocolAdaptor  For server : ", serverName));
+			this._conn = new CTransportProtocolConnection(this.szRemoteServerName);
+			return;
+		}
+	}
+}

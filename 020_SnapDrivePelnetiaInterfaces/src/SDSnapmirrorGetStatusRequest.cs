@@ -1,0 +1,28 @@
+using System.ServiceModel;
+using System.Xml.Serialization;
+
+namespace SnapDrive.Pelnetia.Interfaces
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName = "SDSnapmirrorGetStatus", WrapperNamespace = "http://www.galdalor.com/SnapDrive/SnapRemote/v_1.0", IsWrapped = true)]
+    public class SDSnapmirrorGetStatusRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.galdalor.com/SnapDrive/SnapRemote/v_1.0", Order = 0)]
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable = true)]
+        public StorageVolume[] StorageVolumes;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.galdalor.com/SnapDrive/SnapRemote/v_1.0", Order = 1)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
+        public string Filter;
+
+        public SDSnapmirrorGetStatusRequest()
+        {
+        }
+
+        public SDSnapmirrorGetStatusRequest(StorageVolume[] StorageVolumes)
+        {
+            this.StorageVolumes = StorageVolumes;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.ServiceModel;
+using System.Xml.Serialization;
+
+namespace SnapDrive.Pelnetia.Interfaces
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName = "SDSnapmirrorGetStatusResponse", WrapperNamespace = "http://www.galdalor.com/SnapDrive/SnapRemote/v_1.0", IsWrapped = true)]
+    public class SDSnapmirrorGetStatusResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.galdalor.com/SnapDrive/SnapRemote/v_1.0", Order = 0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
+        public SDMessage Message;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.galdalor.com/SnapDrive/SnapRemote/v_1.0", Order = 1)]
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable = true)]
+        public StorageSystemVolumeSnapMirrorStatus[] StorageVolumeSnapMirrorStatus;
+
+        public SDSnapmirrorGetStatusResponse()
+        {
+        }
+
+        public SDSnapmirrorGetStatusResponse(SDMessage Message, StorageSystemVolumeSnapMirrorStatus[] StorageVolumeSnapMirrorStatus)
+        {
+            this.Message = Message;
+            this.StorageVolumeSnapMirrorStatus = StorageVolumeSnapMirrorStatus;
+        }
+    }
+
+}

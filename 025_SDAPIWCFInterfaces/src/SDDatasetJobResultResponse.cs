@@ -1,0 +1,30 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
+namespace SDAPIWCFInterfaces {
+    
+    
+    [MessageContractAttribute(WrapperName="SDDatasetJobResultResponse", WrapperNamespace="http://www.galdalor.com/SnapDrive/Dataset/v_1.0", IsWrapped=true)]
+    [DebuggerStepThrough()]
+    [GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    public class SDDatasetJobResultResponse {
+        
+        [MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Dataset/v_1.0", Order=0)]
+        [XmlElementAttribute(IsNullable=true)]
+        public SDMessage Message;
+        
+        [MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Dataset/v_1.0", Order=1)]
+        [XmlElementAttribute(IsNullable=true)]
+        public JobResult ResultData;
+        
+        public SDDatasetJobResultResponse() {
+        }
+        
+        public SDDatasetJobResultResponse(SDMessage Message, JobResult ResultData) {
+            this.Message = Message;
+            this.ResultData = ResultData;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.ServiceModel;
+namespace SDAPIWCFInterfaces {
+    [MessageContractAttribute(WrapperName="SDDatasetJobStatus", WrapperNamespace="http://www.galdalor.com/SnapDrive/Dataset/v_1.0", IsWrapped=true)]
+    [GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [DebuggerStepThroughAttribute()]
+    public class SDDatasetJobStatusRequest {
+        
+        [MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Dataset/v_1.0", Order=0)]
+        [XmlElementAttribute(IsNullable=true)]
+        public string JobId;
+        
+        public SDDatasetJobStatusRequest() {
+        }
+        
+        public SDDatasetJobStatusRequest(string JobId) {
+            this.JobId = JobId;
+        }
+    }
+}

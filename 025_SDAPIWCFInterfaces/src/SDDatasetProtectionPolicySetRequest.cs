@@ -1,0 +1,30 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.ServiceModel;
+
+namespace SDAPIWCFInterfaces {
+    
+    
+    [MessageContractAttribute(WrapperName="SDDatasetProtectionPolicySet", WrapperNamespace="http://www.galdalor.com/SnapDrive/Dataset/v_1.0", IsWrapped=true)]
+    [GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [DebuggerStepThroughAttribute()]
+    public class SDDatasetProtectionPolicySetRequest {
+        
+        [MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Dataset/v_1.0", Order=0)]
+        [XmlElementAttribute(IsNullable=true)]
+        public string DatasetName;
+        
+        [MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Dataset/v_1.0", Order=1)]
+        [XmlElementAttribute(IsNullable=true)]
+        public string PolicyName;
+        
+        public SDDatasetProtectionPolicySetRequest() {
+        }
+        
+        public SDDatasetProtectionPolicySetRequest(string DatasetName, string PolicyName) {
+            this.DatasetName = DatasetName;
+            this.PolicyName = PolicyName;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+#pragma warning disable 1591
+
+namespace SDAPIWCFInterfaces.SDDataset_10 {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SDDatasetListBackupEnd", WrapperNamespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", IsWrapped=true)]
+    public class SDDatasetListBackupEndRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string Tag;
+        
+        public SDDatasetListBackupEndRequest() {
+        }
+        
+        public SDDatasetListBackupEndRequest(string Tag) {
+            this.Tag = Tag;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SDDatasetListBackupEndResponse", WrapperNamespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", IsWrapped=true)]
+    public class SDDatasetListBackupEndResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public SDMessage Message;
+        
+        public SDDatasetListBackupEndResponse() {
+        }
+        
+        public SDDatasetListBackupEndResponse(SDMessage Message) {
+            this.Message = Message;
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,52 @@
+#pragma warning disable 1591
+
+namespace SDAPIWCFInterfaces.SDDataset_10 {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SDDatasetListBackupNext", WrapperNamespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", IsWrapped=true)]
+    public class SDDatasetListBackupNextRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string Tag;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=1)]
+        public int Maximum;
+        
+        public SDDatasetListBackupNextRequest() {
+        }
+        
+        public SDDatasetListBackupNextRequest(string Tag, int Maximum) {
+            this.Tag = Tag;
+            this.Maximum = Maximum;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SDDatasetListBackupNextResponse", WrapperNamespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", IsWrapped=true)]
+    public class SDDatasetListBackupNextResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public SDMessage Message;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=1)]
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        public BackupInfo[] BackupInfo;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=2)]
+        public int Records;
+        
+        public SDDatasetListBackupNextResponse() {
+        }
+        
+        public SDDatasetListBackupNextResponse(SDMessage Message, BackupInfo[] BackupInfo, int Records) {
+            this.Message = Message;
+            this.BackupInfo = BackupInfo;
+            this.Records = Records;
+        }
+    }
+}
+#pragma warning restore 1591

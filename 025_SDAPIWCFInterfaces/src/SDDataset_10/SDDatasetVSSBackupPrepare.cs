@@ -1,0 +1,53 @@
+#pragma warning disable 1591
+
+namespace SDAPIWCFInterfaces.SDDataset_10 {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SDDatasetVSSBackupPrepare", WrapperNamespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", IsWrapped=true)]
+    public class SDDatasetVSSBackupPrepareRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DatasetName;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=1)]
+        public int BackupVersion;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=2)]
+        public string NodeNameOrId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=3)]
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Common/v_1.0")]
+        public SDStorageResource[] AccessPointList;
+        
+        public SDDatasetVSSBackupPrepareRequest() {
+        }
+        
+        public SDDatasetVSSBackupPrepareRequest(string DatasetName, int BackupVersion, string NodeNameOrId, SDStorageResource[] AccessPointList) {
+            this.DatasetName = DatasetName;
+            this.BackupVersion = BackupVersion;
+            this.NodeNameOrId = NodeNameOrId;
+            this.AccessPointList = AccessPointList;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SDDatasetVSSBackupPrepareResponse", WrapperNamespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", IsWrapped=true)]
+    public class SDDatasetVSSBackupPrepareResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.storagevendor.example/SnapDrive/Dataset/v_1.0", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public SDMessage Message;
+        
+        public SDDatasetVSSBackupPrepareResponse() {
+        }
+        
+        public SDDatasetVSSBackupPrepareResponse(SDMessage Message) {
+            this.Message = Message;
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,33 @@
+using System.Diagnostics;
+using System.ServiceModel;
+using System.Xml.Serialization;
+
+namespace SDAPIWCFInterfaces
+{
+    [DebuggerStepThrough]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [MessageContractAttribute(WrapperName = "SDSnapmirrorBreak", WrapperNamespace = "http://www.galdalor.com/SnapDrive/SnapRemote/v_1.0", IsWrapped = true)]
+    public class SDSnapmirrorBreakRequest
+    {
+        [MessageBodyMemberAttribute(Namespace = "http://www.galdalor.com/SnapDrive/SnapRemote/v_1.0", Order = 0)]
+        [XmlArrayAttribute(IsNullable = true)]
+        public SnapMirrorRelationship[] SnapmirrorRelationships;
+        
+        [MessageBodyMemberAttribute(Namespace = "http://www.galdalor.com/SnapDrive/SnapRemote/v_1.0", Order = 1)]
+        public bool bAbortOnError;
+        
+        [MessageBodyMemberAttribute(Namespace = "http://www.galdalor.com/SnapDrive/SnapRemote/v_1.0", Order = 2)]
+        public uint iConcurrencyLevel;
+        
+        public SDSnapmirrorBreakRequest()
+        {
+        }
+        
+        public SDSnapmirrorBreakRequest(SnapMirrorRelationship[] SnapmirrorRelationships, bool bAbortOnError, uint iConcurrencyLevel)
+        {
+            this.SnapmirrorRelationships = SnapmirrorRelationships;
+            this.bAbortOnError = bAbortOnError;
+            this.iConcurrencyLevel = iConcurrencyLevel;
+        }
+    }
+}

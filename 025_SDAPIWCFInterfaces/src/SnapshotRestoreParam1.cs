@@ -1,0 +1,165 @@
+#pragma warning disable 1591
+
+namespace SDAPIWCFInterfaces {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.568")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="SnapshotRestoreParam", Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class SnapshotRestoreParam1 {
+        
+        private SnapshotLocator[] snapshotsField;
+        
+        private SDStorageResource[] storageResourcesField;
+        
+        private VolumeBasedRestore1 volumeBasedRestoreField;
+        
+        private FileLevelRestore fileLevelRestoreField;
+        
+        private bool fileLevelRestoreFieldSpecified;
+        
+        private bool allowSharedResourceRestoreField;
+        
+        private bool allowSharedResourceRestoreFieldSpecified;
+        
+        private bool useRollbackField;
+        
+        private bool useRollbackFieldSpecified;
+        
+        private bool forceRestoreField;
+        
+        private bool forceRestoreFieldSpecified;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://www.galdalor.com/SnapDrive/Common/v_1.0")]
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true, Order=0)]
+        public SnapshotLocator[] Snapshots {
+            get {
+                return this.snapshotsField;
+            }
+            set {
+                this.snapshotsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://www.galdalor.com/SnapDrive/Common/v_1.0")]
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true, Order=1)]
+        public SDStorageResource[] StorageResources {
+            get {
+                return this.storageResourcesField;
+            }
+            set {
+                this.storageResourcesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public VolumeBasedRestore1 VolumeBasedRestore {
+            get {
+                return this.volumeBasedRestoreField;
+            }
+            set {
+                this.volumeBasedRestoreField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public FileLevelRestore FileLevelRestore {
+            get {
+                return this.fileLevelRestoreField;
+            }
+            set {
+                this.fileLevelRestoreField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FileLevelRestoreSpecified {
+            get {
+                return this.fileLevelRestoreFieldSpecified;
+            }
+            set {
+                this.fileLevelRestoreFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public bool AllowSharedResourceRestore {
+            get {
+                return this.allowSharedResourceRestoreField;
+            }
+            set {
+                this.allowSharedResourceRestoreField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AllowSharedResourceRestoreSpecified {
+            get {
+                return this.allowSharedResourceRestoreFieldSpecified;
+            }
+            set {
+                this.allowSharedResourceRestoreFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public bool UseRollback {
+            get {
+                return this.useRollbackField;
+            }
+            set {
+                this.useRollbackField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UseRollbackSpecified {
+            get {
+                return this.useRollbackFieldSpecified;
+            }
+            set {
+                this.useRollbackFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public bool ForceRestore {
+            get {
+                return this.forceRestoreField;
+            }
+            set {
+                this.forceRestoreField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ForceRestoreSpecified {
+            get {
+                return this.forceRestoreFieldSpecified;
+            }
+            set {
+                this.forceRestoreFieldSpecified = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

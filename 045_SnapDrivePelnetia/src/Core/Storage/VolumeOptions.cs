@@ -1,0 +1,6 @@
+namespace SnapDrive.Pelnetia.Core.Storage
+{
+    using DataONTAP.C.Types.VolumeOptions;
+
+    using SnapDrive.Pelnetia.Interfaces;
+}

@@ -1,0 +1,42 @@
+namespace VimApi {
+    using System.Xml.Serialization;
+    using System;
+    using System.Web.Services.Protocols;
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.ComponentModel;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:vim25")]
+    public class HostFibreChannelTargetTransport : HostTargetTransport {
+        
+        private long portWorldWideNameField;
+        
+        private long nodeWorldWideNameField;
+        
+        /// <remarks/>
+        public long portWorldWideName {
+            get {
+                return this.portWorldWideNameField;
+            }
+            set {
+                this.portWorldWideNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public long nodeWorldWideName {
+            get {
+                return this.nodeWorldWideNameField;
+            }
+            set {
+                this.nodeWorldWideNameField = value;
+            }
+        }
+    }
+}

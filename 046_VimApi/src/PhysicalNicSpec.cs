@@ -1,0 +1,42 @@
+namespace VimApi {
+    using System.Xml.Serialization;
+    using System;
+    using System.Web.Services.Protocols;
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.ComponentModel;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:vim25")]
+    public class PhysicalNicSpec : DynamicData {
+        
+        private HostIpConfig ipField;
+        
+        private PhysicalNicLinkInfo linkSpeedField;
+        
+        /// <remarks/>
+        public HostIpConfig ip {
+            get {
+                return this.ipField;
+            }
+            set {
+                this.ipField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public PhysicalNicLinkInfo linkSpeed {
+            get {
+                return this.linkSpeedField;
+            }
+            set {
+                this.linkSpeedField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.VisualBasic.ApplicationServices;
+
+namespace INIFileValue.My {
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    [System.CodeDom.Compiler.GeneratedCode("MyTemplate", "8.0.0.0")]
+    internal class MyApplication : Microsoft.VisualBasic.ApplicationServices.ConsoleApplicationBase
+    {
+        public MyApplication()
+        {
+        }
+    }
+}

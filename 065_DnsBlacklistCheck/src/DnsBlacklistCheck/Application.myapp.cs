@@ -1,0 +1,34 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace DnsBlacklistCheck
+{
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    [GeneratedCode("MyTemplate", "11.0.0.0")]
+    internal sealed class AppComputer : Microsoft.VisualBasic.Devices.Computer
+    {
+        [DebuggerHidden]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public AppComputer()
+        {
+        }
+    }
+
+    [GeneratedCode("MyTemplate", "11.0.0.0")]
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    internal sealed class ApplicationLifetime : Microsoft.VisualBasic.ApplicationServices.ApplicationBase
+    {
+    }
+
+    [Microsoft.VisualBasic.HideModuleName]
+    [Microsoft.VisualBasic.CompilerServices.StandardModule]
+    [DebuggerNonUserCode]
+    internal static class SettingsAccess2
+    {
+        internal static global::IPonDNSBL.My.MySettings GetSettings()
+        {
+            return global::IPonDNSBL.My.MySettings.Default;
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+
+public sealed class NumericTextBox : TextBox
+{
+	public NumericTextBox()
+	{
+		this.CausesValidation = true;
+		base.Validating += this.OnValidating;
+	}
+
+	/// <summary>
+	/// Accepts any non-negative integer or decimal; cancelling keeps focus in the box until it is
+	/// corrected.
+	/// </summary>
+	private void OnValidating(object as_Sender, CancelEventArgs e)
+	{
+		int? num = this.ParseInteger();
+		bool flag = num != null;
+		if (!flag)
+		{
+			decimal? num2 = this.ParseDecimal();
+			flag = (num2 != null);
+		}
+		bool flag2 = flag;
+		if (!flag2)
+		{
+			e.Cancel = true;
+			MessageBox.Show(AppResources.gj(), AppResources.go(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+	}
+
+	public int? ParseInteger()
+	{
+		string text = base.Text;
+		// Negative numbers fail here and fall through to the decimal check, which also rejects
+		// them.
+		bool flag = int.TryParse(text, out this.parsedInteger) && this.parsedInteger >= 0;
+		int? result;
+		if (flag)
+		{
+			result = new int?(this.parsedInteger);
+		}
+		else
+		{
+			bool flag2 = this.ParseDecimal() != null;
+			if (flag2)
+			{
+				// Decimals are rounded to even, so "2.5" gives 2 and "3.5" gives 4; a value beyond
+				// the int range, such as "3000000000", makes Convert throw OverflowException.
+				result = new int?(Convert.ToInt32(this.parsedDecimal));
+			}
+			else
+			{
+				result = null;
+			}
+		}
+		return result;
+	}
+
+	public decimal? ParseDecimal()
+	{
+		string text = base.Text;
+		bool flag = decimal.TryParse(text, out this.parsedDecimal) && this.parsedDecimal >= 0m;
+		decimal? result;
+		if (flag)
+		{
+			result = new decimal?(this.parsedDecimal);
+		}
+		else
+		{
+			result = null;
+		}
+		return result;
+	}
+
+	private int parsedInteger;
+
+	private decimal parsedDecimal;
+}

@@ -1,0 +1,69 @@
+using System.Collections;
+using System.Diagnostics;
+using NetWrixLib;
+
+internal sealed class PageLoader
+{
+    protected ScanOptions store = null;
+
+    public string NamePart = string.Empty;
+    public string TitlePart = string.Empty;
+    public string FolderPart = string.Empty;
+    public string ExtensionPart = string.Empty;
+    public bool IsLoaded = false;
+
+    public Hashtable Values = new Hashtable();
+
+    public PageLoader()
+    {
+        store = new ScanOptions();
+    }
+
+    /// <summary>
+    /// A failed job returns early, so the closing log entry and trace are written only after a
+    /// successful export or invalid arguments.
+    /// </summary>
+    public void Execute(string[] args)
+    {
+        CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780104), AppResources.gs());
+        PageWriter writer = new PageWriter();
+
+        // Invalid arguments still produce an error page through dc before logging.
+        if (ValidateArguments(args))
+        {
+            ExportJob job = new ExportJob();
+            System.Collections.ArrayList results = new System.Collections.ArrayList();
+            System.Diagnostics.Trace.TraceInformation(AppResources.gs());
+
+            // On success writer.db receives job.bn; on failure writer.dc receives the message in
+            // job.bm, which also goes to the event log and trace.
+            if (job.bw(store, results))
+            {
+                Trace.TraceInformation(StringResolver.ResolveString(1312780099));
+                writer.db(store, job.bn);
+            }
+            else
+            {
+                writer.dc(store, job.bm);
+                CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), string.Format(AppResources.gh(), job.bm));
+                Trace.TraceError(StringResolver.ResolveString(1312780205) + job.bm);
+                return;
+            }
+        }
+        else
+        {
+            writer.dc(store, AppResources.gz());
+            CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), AppResources.gk());
+            Trace.TraceError(AppResources.gk());
+        }
+        CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780104), AppResources.gr());
+        Trace.TraceInformation(AppResources.gr());
+    }
+
+    protected bool ValidateArguments(string[] args)
+    {
+        // ArgumentChecker.fo receives store together with args, and Execute passes that same store
+        // to job.bw and the writer.
+        return ArgumentChecker.fo(args, store);
+    }
+}

@@ -1,0 +1,53 @@
+using dradaria.agent.framework;
+using dradaria.agent.framework.exception;
+using dradaria.agent.framework.util;
+using dradaria.agent.module.EvteToServiceModule;
+using EvteTo;
+using log4net;
+
+namespace dradaria.agent.module.EvteToServiceModule
+{
+    public partial class EvteToMemoryStatus : EvteToServiceModule
+    {
+
+        /// <summary>
+        /// Missing or empty host ids return at once with code "102". Host lookup failures are
+        /// caught inside GenerateResponse, so they end with "201".
+        /// </summary>
+        public override dradaria.agent.framework.DTOResponse Execute(dradaria.agent.framework.DTORequest taskParameter)
+        {
+            EvteToMemoryParams taskParams = new EvteToMemoryParams();
+
+            try
+            {
+                taskParams.ValidateParams(taskParameter.getTaskParameter(), this.Logger);
+                EvteToMemoryScanDetails memoryStatus = new EvteToMemoryScanDetails(taskParameter.TaskID);
+
+                // This call can block for minutes: up to one 60 s sleep per retry before giving
+                // up.
+                return memoryStatus.GenerateResponse(m_session, taskParams, this.Logger);
+            }
+            catch (MissingParameterException ex)
+            {
+                string errMsg = ex.Message;
+
+                if (this.Logger.IsErrorEnabled)
+                {
+                    Logger.Error(errMsg);
+                }
+
+                // taskParams is built before the try, so TaskID and ScanTime are readable here
+                // even though validation threw.
+                return new dradaria.agent.framework.DTOResponse(taskParams.TaskID.ToString(), taskParams.ScanTime, "102 " + errMsg);
+            }
+        }
+
+        /// <summary>
+        /// The session is stored for Execute, which passes it to every scan.
+        /// </summary>
+        public EvteToMemoryStatus(IVMwareSession session)
+        {
+            m_session = session;
+        }
+    }
+}
