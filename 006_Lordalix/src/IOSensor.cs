@@ -125,7 +125,7 @@ namespace Lordalix
             bool legacy = false;
             String nodeuuid;
 
-            Config config = Config.Instance;
+            Config.Config config = Config.Config.Instance;
 
             // Host, User, Password and SensorID are marked required, so parseArguments fails when
             // any of them is missing. Port is limited to 1 to 65535 and defaults to 443.

@@ -95,27 +95,27 @@ namespace Lordalix
             List<ResultCounter> resultList = new List<ResultCounter>();
             bool debugLog = false;
 
-            Config.Instance.Items.Add(new ConfigItem("Host", "host",
+            Config.Config.Instance.Items.Add(new ConfigItem("Host", "host",
                                                      "The host address of the server", true));
-            Config.Instance.Items.Add(new ConfigItem("User", "user",
+            Config.Config.Instance.Items.Add(new ConfigItem("User", "user",
                                                      "The user to login", true));
-            Config.Instance.Items.Add(new ConfigItem("Password", "password",
+            Config.Config.Instance.Items.Add(new ConfigItem("Password", "password",
                                                      "The password for login", true));
-            Config.Instance.Items.Add(new ConfigItemInteger("Port", "port",
+            Config.Config.Instance.Items.Add(new ConfigItemInteger("Port", "port",
                                                             "The port of the server", 443) { Minimum = 1, Maximum = 65535 });
-            Config.Instance.Items.Add(new ConfigItem("NodeUUID", "nodeuuid",
+            Config.Config.Instance.Items.Add(new ConfigItem("NodeUUID", "nodeuuid",
                                                      "Node UUID", false));
-            Config.Instance.Items.Add(new ConfigItem("SensorID", "sensorid",
+            Config.Config.Instance.Items.Add(new ConfigItem("SensorID", "sensorid",
                                                      "The ID of the sensor", true));
-            Config.Instance.Items.Add(new ConfigItem("Debug", "debug",
+            Config.Config.Instance.Items.Add(new ConfigItem("Debug", "debug",
                                                      "Path to debug log", false));
-            Config.Instance.Items.Add(new ConfigItemInteger("Timeout", "timeout",
+            Config.Config.Instance.Items.Add(new ConfigItemInteger("Timeout", "timeout",
                                                             "Timeout limit", 60));
             string sensorID;
 
             // On a parse failure, the returned text is appended to "error" and sent as an error
             // result. The run ends before any connection is made.
-            if (!Config.Instance.parseArguments(args, out sensorID))
+            if (!Config.Config.Instance.parseArguments(args, out sensorID))
             {
                 telbeto = new Telbeto("error " + sensorID, true);
                 Console.WriteLine(telbeto);
@@ -123,19 +123,19 @@ namespace Lordalix
                 return;
             }
 
-            string host = Config.Instance["Host"] as string;
-            string user = Config.Instance["User"] as string;
-            string password = Config.Instance["Password"] as string;
-            int port = (int)Config.Instance["port"];
-            int timeout = (int)Config.Instance["Timeout"];
+            string host = Config.Config.Instance["Host"] as string;
+            string user = Config.Config.Instance["User"] as string;
+            string password = Config.Config.Instance["Password"] as string;
+            int port = (int)Config.Config.Instance["port"];
+            int timeout = (int)Config.Config.Instance["Timeout"];
 
             string debugPath = "";
 
             // The debug option is not required. Logging is switched on only when a path was
             // actually supplied.
-            if ((Config.Instance["debug"] as string) != null)
+            if ((Config.Config.Instance["debug"] as string) != null)
             {
-                debugPath = Config.Instance["debug"] as string;
+                debugPath = Config.Config.Instance["debug"] as string;
                 debugLog = true;
             }
 
@@ -155,9 +155,9 @@ namespace Lordalix
 
                 // An explicit NodeUUID skips the discovery call, saving one request per run and
                 // fixing which node is read.
-                if ((Config.Instance["NodeUUID"] as string) != null)
+                if ((Config.Config.Instance["NodeUUID"] as string) != null)
                 {
-                    nodeUUID = Config.Instance["NodeUUID"] as string;
+                    nodeUUID = Config.Config.Instance["NodeUUID"] as string;
                 }
                 else
                 {

@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
 using Quartz;
 
 namespace QTaskScheduler
@@ -7,33 +9,35 @@ namespace QTaskScheduler
     {
         public event NewTriggerReceivedEventHandler NewTriggerReceived;
 
-        public delegate void NewTriggerReceivedEventHandler(JobExecutionContext Context);
+        public delegate void NewTriggerReceivedEventHandler(IJobExecutionContext Context);
 
-        public void JobExecutionVetoed(JobExecutionContext context)
+        public Task JobExecutionVetoed(IJobExecutionContext context, CancellationToken cancellationToken = default)
         {
-            
+            return Task.CompletedTask;
         }
 
         /// <summary>
         /// Raises NewTriggerReceived before each run; copied to a local first so an unsubscribe
         /// between check and call is harmless.
         /// </summary>
-        public void JobToBeExecuted(JobExecutionContext context)
+        public Task JobToBeExecuted(IJobExecutionContext context, CancellationToken cancellationToken = default)
         {
             NewTriggerReceivedEventHandler handler = NewTriggerReceived;
             if (handler != null)
             {
                 handler(context);
             }
+            return Task.CompletedTask;
         }
 
         /// <summary>
         /// Both lines are written after the run has finished.
         /// </summary>
-        public void JobWasExecuted(JobExecutionContext context, JobExecutionException jobException)
+        public Task JobWasExecuted(IJobExecutionContext context, JobExecutionException jobException, CancellationToken cancellationToken = default)
         {
-            Console.WriteLine("=====NJobListener: Job Name: {0} Trigger started", context.JobDetail.Name);
-            Console.WriteLine("=====NJobListener: Job Name: {0} Trigger Completed", context.JobDetail.Name);
+            Console.WriteLine("=====NJobListener: Job Name: {0} Trigger started", context.JobDetail.Key.Name);
+            Console.WriteLine("=====NJobListener: Job Name: {0} Trigger Completed", context.JobDetail.Key.Name);
+            return Task.CompletedTask;
         }
 
         public string Name

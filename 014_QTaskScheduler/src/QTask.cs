@@ -1,17 +1,20 @@
 using System;
+using System.Threading.Tasks;
 using Quartz;
 
 namespace QTaskScheduler
 {
     /// <summary>
-    /// As an IStatefulJob, Quartz does not run it concurrently and keeps its JobDataMap changes
+    /// With these two attributes, Quartz does not run it concurrently and keeps its JobDataMap changes
     /// between runs.
     /// </summary>
-    public class QTask:IStatefulJob
+    [DisallowConcurrentExecution, PersistJobDataAfterExecution]
+    public class QTask:IJob
     {
-        public void Execute(JobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
-            Console.WriteLine("++++++DateTime: {0}, Job Name: {1} Trigger Execute", DateTime.Now, context.JobDetail.Name); 
+            Console.WriteLine("++++++DateTime: {0}, Job Name: {1} Trigger Execute", DateTime.Now, context.JobDetail.Key.Name);
+            return Task.CompletedTask;
         }
     }
 }

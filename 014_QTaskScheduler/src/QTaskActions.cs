@@ -14,7 +14,7 @@ namespace QTaskScheduler
             m_scheduler = QuartzExtended.Instance.Scheduler;
         }
 
-        public void ScheduleJob(JobDetail NJobDetail, string GroupTaskType, Trigger[] triggers)
+        public void ScheduleJob(IJobDetail NJobDetail, string GroupTaskType, ITrigger[] triggers)
         {
             int Counter = 0;
             // Adds Counter with 0; Add throws when the map already holds that key.
@@ -22,16 +22,16 @@ namespace QTaskScheduler
             foreach (var trigger in triggers)
             {
                 // Every trigger must be a CronTrigger, otherwise the cast throws.
-                CronTrigger newcron = (CronTrigger)trigger;
-                m_scheduler.ScheduleJob(NJobDetail, newcron);
+                ICronTrigger newcron = (ICronTrigger)trigger;
+                m_scheduler.ScheduleJob(NJobDetail, newcron).Wait();
 
             }
 
         }
 
-        public void RemoveJob(JobDetail NJobDetail)
+        public void RemoveJob(IJobDetail NJobDetail)
         {
-            m_scheduler.DeleteJob(NJobDetail.Name, "test");
+            m_scheduler.DeleteJob(new JobKey(NJobDetail.Key.Name, "test")).Wait();
         }
     }
 }

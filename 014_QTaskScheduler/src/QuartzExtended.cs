@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Quartz;
 using Quartz.Impl;
+using Quartz.Impl.Matchers;
 
 namespace QTaskScheduler
 {
@@ -75,11 +77,11 @@ namespace QTaskScheduler
                     // Passing true makes Shutdown wait for running jobs to finish.
                     if (WaitforComplet)
                     {
-                        scheduler.Shutdown(true);
+                        scheduler.Shutdown(true).Wait();
                     }
                     else
                     {
-                        scheduler.Shutdown();
+                        scheduler.Shutdown().Wait();
                     }
                 }
             }
@@ -89,28 +91,28 @@ namespace QTaskScheduler
         {
            // Each call replaces any scheduler assigned through the Scheduler property.
            scheduleFactory = new StdSchedulerFactory();
-           scheduler = scheduleFactory.GetScheduler();
-           scheduler.AddGlobalJobListener(NJobListener); 
+           scheduler = scheduleFactory.GetScheduler().Result;
+           scheduler.ListenerManager.AddJobListener(NJobListener, EverythingMatcher<JobKey>.AllJobs());
         }
 
         /// <summary>
         /// Replaces a job with the same name and group, matched ignoring case, along with its old
         /// triggers.
         /// </summary>
-        public void ScheduleJob(JobDetail JDetails, Trigger[] Triggers)
+        public void ScheduleJob(IJobDetail JDetails, ITrigger[] Triggers)
         {
-            if (IsJobExists(JDetails.Name, JDetails.Group))
+            if (IsJobExists(JDetails.Key.Name, JDetails.Key.Group))
             {
-                scheduler.DeleteJob(JDetails.Name, JDetails.Group);
+                scheduler.DeleteJob(JDetails.Key).Wait();
             }
-            scheduler.AddJob(JDetails, true);
+            scheduler.AddJob(JDetails, true).Wait();
             // Paused while its triggers are added so none fires before all of them are in place.
-            scheduler.PauseJob(JDetails.Name, JDetails.Group);
-            foreach (Trigger TriggerItem in Triggers)
+            scheduler.PauseJob(JDetails.Key).Wait();
+            foreach (ITrigger TriggerItem in Triggers)
             {
-                scheduler.ScheduleJob(TriggerItem);
+                scheduler.ScheduleJob(TriggerItem).Wait();
             }
-            scheduler.ResumeJob(JDetails.Name, JDetails.Group);
+            scheduler.ResumeJob(JDetails.Key).Wait();
         }
 
         /// <summary>
@@ -123,7 +125,7 @@ namespace QTaskScheduler
             {
                 if (IsJobExists(name, group))
                 {
-                    result = scheduler.DeleteJob(name, group);
+                    result = scheduler.DeleteJob(new JobKey(name, group)).Result;
                 }
             }
             return result;
@@ -134,7 +136,7 @@ namespace QTaskScheduler
         /// </summary>
         public bool IsJobExists(string JobName, string GroupName)
         {  
-            foreach (string JobNameTmp in Scheduler.GetJobNames(GroupName))
+            foreach (string JobNameTmp in Scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals(GroupName)).Result.Select(k => k.Name))
             {
                 if (JobNameTmp.Equals(JobName, StringComparison.OrdinalIgnoreCase))
                 {
@@ -144,12 +146,12 @@ namespace QTaskScheduler
             return false;
         }
 
-        public List<JobDetail> GetAllTasks(String TaskType)
+        public List<IJobDetail> GetAllTasks(String TaskType)
         {
-            List<JobDetail> AllTasks = new List<JobDetail>();
-            foreach (string item in scheduler.GetJobNames(TaskType))
+            List<IJobDetail> AllTasks = new List<IJobDetail>();
+            foreach (string item in scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals(TaskType)).Result.Select(k => k.Name))
             {
-                AllTasks.Add(scheduler.GetJobDetail(item, TaskType));
+                AllTasks.Add(scheduler.GetJobDetail(new JobKey(item, TaskType)).Result);
             }
             return AllTasks;
         }
@@ -157,15 +159,15 @@ namespace QTaskScheduler
         public Dictionary<string, DateTime> GetAllJobsNextScanTime(String TaskType)
         {
             Dictionary<string, DateTime> AllTasksNextScan = new Dictionary<string, DateTime>();
-            foreach (string item in scheduler.GetJobNames(TaskType))
+            foreach (string item in scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals(TaskType)).Result.Select(k => k.Name))
             {
-                Trigger[] Triggers = scheduler.GetTriggersOfJob(item, TaskType);
+                ITrigger[] Triggers = scheduler.GetTriggersOfJob(new JobKey(item, TaskType)).Result.ToArray();
                 //Schedule firsttime
-                foreach (Trigger TriggerItem in Triggers)
+                foreach (ITrigger TriggerItem in Triggers)
                 {
                     // Uses only the first trigger of each job, converted to local time; Add throws
                     // on a repeated key.
-                    AllTasksNextScan.Add(item, TriggerItem.GetNextFireTimeUtc().Value.ToLocalTime());
+                    AllTasksNextScan.Add(item, TriggerItem.GetNextFireTimeUtc().Value.LocalDateTime);
                     break;
                 }
             }
@@ -176,12 +178,12 @@ namespace QTaskScheduler
         {
             DateTime? nextscan = null;
             //Schedule firsttime
-            Trigger[] Triggers = scheduler.GetTriggersOfJob(jobname, TaskType);
-            foreach (Trigger TriggerItem in Triggers)
+            ITrigger[] Triggers = scheduler.GetTriggersOfJob(new JobKey(jobname, TaskType)).Result.ToArray();
+            foreach (ITrigger TriggerItem in Triggers)
             {
                 // Fire time after the current UTC instant from the first trigger; null when the
                 // job has no triggers.
-                nextscan = TriggerItem.GetFireTimeAfter(DateTime.Now.ToUniversalTime());
+                nextscan = TriggerItem.GetFireTimeAfter(DateTime.Now.ToUniversalTime())?.UtcDateTime;
                 break;
             }
             return nextscan;

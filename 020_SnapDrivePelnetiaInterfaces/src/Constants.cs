@@ -19,7 +19,7 @@ namespace SnapDrive.Pelnetia.Interfaces
         Rpc,
     }
 
-    public enum Category
+    public enum ResourceCategory
     {
         General,
         SMB,

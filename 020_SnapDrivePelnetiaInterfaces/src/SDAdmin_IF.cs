@@ -68,13 +68,4 @@ namespace SnapDrive.Pelnetia.Interfaces {
         SDIsServiceLicensedOnStorageSystemResponse SDIsServiceLicensedOnStorageSystem(SDIsServiceLicensedOnStorageSystemRequest request);
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.galdalor.com/SnapDrive/Common/v_1.0", AnonymousType=true)]
-    public enum SDBaseDeviceProtocol {
-        
-        iscsi,
-        
-        fcp,
-    }
 }

@@ -5,7 +5,6 @@ namespace SnapDrive.Pelnetia.Interfaces {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.galdalor.com/SnapDrive/Admin/v_1.0", ConfigurationName="SD.Interfaces.SDAdmin_v10")]
     public interface SDAdmin_v10 {
         
@@ -518,5 +517,15 @@ namespace SnapDrive.Pelnetia.Interfaces {
             IsServiceLicensed = retVal.IsServiceLicensed;
             return retVal.Message;
         }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.galdalor.com/SnapDrive/Common/v_1.0", AnonymousType=true)]
+    public enum SDBaseDeviceProtocol {
+        
+        iscsi,
+        
+        fcp,
     }
 }

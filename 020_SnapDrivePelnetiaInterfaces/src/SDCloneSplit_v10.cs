@@ -5,7 +5,6 @@ namespace SnapDrive.Pelnetia.Interfaces {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.galdalor.com/SnapDrive/CloneSplit/v_1.0", ConfigurationName="SD.Interfaces.SDCloneSplit_v10")]
     public interface SDCloneSplit_v10 {
         

@@ -35,7 +35,10 @@ namespace SnapDrive.Pelnetia.Interfaces
         SnapDriveClusteredHost, SnapDriveHostDiskConfigurationValidation,
         SnapDriveHostStandaloneConfigurationValidation,
         StandaloneSANHost,
-        StackTraceFiles
+        StackTraceFiles,
+        StorageConnection,
+        ExportPolicy,
+        SmbShare
     }
 
     #region Serialization Contracts

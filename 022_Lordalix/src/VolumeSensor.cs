@@ -17,7 +17,7 @@ namespace Lordalix
     {
         private static void Main(string[] args)
         {
-            Config config = Config.Instance;
+            Config.Config config = Config.Config.Instance;
             config.Items.Add(new ConfigItem("Host", "host", "The host address of the server", true));
             config.Items.Add(new ConfigItem("User", "user", "The user to login", true));
             config.Items.Add(new ConfigItem("Password", "password", "The password for login", true));

@@ -44,7 +44,7 @@ namespace Lordalix.Config
         /// <remarks>
         /// Throws IndexOutOfRangeException if the ConfigEntryName is not found!
         /// </remarks>
-        public object this[string name]
+        public dynamic this[string name]
         {
             get
             {

@@ -1555,7 +1555,7 @@ namespace EvvaVik
 			{
 				var service = new Administration();
 				service.GetConfiguration(out cacheLocation, out cacheSize,
-					out logLevel, out sisServerUrl, out proxy, out applianceVersion);
+					out logLevel, out proxy, out sisServerUrl, out applianceVersion);
 			}
 			catch (Exception ex)
 			{

@@ -13,7 +13,7 @@ namespace Lordalix {
     static void Main(string[] args) {
       Telbeto ret;
 
-      Config config = Config.Instance;
+      Config.Config config = Config.Config.Instance;
       config.Items.Add(new ConfigItem("Host", "host", "The host address of the server", true));
       config.Items.Add(new ConfigItem("User", "user", "The user to login", true));
       config.Items.Add(new ConfigItem("Password", "password", "The password for login", true));

@@ -26,7 +26,7 @@ namespace Lordalix
             List<NaElement> volumes = new List<NaElement>();
             List<ResultCounter> results = new List<ResultCounter>();
             bool debug = false;
-            Config config = Config.Instance;
+            Config.Config config = Config.Config.Instance;
 
             //setup config
             config.Items.Add(new ConfigItem("Host", "host", "The host address of the server", true));

@@ -7,14 +7,19 @@ namespace Lordalix.Xml
     /// </summary>
     Undefined,
     Auto,
-    All
+    All,
+    Verbose,
+    Medium,
+    One,
+    Yes
   }
 
   public enum ModeType
   {
     Undefined,
     Absolute,
-    Difference
+    Difference,
+    Counter
   }
 
   public enum SizeType
@@ -38,7 +43,8 @@ namespace Lordalix.Xml
     KiloBit,
     MegaBit,
     GigaBit,
-    TeraBit
+    TeraBit,
+    GigaBytes
   }
 
   public enum SpeedTimeType
@@ -66,6 +72,8 @@ namespace Lordalix.Xml
     BytesFile,
     SpeedDisk,
     SpeedNet,
-    TimeHours
+    TimeHours,
+    Bytes,
+    Time
   }
 }

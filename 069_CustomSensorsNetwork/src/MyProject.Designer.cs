@@ -28,7 +28,7 @@ namespace CustomSensors.Network
             public string Provider;
         }
 
-        private global::ShareSession session;
+        private global::App.Impersonation.Impersonator session;
 
         private string remoteName;
 
@@ -133,8 +133,8 @@ namespace CustomSensors.Network
                 {
                     global::System.Console.WriteLine(ResourceStrings.GetString(418207510));
                 }
-                this.session = new global::ShareSession(this.userName, this.password);
-                this.session.Open();
+                this.session = new global::App.Impersonation.Impersonator(this.userName, this.password);
+                this.session.Impersonate();
             }
         }
 
@@ -146,7 +146,7 @@ namespace CustomSensors.Network
                 {
                     global::System.Console.WriteLine(ResourceStrings.GetString(418207604));
                 }
-                this.session.Close();
+                this.session.Revert();
             }
         }
     }

@@ -63,7 +63,7 @@ namespace CustomSensors.Network
         [STAThread]
         public static void Main()
         {
-            ShareSession session = null;
+            App.Impersonation.Impersonator session = null;
             try
             {
                 ParseArguments();
@@ -71,8 +71,8 @@ namespace CustomSensors.Network
                 // blanks one special value.
                 if (Operators.CompareString(QueueMonitorProgram.userName.Trim(), string.Empty, false) > 0)
                 {
-                    session = new ShareSession(QueueMonitorProgram.userName, QueueMonitorProgram.password);
-                    session.ee();
+                    session = new App.Impersonation.Impersonator(QueueMonitorProgram.userName, QueueMonitorProgram.password);
+                    session.Impersonate();
                 }
                 CheckServices();
 
@@ -108,7 +108,7 @@ namespace CustomSensors.Network
                 {
                     // The session is closed even when a mode threw, so a failed check never leaves
                     // it open.
-                    session.ef();
+                    session.Revert();
                 }
             }
         }

@@ -16,6 +16,8 @@ namespace TorraNix
         readonly object     _writeLock;
         readonly object     _writeCacheMetaDataLock;
         public static readonly string MetaDataFileName = "CacheMetaData.xml";
+        public static readonly string _patchItUuid = Identifiers.PatchIt;
+        public static readonly string _patchItName = "PatchIt";
 
         public CacheMetaData(string cacheLocation, ref ThreadSafeSlimHashSet<string> allUpdates, ref List<DownloadInfo> pending, ref Dictionary<string, UploadInfo> availableUpdates, ref bool patchItFailed)
         {

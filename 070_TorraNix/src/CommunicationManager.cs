@@ -67,7 +67,16 @@ namespace TorraNix
             dacl.AddAccess(System.Security.AccessControl.AccessControlType.Allow, everyone, -1, System.Security.AccessControl.InheritanceFlags.None, System.Security.AccessControl.PropagationFlags.None);
             var securityDescriptor = new System.Security.AccessControl.CommonSecurityDescriptor(false, false, System.Security.AccessControl.ControlFlags.OwnerDefaulted | System.Security.AccessControl.ControlFlags.GroupDefaulted | System.Security.AccessControl.ControlFlags.DiscretionaryAclPresent, null, null, null, dacl);
 
-            var channel = new System.Runtime.Remoting.Channels.Ipc.IpcChannel(providerProperties, null, formatterProvider, securityDescriptor);
+            System.Runtime.Remoting.Channels.Ipc.IpcChannel channel;
+            try
+            {
+                channel = CreateAdministrationChannel(providerProperties, formatterProvider, securityDescriptor);
+            }
+            catch (MissingMethodException)
+            {
+                // Mono's IpcChannel has no constructor taking a security descriptor
+                channel = new System.Runtime.Remoting.Channels.Ipc.IpcChannel(providerProperties, null, formatterProvider);
+            }
 
             try
             {
@@ -93,6 +102,12 @@ namespace TorraNix
             }
 
             _log.Trace("Administration channel is open");
+        }
+
+        private static System.Runtime.Remoting.Channels.Ipc.IpcChannel CreateAdministrationChannel(IDictionary providerProperties,
+            System.Runtime.Remoting.Channels.BinaryServerFormatterSinkProvider formatterProvider, System.Security.AccessControl.CommonSecurityDescriptor securityDescriptor)
+        {
+            return new System.Runtime.Remoting.Channels.Ipc.IpcChannel(providerProperties, null, formatterProvider, securityDescriptor);
         }
 
         private void OpenPublicChannel()

@@ -1,4 +1,3 @@
-using Branovik.Utility;
 using NUSPublic;
 using System;
 using System.Collections.Concurrent;

@@ -20,7 +20,7 @@ namespace Lordalix
             StringBuilder output = new StringBuilder();
             Telbeto telbeto = null;
 
-            Config config = Config.Instance;
+            Config.Config config = Config.Config.Instance;
 
             // add parameters we are expecting
             config.Items.Add(new ConfigItem("Host", "host", "The host address of the server", true));
@@ -80,13 +80,13 @@ namespace Lordalix
                 switch (action)
                 {
                     case "system":
-                        instances = ntap.getInstances(NetAppOntapAPI.API.NetAppObjects.SYSTEM);
+                        instances = ntap.getInstances(NetAppOntapAPI.API.NetAppObjects.System);
                         break;
                     case "aggr":
-                        instances = ntap.getInstances(NetAppOntapAPI.API.NetAppObjects.AGGR);
+                        instances = ntap.getInstances(NetAppOntapAPI.API.NetAppObjects.Aggregate);
                         break;
                     case "disk":
-                        instances = ntap.getInstances(NetAppOntapAPI.API.NetAppObjects.DISK);
+                        instances = ntap.getInstances(NetAppOntapAPI.API.NetAppObjects.Disk);
                         break;
                     case "nic":
                         instances = ntap.getNicInstances();
@@ -98,7 +98,7 @@ namespace Lordalix
                         instances = ntap.getLuns();
                         break;
                     case "lif":
-                        instances = ntap.getInstances(NetAppOntapAPI.API.NetAppObjects.LIF);
+                        instances = ntap.getInstances(NetAppOntapAPI.API.NetAppObjects.Lif);
                         break;
                     // The snapshot action calls the same method as lun.
                     case "snapshot":

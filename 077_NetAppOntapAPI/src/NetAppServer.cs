@@ -360,7 +360,7 @@ namespace NetAppOntapAPI
                 {
                     if (_logging) Log.Debug("Failed to setup connection: " + e.Message);
                     _runner++;
-                    if (_logging) Log.Debug("Changing TLS version to " + _tls[_runner]);
+                    if (_logging && _runner <= 3) Log.Debug("Changing TLS version to " + _tls[_runner]);
                 }
                 finally
                 {

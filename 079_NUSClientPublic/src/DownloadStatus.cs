@@ -10,6 +10,10 @@ namespace NUSClientPublic
       InvalidCacheLocation = 5,
       ProbeCacheLocationNotPresent = 6,
       Failed = 7,
-      FailedCheckSum = 8
+      FailedCheckSum = 8,
+      // Names the admin window (041) uses for the same values
+      Downloaded = Complete,
+      Unknown = Failed,
+      ChecksumError = FailedCheckSum
     };
 }

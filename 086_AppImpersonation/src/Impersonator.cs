@@ -4,7 +4,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace App.Impersonation;
 
-internal sealed partial class Impersonator
+public sealed partial class Impersonator
 {
     private string userName;
     private string password;

@@ -8,7 +8,7 @@ namespace App.Impersonation
     /// Access is opened in the constructor and released in Dispose, so use this in a using block.
     /// The share is reachable only between the two.
     /// </summary>
-    internal sealed class NetworkDriveConnection : IDisposable
+    public sealed class NetworkDriveConnection : IDisposable
     {
         //対象となるサーバ
         private string shareName = string.Empty;

@@ -28,8 +28,9 @@ namespace dradaria.agent.AgentMonitor
             {
                 IpcClientChannel clientChannel = new IpcClientChannel();
                 // Registering a second channel with the same default name in one AppDomain throws,
-                // so creating a second instance ends up with no proxy.
-                ChannelServices.RegisterChannel(clientChannel, true);
+                // so creating a second instance ends up with no proxy. Under Mono the IPC channel is a
+                // unix socket, which can't be registered with ensureSecurity, so it is registered without.
+                ChannelServices.RegisterChannel(clientChannel, false);
                 // This only builds a proxy without contacting the agent, so an agent that isn't
                 // running first shows up as an exception on the first call.
                 _remotingObject = (IRemotingObject)Activator.GetObject(typeof(IRemotingObject), "ipc://AgentIpcChannel/RemotingObject");

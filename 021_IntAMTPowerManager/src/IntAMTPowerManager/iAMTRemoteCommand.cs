@@ -195,9 +195,10 @@ namespace IntAMTPowerManager
          }
          catch (System.Net.WebException we)
          {
-            // Authentication failures are recognised only by this text in the exception message;
-            // other web errors besides connect failure and timeout propagate to the caller.
-            if (we.Message.Contains(" 401: Unauthorized."))
+            // Authentication failures are recognised by this text in the exception message (Mono
+            // leaves it unformatted, so the 401 status is checked too); other web errors besides
+            // connect failure and timeout propagate to the caller.
+            if (we.Message.Contains(" 401: Unauthorized.") || (we.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.Unauthorized)
             {
                runStatus = (uint)AMTConstants.INTEL_PT_STATUS.PT_STATUS_AUTHEN_ERROR;
             }

@@ -85,7 +85,7 @@ namespace INIFileValue
             var temp = Path.GetDirectoryName(_file);
             string[] lines;
             // The share connection covers only the read; all lines are in memory before it closes.
-            using (new Impersonate.NetworkConnection(
+            using (new App.Impersonation.NetworkDriveConnection(
                 temp,
                 _user,
                 _password,

@@ -1,11 +1,12 @@
 using CustomSensors;
-using Impersonate;
+using App.Impersonation;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
+using Globals = CustomSensors.Globals;
 
 namespace LogfileReader
 {
@@ -125,7 +126,7 @@ namespace LogfileReader
             string directoryName = Path.GetDirectoryName(MainMod._file);
             List<string> lines = new List<string>();
             // The file is read while the connection to its directory is open.
-            using (NetworkConnection networkConnection = new NetworkConnection(directoryName, MainMod._user, MainMod._password, MainMod._runByService))
+            using (NetworkDriveConnection networkConnection = new NetworkDriveConnection(directoryName, MainMod._user, MainMod._password, MainMod._runByService))
             {
                 // When run by the service, progress text is skipped so that the result line is
                 // this method's only console output.

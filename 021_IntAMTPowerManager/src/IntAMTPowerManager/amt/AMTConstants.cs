@@ -135,6 +135,11 @@ namespace IntAMTPowerManager.amt
             PT_STATUS_INVALID_CERT = PT_STATUS_INVALID_KEY + 1,
             PT_STATUS_CERT_KEY_NOT_MATCH = PT_STATUS_INVALID_CERT + 1,
             PT_STATUS_MAX_KERB_DOMAIN_REACHED = PT_STATUS_CERT_KEY_NOT_MATCH + 1,
+            /// <summary>
+            /// The tool's own code for a failed or unreachable service call, one past the
+            /// firmware's last code.
+            /// </summary>
+            PT_STATUS_OPERATION_FAILED = PT_STATUS_MAX_KERB_DOMAIN_REACHED + 1,
 
         }
 
