@@ -12,13 +12,13 @@ public class PowerTests
         return Process.Start(psi);
     }
 
+    // The power calls run the program's Main in this process: under load Mono sometimes hangs while a process that
+    // made web requests exits.
     private static int Run(string args)
     {
-        using (var p = Mono("IntAMTPowerManager.exe -h 127.0.0.1 -t 1 " + args, false))
-        {
-            Assert.True(p.WaitForExit(30000));
-            return p.ExitCode;
-        }
+        var main = typeof(IntAMTPowerManager.amt.AMTConstants).Assembly.GetType("IntAMTPowerManager.Program")
+            .GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+        return (int)main.Invoke(null, new object[] { ("-h 127.0.0.1 -t 1 " + args).Split(' ') });
     }
 
     private static int WithFirmware(int state, Func<int> body)
@@ -55,10 +55,19 @@ public class PowerTests
         Assert.Equal(238, WithFirmware(0, () => Run("-u admin -p wrong -c STATUS")));
     }
 
+    private static int RunProcess(string args)
+    {
+        using (var p = Mono("IntAMTPowerManager.exe -h 127.0.0.1 -t 1 " + args, false))
+        {
+            Assert.True(p.WaitForExit(30000));
+            return p.ExitCode;
+        }
+    }
+
     [Fact]
     public void BadArgumentsAreRejected()
     {
-        Assert.Equal(36, Run("-u admin -p P@ss1 -c JUMP"));
-        Assert.Equal(2057 & 0xFF, Run("-u admin -c STATUS -v"));
+        Assert.Equal(36, RunProcess("-u admin -p P@ss1 -c JUMP"));
+        Assert.Equal(2057 & 0xFF, RunProcess("-u admin -c STATUS -v"));
     }
 }
