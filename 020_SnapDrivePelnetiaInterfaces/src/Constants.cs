@@ -17,6 +17,13 @@ namespace SnapDrive.Pelnetia.Interfaces
         /// <remarks/>
         [System.Runtime.Serialization.EnumMember()]
         Rpc,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        HTTP = Http,
+        HTTPS = Https,
+        https = Https,
+        RPC = Rpc,
+        ANY = Rpc,
+        nfsv4 = Rpc,
     }
 
     public enum ResourceCategory

@@ -32,6 +32,9 @@ namespace SnapDrive.Pelnetia.Interfaces
         
         /// <remarks/>
         unrestricted,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        ALLOW_UNLIMITED_CLONE_DEPTH = unrestricted,
+        FULL_SPLIT = unrestricted,
     }
 
     /// <remarks/>

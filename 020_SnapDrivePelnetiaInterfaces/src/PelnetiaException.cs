@@ -100,7 +100,7 @@ namespace SnapDrive.Pelnetia.Interfaces
         /// Converts the exception for return to clients. A zero ErrorCode maps to -1 so the message
         /// still counts as an error: code 0 gives SDError -1, code 5 gives 5.
         /// </summary>
-        public static explicit operator SDMessage(PelnetiaException pelnetiaError)
+        public static implicit operator SDMessage(PelnetiaException pelnetiaError)
         {
             return
                 new SDMessage()

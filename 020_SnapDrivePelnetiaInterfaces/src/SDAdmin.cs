@@ -16,4 +16,6 @@ namespace SnapDrive.Pelnetia.Interfaces
         [return: System.ServiceModel.MessageParameterAttribute(Name="SnapDriveVersion")]
         SDAdminGetWebServicesInfoResponse SDAdminGetWebServicesInfo(SDAdminGetWebServicesInfoRequest request);
     }
+
+    public interface SDAdminChannel : SDAdmin, System.ServiceModel.IClientChannel { }
 }

@@ -32,4 +32,6 @@ namespace SnapDrive.Pelnetia.Interfaces
         [OperationContract]
         GetCifsShadowCopyEmsMessageResponse GetCifsShadowCopyEmsMessage(GetCifsShadowCopyEmsMessageRequest request);
     }
+
+    public interface SDCIFSShadowCopyManagementChannel : SDCIFSShadowCopyManagement, System.ServiceModel.IClientChannel { }
 }

@@ -283,4 +283,6 @@ namespace SnapDrive.Pelnetia.Interfaces {
             this.OverallResult = OverallResult;
         }
     }
+
+    public interface SDCloneSplit_v10Channel : SDCloneSplit_v10, System.ServiceModel.IClientChannel { }
 }

@@ -40,4 +40,6 @@ namespace SnapDrive.Pelnetia.Interfaces
         [OperationContract]
         SDValidateStorageConnectionResponse SDValidateStorageConnection(SDValidateStorageConnectionRequest request);
     }
+
+    public interface SDConfiguraitonChannel : SDConfiguraiton, System.ServiceModel.IClientChannel { }
 }

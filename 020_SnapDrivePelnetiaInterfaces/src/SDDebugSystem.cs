@@ -11,4 +11,6 @@ namespace SnapDrive.Pelnetia.Interfaces
         [OperationContractAttribute()]
         SdBestPracticeResponse DebugBestPractice(SdBestPracticeRequest request);
     }
+
+    public interface SDDebugSystemChannel : SDDebugSystem, System.ServiceModel.IClientChannel { }
 }

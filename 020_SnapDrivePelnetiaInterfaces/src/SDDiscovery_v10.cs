@@ -99,4 +99,6 @@ namespace SnapDrive.Pelnetia.Interfaces
         [return: System.ServiceModel.MessageParameterAttribute(Name="Message")]
         SnapDrive.Pelnetia.Interfaces.SDDiscoveryVolumeListInfoResponse SDDiscoveryVolumeListInfo(SnapDrive.Pelnetia.Interfaces.SDDiscoveryVolumeListInfoRequest request);
     }
+
+    public interface SDDiscovery_v10Channel : SDDiscovery_v10, System.ServiceModel.IClientChannel { }
 }

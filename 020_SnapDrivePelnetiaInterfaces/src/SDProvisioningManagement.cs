@@ -24,4 +24,6 @@ namespace SnapDrive.Pelnetia.Interfaces
         [OperationContract()]
         ProvisionCIFSShareResponse ProvisionCIFSShare(ProvisionCIFSShareRequest request);
     }
+
+    public interface SDProvisioningManagementChannel : SDProvisioningManagement, System.ServiceModel.IClientChannel { }
 }

@@ -67,4 +67,6 @@ namespace SnapDrive.Pelnetia.Interfaces
         [return: System.ServiceModel.MessageParameter(Name = "Message")]
         SDRetentionPolicyRuleGetResponse SDRetentionPolicyRuleGet(SDRetentionPolicyRuleGetRequest request);
     }
+
+    public interface SDSnapRemote_v1_3Channel : SDSnapRemote_v1_3, System.ServiceModel.IClientChannel { }
 }

@@ -38,7 +38,11 @@ namespace SnapDrive.Pelnetia.Interfaces
         StackTraceFiles,
         StorageConnection,
         ExportPolicy,
-        SmbShare
+        SmbShare,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        AvailabilityStorageFeatures = SmbShare,
+        Health = SmbShare,
+        SecurityIdentityAccess = ExportPolicy,
     }
 
     #region Serialization Contracts

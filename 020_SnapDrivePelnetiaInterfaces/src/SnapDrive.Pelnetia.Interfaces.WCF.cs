@@ -16,6 +16,8 @@ namespace SnapDrive.Pelnetia.Interfaces {
         Unified = 3,
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Unix = 4,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        unix = Unix,
     }
     
     [System.SerializableAttribute()]
@@ -28,6 +30,11 @@ namespace SnapDrive.Pelnetia.Interfaces {
         SMBFile = 1,
         [System.Runtime.Serialization.EnumMemberAttribute()]
         SMBDir = 2,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        DIR = SMBDir,
+        ToPathUnderShare = SMBDir,
+        FILE = SMBFile,
+        ToFile = SMBFile,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
@@ -159,6 +166,16 @@ namespace SnapDrive.Pelnetia.Interfaces {
         failed,
         creating,
         restricted,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        Unknown = unrecognized,
+        Offline = offline,
+        OFFLINE = offline,
+        VOLUME_OFFLINE = offline,
+        VOLUME_STATE_OFFLINE = offline,
+        Online = online,
+        VOLUME_STATE_ONLINE = online,
+        Restricted = restricted,
+        VOLUME_STATE_RESTRICTED = restricted,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
@@ -272,6 +289,9 @@ namespace SnapDrive.Pelnetia.Interfaces {
         Checking,
         Fixing,
         Paused,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        Transferring = Transfering,
+        Quiesced = Paused,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
@@ -285,6 +305,13 @@ namespace SnapDrive.Pelnetia.Interfaces {
         brokenoff,
         quiesced,
         source,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        None = unknown,
+        Uninitialized = uninitialized,
+        SnapMirrored = snapmirrored,
+        BrokenOff = brokenoff,
+        Quiesced = quiesced,
+        Source = source,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
@@ -382,12 +409,16 @@ namespace SnapDrive.Pelnetia.Interfaces {
         Info = 0,
         Warning = 1,
         Error = 2,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        Information = Info,
     }
     
     public enum SdEVirtualDiskType : int {
         eVirtualDiskType_VLD = 0,
         eVirtualDiskType_LUN = 1,
         eVirtualDiskType_VMDK = 2,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        VMDK = eVirtualDiskType_VMDK,
     }
     
     [System.ServiceModel.ServiceContractAttribute()]
@@ -437,6 +468,9 @@ namespace SnapDrive.Pelnetia.Interfaces {
 
         SnapDrive.Pelnetia.Interfaces.GetVserverExportRuleResponse GetVserverExportRule(SnapDrive.Pelnetia.Interfaces.GetVserverExportRuleRequest request);
     }
+
+    public interface SDSnapshot_v1_1Channel : SDSnapshot_v1_1, System.ServiceModel.IClientChannel { }
+    public interface SDStorageResolutionChannel : SDStorageResolution, System.ServiceModel.IClientChannel { }
 }
 
 namespace SnapDrive.Pelnetia.Interfaces.Network {
@@ -445,6 +479,11 @@ namespace SnapDrive.Pelnetia.Interfaces.Network {
         Cifs,
         fcache,
         iscsi,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        NFS = Nfs,
+        CIFS = Cifs,
+        cifs = Cifs,
+        ISCSI = iscsi,
     }
     
     public interface SDNetworkInterfacesManagement {
@@ -479,6 +518,14 @@ namespace SnapDrive.Pelnetia.Interfaces.Virtualization {
         EvtetoVMDK_VMFS = 8,
         [System.Runtime.Serialization.EnumMemberAttribute()]
         EvtetoVMDK_NFS = 9,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        Csv = ClusterSharedVolume,
+        HyperVPassThru = HyperVPassThroughDisk,
+        OtherCifs = CIFSShare,
+        OtherSan = Unknown,
+        OtherSanVolume = VolumeName,
+        OtherSanLetter = PhysicalDriveLetter,
+        OtherSanMountPointPath = PhysicalVolumeMountPoint,
     }
     
     [System.SerializableAttribute()]
@@ -548,6 +595,12 @@ namespace SnapDrive.Pelnetia.Interfaces.Virtualization {
         Deleted = 32775,
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Pausing = 32776,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        None = Unknown,
+        Online = Enabled,
+        Offline = Disabled,
+        Saved = Suspended,
+        Resuming = Other,
     }
     
     public enum VMStorageType {
@@ -559,6 +612,11 @@ namespace SnapDrive.Pelnetia.Interfaces.Virtualization {
         SAN = 2,
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Mixed = 3,
+        // Other spellings that callers use for the members above (each equals the member it means).
+        Nas = NAS,
+        CifsShare = NAS,
+        San = SAN,
+        SANStorage = SAN,
     }
     
     public enum ShutdownActionState {
@@ -574,4 +632,6 @@ namespace SnapDrive.Pelnetia.Interfaces.Virtualization {
         [System.ServiceModel.OperationContractAttribute()]
         SDGetVirtualMachinesResponse SDGetVirtualMachines(SDGetVirtualMachinesRequest request);
     }
+
+    public interface IVirtualMachineManagementChannel : IVirtualMachineManagement, System.ServiceModel.IClientChannel { }
 }

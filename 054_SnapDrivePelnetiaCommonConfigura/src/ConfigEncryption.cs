@@ -301,7 +301,8 @@ namespace SnapDrive.Pelnetia.Common.Configuration
             try
             {
                 PasswordDeriveBytes pdb = new PasswordDeriveBytes(keyBytes, saltBytes);
-                providerKey = pdb.CryptDeriveKey(encryptProviderName, hashName, 192, iv);
+                // Mono has no CryptoAPI behind CryptDeriveKey: derive the same key in managed code there.
+                providerKey = null == Type.GetType("Mono.Runtime") ? pdb.CryptDeriveKey(encryptProviderName, hashName, 192, iv) : CryptDeriveKey(keyBytes, hashName, 192);
             }
             finally
             {
@@ -312,6 +313,30 @@ namespace SnapDrive.Pelnetia.Common.Configuration
             PelnetiaLogger.LogEndFunction();
 
             return providerKey;
+        }
+
+        /// <summary>
+        /// The CryptoAPI key derivation from a hash of the password alone: when the key is longer than the hash, the
+        /// key is H(0x36 pad XOR hash) followed by H(0x5C pad XOR hash), cut to the key size.
+        /// </summary>
+        private static byte[] CryptDeriveKey(byte[] password, string hashAlgorithm, int keySizeBits)
+        {
+            using (HashAlgorithm hash = HashAlgorithm.Create(hashAlgorithm))
+            {
+                byte[] baseHash = hash.ComputeHash(password);
+                int keySize = keySizeBits / 8;
+                if (baseHash.Length >= keySize)
+                    return baseHash.Take(keySize).ToArray();
+
+                byte[] inner = Enumerable.Repeat((byte)0x36, 64).ToArray();
+                byte[] outer = Enumerable.Repeat((byte)0x5C, 64).ToArray();
+                for (int i = 0; i < baseHash.Length; i++)
+                {
+                    inner[i] ^= baseHash[i];
+                    outer[i] ^= baseHash[i];
+                }
+                return hash.ComputeHash(inner).Concat(hash.ComputeHash(outer)).Take(keySize).ToArray();
+            }
         }
 
         /// <summary>
@@ -411,7 +436,8 @@ namespace SnapDrive.Pelnetia.Common.Configuration
                     {
                         //read securestring values using Marshal class otherwise it will be reflective of original string
                         IntPtr passwordCleartextIntPtr = Marshal.SecureStringToBSTR(passwordCleartextSecure);
-                        passwordCleartext = new byte[passwordCleartextSecure.Length * Marshal.SystemDefaultCharSize];
+                        // A BSTR holds UTF-16 on every platform (Mono's SystemDefaultCharSize is 1 on Linux).
+                        passwordCleartext = new byte[passwordCleartextSecure.Length * sizeof(char)];
                         Marshal.Copy(passwordCleartextIntPtr, passwordCleartext, 0, passwordCleartext.Length);
                         Marshal.ZeroFreeBSTR(passwordCleartextIntPtr);
 

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
-using Microsoft.Practices.Unity;
+using Unity;
 using SnapDrive.Pelnetia.Common.Infrastructure;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Resources;
@@ -452,6 +452,9 @@ namespace SnapDrive.Pelnetia.Common.Configuration
 
                 // Removal is at the section group level.
                 appcfgGroup.Sections.Remove(appcfgSetting.SectionInformation.Name);
+                // Mono's Remove drops only the section's data and keeps its declaration, so drop the declaration too.
+                object sectionsInfo = typeof(ConfigurationSectionCollection).GetField("group", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(appcfgGroup.Sections);
+                sectionsInfo?.GetType().GetMethod("RemoveChild")?.Invoke(sectionsInfo, new object[] { appcfgSetting.SectionInformation.Name });
             }
             catch (Exception e)
             {

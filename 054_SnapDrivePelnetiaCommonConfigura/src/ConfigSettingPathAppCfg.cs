@@ -297,9 +297,12 @@ namespace SnapDrive.Pelnetia.Common.Configuration
 
                 //walk up the section group chain
                 bool foundIt = false;
-                foreach (ConfigurationSectionGroup g in parentGroups)
+                // Mono's section group collection enumerates names, not groups (and leaves their Name empty), so
+                // groups are matched and looked up by their key.
+                foreach (string groupName in parentGroups.Keys)
                 {
-                    if (0 == String.Compare(g.Name, groupStart, true))
+                    ConfigurationSectionGroup g = parentGroups[groupName];
+                    if (0 == String.Compare(groupName, groupStart, true))
                     {
                         //found section group
                         foundIt = true;
@@ -343,6 +346,36 @@ namespace SnapDrive.Pelnetia.Common.Configuration
         }
 
 
+
+        /// <summary>
+        /// Return the AppCfg configuration SECTION named by SectionName in the group. If it doesn't exist it is handled as
+        /// absenceHandling says: null, KeyNotFoundException, or a new section from allocate added to the group.
+        /// </summary>
+        public T GetAppcfgSection<T>(System.Configuration.Configuration appConfig, ConfigurationSectionGroup group, Existence absenceHandling, Func<string, T> allocate) where T : ConfigurationSection
+        {
+            T section = group.Sections.Get(SectionName) as T;
+            if (null == section)
+            {
+                switch (absenceHandling)
+                {
+                    case Existence.ReturnOnExistElseNotFound:
+                        PelnetiaLogger.LogTrace("Didn't find appconfig section, caller said ignore so returning null", null);
+                        return null;
+                    case Existence.MustExist:
+                        ConfigError.ThrowTypeError(typeof(System.Collections.Generic.KeyNotFoundException), SDResources.CONFIGSE_CONFIGURAT_174, this.ToString());
+                        break;
+                    case Existence.AllocateOnDoesntExist:
+                        section = allocate(StorageSystemName);
+                        group.Sections.Add(SectionName, section);
+                        // Mono leaves the name of a section added at run time empty until the file is read again.
+                        if (String.IsNullOrEmpty(section.SectionInformation.Name))
+                            typeof(SectionInformation).GetMethod("SetName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.Invoke(section.SectionInformation, new object[] { SectionName });
+                        break;
+                }
+            }
+
+            return section;
+        }
 
         /// <summary>
         /// GenerateUniqueSectionName created a unique section name, for the section name provided. This saves for 

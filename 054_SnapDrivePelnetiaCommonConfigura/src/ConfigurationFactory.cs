@@ -1,6 +1,5 @@
 using System;
-using Microsoft.Practices.Unity;
-using Microsoft.Practices.Unity.Configuration;
+using Unity;
 using System.Configuration;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Resources;
@@ -54,8 +53,9 @@ namespace SnapDrive.Pelnetia.Common.Configuration
                 try
                 {
                     IUnityContainer container = new UnityContainer();
-                    var sections = (UnityConfigurationSection)ConfigurationManager.GetSection(UnitySectionName);
-                    sections.Configure(_containerFactory, ConfigurationContainerSectionName);
+                    // The "unity" section's package is not available: the IConfigurationContainer mappings are registered in code.
+                    _containerFactory.RegisterType<IConfigStore, ConfigStoreAppCfg>();
+                    _containerFactory.RegisterType<IConfigProviderStorageConnection, ConfigProviderStorageConnectionAppCfg>();
 
                 }
                 catch (Exception ex)

@@ -17,8 +17,22 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
     /// </summary>
     public static class CommonUtilityExtensions
     {
-        [DllImport ("kernel32.dll", CharSet=CharSet.Auto, SetLastError=true)]
-        private static extern uint GetFileAttributes(string lpFileName);
+        [DllImport ("kernel32.dll", CharSet=CharSet.Auto, SetLastError=true, EntryPoint="GetFileAttributes")]
+        private static extern uint GetFileAttributesWin32(string lpFileName);
+
+        // Off Windows there is no kernel32: the attributes come from System.IO, and a failure leaves
+        // the Win32 error that FileExists reads (5 access denied, 2 not found) in unixLastError.
+        [ThreadStatic]
+        private static int unixLastError;
+
+        private static uint GetFileAttributes(string lpFileName)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix) return GetFileAttributesWin32(lpFileName);
+            try { return (uint)File.GetAttributes(lpFileName); }
+            catch (UnauthorizedAccessException) { unixLastError = 5; }
+            catch (Exception) { unixLastError = 2; }
+            return 0xFFFFFFFF;
+        }
 
         [DllImport("LicenseManage.dll", CharSet = CharSet.Auto)]
         private static extern bool IsLicenseKeyValid(string lpLicenseKey, byte current_pid);
@@ -150,7 +164,7 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
                     // error read, which needs SetLastError=true on the import.
                     if (ret == 0xFFFFFFFF)
                     {
-                        lastError = Marshal.GetLastWin32Error();
+                        lastError = Environment.OSVersion.Platform == PlatformID.Unix ? unixLastError : Marshal.GetLastWin32Error();
                         PelnetiaLogger.LogTrace(string.Format("GetFileAttributes - GetLastError: {0}(0x{1:X})", lastError, lastError), null, null);
                         switch(lastError)
                         {
@@ -237,7 +251,7 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
         ///            104: Unsuccessful, the directory doesn't exist;
         ///            100: access denied.
         /// </returns>
-        public static int DirectoryExists(string dirPath, int retryInterval, long MaxRetry, out string errMessage)
+        public static int DirectoryExists(this string dirPath, int retryInterval, long MaxRetry, out string errMessage)
         {
             int errCode = 0;
             errMessage = string.Empty;

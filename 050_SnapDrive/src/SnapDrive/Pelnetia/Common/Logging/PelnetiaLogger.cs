@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.Linq;
-using Microsoft.Practices.Unity;
-using Microsoft.Practices.Unity.Configuration;
+using Unity;
 
 namespace SnapDrive.Pelnetia.Common.Logging
 {
@@ -813,19 +812,12 @@ namespace SnapDrive.Pelnetia.Common.Logging
             // registered.
             IUnityContainer container = new UnityContainer();
 
-            // The configuration must contain a section named "unity". If it does not, GetSection
-            // returns null, the cast keeps it null, and the Configure call throws
-            // NullReferenceException.
-            UnityConfigurationSection unitySection = (UnityConfigurationSection)ConfigurationManager.GetSection(UnitySectionName);
+            // The "unity" configuration section is not read here (its package is not available): the
+            // "PelnetiaLogger" container gets in code the mapping its configuration gives.
+            container.RegisterType<IPelnetiaLogger, PelnetiaEntLibLogger>();
 
-            // The container name "PelnetiaLogger" has to match a container element in the unity
-            // section. Only registrations made for that container are applied. Renaming either
-            // side without the other leaves IPelnetiaLogger unregistered, and Resolve below then fails.
-            unitySection.Configure(container, "PelnetiaLogger");
-
-            // This needs a mapping for IPelnetiaLogger in the named container. The concrete type, and
-            // so whether logging works at all, is chosen entirely by configuration. Mapping it to
-            // ExceptionGeneratingLogger makes every facade call reach its catch block.
+            // This needs the mapping for IPelnetiaLogger registered above. Mapping it to
+            // ExceptionGeneratingLogger instead makes every facade call reach its catch block.
             IPelnetiaLogger logger = container.Resolve<IPelnetiaLogger>();
 
             // The resolved instance is cached for the life of the AppDomain. Configuration changes

@@ -1,0 +1,19 @@
+using System;
+using SnapDrive.Pelnetia.Interfaces;
+using Xunit;
+
+public class PelnetiaExceptionTests
+{
+    [Fact]
+    public void ExceptionBecomesAnErrorMessageWithItsCodeOrMinusOne()
+    {
+        SDMessage unset = new PelnetiaException("disk gone", "rescan the bus");
+        Assert.Equal(-1, unset.SDError);
+        Assert.Contains("disk gone", unset.Message);
+        Assert.Contains("rescan the bus", unset.Message);
+
+        SDMessage coded = new PelnetiaException("denied", new UnauthorizedAccessException("no rights"), 100);
+        Assert.Equal(100, coded.SDError);
+        Assert.Contains("no rights", coded.Message);
+    }
+}
