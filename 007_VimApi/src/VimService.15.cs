@@ -70,13 +70,13 @@ namespace VimApi {
         /// With no handler attached, the outcome is dropped, including any error.
         /// </summary>
         private void OnRescanVmfsOperationCompleted(object arg) {
-            if ((this.md != null)) {
+            if ((this.RescanVmfsCompleted != null)) {
                 // The framework always hands InvokeCompletedEventArgs to this callback, so this
                 // cast holds for calls started by RescanVmfsAsync.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The operation returns void, so only Error, Cancelled and UserState are passed
                 // on. Handlers must check Error before treating the call as successful.
-                this.md(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RescanVmfsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -120,9 +120,9 @@ namespace VimApi {
         private void OnAttachVmfsExtentOperationCompleted(object arg) {
             // Raises me only when a handler is attached. Otherwise any error from the attach call
             // is lost.
-            if ((this.me != null)) {
+            if ((this.AttachVmfsExtentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.me(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AttachVmfsExtentCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -161,9 +161,9 @@ namespace VimApi {
         private void OnUpgradeVmfsOperationCompleted(object arg) {
             // Raises mf only when a handler is attached. Otherwise an upgrade failure reported by
             // the host goes unseen.
-            if ((this.mf != null)) {
+            if ((this.UpgradeVmfsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mf(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpgradeVmfsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -199,9 +199,9 @@ namespace VimApi {
         private void OnUpgradeVmLayoutOperationCompleted(object arg) {
             // Raises mg only when a handler is attached, and only Error, Cancelled and UserState
             // reach it.
-            if ((this.mg != null)) {
+            if ((this.UpgradeVmLayoutCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mg(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpgradeVmLayoutCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -239,9 +239,9 @@ namespace VimApi {
         private void OnRescanHbaOperationCompleted(object arg) {
             // Raises mh only when a handler is attached. Otherwise the result of rescanning this
             // adapter is dropped.
-            if ((this.mh != null)) {
+            if ((this.RescanHbaCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RescanHbaCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -275,9 +275,9 @@ namespace VimApi {
         private void OnRescanAllHbaOperationCompleted(object arg) {
             // Raises mi only when a handler is attached. Otherwise errors from rescanning all
             // adapters are dropped.
-            if ((this.mi != null)) {
+            if ((this.RescanAllHbaCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mi(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RescanAllHbaCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -314,9 +314,9 @@ namespace VimApi {
         private void OnUpdateSoftwareInternetScsiEnabledOperationCompleted(object arg) {
             // Raises mj only when a handler is attached. Otherwise a failure to change the enabled
             // state is lost.
-            if ((this.mj != null)) {
+            if ((this.UpdateSoftwareInternetScsiEnabledCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateSoftwareInternetScsiEnabledCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -356,9 +356,9 @@ namespace VimApi {
         private void OnUpdateInternetScsiDiscoveryPropertiesOperationCompleted(object arg) {
             // Raises mk only when a handler is attached, passing only the error, cancel flag and
             // user state.
-            if ((this.mk != null)) {
+            if ((this.UpdateInternetScsiDiscoveryPropertiesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mk(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateInternetScsiDiscoveryPropertiesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -398,9 +398,9 @@ namespace VimApi {
         private void OnUpdateInternetScsiAuthenticationPropertiesOperationCompleted(object arg) {
             // Raises ml only when a handler is attached. Otherwise a rejected authentication
             // change goes unseen.
-            if ((this.ml != null)) {
+            if ((this.UpdateInternetScsiAuthenticationPropertiesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ml(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateInternetScsiAuthenticationPropertiesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -440,9 +440,9 @@ namespace VimApi {
         private void OnUpdateInternetScsiIPPropertiesOperationCompleted(object arg) {
             // Raises mm only when a handler is attached. Otherwise a rejected IP change goes
             // unseen.
-            if ((this.mm != null)) {
+            if ((this.UpdateInternetScsiIPPropertiesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mm(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateInternetScsiIPPropertiesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -482,9 +482,9 @@ namespace VimApi {
         private void OnUpdateInternetScsiNameOperationCompleted(object arg) {
             // Raises mn only when a handler is attached, passing only the error, cancel flag and
             // user state.
-            if ((this.mn != null)) {
+            if ((this.UpdateInternetScsiNameCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mn(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateInternetScsiNameCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -524,9 +524,9 @@ namespace VimApi {
         private void OnUpdateInternetScsiAliasOperationCompleted(object arg) {
             // Raises mo only when a handler is attached, passing only the error, cancel flag and
             // user state.
-            if ((this.mo != null)) {
+            if ((this.UpdateInternetScsiAliasCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mo(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateInternetScsiAliasCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -574,9 +574,9 @@ namespace VimApi {
         private void OnAddInternetScsiSendTargetsOperationCompleted(object arg) {
             // Raises mp only when a handler is attached. Otherwise errors from adding send targets
             // are dropped.
-            if ((this.mp != null)) {
+            if ((this.AddInternetScsiSendTargetsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddInternetScsiSendTargetsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -2,44 +2,18 @@ namespace VimApi {
 
     public partial class VimService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
-        /// <remarks/>
-        public event ModifyListViewCompletedEventHandler ModifyListViewCompleted;
 
-        /// <remarks/>
-        public event ResetListViewCompletedEventHandler ResetListViewCompleted;
 
-        /// <remarks/>
-        public event ResetListViewFromViewCompletedEventHandler ResetListViewFromViewCompleted;
 
-        /// <remarks/>
-        public event DestroyViewCompletedEventHandler DestroyViewCompleted;
 
-        /// <remarks/>
-        public event CreateInventoryViewCompletedEventHandler CreateInventoryViewCompleted;
 
-        /// <remarks/>
-        public event CreateContainerViewCompletedEventHandler CreateContainerViewCompleted;
 
-        /// <remarks/>
-        public event CreateListViewCompletedEventHandler CreateListViewCompleted;
 
-        /// <remarks/>
-        public event CreateListViewFromViewCompletedEventHandler CreateListViewFromViewCompleted;
 
-        /// <remarks/>
-        public event RevertToSnapshotCompletedEventHandler RevertToSnapshotCompleted;
 
-        /// <remarks/>
-        public event RevertToSnapshot_TaskCompletedEventHandler RevertToSnapshot_TaskCompleted;
 
-        /// <remarks/>
-        public event RemoveSnapshotCompletedEventHandler RemoveSnapshotCompleted;
 
-        /// <remarks/>
-        public event RemoveSnapshot_TaskCompletedEventHandler RemoveSnapshot_TaskCompleted;
 
-        /// <remarks/>
-        public event RenameSnapshotCompletedEventHandler RenameSnapshotCompleted;
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace = "urn:vim25", ResponseNamespace = "urn:vim25", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

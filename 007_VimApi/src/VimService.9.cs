@@ -34,12 +34,12 @@ namespace VimApi {
       /// server error is never surfaced.
       /// </summary>
       private void OnQueryPerfCounterOperationCompleted(object arg) {
-         if ((this.ec != null)) {
+         if ((this.QueryPerfCounterCompleted != null)) {
             // The cast is valid because InvokeAsync always hands its callback an
             // InvokeCompletedEventArgs. Results holds the decoded outputs only when Error is null
             // and Cancelled is false.
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ec(this, new QueryPerfCounterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.QueryPerfCounterCompleted(this, new QueryPerfCounterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -93,9 +93,9 @@ namespace VimApi {
       }
 
       private void OnQueryPerfCounterByLevelOperationCompleted(object arg) {
-         if ((this.ed != null)) {
+         if ((this.QueryPerfCounterByLevelCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ed(this, new QueryPerfCounterByLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.QueryPerfCounterByLevelCompleted(this, new QueryPerfCounterByLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -133,9 +133,9 @@ namespace VimApi {
       }
 
       private void OnQueryPerfOperationCompleted(object arg) {
-         if ((this.ee != null)) {
+         if ((this.QueryPerfCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ee(this, new QueryPerfCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.QueryPerfCompleted(this, new QueryPerfCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -177,9 +177,9 @@ namespace VimApi {
       }
 
       private void OnQueryPerfCompositeOperationCompleted(object arg) {
-         if ((this.ef != null)) {
+         if ((this.QueryPerfCompositeCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ef(this, new QueryPerfCompositeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.QueryPerfCompositeCompleted(this, new QueryPerfCompositeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -232,9 +232,9 @@ namespace VimApi {
       /// Results to carry. The caller must inspect Error to learn whether the call failed.
       /// </summary>
       private void OnCreatePerfIntervalOperationCompleted(object arg) {
-         if ((this.eg != null)) {
+         if ((this.CreatePerfIntervalCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.eg(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.CreatePerfIntervalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -269,9 +269,9 @@ namespace VimApi {
       }
 
       private void OnRemovePerfIntervalOperationCompleted(object arg) {
-         if ((this.eh != null)) {
+         if ((this.RemovePerfIntervalCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.eh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.RemovePerfIntervalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -310,9 +310,9 @@ namespace VimApi {
       }
 
       private void OnUpdatePerfIntervalOperationCompleted(object arg) {
-         if ((this.ei != null)) {
+         if ((this.UpdatePerfIntervalCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ei(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.UpdatePerfIntervalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -354,9 +354,9 @@ namespace VimApi {
       }
 
       private void OnUpdateConfigOperationCompleted(object arg) {
-         if ((this.ej != null)) {
+         if ((this.UpdateConfigCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ej(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.UpdateConfigCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -394,9 +394,9 @@ namespace VimApi {
       }
 
       private void OnMoveIntoResourcePoolOperationCompleted(object arg) {
-         if ((this.ek != null)) {
+         if ((this.MoveIntoResourcePoolCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ek(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.MoveIntoResourcePoolCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -431,9 +431,9 @@ namespace VimApi {
       }
 
       private void OnUpdateChildResourceConfigurationOperationCompleted(object arg) {
-         if ((this.el != null)) {
+         if ((this.UpdateChildResourceConfigurationCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.el(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.UpdateChildResourceConfigurationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -483,9 +483,9 @@ namespace VimApi {
       /// created reference from it.
       /// </summary>
       private void OnCreateResourcePoolOperationCompleted(object arg) {
-         if ((this.em != null)) {
+         if ((this.CreateResourcePoolCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.em(this, new CreateResourcePoolCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.CreateResourcePoolCompleted(this, new CreateResourcePoolCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -525,9 +525,9 @@ namespace VimApi {
       }
 
       private void OnDestroyChildrenOperationCompleted(object arg) {
-         if ((this.en != null)) {
+         if ((this.DestroyChildrenCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.en(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.DestroyChildrenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -581,9 +581,9 @@ namespace VimApi {
       /// Results. Results is meaningful only when Error is null.
       /// </summary>
       private void OnFindByUuidOperationCompleted(object arg) {
-         if ((this.eo != null)) {
+         if ((this.FindByUuidCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.eo(this, new FindByUuidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.FindByUuidCompleted(this, new FindByUuidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
 
@@ -632,9 +632,9 @@ namespace VimApi {
       /// including any error, is discarded.
       /// </summary>
       private void OnFindByDatastorePathOperationCompleted(object arg) {
-         if ((this.ep != null)) {
+         if ((this.FindByDatastorePathCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ep(this, new FindByDatastorePathCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.FindByDatastorePathCompleted(this, new FindByDatastorePathCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
          }
       }
    }

@@ -6,11 +6,6 @@ namespace VimApi {
     using System;
     using System.Xml.Serialization;
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
-    [System.Xml.Serialization.XmlSerializerAssemblyAttribute(AssemblyName="VimService2005.XmlSerializers")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="VimBinding", Namespace="urn:vim25")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class VimService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

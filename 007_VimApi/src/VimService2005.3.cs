@@ -6,11 +6,6 @@ namespace VimApi {
     using System;
     using System.Xml.Serialization;
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="VimBinding", Namespace="urn:vim25")]
-    [XmlSerializerAssemblyAttribute(AssemblyName="VimService2005.XmlSerializers")]
     public partial class VimService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         public void MoveHostIntoAsync(ManagedObjectReference _this, ManagedObjectReference host, ManagedObjectReference resourcePool) {
             this.MoveHostIntoAsync(_this, host, resourcePool, null);

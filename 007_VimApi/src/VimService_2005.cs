@@ -30,11 +30,11 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     private void OnRegisterVMOperationCompleted(object arg) {
         // If this.ca is null when the reply arrives, the result, including any error, is dropped
         // without notice. The check happens at completion time, not when the call started.
-        if ((this.ca != null)) {
+        if ((this.RegisterVMCompleted != null)) {
             // InvokeAsync always passes an InvokeCompletedEventArgs to this callback, so the cast
             // holds. Results is meaningful only when Error is null and Cancelled is false.
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ca(this, new RegisterVMCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.RegisterVMCompleted(this, new RegisterVMCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -104,9 +104,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     private void OnRegisterVM_TaskOperationCompleted(object arg) {
         // When this.cb is unset, completions of RegisterVM_TaskAsync are discarded, including
         // faults.
-        if ((this.cb != null)) {
+        if ((this.RegisterVM_TaskCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cb(this, new RegisterVM_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.RegisterVM_TaskCompleted(this, new RegisterVM_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -162,9 +162,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnCreateClusterOperationCompleted(object arg) {
         // If this.cc is null, the result of CreateClusterAsync is lost without notice.
-        if ((this.cc != null)) {
+        if ((this.CreateClusterCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cc(this, new CreateClusterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.CreateClusterCompleted(this, new CreateClusterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -216,9 +216,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnCreateClusterExOperationCompleted(object arg) {
         // If this.cd is null, the completion is dropped without notice.
-        if ((this.cd != null)) {
+        if ((this.CreateClusterExCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cd(this, new CreateClusterExCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.CreateClusterExCompleted(this, new CreateClusterExCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -271,9 +271,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnAddStandaloneHostOperationCompleted(object arg) {
         // If this.ce is null, the completion of AddStandaloneHostAsync is discarded.
-        if ((this.ce != null)) {
+        if ((this.AddStandaloneHostCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ce(this, new AddStandaloneHostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.AddStandaloneHostCompleted(this, new AddStandaloneHostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -326,9 +326,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnAddStandaloneHost_TaskOperationCompleted(object arg) {
         // If this.cf is null, the task reference returned by the server is lost.
-        if ((this.cf != null)) {
+        if ((this.AddStandaloneHost_TaskCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cf(this, new AddStandaloneHost_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.AddStandaloneHost_TaskCompleted(this, new AddStandaloneHost_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -375,9 +375,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnCreateDatacenterOperationCompleted(object arg) {
         // If this.cg is null, the completion is discarded.
-        if ((this.cg != null)) {
+        if ((this.CreateDatacenterCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cg(this, new CreateDatacenterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.CreateDatacenterCompleted(this, new CreateDatacenterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -419,11 +419,11 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnUnregisterAndDestroyOperationCompleted(object arg) {
         // If this.ch is null, errors from UnregisterAndDestroyAsync go unseen.
-        if ((this.ch != null)) {
+        if ((this.UnregisterAndDestroyCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             // This is a void operation, so plain AsyncCompletedEventArgs is used and no Results
             // are forwarded.
-            this.ch(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.UnregisterAndDestroyCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -467,9 +467,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnUnregisterAndDestroy_TaskOperationCompleted(object arg) {
         // If this.ci is null, the returned task reference is discarded.
-        if ((this.ci != null)) {
+        if ((this.UnregisterAndDestroy_TaskCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ci(this, new UnregisterAndDestroy_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.UnregisterAndDestroy_TaskCompleted(this, new UnregisterAndDestroy_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -515,9 +515,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnSetCollectorPageSizeOperationCompleted(object arg) {
         // If this.cj is null, a failed page-size change is never reported.
-        if ((this.cj != null)) {
+        if ((this.SetCollectorPageSizeCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SetCollectorPageSizeCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -557,9 +557,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnRewindCollectorOperationCompleted(object arg) {
         // If this.ck is null, the completion, including any error, is dropped.
-        if ((this.ck != null)) {
+        if ((this.RewindCollectorCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ck(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.RewindCollectorCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -599,9 +599,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnResetCollectorOperationCompleted(object arg) {
         // If this.cl is null, errors from ResetCollectorAsync are not surfaced.
-        if ((this.cl != null)) {
+        if ((this.ResetCollectorCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cl(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.ResetCollectorCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -642,9 +642,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnDestroyCollectorOperationCompleted(object arg) {
         // If this.cm is null, a failed destroy goes unnoticed.
-        if ((this.cm != null)) {
+        if ((this.DestroyCollectorCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cm(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.DestroyCollectorCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -690,9 +690,9 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnQueryHostConnectionInfoOperationCompleted(object arg) {
         // If this.cn is null, the HostConnectInfo result of the asynchronous query is discarded.
-        if ((this.cn != null)) {
+        if ((this.QueryHostConnectionInfoCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cn(this, new QueryHostConnectionInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.QueryHostConnectionInfoCompleted(this, new QueryHostConnectionInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
 }

@@ -66,11 +66,11 @@ namespace VimApi {
         /// dropped silently.
         /// </summary>
         private void OnCreateVirtualDiskOperationCompleted(object arg) {
-            if ((this.fq != null)) {
+            if ((this.CreateVirtualDiskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The raw Results array is handed to the event args unchanged. A reader gets the
                 // disk URI from them only when Error is null and Cancelled is false.
-                this.fq(this, new CreateVirtualDiskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CreateVirtualDiskCompleted(this, new CreateVirtualDiskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -153,9 +153,9 @@ namespace VimApi {
         /// returned task reference.
         /// </summary>
         private void OnCreateVirtualDisk_TaskOperationCompleted(object arg) {
-            if ((this.fr != null)) {
+            if ((this.CreateVirtualDisk_TaskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fr(this, new CreateVirtualDisk_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CreateVirtualDisk_TaskCompleted(this, new CreateVirtualDisk_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -211,10 +211,10 @@ namespace VimApi {
         /// Error, Cancelled and UserState carry information.
         /// </summary>
         private void OnDeleteVirtualDiskOperationCompleted(object arg) {
-            if ((this.fs != null)) {
+            if ((this.DeleteVirtualDiskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // If no handler is attached to fs, a failed delete goes unnoticed.
-                this.fs(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteVirtualDiskCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -270,9 +270,9 @@ namespace VimApi {
         
         private void OnDeleteVirtualDisk_TaskOperationCompleted(object arg) {
             // Without a handler on ft, the task reference and any error are lost.
-            if ((this.ft != null)) {
+            if ((this.DeleteVirtualDisk_TaskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ft(this, new DeleteVirtualDisk_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteVirtualDisk_TaskCompleted(this, new DeleteVirtualDisk_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -361,9 +361,9 @@ namespace VimApi {
         /// Without a handler on fu, the moved path and any error are discarded.
         /// </summary>
         private void OnMoveVirtualDiskOperationCompleted(object arg) {
-            if ((this.fu != null)) {
+            if ((this.MoveVirtualDiskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fu(this, new MoveVirtualDiskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.MoveVirtualDiskCompleted(this, new MoveVirtualDiskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -443,9 +443,9 @@ namespace VimApi {
         
         private void OnMoveVirtualDisk_TaskOperationCompleted(object arg) {
             // If no handler is attached to fv, the completion is ignored.
-            if ((this.fv != null)) {
+            if ((this.MoveVirtualDisk_TaskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fv(this, new MoveVirtualDisk_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.MoveVirtualDisk_TaskCompleted(this, new MoveVirtualDisk_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -526,9 +526,9 @@ namespace VimApi {
         
         private void OnCopyVirtualDiskOperationCompleted(object arg) {
             // Without a handler on fw, the copied path and any error are lost.
-            if ((this.fw != null)) {
+            if ((this.CopyVirtualDiskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fw(this, new CopyVirtualDiskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CopyVirtualDiskCompleted(this, new CopyVirtualDiskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -609,9 +609,9 @@ namespace VimApi {
         
         private void OnCopyVirtualDisk_TaskOperationCompleted(object arg) {
             // If no handler is attached to fx, the completion is ignored.
-            if ((this.fx != null)) {
+            if ((this.CopyVirtualDisk_TaskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fx(this, new CopyVirtualDisk_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CopyVirtualDisk_TaskCompleted(this, new CopyVirtualDisk_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -673,10 +673,10 @@ namespace VimApi {
         /// The operation returns nothing, so the event uses plain AsyncCompletedEventArgs.
         /// </summary>
         private void OnExtendVirtualDiskOperationCompleted(object arg) {
-            if ((this.fy != null)) {
+            if ((this.ExtendVirtualDiskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // If no handler is attached to fy, a failed extend goes unnoticed.
-                this.fy(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ExtendVirtualDiskCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -741,9 +741,9 @@ namespace VimApi {
         
         private void OnExtendVirtualDisk_TaskOperationCompleted(object arg) {
             // Without a handler on fz, the task reference and any error are discarded.
-            if ((this.fz != null)) {
+            if ((this.ExtendVirtualDisk_TaskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fz(this, new ExtendVirtualDisk_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ExtendVirtualDisk_TaskCompleted(this, new ExtendVirtualDisk_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -684,8 +684,7 @@ namespace IxdeLix.VIClient
 		public TaskInfo GetTaskInfo(ManagedObjectReference TaskRef)
 		{
 			TaskInfo taskinfo = new TaskInfo();
-			// getProperties returns object[], so this cast to TaskInfo fails at runtime.
-			taskinfo = (TaskInfo)getProperties(TaskRef,new String[]{"info.state"});
+			taskinfo = (TaskInfo)GetObjectProperty(TaskRef,"info");
 			return taskinfo;
 		}
 		

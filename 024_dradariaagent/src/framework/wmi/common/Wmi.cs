@@ -25,10 +25,10 @@ namespace dradaria.agent.framework.wmi.common
             Password = password;
         }
 
-        public string HostName { get; private set; }
+        public string HostName { get; set; }
         public string NameSpace { get; private set; }
-        public string UserName { get; private set; }
-        public string Password { get; private set; }
+        public string UserName { get; set; }
+        public string Password { get; set; }
 
         public ManagementScope Scope
         {

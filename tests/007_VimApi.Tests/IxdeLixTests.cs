@@ -1,0 +1,78 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using IxdeLix.VIClient;
+using VimApi;
+using Xunit;
+
+[Collection("sim")]
+public class IxdeLixTests
+{
+    readonly SimFixture sim;
+    public IxdeLixTests(SimFixture sim) { this.sim = sim; }
+
+    // the calls frmMain makes: login, getVMs (guest, runtime, config per VM), changeSync
+    [Fact]
+    public void LoginListAndToggleTimeSync()
+    {
+        var client = new VIClient();
+        client.CreateServiceRef("ServiceInstance");
+        Assert.True(client.Connect(sim.Host, SimFixture.User, SimFixture.Password));
+        var vms = (object[])client.GetAllVMObjects();
+        Assert.Equal(2, vms.Length);
+        var vm = ((ObjectContent)vms[0]).obj;
+        var props = (object[])client.getProperties(vm, new[] { "guest", "runtime", "config" });
+        Assert.Equal(VirtualMachinePowerState.poweredOn, ((VirtualMachineRuntimeInfo)props[1]).powerState);
+        Assert.False(((VirtualMachineConfigInfo)props[2]).tools.syncTimeWithHost);
+
+        var spec = new VirtualMachineConfigSpec { tools = new ToolsConfigInfo { syncTimeWithHost = true, syncTimeWithHostSpecified = true } };
+        Assert.NotNull(client.ReConfig_VM(vm, spec));
+        Assert.True(((VirtualMachineConfigInfo)client.GetObjectProperty(vm, "config")).tools.syncTimeWithHost);
+        client.Disconnect();
+    }
+
+    [Fact]
+    public void WrongPasswordFailsTheLogin()
+    {
+        var client = new VIClient();
+        client.CreateServiceRef("ServiceInstance");
+        Assert.False(client.Connect(sim.Host, SimFixture.User, "wrong"));
+    }
+
+    [Fact]
+    public void ProgramStartsWithItsMainForm()
+    {
+        using (var x = new Xvfb())
+        using (var p = x.Run(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IxdeLix.exe"), Path.GetTempPath()))
+        {
+            Assert.False(p.WaitForExit(6000), p.HasExited ? p.StandardError.ReadToEnd() : "");
+            p.Kill();
+        }
+    }
+}
+
+// an X server of the test's own for the WinForms programs
+sealed class Xvfb : IDisposable
+{
+    readonly Process x;
+    readonly string display;
+
+    public Xvfb()
+    {
+        x = SimFixture.Start("Xvfb", "-displayfd 1 -nolisten tcp -screen 0 1024x768x24");
+        display = ":" + x.StandardOutput.ReadLine();
+    }
+
+    public Process Run(string exe, string workdir)
+    {
+        var psi = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = workdir };
+        psi.EnvironmentVariables["DISPLAY"] = display;
+        return Process.Start(psi);
+    }
+
+    public void Dispose()
+    {
+        x.Kill();
+        x.WaitForExit(5000);
+    }
+}
