@@ -76,5 +76,5 @@ namespace dradaria.agent.module.odbc
     }
 
     public enum DriverType { ODBC, ORACLE, NONE };
-    public enum ServiceType { GENERIC,GENERICNUMERIC, NONE };
+    public enum ServiceType { GENERIC,GENERICNUMERIC, NONE, GENERICSTRING = GENERIC };
 }

@@ -5,8 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using dradaria.agent.framework;
-using dradaria.agent.framework.messageManager;
-using dradaria.agent.framework.protocolManager;
 using dradaria.agent.framework.util;
 
 namespace dradaria.agent.module.tcp

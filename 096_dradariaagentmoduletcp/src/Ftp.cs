@@ -3,7 +3,6 @@ using System.Collections;
 using System.Text;
 using dradaria.agent.framework;
 using dradaria.agent.framework.util;
-using dradaria.nSight.Log;
 
 namespace dradaria.agent.module.tcp
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using dradaria.agent.framework;
 using dradaria.agent.framework.util;
-using dradaria.nSight.Log;
 namespace dradaria.agent.module.tcp
 {
     /// <summary>

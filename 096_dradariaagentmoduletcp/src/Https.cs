@@ -803,7 +803,7 @@ namespace dradaria.agent.module.tcp
                     try
                     {
                         // Check whether the host name can be resolved to one or more addresses.
-                        IPHostEntry hostentry = Dns.GetHostEntry(host);
+                        IPHostEntry hostentry = System.Net.Dns.GetHostEntry(host);
                         if (hostentry != null && hostentry.AddressList.Length > 0)
                         {
                             absolutePath = true;
@@ -905,7 +905,7 @@ namespace dradaria.agent.module.tcp
                     try
                     {
                         // Check whether the host name can be resolved to one or more addresses.
-                        IPHostEntry hostentry = Dns.GetHostEntry(host);
+                        IPHostEntry hostentry = System.Net.Dns.GetHostEntry(host);
                         if (hostentry != null && hostentry.AddressList.Length > 0)
                         {
                             dto.setDnsResponseValue(NORMAL);

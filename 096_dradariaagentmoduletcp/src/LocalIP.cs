@@ -10,7 +10,9 @@ using System.Text;
 
 namespace dradaria.agent.module.tcp
 {
-    
+    /// <summary>Win32 status codes the IP helper calls return.</summary>
+    public enum ERROR : uint { NO_ERROR = 0, INSUFFICIENT_BUFFER = 122 }
+
     /// <summary>
     /// Reports the address of the interface that holds the lowest-metric default route, and whether
     /// it differs from the address the server last knew.

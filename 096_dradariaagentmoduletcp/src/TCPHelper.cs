@@ -214,7 +214,7 @@ namespace dradaria.agent.module.tcp
 				// without a DNS query.
 				if (userType != UriHostNameType.Unknown)
 				{
-					IPHostEntry hostEntry = Dns.GetHostEntry(dto.targetUri);
+					IPHostEntry hostEntry = System.Net.Dns.GetHostEntry(dto.targetUri);
 					if (hostEntry != null)
 					{
 					    var aList = new List<IPAddress>();
