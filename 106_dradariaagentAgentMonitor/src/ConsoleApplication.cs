@@ -29,8 +29,8 @@ namespace dradaria.agent.AgentMonitor
                 IpcClientChannel clientChannel = new IpcClientChannel();
                 // Registering a second channel with the same default name in one AppDomain throws,
                 // so creating a second instance ends up with no proxy. Under Mono the IPC channel is a
-                // unix socket, which can't be registered with ensureSecurity, so it is registered without.
-                ChannelServices.RegisterChannel(clientChannel, false);
+                // unix socket, which can't be registered with ensureSecurity, so there it is registered without.
+                ChannelServices.RegisterChannel(clientChannel, Type.GetType("Mono.Runtime") == null);
                 // This only builds a proxy without contacting the agent, so an agent that isn't
                 // running first shows up as an exception on the first call.
                 _remotingObject = (IRemotingObject)Activator.GetObject(typeof(IRemotingObject), "ipc://AgentIpcChannel/RemotingObject");

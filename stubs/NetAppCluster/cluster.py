@@ -20,12 +20,12 @@ NODES = [
      'env-failed-fan-message': 'There are no failed fans.', 'env-failed-power-supply-count': '0',
      'env-failed-power-supply-message': 'There are no failed power supplies.',
      'env-over-temperature': 'false', 'nvram-battery-status': 'battery_ok',
-     'node-storage-configuration': 'multi_path_ha', 'node-model': 'FAS8200'},
+     'node-storage-configuration': 'multi_path_ha', 'node-model': 'model-A'},
     {'node': 'cl1-02', 'node-uuid': N2, 'is-node-healthy': 'true', 'env-failed-fan-count': '1',
      'env-failed-fan-message': 'Fan 2 of PSU1 failed', 'env-failed-power-supply-count': '0',
      'env-failed-power-supply-message': 'There are no failed power supplies.',
      'env-over-temperature': 'false', 'nvram-battery-status': 'battery_ok',
-     'node-storage-configuration': 'mixed_path_ha', 'node-model': 'FAS8200'},
+     'node-storage-configuration': 'mixed_path_ha', 'node-model': 'model-A'},
 ]
 SPARE_LOW = {'cl1-01': 'false', 'cl1-02': 'true'}
 SPARES = [{'disk': '1.0.22', 'original-owner': 'cl1-01', 'total-size': str(900 * GIB), 'usable-size': str(850 * GIB),
@@ -259,7 +259,7 @@ def answer(req, results, opts):
     api = req.tag
     if api == 'system-get-version':
         gen, major, minor = opts.version.split('.')
-        build(results, 'version', 'NetApp Release %s.%s.%s: stand-in cluster' % (gen, major, minor))
+        build(results, 'version', 'Release %s.%s.%s: stand-in cluster' % (gen, major, minor))
         build(results, 'version-tuple', {'system-version-tuple': {'generation': gen, 'major': major, 'minor': minor}})
         build(results, 'is-clustered', 'true')
     elif api == 'system-get-ontapi-version':

@@ -55,7 +55,7 @@ namespace dradaria.agent
 
             if (polls > 1)
             {
-                ChannelServices.RegisterChannel(new IpcServerChannel("AgentIpcChannel"), false);
+                ChannelServices.RegisterChannel(new IpcServerChannel("AgentIpcChannel"), Type.GetType("Mono.Runtime") == null);
                 RemotingServices.Marshal(RemotingObject.Instance, "RemotingObject");
                 Console.WriteLine("serving ipc://AgentIpcChannel/RemotingObject");
             }
