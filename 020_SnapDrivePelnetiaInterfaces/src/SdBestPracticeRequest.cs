@@ -39,10 +39,10 @@ namespace SnapDrive.Pelnetia.Interfaces
         StorageConnection,
         ExportPolicy,
         SmbShare,
-        // Other spellings that callers use for the members above (each equals the member it means).
-        AvailabilityStorageFeatures = SmbShare,
-        Health = SmbShare,
-        SecurityIdentityAccess = ExportPolicy,
+        // Result categories that the checks report (Enum.GetName gives these names back).
+        AvailabilityStorageFeatures,
+        Health,
+        SecurityIdentityAccess,
     }
 
     #region Serialization Contracts

@@ -291,7 +291,8 @@ namespace SnapDrive.Pelnetia.Interfaces {
         Paused,
         // Other spellings that callers use for the members above (each equals the member it means).
         Transferring = Transfering,
-        Quiesced = Paused,
+        // A status of its own (transfers quiesced), numbered after the last one above.
+        Quiesced = 15,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
@@ -522,7 +523,7 @@ namespace SnapDrive.Pelnetia.Interfaces.Virtualization {
         Csv = ClusterSharedVolume,
         HyperVPassThru = HyperVPassThroughDisk,
         OtherCifs = CIFSShare,
-        OtherSan = Unknown,
+        OtherSan = 10, // a SAN disk not yet refined to volume, letter or mount point
         OtherSanVolume = VolumeName,
         OtherSanLetter = PhysicalDriveLetter,
         OtherSanMountPointPath = PhysicalVolumeMountPoint,
@@ -600,7 +601,8 @@ namespace SnapDrive.Pelnetia.Interfaces.Virtualization {
         Online = Enabled,
         Offline = Disabled,
         Saved = Suspended,
-        Resuming = Other,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Resuming = 32777, // a state of its own: the EnabledState value after Pausing
     }
     
     public enum VMStorageType {

@@ -10,7 +10,7 @@ using Xunit;
 public class InfrastructureTests
 {
     [Fact]
-    public void UncPathsBecomeSharesAndDrivePathsHostFileSystems()
+    public void UncPathsBecomeSharesAndDrivePathsHostVolumes()
     {
         SDCIFSShare dir = CifsShareUtils.GetCifsShare(@"\\filer1\eng\reports\*");
         Assert.Equal("eng", dir.ShareName);
@@ -38,6 +38,7 @@ public class InfrastructureTests
         Assert.Equal(SDResources.COMMONUT_SPECIFIEDH_317, SDAPIErrors.SDCONSTS_SD_FAIL_JUNCTION.GetSDErrorCodeMessage());
         Assert.Equal(string.Format(SDResources.COMMONUT_ERROROCCUR_199, SDAPIErrors.SDAPI_CLONE_SPLIT_IN_PROGRESS),
             SDAPIErrors.SDAPI_CLONE_SPLIT_IN_PROGRESS.GetSDErrorCodeMessage());
+        Assert.NotEqual(SDResources.COMMONUT_DATASETMEM_328, SDAPIErrors.SDAPI_DATASET_MEMBER_ALREADY_EXISTS.GetSDErrorCodeMessage());
     }
 
     [Fact]
