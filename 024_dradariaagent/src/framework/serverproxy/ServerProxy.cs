@@ -4,8 +4,8 @@ using System.Net;
 namespace dradaria.agent.framework.serverproxy
 {
     /// <summary>
-    /// The agent's link to the central server. It holds the configuration entries the server has
-    /// sent; GetConfig answers from them.
+    /// The agent's link to the central server. The central server (it commands the agents) is not in the tree:
+    /// this is its plain stand-in, holding the configuration entries set on it; GetConfig answers from them.
     /// </summary>
     public class ServerProxy
     {
