@@ -7,7 +7,7 @@ namespace CustomSensors.Bootstrap
     /// <summary>
     /// Logger of the sensor. Progress lines go to the console when the sensor runs interactively;
     /// with a "/debug:file" argument they also go to that file, after a header holding the command
-    /// line with the given credentials masked.
+    /// line with the given credentials masked. Public: 005's MailLogger extends it.
     /// </summary>
     public class HostContext
     {

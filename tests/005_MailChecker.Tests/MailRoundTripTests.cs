@@ -1,5 +1,3 @@
-using System;
-using System.Diagnostics;
 using Xunit;
 
 // The mail round trip, started as the probe starts it. Its version, argument names, mail headers
@@ -10,21 +8,9 @@ public class MailRoundTripTests
     [Fact]
     public void Start_StopsAtHiddenStringTable()
     {
-        var info = new ProcessStartInfo("mono", "MailChecker.exe hos127.0.0.1 popalice passecret")
-        {
-            WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
-            UseShellExecute = false,
-            RedirectStandardError = true,
-        };
-        info.EnvironmentVariables["telbeto_version"] = "1";
-        info.EnvironmentVariables["MONO_IOMAP"] = "all";
-        using (var p = Process.Start(info))
-        {
-            string error = p.StandardError.ReadToEnd();
-            Assert.True(p.WaitForExit(30000));
-            Assert.NotEqual(0, p.ExitCode);
-            Assert.Contains("type initializer for 'MailChecker.MailChecker2'", error);
-            Assert.Contains("System.Version", error);
-        }
+        var (code, _, error) = SensorProcess.Run("MailChecker.exe", "hos127.0.0.1", "popalice", "passecret");
+        Assert.NotEqual(0, code);
+        Assert.Contains("type initializer for 'MailChecker.MailChecker2'", error);
+        Assert.Contains("System.Version", error);
     }
 }
