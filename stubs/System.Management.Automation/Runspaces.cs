@@ -19,18 +19,18 @@ namespace System.Management.Automation.Runspaces
         public Exception Reason { get; }
     }
 
-    public static class RunspaceFactory
+    public static partial class RunspaceFactory
     {
         public static Runspace CreateRunspace() => new Runspace();
     }
 
-    public class Runspace : IDisposable
+    public partial class Runspace : IDisposable
     {
         internal Runspace() { }
 
         public RunspaceState RunspaceState { get; private set; } = RunspaceState.BeforeOpen;
 
-        public void Open() => RunspaceState = RunspaceState.Opened;
+        public void Open() { Connect(); RunspaceState = RunspaceState.Opened; }
 
         public void Close() => RunspaceState = RunspaceState.Closed;
 
@@ -43,7 +43,7 @@ namespace System.Management.Automation.Runspaces
         public void Dispose() => Close();
     }
 
-    public class Pipeline : IDisposable
+    public partial class Pipeline : IDisposable
     {
         internal Pipeline(Runspace runspace) { Runspace = runspace; }
 
@@ -55,6 +55,7 @@ namespace System.Management.Automation.Runspaces
 
         public Collection<PSObject> Invoke()
         {
+            if (Runspace.ConnectionInfo != null) return InvokeRemote();
             var error = new RuntimeException(Commands.Count == 0 ? "The pipeline has no command." :
                 "The command '" + Commands[0].CommandText + "' is not available: this runtime has no PowerShell engine.");
             PipelineStateInfo = new PipelineStateInfo(PipelineState.Failed, error);
@@ -64,12 +65,12 @@ namespace System.Management.Automation.Runspaces
         public void Dispose() { }
     }
 
-    public sealed class CommandCollection : Collection<Command>
+    public sealed partial class CommandCollection : Collection<Command>
     {
         public void Add(string command) => Add(new Command(command));
     }
 
-    public sealed class Command
+    public sealed partial class Command
     {
         public Command(string command) { CommandText = command; }
 
