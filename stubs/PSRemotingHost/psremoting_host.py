@@ -13,7 +13,7 @@ volumes with their partitions, two VM hosts with one disk volume each, two VMs, 
 Start: python3 psremoting_host.py [--bind 127.0.0.1] [--port 5985] [--user DOMAIN\\admin] [--password secret]
 (port 0 picks a free one; prints "listening on PORT").
 """
-import argparse, base64, copy, re
+import argparse, base64, re
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.etree import ElementTree
 from xml.sax.saxutils import escape, quoteattr
@@ -87,6 +87,8 @@ def text(value):
         return ""
     if isinstance(value, bool):
         return str(value)
+    if isinstance(value, Formatted):
+        return "".join(line + "\r\n" for line in value)
     if isinstance(value, dict):
         return value.get("_type", "System.Management.Automation.PSCustomObject")
     if isinstance(value, list):
@@ -103,14 +105,12 @@ def same(a, b):
 
 
 def compare(op, left, right):
-    if isinstance(left, (int, float, tuple)) and not isinstance(right, type(left)):
-        right = type(left)(right) if not isinstance(left, tuple) else right
-    if op == "-eq":
-        return same(left, right) if isinstance(left, str) else left == right
-    if op == "-ne":
-        return not compare("-eq", left, right)
     if isinstance(left, str):
         left, right = left.lower(), text(right).lower()
+    elif isinstance(left, (int, float)) and isinstance(right, str):
+        right = float(right)
+    if op in ("-eq", "-ne"):
+        return (left == right) == (op == "-eq")
     return {"-ge": left >= right, "-gt": left > right, "-le": left <= right, "-lt": left < right}[op]
 
 
@@ -390,7 +390,7 @@ class Session:
                      "Name": text(param("ComputerName", position=0)), "Port": 8100}]
         if lname == "get-clustersharedvolume":
             wanted = param("Name", position=0)
-            return [copy.deepcopy(c) for c in CSVS if wanted is None or same(c["Name"], wanted)]
+            return [c for c in CSVS if wanted is None or same(c["Name"], wanted)]
         if lname == "get-vmhost":
             wanted, hid = param("ComputerName", position=0), param("ID")
             return [h for h in HOSTS if (wanted is None or same(h["Name"], wanted) or same(h["FullyQualifiedDomainName"], wanted))

@@ -57,6 +57,17 @@ public class SCVMMSensorTests : IClassFixture<RemoteHost>
         Assert.Contains("<channelid>3</channelid><value>9</value>", output);
         Assert.Contains("<channelid>5</channelid><value>1</value>", output);
         Assert.Contains("<channelid>8</channelid><value>1</value>", output);
+        // A host with an empty HostCluster reports NoCluster (3), whatever its ClusterNodeStatus says.
+        Assert.Contains("<channelid>5</channelid><value>3</value>", Run("-act=GetHostData -id=6f1d2c3b-0000-4a5e-8b7c-000000000002"));
+    }
+
+    [Fact]
+    public void UnknownVMGivesNotFoundError()
+    {
+        var (code, output) = _host.Run("SCVMMSensor.exe", "-pass=secret -act=GetVMData -id=nope");
+        Assert.Equal(5, code);
+        Assert.Contains("<error>1</error>", output);
+        Assert.Contains("<text>@#O217[nope]</text>", output);
     }
 
     [Fact]
