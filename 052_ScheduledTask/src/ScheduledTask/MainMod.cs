@@ -115,16 +115,16 @@ namespace ScheduledTask
             // not the target.
             bool isV2SupportedOnWorkStation = Environment.OSVersion.Version >= new Version(6, 0);
 
-            Impersonate.AliasAccount impersonateAliasAccount = null;
+            App.Impersonation.Impersonator impersonateAliasAccount = null;
             try
             {
                 // if we need to use other credentials than current user
                 if (_user.Trim().Length > 0)
                 {
-                    impersonateAliasAccount = new Impersonate.AliasAccount(_user, _password);
+                    impersonateAliasAccount = new App.Impersonation.Impersonator(_user, _password);
                     // Impersonation starts before either API is used, so both run under the given
                     // account. The finally block ends it even when a check throws.
-                    impersonateAliasAccount.BeginImpersonation();
+                    impersonateAliasAccount.Impersonate();
                 }
 
                 if (isV2SupportedOnWorkStation)
@@ -158,7 +158,7 @@ namespace ScheduledTask
             {
                 if (impersonateAliasAccount != null)
                 {
-                    impersonateAliasAccount.EndImpersonation();
+                    impersonateAliasAccount.Revert();
                 }
             }
         }
