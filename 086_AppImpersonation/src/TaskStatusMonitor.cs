@@ -6,6 +6,7 @@ namespace App.Impersonation
     using System.IO;
     using System.Management;
     using System.ServiceProcess;
+    using Edanmo.TaskScheduler;
     using Microsoft.VisualBasic.CompilerServices;
     using TaskScheduler;
 
@@ -492,13 +493,13 @@ namespace App.Impersonation
         {
             Log(StringTable.sj(1900407650), true);
 
-            TaskEnumerator scheduledTasks = new TaskEnumerator();
+            TaskCollection scheduledTasks = new TaskCollection();
 
             // The enumerator is pointed at a remote server only when a server name follows the
             // prefix and Helpers.ur rejects the path.
             if (serverPath != StringTable.sj(1900404964) && !Helpers.ur(serverPath))
             {
-                scheduledTasks.va(serverPath);
+                scheduledTasks.TargetComputer = serverPath;
             }
 
             if (listAll)
@@ -552,7 +553,7 @@ namespace App.Impersonation
 
                 // The original enumerator name is passed, not the lower-cased form used for
                 // matching.
-                TaskRun task = scheduledTasks.id(taskName);
+                Task task = scheduledTasks[taskName];
 
                 Log(StringTable.sj(1900407741), true);
 
@@ -563,7 +564,7 @@ namespace App.Impersonation
                 {
                     try
                     {
-                        lastResult = task.gn();
+                        lastResult = task.ExitCode;
                     }
                     catch (Exception ex)
                     {
@@ -583,7 +584,7 @@ namespace App.Impersonation
 
                 try
                 {
-                    TimeSpan elapsed = DateTime.Now - task.ha();
+                    TimeSpan elapsed = DateTime.Now - task.LastRunTime;
                     secondsSinceRun = Conversions.ToString(checked((long)Math.Round(elapsed.TotalSeconds)));
                 }
                 catch (Exception)
@@ -598,7 +599,7 @@ namespace App.Impersonation
 
                 // Disabled is tested as a bit of the task's flags, so other flags set alongside it
                 // do not matter.
-                if ((task.go() & TaskRun.TaskRunFlags.Disabled) != 0 && lastResult != -1)
+                if ((task.Flags & Task.TaskFlags.Disabled) != 0 && lastResult != -1)
                 {
                     lastResult = Convert.ToInt32(StringTable.sj(1900407531), 16);
                     reporter.jr(StringTable.sj(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
@@ -606,7 +607,7 @@ namespace App.Impersonation
                     reporter.jr(StringTable.sj(1900407490));
                     reporter.ve();
                 }
-                else if (task.ha().Year < DateTime.Now.Year - 10 && lastResult != -1)
+                else if (task.LastRunTime.Year < DateTime.Now.Year - 10 && lastResult != -1)
                 {
                     lastResult = Convert.ToInt32(StringTable.sj(1900407594), 16);
                     reporter.jr(StringTable.sj(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
