@@ -16,7 +16,7 @@ namespace CustomSensors.Network
     [HideModuleName]
     internal sealed class MyInstances
     {
-        private readonly static MyInstances.ContextInstance<f> formProvider = new MyInstances.ContextInstance<f>();
+        private readonly static MyInstances.ContextInstance<ComputerDevices> formProvider = new MyInstances.ContextInstance<ComputerDevices>();
 
         private readonly static MyInstances.ContextInstance<ApplicationHost> applicationProvider = new MyInstances.ContextInstance<ApplicationHost>();
 
@@ -25,7 +25,7 @@ namespace CustomSensors.Network
         private readonly static MyInstances.ContextInstance<MyInstances.WebServiceInstances> webServicesProvider = new MyInstances.ContextInstance<MyInstances.WebServiceInstances>();
 
         [DebuggerHidden]
-        internal static f GetForm()
+        internal static ComputerDevices GetForm()
         {
             return MyInstances.formProvider.GetInstance();
         }

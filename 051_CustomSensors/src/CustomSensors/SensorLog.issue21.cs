@@ -1,0 +1,82 @@
+using System;
+using System.Collections.ObjectModel;
+using System.IO;
+
+namespace CustomSensors
+{
+    /// <summary>
+    /// The log of the newer sensors (readable twin: 097's ReportWriter; 086 ResultWriter and 069 cg
+    /// under their own names): messages go to the console when run interactively and to the debug
+    /// file that a "/debug:path" argument names.
+    /// </summary>
+    public class SensorLog
+    {
+        private string filePath = string.Empty;
+        private readonly bool runByService = Globals.RunByService();
+
+        /// <summary>Starts the debug file with the command line, the masked values replaced.</summary>
+        public void WriteReport(ReadOnlyCollection<string> args, string[] maskedValues)
+        {
+            foreach (string arg in args)
+            {
+                if (arg.ToLower().StartsWith("/debug:"))
+                {
+                    filePath = arg.Substring(7);
+                    break;
+                }
+            }
+            if (filePath.Length > 0)
+            {
+                string line = string.Join(" ", args);
+                foreach (string masked in maskedValues)
+                {
+                    if (masked.Length > 0)
+                    {
+                        line = line.Replace(masked, "<parameter>");
+                    }
+                }
+                Append(DateTime.Now + Environment.NewLine + "Cmd:" + Environment.NewLine + line + Environment.NewLine + "Log:" + Environment.NewLine);
+            }
+        }
+
+        /// <summary>Logs a line; shown on the console only when show is set.</summary>
+        public void WriteLine(string message, bool show)
+        {
+            Log(message, show, Environment.NewLine);
+        }
+
+        /// <summary>Logs text without a line end.</summary>
+        public void Write(string message, bool show)
+        {
+            Log(message, show, string.Empty);
+        }
+
+        private void Log(string message, bool show, string end)
+        {
+            if (string.IsNullOrEmpty(message) || message.Trim().Length == 0)
+            {
+                return;
+            }
+            if (!runByService && show)
+            {
+                Console.Write(message + end);
+            }
+            if (filePath.Length > 0)
+            {
+                Append(message + end);
+            }
+        }
+
+        private void Append(string text)
+        {
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(filePath)));
+                File.AppendAllText(filePath, text);
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
