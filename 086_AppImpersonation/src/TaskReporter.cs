@@ -4,64 +4,30 @@ namespace App.Impersonation
 
     /// <summary>
     /// The result XML of this build (readable twin: 065's 22-argument ReportWriter). The channels
-    /// are written through 051's XMLReturn (the &lt;telbeto&gt; result XML); its unit and size
-    /// enums share their member order with ReportUnit, ReportMode, ReportFlag and ReportScope.
+    /// are written through 051's XMLReturn (the &lt;telbeto&gt; result XML): ReportUnit, ReportMode,
+    /// ReportFlag and ReportScope take the values of its unit, volume, speed and time enums.
     /// </summary>
     internal sealed class TaskReporter
     {
         internal enum ReportUnit
         {
-            BytesBandwidth,
-            BytesMemory,
-            BytesDisk,
-            Temperature,
-            Percent,
-            TimeResponse,
-            TimeSeconds,
-            Custom,
-            Count,
-            CPU,
-            BytesFile,
-            SpeedDisk,
-            SpeedNet,
-            TimeHours
+            TimeSeconds = XMLReturn.eUnit.TimeSeconds,
+            Count = XMLReturn.eUnit.Count
         }
 
-        /// <summary>Volume size of a value (XMLReturn.eVolumeSize).</summary>
         internal enum ReportMode
         {
-            notset,
-            One,
-            Kilo,
-            Mega,
-            Giga,
-            Tera
+            notset = XMLReturn.eVolumeSize.notset
         }
 
-        /// <summary>Speed size of a value (XMLReturn.eSpeedSize).</summary>
         internal enum ReportFlag
         {
-            notset,
-            Byte,
-            KiloByte,
-            MegaByte,
-            GigaByte,
-            TeraByte,
-            Bit,
-            KiloBit,
-            MegaBit,
-            GigaBit,
-            TeraBit
+            notset = XMLReturn.eSpeedSize.notset
         }
 
-        /// <summary>Speed time of a value (XMLReturn.eSpeedTime).</summary>
         internal enum ReportScope
         {
-            notset,
-            Second,
-            Minute,
-            Hour,
-            Day
+            notset = XMLReturn.eSpeedTime.notset
         }
 
         internal enum ReportPosition
