@@ -53,37 +53,24 @@ namespace TaskScheduler
 
     public interface IRegisteredTaskCollection : IEnumerable
     {
-        int Count { get; }
     }
 
     public interface ITaskFolder
     {
-        string Name { get; }
-        string Path { get; }
         ITaskFolderCollection GetFolders(int flags);
         IRegisteredTaskCollection GetTasks(int flags);
     }
 
     public interface ITaskFolderCollection : IEnumerable
     {
-        int Count { get; }
     }
 
-    public interface ITaskService
-    {
-        void Connect(object serverName, object user, object domain, object password);
-        ITaskFolder GetFolder(string path);
-        bool Connected { get; }
-        string TargetServer { get; }
-    }
-
-    public class TaskSchedulerClass : ITaskService
+    public class TaskSchedulerClass
     {
         /// <summary>The date the service reports as last run time of a task that has never run.</summary>
         public static readonly DateTime NeverRun = new DateTime(1899, 12, 30);
 
-        public bool Connected { get; private set; }
-        public string TargetServer { get; private set; }
+        private bool connected;
 
         /// <summary>Connects to the task service of the named computer (null: this one).</summary>
         public void Connect(object serverName, object user, object domain, object password)
@@ -93,14 +80,13 @@ namespace TaskScheduler
             {
                 throw new UnauthorizedAccessException("The task service is not available (TASKSCHEDULER_STORE).");
             }
-            TargetServer = serverName == null ? Environment.MachineName : Convert.ToString(serverName).TrimStart('\\');
-            Connected = true;
+            connected = true;
         }
 
         /// <summary>Folder by path: "\", "" or null is the root, "\Backups" a sub-folder.</summary>
         public ITaskFolder GetFolder(string path)
         {
-            if (!Connected)
+            if (!connected)
             {
                 throw new InvalidOperationException("Connect must be called first.");
             }
@@ -124,8 +110,7 @@ namespace TaskScheduler
             Path = path;
         }
 
-        public string Name => Path == "\\" ? "\\" : Path.Substring(Path.LastIndexOf('\\') + 1);
-        public string Path { get; }
+        private string Path { get; }
 
         public ITaskFolderCollection GetFolders(int flags)
         {
@@ -184,8 +169,6 @@ namespace TaskScheduler
         {
             this.items = items.ToList();
         }
-
-        public int Count => items.Count;
 
         public IEnumerator GetEnumerator()
         {
