@@ -29,7 +29,7 @@ namespace PingSweep
 			{
 				ProjectData.SetProjectError(projectError);
 				Exception ex = projectError;
-				ReportWriter.my(ex, PingProgram.log, false);
+				ConsoleHost.ReportException(ex, PingProgram.log, false);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -103,21 +103,21 @@ namespace PingSweep
 								bool flag9 = Operators.CompareString(current, StringDecoder.GetString(-1502148866), false) == 0;
 								if (flag9)
 								{
-									PingProgram.mismatchSeverity = ReportWriter.ReportSeverity.warning;
+									PingProgram.mismatchSeverity = ConsoleHost.ExitStatus.warning;
 								}
 								else
 								{
 									bool flag10 = Operators.CompareString(current, StringDecoder.GetString(-1502148891), false) == 0;
 									if (flag10)
 									{
-										PingProgram.mismatchSeverity = ReportWriter.ReportSeverity.content_error;
+										PingProgram.mismatchSeverity = ConsoleHost.ExitStatus.content_error;
 									}
 								}
 							}
 						}
 					}
 				}
-				PingProgram.log.nq(enumerable, new string[0]);
+				PingProgram.log.WriteReport(enumerable, new string[0]);
 				// Target and route file are both required; each defaults to empty.
 				bool flag11 = Operators.CompareString(PingProgram.target, string.Empty, false) == 0 | Operators.CompareString(PingProgram.routeFileName, string.Empty, false) == 0;
 				if (flag11)
@@ -150,7 +150,7 @@ namespace PingSweep
 			{
 				try
 				{
-					string path = ReportWriter.ne(PingProgram.routeFileName);
+					string path = ConsoleHost.BuildTempPath(PingProgram.routeFileName);
 					bool flag = File.Exists(path);
 					bool flag2 = flag;
 					if (flag2)
@@ -180,7 +180,7 @@ namespace PingSweep
 
 		private static void SaveRoute()
 		{
-			string path = ReportWriter.ne(PingProgram.routeFileName);
+			string path = ConsoleHost.BuildTempPath(PingProgram.routeFileName);
 			// A read-only route file is left untouched, so the saved baseline stays fixed.
 			bool flag = !File.Exists(path) || (File.GetAttributes(path) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly;
 			if (flag)
@@ -196,7 +196,7 @@ namespace PingSweep
 			bool flag = p.Address != null;
 			if (flag)
 			{
-				PingProgram.log.ns(string.Format(StringDecoder.GetString(-1502148884), new object[]
+				PingProgram.log.WriteLine(string.Format(StringDecoder.GetString(-1502148884), new object[]
 				{
 					PingProgram.hopCounter.ToString().PadLeft(3),
 					p.RoundtripTime.ToString().PadLeft(5),
@@ -205,7 +205,7 @@ namespace PingSweep
 			}
 			else
 			{
-				PingProgram.log.ns(string.Format(StringDecoder.GetString(-1502148922), new object[]
+				PingProgram.log.WriteLine(string.Format(StringDecoder.GetString(-1502148922), new object[]
 				{
 					PingProgram.hopCounter.ToString().PadLeft(3),
 					StringDecoder.GetString(-1502148933),
@@ -216,7 +216,7 @@ namespace PingSweep
 
 		private static bool CheckTargetReachable()
 		{
-			PingProgram.log.ns(StringDecoder.GetString(-1502148972), true);
+			PingProgram.log.WriteLine(StringDecoder.GetString(-1502148972), true);
 			bool flag = true;
 			string s = StringDecoder.GetString(-1502148979);
 			Ping ping = new Ping();
@@ -250,18 +250,18 @@ namespace PingSweep
 			bool flag2 = flag;
 			if (flag2)
 			{
-				PingProgram.log.ns(StringDecoder.GetString(-1502149290), true);
+				PingProgram.log.WriteLine(StringDecoder.GetString(-1502149290), true);
 			}
 			else
 			{
-				PingProgram.log.ns(StringDecoder.GetString(-1502149302), true);
+				PingProgram.log.WriteLine(StringDecoder.GetString(-1502149302), true);
 			}
 			return flag;
 		}
 
 		private static void RunTrace()
 		{
-			PingProgram.log.ns(StringDecoder.GetString(-1502149334), true);
+			PingProgram.log.WriteLine(StringDecoder.GetString(-1502149334), true);
 			PingSweeper.AddReplyHandler(new PingSweeper.PingReplyHandler(PingProgram.OnPingReply));
 			bool flag = PingProgram.targetReachable;
 			if (flag)
@@ -305,7 +305,7 @@ namespace PingSweep
 							break;
 						}
 					}
-					ReportWriter.mz(string.Format(StringDecoder.GetString(-1502149372), PingProgram.targetName, text), PingProgram.log, false, false);
+					ConsoleHost.ExitWithMessage(string.Format(StringDecoder.GetString(-1502149372), PingProgram.targetName, text), PingProgram.log, false, false);
 				}
 				else
 				{
@@ -313,7 +313,7 @@ namespace PingSweep
 					bool flag5 = PingProgram.previousRoute.Length == 1 && Operators.CompareString(PingProgram.previousRoute[0], string.Empty, false) == 0;
 					if (flag5)
 					{
-						ReportWriter.na(PingProgram.currentRoute.Length, text2, ReportWriter.ReportSeverity.ok, false, PingProgram.log);
+						ConsoleHost.ReportStatus(PingProgram.currentRoute.Length, text2, ConsoleHost.ExitStatus.ok, false, PingProgram.log);
 					}
 					else
 					{
@@ -321,14 +321,14 @@ namespace PingSweep
 						bool flag6 = PingProgram.previousRoute.Length != PingProgram.currentRoute.Length;
 						if (flag6)
 						{
-							ReportWriter.na(PingProgram.currentRoute.Length, text2, PingProgram.mismatchSeverity, false, null);
+							ConsoleHost.ReportStatus(PingProgram.currentRoute.Length, text2, PingProgram.mismatchSeverity, false, null);
 						}
 						else
 						{
 							bool alwaysReport = PingProgram.reportAlways;
 							if (alwaysReport)
 							{
-								ReportWriter.na(PingProgram.currentRoute.Length, text2, ReportWriter.ReportSeverity.ok, false, PingProgram.log);
+								ConsoleHost.ReportStatus(PingProgram.currentRoute.Length, text2, ConsoleHost.ExitStatus.ok, false, PingProgram.log);
 							}
 							int num = PingProgram.currentRoute.Length - 1;
 							for (int j = 0; j <= num; j++)
@@ -337,10 +337,10 @@ namespace PingSweep
 								bool flag7 = Operators.CompareString(PingProgram.currentRoute[j], PingProgram.previousRoute[j], false) != 0;
 								if (flag7)
 								{
-									ReportWriter.na(PingProgram.currentRoute.Length, text2, PingProgram.mismatchSeverity, false, PingProgram.log);
+									ConsoleHost.ReportStatus(PingProgram.currentRoute.Length, text2, PingProgram.mismatchSeverity, false, PingProgram.log);
 								}
 							}
-							ReportWriter.na(PingProgram.currentRoute.Length, text2, ReportWriter.ReportSeverity.ok, false, PingProgram.log);
+							ConsoleHost.ReportStatus(PingProgram.currentRoute.Length, text2, ConsoleHost.ExitStatus.ok, false, PingProgram.log);
 						}
 					}
 				}
@@ -359,14 +359,14 @@ namespace PingSweep
 			list.Add(StringDecoder.GetString(-1502149801));
 			list.Add(StringDecoder.GetString(-1502149831));
 			list.Add(StringDecoder.GetString(-1502149801));
-			ReportWriter.ng(StringDecoder.GetString(-1502149639), list, PingProgram.log, StringDecoder.GetString(-1502149694), false);
+			ConsoleHost.ShowReportDialog(StringDecoder.GetString(-1502149639), list, PingProgram.log, StringDecoder.GetString(-1502149694), false);
 		}
 
 		private static string[] previousRoute;
 
 		private static string[] currentRoute;
 
-		private static readonly ActivityLog log = new ActivityLog();
+		private static readonly ReportWriter log = new ReportWriter();
 
 		private static int maxHops = 30;
 
@@ -384,6 +384,6 @@ namespace PingSweep
 
 		private static bool reportAlways = false;
 
-		private static ReportWriter.ReportSeverity mismatchSeverity = ReportWriter.ReportSeverity.ok;
+		private static ConsoleHost.ExitStatus mismatchSeverity = ConsoleHost.ExitStatus.ok;
 	}
 }
