@@ -26,9 +26,9 @@ namespace DnsBlacklistCheck
     [DebuggerNonUserCode]
     internal static class SettingsAccess2
     {
-        internal static global::IPonDNSBL.My.MySettings GetSettings()
+        internal static global::CustomSensors.My.MySettings GetSettings()
         {
-            return global::IPonDNSBL.My.MySettings.Default;
+            return global::CustomSensors.My.MySettings.Default;
         }
     }
 }

@@ -371,7 +371,7 @@ namespace DnsBlacklistCheck
 					stringBuilder.AppendLine(string.Empty);
 				}
 			}
-			ComputerAccess.lu().FileSystem.WriteAllText(a, stringBuilder.ToString().TrimEnd(','), c);
+			ServiceContainers.GetComputer().FileSystem.WriteAllText(a, stringBuilder.ToString().TrimEnd(','), c);
 		}
 
 		public void WriteReportAndExit()

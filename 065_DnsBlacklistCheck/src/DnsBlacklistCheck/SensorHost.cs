@@ -294,7 +294,7 @@ namespace DnsBlacklistCheck
         public static string GetTempFilePath(string fileName)
         {
             FileVersionInfo info = FileVersionInfo.GetVersionInfo(Assembly.GetCallingAssembly().Location);
-            string path = Path.Combine(ComputerAccess.GetComputer().FileSystem.SpecialDirectories.Temp, info.CompanyName);
+            string path = Path.Combine(ServiceContainers.GetComputer().FileSystem.SpecialDirectories.Temp, info.CompanyName);
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);

@@ -1,0 +1,17 @@
+// Accessor of the part's hidden string table. The table's data is not in the tree, so every id
+// answers null; no decoder is written.
+namespace DnsBlacklistCheck
+{
+    internal static class StringDecoder
+    {
+        internal static string Decode(int id)
+        {
+            return null;
+        }
+
+        internal static string mu(int id)
+        {
+            return Decode(id);
+        }
+    }
+}
