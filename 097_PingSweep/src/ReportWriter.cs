@@ -8,7 +8,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace PingSweep
 {
-    internal sealed class ReportWriter
+    public sealed class ReportWriter
     {
         private string filePath;
         private bool isConsoleless;

@@ -1,76 +1,45 @@
-using System;
 using System.Collections.ObjectModel;
-using System.IO;
 
 namespace DnsBlacklistCheck
 {
     /// <summary>
-    /// The sensor's trace: progress to the console (when one is shown) and, with a "/debug:path"
-    /// argument, every line to that file, starting with the command line.
+    /// The sensor's trace under this part's names: the readable logger of the runtime (097
+    /// PingSweep.ReportWriter) writes progress to the console and, with "/debug:path", to a file.
     /// </summary>
     internal sealed class Logger
     {
-        private string filePath = string.Empty;
+        private readonly PingSweep.ReportWriter trace = new PingSweep.ReportWriter();
 
         public bool mf()
         {
-            return filePath.Trim().Length > 0;
+            return trace.HasFilePath();
         }
 
         public void Init(ReadOnlyCollection<string> args)
         {
-            foreach (string arg in args)
-            {
-                if (arg.ToLower().StartsWith("/debug:"))
-                {
-                    filePath = arg.Substring(7);
-                    break;
-                }
-            }
-            if (mf())
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(filePath)));
-                File.WriteAllText(filePath, "Cmd:" + Environment.NewLine + string.Join(" ", args) + Environment.NewLine + "Log:" + Environment.NewLine);
-            }
+            trace.WriteReport(args, new string[0]);
         }
 
         /// <summary>Writes text that a later call ends on the same line.</summary>
         public void print(string text, bool toConsole)
         {
-            Output(text, toConsole, false);
+            trace.Write(text, toConsole);
         }
 
         /// <summary>Ends the line that print started.</summary>
         public void Timed(string text, bool toConsole)
         {
-            Output(text, toConsole, true);
+            trace.WriteLine(text, toConsole);
         }
 
         public void WriteLine(string text, bool toConsole)
         {
-            Output(text, toConsole, true);
+            trace.WriteLine(text, toConsole);
         }
 
         public void mj(string text, bool toConsole)
         {
-            Output(text, toConsole, true);
-        }
-
-        private void Output(string text, bool toConsole, bool endLine)
-        {
-            if (text == null || text.Trim().Length == 0)
-            {
-                return;
-            }
-            string line = endLine ? text + Environment.NewLine : text;
-            if (toConsole && !SensorHost.IsConsoleHidden())
-            {
-                Console.Write(line);
-            }
-            if (mf())
-            {
-                File.AppendAllText(filePath, line);
-            }
+            trace.WriteLine(text, toConsole);
         }
     }
 }
