@@ -13,7 +13,7 @@ namespace PingCheck
     [StandardModule]
     internal sealed class PingRunner
     {
-        private static ProbeHost _app;
+        private static ProbeHost _app = new ProbeHost();
         private static string timefile;
         private static bool quit;
         private static string ip;

@@ -9,9 +9,9 @@ namespace PingCheck
 	[StandardModule]
 	internal sealed class SettingsAccessor
 	{
-		internal static PingDelayedUp.My.MySettings GetSettings()
+		internal static global::CustomSensors.My.MySettings GetSettings()
 		{
-			return PingDelayedUp.My.MySettings.Default;
+			return global::CustomSensors.My.MySettings.Default;
 		}
 	}
 }

@@ -1,0 +1,12 @@
+// Accessor of the part's hidden string table. The table's data is not in the tree, so every id
+// answers null; no decoder is written.
+namespace PingCheck
+{
+    internal static class StringTable
+    {
+        internal static string cs(int id)
+        {
+            return null;
+        }
+    }
+}
