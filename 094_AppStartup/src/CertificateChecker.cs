@@ -381,9 +381,9 @@ namespace App.Startup
     [Microsoft.VisualBasic.CompilerServices.StandardModule()]
     internal sealed class SettingsProvider
     {
-        internal static SSLCertExpiration.My.MySettings GetSettings()
+        internal static global::CustomSensors.My.MySettings GetSettings()
         {
-            return SSLCertExpiration.My.MySettings.Default;
+            return global::CustomSensors.My.MySettings.Default;
         }
     }
 }

@@ -15,7 +15,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace PingSweep
 {
-	internal sealed class ConsoleHost
+	public sealed class ConsoleHost
 	{
 		public delegate void ExitCallback(object sender, EventArgs e);
 
