@@ -1,0 +1,30 @@
+using System.Collections.ObjectModel;
+
+namespace EmbeddedAssemblyLoader
+{
+    /// <summary>
+    /// The sensor's trace under this part's names: the readable logger of the runtime (097
+    /// PingSweep.ReportWriter) writes to the console and, with "/debug:path", to a file.
+    /// </summary>
+    internal sealed class HostContext
+    {
+        private readonly PingSweep.ReportWriter trace = new PingSweep.ReportWriter();
+
+        /// <summary>Starts the trace with the command line; maskedValues are hidden in it.</summary>
+        public void PrepareLogging(ReadOnlyCollection<string> args, string[] maskedValues)
+        {
+            trace.WriteReport(args, maskedValues);
+        }
+
+        public void DoLogging(string text, bool toConsole)
+        {
+            trace.WriteLine(text, toConsole);
+        }
+
+        /// <summary>True when a trace file is written.</summary>
+        public bool LogEnabled()
+        {
+            return trace.HasFilePath();
+        }
+    }
+}
