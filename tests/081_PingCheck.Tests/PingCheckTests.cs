@@ -1,6 +1,3 @@
-using System;
-using System.Diagnostics;
-using System.IO;
 using Xunit;
 
 // 081 from its start, run as the probe runs it. The option prefixes (-f= state file, timeout, TTL,
@@ -11,24 +8,10 @@ public class PingCheckTests
     [Fact]
     public void Start_TracesCommandLine_ThenStopsAtHiddenUsageText()
     {
-        string trace = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "trace.log");
-        var info = new ProcessStartInfo("mono", "PingCheck.exe 127.0.0.1 -f=state1 /debug:" + trace)
-        {
-            WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
-            UseShellExecute = false,
-            RedirectStandardOutput = true,
-        };
-        info.EnvironmentVariables["telbeto_version"] = "1";
-        using (var p = Process.Start(info))
-        {
-            string output = p.StandardOutput.ReadToEnd();
-            Assert.True(p.WaitForExit(30000));
-            Assert.Equal(9, p.ExitCode);
-            Assert.Contains("Object reference not set", output);
-        }
-        string text = File.ReadAllText(trace);
-        Assert.Contains("127.0.0.1-f=state1/debug:" + trace, text);
-        Assert.EndsWith("Object reference not set to an instance of an object" + Environment.NewLine, text);
-        Directory.Delete(Path.GetDirectoryName(trace), true);
+        var (code, output, trace) = SensorRun.Run("PingCheck.exe", "127.0.0.1 -f=state1");
+        Assert.Equal(9, code);
+        Assert.Contains("Object reference not set", output);
+        Assert.Contains("127.0.0.1-f=state1/debug:TRACE", trace);
+        Assert.EndsWith("Object reference not set to an instance of an object\n", trace.Replace("\r", ""));
     }
 }

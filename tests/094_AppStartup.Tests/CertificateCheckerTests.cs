@@ -1,6 +1,3 @@
-using System;
-using System.Diagnostics;
-using System.IO;
 using Xunit;
 
 // 094 from its start (Program.Main -> CertificateChecker.Run), run as the probe runs it. The
@@ -12,23 +9,9 @@ public class CertificateCheckerTests
     [Fact]
     public void Start_TracesCommandLine_ThenStopsAtHiddenUsageText()
     {
-        string trace = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "trace.log");
-        var info = new ProcessStartInfo("mono", "App.Startup.exe -u=https://localhost:1/ /debug:" + trace)
-        {
-            WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
-            UseShellExecute = false,
-            RedirectStandardOutput = true,
-        };
-        info.EnvironmentVariables["telbeto_version"] = "1";
-        using (var p = Process.Start(info))
-        {
-            string output = p.StandardOutput.ReadToEnd();
-            Assert.True(p.WaitForExit(30000));
-            Assert.Equal(9, p.ExitCode);
-            Assert.Contains("Object reference not set", output);
-        }
-        string text = File.ReadAllText(trace);
-        Assert.Contains("-u=https://localhost:1//debug:" + trace, text);
-        Directory.Delete(Path.GetDirectoryName(trace), true);
+        var (code, output, trace) = SensorRun.Run("App.Startup.exe", "-u=https://localhost:1/");
+        Assert.Equal(9, code);
+        Assert.Contains("Object reference not set", output);
+        Assert.Contains("-u=https://localhost:1//debug:TRACE", trace);
     }
 }
