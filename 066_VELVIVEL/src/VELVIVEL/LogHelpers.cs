@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using CustomSensors;
+
+namespace VELVIVEL
+{
+    /// <summary>
+    /// LogScanner's helpers of the merged sensor runtime, under the names the program calls; each
+    /// hands on to the shared runtime (051 CustomSensors.Globals).
+    /// </summary>
+    internal static class LogHelpers
+    {
+        internal enum NoticeKind
+        {
+            ok,
+            warning,
+            system_error,
+            protocol_error,
+            content_error,
+            custom_error = 9
+        }
+
+        /// <summary>Reports an exception and ends the program unless keepRunning.</summary>
+        internal static void cp(Exception exception, MessageLog log, bool keepRunning)
+        {
+            log.cm(exception.Message, false);
+            Globals.HandleError(exception.Message, !keepRunning);
+        }
+
+        /// <summary>Prints the result line value:message with the exit code of its kind.</summary>
+        internal static void cp(int value, string message, NoticeKind kind, bool keepRunning, MessageLog log)
+        {
+            if (kind != NoticeKind.ok && kind != NoticeKind.warning)
+            {
+                Globals.HandleError(message, true);
+            }
+            string line = value + ":" + message;
+            log.cm(line, false);
+            Console.WriteLine(line);
+            Environment.ExitCode = (int)kind;
+            if (!keepRunning)
+            {
+                Environment.Exit((int)kind);
+            }
+        }
+
+        /// <summary>Shows the usage help and ends the program.</summary>
+        internal static void cp(string usage, List<string> lines, MessageLog log, string explanation, bool dialogOption)
+        {
+            Globals.ShowHelp(usage, lines, explanation);
+        }
+
+        /// <summary>Resolves a passhash argument.</summary>
+        internal static string cq(string value)
+        {
+            return Globals.FormatString(value);
+        }
+
+        /// <summary>True when the probe runs the sensor (no progress output).</summary>
+        internal static bool cq()
+        {
+            return Globals.RunByService();
+        }
+
+        /// <summary>State file of the sensor.</summary>
+        internal static string cs(string sensorId)
+        {
+            return Globals.GetLogFile(sensorId);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Accessor of LogScanner's hidden string table. The table's data is not in the tree, so every id
+// answers null; no decoder is written.
+namespace VELVIVEL
+{
+    internal static class StringTable
+    {
+        internal static string hq(int id)
+        {
+            return null;
+        }
+    }
+}
