@@ -6,7 +6,7 @@ namespace VELVIVEL
 {
     /// <summary>
     /// LogScanner's helpers of the merged sensor runtime, under the names the program calls; each
-    /// hands on to the shared runtime (051 CustomSensors.Globals).
+    /// hands on to the shared runtime of 051 (Globals, SensorLog).
     /// </summary>
     internal static class LogHelpers
     {
@@ -20,28 +20,14 @@ namespace VELVIVEL
             custom_error = 9
         }
 
-        /// <summary>Reports an exception and ends the program unless keepRunning.</summary>
         internal static void cp(Exception exception, MessageLog log, bool keepRunning)
         {
-            log.cm(exception.Message, false);
-            Globals.HandleError(exception.Message, !keepRunning);
+            log.ReportError(exception.Message, keepRunning);
         }
 
-        /// <summary>Prints the result line value:message with the exit code of its kind.</summary>
         internal static void cp(int value, string message, NoticeKind kind, bool keepRunning, MessageLog log)
         {
-            if (kind != NoticeKind.ok && kind != NoticeKind.warning)
-            {
-                Globals.HandleError(message, true);
-            }
-            string line = value + ":" + message;
-            log.cm(line, false);
-            Console.WriteLine(line);
-            Environment.ExitCode = (int)kind;
-            if (!keepRunning)
-            {
-                Environment.Exit((int)kind);
-            }
+            log.ReportStatus(value.ToString(), message, (int)kind, keepRunning);
         }
 
         /// <summary>Shows the usage help and ends the program.</summary>

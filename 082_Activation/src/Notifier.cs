@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using CustomSensors;
+
+namespace Activation
+{
+    /// <summary>
+    /// The program's helpers of the merged sensor runtime, under the names it calls; each hands on
+    /// to the shared runtime of 051 (Globals, SensorLog).
+    /// </summary>
+    internal static class Notifier
+    {
+        internal enum NotifyLevel
+        {
+            ok,
+            warning,
+            system_error,
+            protocol_error,
+            content_error,
+            custom_error = 9
+        }
+
+        internal static void cm(Exception exception, Reporter reporter, bool keepRunning)
+        {
+            reporter.ReportError(exception.Message, keepRunning);
+        }
+
+        internal static void cm(string message, Reporter reporter, bool invertDialog, bool keepRunning)
+        {
+            reporter.ReportError(message, keepRunning);
+        }
+
+        internal static void cm(string value, string message, NotifyLevel level, bool keepRunning, Reporter reporter)
+        {
+            reporter.ReportStatus(value, message, (int)level, keepRunning);
+        }
+
+        /// <summary>Shows the usage help and ends the program.</summary>
+        internal static void cm(string usage, List<string> lines, Reporter reporter, string explanation, bool dialogOption)
+        {
+            Globals.ShowHelp(usage, lines, explanation);
+        }
+
+        /// <summary>Resolves a passhash argument.</summary>
+        internal static string cn(string value)
+        {
+            return Globals.FormatString(value);
+        }
+    }
+}
