@@ -72,6 +72,11 @@ namespace SensorRuntime
         }
         private bool DetectConsoleUnavailable()
         {
+            // The probe sets telbeto_version; Mono's console answers as if one were attached.
+            if (Environment.GetEnvironmentVariable(HostChecks.EnvironmentVariable.telbeto_version.ToString()) != null)
+            {
+                return true;
+            }
             bool unavailable;
             try
             {
@@ -473,6 +478,11 @@ namespace SensorRuntime
         }
         public static bool IsConsoleUnavailable()
         {
+            // The probe sets telbeto_version; Mono's console answers as if one were attached.
+            if (Environment.GetEnvironmentVariable(HostChecks.EnvironmentVariable.telbeto_version.ToString()) != null)
+            {
+                return true;
+            }
             bool unavailable;
             try
             {

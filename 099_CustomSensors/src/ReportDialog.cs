@@ -1,0 +1,47 @@
+namespace SensorRuntime
+{
+    /// <summary>
+    /// The runtime's usage dialog: the shared runtime's usage form (051 CustomSensors.Usage) under
+    /// the names HostChecks.ShowReportDialog calls.
+    /// </summary>
+    internal sealed class ReportDialog : global::CustomSensors.Usage
+    {
+        public delegate void CloseHandler();
+
+        /// <summary>Calls the handler when the dialog closes.</summary>
+        internal void gz(CloseHandler handler)
+        {
+            this.FormClosed += (sender, e) => handler();
+        }
+
+        internal void gz(string caption)
+        {
+            this.Caption = caption;
+        }
+
+        /// <summary>The usage form has no extra button to show.</summary>
+        internal void gz(bool showExtraButton)
+        {
+        }
+
+        internal void hi(string explanation)
+        {
+            this.Explanation = explanation;
+        }
+
+        internal void hj(string parameters)
+        {
+            this.Parameters = parameters;
+        }
+
+        internal void hk(string texts)
+        {
+            this.ParametersExpl = texts;
+        }
+
+        internal void hl(string details)
+        {
+            this.ReturnValue = details;
+        }
+    }
+}

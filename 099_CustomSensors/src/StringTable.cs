@@ -1,0 +1,12 @@
+// Accessor of the program's hidden string table. The table's data is not in the tree, so every id
+// answers null; no decoder is written.
+namespace SensorRuntime
+{
+    internal static class p
+    {
+        internal static string db(int id)
+        {
+            return null;
+        }
+    }
+}
