@@ -10,14 +10,10 @@ namespace Activation
     /// </summary>
     internal static class Notifier
     {
+        /// <summary>Result kinds (their values are the exit codes); the program reports ok only.</summary>
         internal enum NotifyLevel
         {
-            ok,
-            warning,
-            system_error,
-            protocol_error,
-            content_error,
-            custom_error = 9
+            ok
         }
 
         internal static void cm(Exception exception, Reporter reporter, bool keepRunning)

@@ -12,20 +12,9 @@ public class ActivationTests
     [Fact]
     public void HiddenOptionPrefixes_LeaveArgumentsUnread_AndHiddenUsageStopsTheJob()
     {
-        var info = new ProcessStartInfo("mono", "Activation.exe -n=web -u=monitor -p=secret")
-        {
-            WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
-            UseShellExecute = false,
-            RedirectStandardOutput = true,
-        };
-        info.EnvironmentVariables["telbeto_version"] = "1";
-        using (var p = Process.Start(info))
-        {
-            string output = p.StandardOutput.ReadToEnd().Trim();
-            Assert.True(p.WaitForExit(30000));
-            Assert.Equal("Object reference not set to an instance of an object", output);
-            Assert.Equal(9, p.ExitCode);
-        }
+        var (code, output, _) = ProbeRun.Run("Activation.exe", "-n=web -u=monitor -p=secret");
+        Assert.Equal("Object reference not set to an instance of an object", output);
+        Assert.Equal(9, code);
     }
 
     [Fact]

@@ -10,14 +10,10 @@ namespace VELVIVEL
     /// </summary>
     internal static class LogHelpers
     {
+        /// <summary>Result kinds (their values are the exit codes); the program reports ok only.</summary>
         internal enum NoticeKind
         {
-            ok,
-            warning,
-            system_error,
-            protocol_error,
-            content_error,
-            custom_error = 9
+            ok
         }
 
         internal static void cp(Exception exception, MessageLog log, bool keepRunning)
