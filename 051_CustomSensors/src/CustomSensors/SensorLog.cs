@@ -1,12 +1,12 @@
 using System;
-using System.Collections.ObjectModel;
+using System.Collections.Generic;
 using System.IO;
 
 namespace CustomSensors
 {
     /// <summary>
     /// The log of the newer sensors (readable twin: 097's ReportWriter; 086 ResultWriter and 069 cg
-    /// under their own names): messages go to the console when run interactively and to the debug
+    /// under their own names; 066 MessageLog, 082 Reporter, 107 Logger too): messages go to the console when run interactively and to the debug
     /// file that a "/debug:path" argument names.
     /// </summary>
     public class SensorLog
@@ -15,7 +15,7 @@ namespace CustomSensors
         private readonly bool runByService = Globals.RunByService();
 
         /// <summary>Starts the debug file with the command line, the masked values replaced.</summary>
-        public void WriteReport(ReadOnlyCollection<string> args, string[] maskedValues)
+        public void WriteReport(IEnumerable<string> args, string[] maskedValues)
         {
             foreach (string arg in args)
             {
@@ -76,6 +76,30 @@ namespace CustomSensors
             }
             catch (Exception)
             {
+            }
+        }
+
+        /// <summary>Prints the error and sets exit code 9; ends the program unless keepRunning.</summary>
+        public void ReportError(string message, bool keepRunning)
+        {
+            Globals.HandleError(message, !keepRunning);
+        }
+
+        /// <summary>
+        /// Prints the result line value:message with the exit code of its level (0 ok, 1 warning);
+        /// the error levels (2 to 4, 9) are reported as errors. Ends the program unless keepRunning.
+        /// </summary>
+        public void ReportStatus(string value, string message, int level, bool keepRunning)
+        {
+            if (level > 1)
+            {
+                ReportError(message, false);
+            }
+            Console.WriteLine(value + ":" + message);
+            Environment.ExitCode = level;
+            if (!keepRunning)
+            {
+                Environment.Exit(level);
             }
         }
     }
