@@ -1,21 +1,20 @@
 // Replacement for the CloudWatch client of the cloud provider's SDK (AWSSDK.CloudWatch is not served
 // here): the members the sensors call. It sends real Query-API requests (Version 2010-08-01) as
 // form POSTs to the configured ServiceURL, through the configured proxy, signed with the served
-// AWSSDK.Core's SigV4 signer, and reads the XML answers; an error answer is thrown as
-// AmazonCloudWatchException with the service's code and message.
+// AWSSDK.Core's SigV4 signer (the transport stubs/AWSSDK/QueryService.cs, linked in), and reads
+// the XML answers; an error answer is thrown as AmazonCloudWatchException with the service's code
+// and message.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Text;
 using System.Xml.Linq;
 using Amazon.CloudWatch.Model;
 using Amazon.Runtime;
 using Amazon.Runtime.Endpoints;
 using Amazon.Runtime.Internal;
-using Amazon.Runtime.Signing;
+using Amazon.Util;
 
 namespace Amazon.CloudWatch
 {
@@ -52,12 +51,13 @@ namespace Amazon.CloudWatch
     public class AmazonCloudWatchClient : IAmazonCloudWatch
     {
         static readonly XNamespace Ns = "http://monitoring.amazonaws.com/doc/2010-08-01/";
-        readonly AWSCredentials _credentials;
+        readonly string _accessKey, _secretKey;
         readonly AmazonCloudWatchConfig _config;
 
         public AmazonCloudWatchClient(string awsAccessKeyId, string awsSecretAccessKey, AmazonCloudWatchConfig config)
         {
-            _credentials = new BasicAWSCredentials(awsAccessKeyId, awsSecretAccessKey);
+            _accessKey = awsAccessKeyId;
+            _secretKey = awsSecretAccessKey;
             _config = config;
         }
 
@@ -164,62 +164,16 @@ namespace Amazon.CloudWatch
         /// <summary>Posts one signed Query-API call and returns its &lt;ActionResult&gt; element.</summary>
         XElement Call(string action, List<KeyValuePair<string, string>> parameters)
         {
-            var all = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>("Action", action), new KeyValuePair<string, string>("Version", _config.ServiceVersion) };
-            all.AddRange(parameters);
-            byte[] body = Encoding.UTF8.GetBytes(string.Join("&", all.Select(kv => Uri.EscapeDataString(kv.Key) + "=" + Uri.EscapeDataString(kv.Value))));
-            var uri = new Uri(_config.DetermineServiceOperationEndpoint(null).URL);
-            if (uri.AbsolutePath == "") uri = new Uri(uri, "/");
-
-            var signing = new AWSSigningRequest { HttpMethod = System.Net.Http.HttpMethod.Post, RequestUri = uri, Content = body };
-            signing.Headers["Content-Type"] = "application/x-www-form-urlencoded; charset=utf-8";
-            var signed = AWSSigV4Signer.Sign(signing, new AWSSigV4Parameters { Credentials = _credentials, Region = RegionEndpoint.GetBySystemName(SigningRegion(uri)), Service = "monitoring", SignedAt = DateTime.UtcNow });
-
-            var web = (HttpWebRequest)WebRequest.Create(uri);
-            web.Method = "POST";
-            web.ContentType = "application/x-www-form-urlencoded; charset=utf-8";
-            web.UserAgent = _config.UserAgent;
-            if (_config.Timeout.HasValue) web.Timeout = (int)_config.Timeout.Value.TotalMilliseconds;
-            if (!string.IsNullOrEmpty(_config.ProxyHost)) web.Proxy = _config.GetWebProxy();
-            foreach (var h in signed.Headers)
+            var service = new QueryService(_accessKey, _secretKey, _config.DetermineServiceOperationEndpoint(null).URL, _config.ServiceVersion,
+                (message, code, status) => new AmazonCloudWatchException(message, code == null ? ErrorType.Unknown : ErrorType.Sender, code, null, status))
             {
-                if (h.Key.Equals("Host", StringComparison.OrdinalIgnoreCase) || h.Key.Equals("Content-Type", StringComparison.OrdinalIgnoreCase) || h.Key.Equals("Content-Length", StringComparison.OrdinalIgnoreCase)) continue;
-                web.Headers[h.Key] = h.Value;
-            }
-            using (Stream s = web.GetRequestStream()) s.Write(body, 0, body.Length);
-
-            HttpWebResponse response;
-            try
-            {
-                response = (HttpWebResponse)web.GetResponse();
-            }
-            catch (WebException e) when (e.Response is HttpWebResponse)
-            {
-                response = (HttpWebResponse)e.Response;
-            }
-            using (response)
-            using (var reader = new StreamReader(response.GetResponseStream()))
-            {
-                string text = reader.ReadToEnd();
-                XDocument doc;
-                try { doc = XDocument.Parse(text); }
-                catch (System.Xml.XmlException) { throw new AmazonCloudWatchException(text, ErrorType.Unknown, null, null, response.StatusCode); }
-                XElement error = doc.Descendants().FirstOrDefault(e => e.Name.LocalName == "Error");
-                if (error != null || (int)response.StatusCode >= 300)
-                {
-                    string Part(string n) => (string)error?.Elements().FirstOrDefault(e => e.Name.LocalName == n);
-                    string requestId = (string)doc.Descendants().FirstOrDefault(e => e.Name.LocalName == "RequestId");
-                    throw new AmazonCloudWatchException(Part("Message") ?? response.StatusDescription, Part("Type") == "Sender" ? ErrorType.Sender : ErrorType.Receiver, Part("Code"), requestId, response.StatusCode);
-                }
-                return doc.Root.Element(Ns + action + "Result") ?? new XElement(Ns + action + "Result");
-            }
-        }
-
-        /// <summary>The region in the endpoint host monitoring.REGION.amazonaws.com (else us-east-1).</summary>
-        string SigningRegion(Uri uri)
-        {
-            if (!string.IsNullOrEmpty(_config.AuthenticationRegion)) return _config.AuthenticationRegion;
-            string[] parts = uri.Host.Split('.');
-            return parts.Length > 3 && parts[parts.Length - 2] == "amazonaws" ? parts[1] : "us-east-1";
+                Proxy = string.IsNullOrEmpty(_config.ProxyHost) ? null : _config.GetWebProxy(),
+                Timeout = _config.Timeout,
+                UserAgent = _config.UserAgent,
+                Region = string.IsNullOrEmpty(_config.AuthenticationRegion) ? null : _config.AuthenticationRegion,
+            };
+            XElement root = service.Call(action, parameters.SelectMany(kv => new[] { kv.Key, kv.Value }).ToArray());
+            return root.Element(Ns + action + "Result") ?? new XElement(Ns + action + "Result");
         }
     }
 }

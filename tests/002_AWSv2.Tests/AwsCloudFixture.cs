@@ -26,14 +26,16 @@ public sealed class AwsCloudFixture : IDisposable
         using (var p = Process.Start(sync)) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
     }
 
-    /// <summary>Runs a program of the test's folder under Mono and returns what it printed.</summary>
-    public string Run(string exe, string args)
+    /// <summary>Runs a program of the test's folder under Mono and returns what it printed; with
+    /// systemProxy the stand-in is the system's web proxy (http_proxy).</summary>
+    public string Run(string exe, string args, bool systemProxy = false)
     {
         var psi = new ProcessStartInfo("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe)}\" {args}")
         { UseShellExecute = false, RedirectStandardOutput = true };
         psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "config");
         // the served SDK checks server certificates against this bundle alone when it is set
         psi.EnvironmentVariables.Remove("AWS_CA_BUNDLE");
+        if (systemProxy) psi.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + Port;
         using (var p = Process.Start(psi))
         {
             string output = p.StandardOutput.ReadToEnd();
