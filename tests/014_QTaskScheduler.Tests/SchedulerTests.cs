@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
-using System.Diagnostics;
-using System.IO;
+using System.Linq;
 using Quartz;
 using Quartz.Impl;
 using QTaskScheduler;
@@ -10,18 +9,21 @@ using Xunit;
 public class SchedulerTests
 {
     [Fact]
-    public void DemoSchedulesListsAndDeletes()
+    public void ReadmeExampleSchedulesListsAndRemoves()
     {
-        var psi = new ProcessStartInfo("mono", "QTaskScheduler.exe \"0 0 12 * * ?\"")
-        { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardOutput = true };
-        using (var p = Process.Start(psi))
-        {
-            string output = p.StandardOutput.ReadToEnd();
-            Assert.True(p.WaitForExit(30000));
-            Assert.Contains("Job: scan1, next fire time: ", output);
-            Assert.Contains("Job: scan2, next fire time: ", output);
-            Assert.Contains("Jobs left: 1", output);
-        }
+        QuartzExtended.Instance.StartSchedular(new QJobListener(), TimeSpan.FromMinutes(5));
+        var actions = new QTaskActions();
+        var scan1 = JobBuilder.Create<QTask>().WithIdentity("scan1", "test").Build();
+        var scan2 = JobBuilder.Create<QTask>().WithIdentity("scan2", "test").Build();
+        actions.ScheduleJob(scan1, "test", new ITrigger[] { TriggerBuilder.Create().WithIdentity("scan1", "test").WithCronSchedule("0 0/5 * * * ?").Build() });
+        actions.ScheduleJob(scan2, "test", new ITrigger[] { TriggerBuilder.Create().WithIdentity("scan2", "test").WithCronSchedule("0 0 12 * * ?").Build() });
+        var next = QuartzExtended.Instance.GetAllJobsNextScanTime("test");
+        Assert.Equal(new[] { "scan1", "scan2" }, next.Keys.OrderBy(k => k));
+        Assert.Equal(0, next["scan1"].Minute % 5);
+        Assert.Equal(12, next["scan2"].Hour);
+        actions.RemoveJob(scan1);
+        Assert.Equal("scan2", QuartzExtended.Instance.GetAllTasks("test").Single().Key.Name);
+        QuartzExtended.Instance.StopSchedular(false);
     }
 
     [Fact]
