@@ -331,6 +331,7 @@ namespace NetAppOntapAPI
                     {
                         elementList.AddChildElement(lun);
                     }
+                    result.GetChildByName("num-records")?.SetContent(elementList.GetChildren().Count.ToString());
                 }
             }
             return result;

@@ -82,6 +82,17 @@ public class SensorTests
     }
 
     [Fact]
+    public void SystemSensorCountsSpareDisksOfAllPages()
+    {
+        using (var c = new Cluster("--page-size 1"))
+        {
+            var output = c.Run("NetAppCDotSystemSensor.exe", $"-sensorid=19 -cache={Cache} -nodeuuid={Node1}");
+            Assert.Contains(Id(4, "1825361100800"), output);
+            Assert.Contains(Id(6, "2"), output);
+        }
+    }
+
+    [Fact]
     public void VolumeSensorReportsReservesAndSnapshots()
     {
         using (var c = new Cluster())
