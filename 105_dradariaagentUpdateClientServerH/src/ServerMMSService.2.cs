@@ -6,10 +6,6 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServerMMSSoapBinding", Namespace="http://www.agentvendor.example/mickey")]
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(T_ActionModule))]
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(T_DroneSchedule))]
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(T_Module))]

@@ -9,13 +9,13 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
     public partial class ServerMMSService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>
-        /// Raises the event held in l only when a handler is attached. Otherwise the completion is
+        /// Raises the event ApplianceConfigCompleted only when a handler is attached. Otherwise the completion is
         /// dropped silently, and any server error in it goes unseen.
         /// </summary>
         private void OnApplianceConfigOperationCompleted(object arg) {
-            if ((this.l != null)) {
+            if ((this.ApplianceConfigCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.l(this, new ApplianceConfigCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApplianceConfigCompleted(this, new ApplianceConfigCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -66,13 +66,13 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         /// <summary>
-        /// The ApplianceGetConfig completion event is stored in m. A null m means nobody is
+        /// The ApplianceGetConfig completion event is ApplianceGetConfigCompleted. When it is null, nobody is
         /// listening, and the result is discarded.
         /// </summary>
         private void OnApplianceGetConfigOperationCompleted(object arg) {
-            if ((this.m != null)) {
+            if ((this.ApplianceGetConfigCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.m(this, new ApplianceGetConfigCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApplianceGetConfigCompleted(this, new ApplianceGetConfigCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -124,13 +124,13 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         /// <summary>
-        /// The completion for the three-argument ApplianceGetConfig overload raises the event in n,
-        /// which is separate from m.
+        /// The completion for the three-argument ApplianceGetConfig overload raises ApplianceGetConfig1Completed,
+        /// which is separate from ApplianceGetConfigCompleted.
         /// </summary>
         private void OnApplianceGetConfig1OperationCompleted(object arg) {
-            if ((this.n != null)) {
+            if ((this.ApplianceGetConfig1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.n(this, new ApplianceGetConfig1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApplianceGetConfig1Completed(this, new ApplianceGetConfig1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -178,9 +178,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnApplianceLogSubmitOperationCompleted(object arg) {
-            if ((this.o != null)) {
+            if ((this.ApplianceLogSubmitCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.o(this, new ApplianceLogSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApplianceLogSubmitCompleted(this, new ApplianceLogSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -235,9 +235,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnApplianceRegistrationOperationCompleted(object arg) {
-            if ((this.p != null)) {
+            if ((this.ApplianceRegistrationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.p(this, new ApplianceRegistrationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApplianceRegistrationCompleted(this, new ApplianceRegistrationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -279,9 +279,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnAppliancePingOperationCompleted(object arg) {
-            if ((this.q != null)) {
+            if ((this.AppliancePingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.q(this, new AppliancePingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AppliancePingCompleted(this, new AppliancePingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -326,9 +326,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// error, the cancel flag and the user state.
         /// </summary>
         private void OnApplianceUpgradeStatusSendOperationCompleted(object arg) {
-            if ((this.r != null)) {
+            if ((this.ApplianceUpgradeStatusSendCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.r(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApplianceUpgradeStatusSendCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -375,9 +375,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnAssetDiscoJobCountOperationCompleted(object arg) {
-            if ((this.s != null)) {
+            if ((this.AssetDiscoJobCountCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.s(this, new AssetDiscoJobCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssetDiscoJobCountCompletedEvent(this, new AssetDiscoJobCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -437,9 +437,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnAssetDiscoJobListOperationCompleted(object arg) {
-            if ((this.t != null)) {
+            if ((this.AssetDiscoJobListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.t(this, new AssetDiscoJobListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssetDiscoJobListCompletedEvent(this, new AssetDiscoJobListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -485,12 +485,12 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         
         /// <summary>
         /// As with the upgrade status call, the completion has no results, so only the error,
-        /// cancel and user state reach the handler in u.
+        /// cancel and user state reach the PatchSubmitTableDataCompleted handlers.
         /// </summary>
         private void OnPatchSubmitTableDataOperationCompleted(object arg) {
-            if ((this.u != null)) {
+            if ((this.PatchSubmitTableDataCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.u(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PatchSubmitTableDataCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -546,9 +546,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnAssetDiscoJobListNewOperationCompleted(object arg) {
-            if ((this.v != null)) {
+            if ((this.AssetDiscoJobListNewCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.v(this, new AssetDiscoJobListNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssetDiscoJobListNewCompletedEvent(this, new AssetDiscoJobListNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -600,9 +600,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// class that wraps the resend list.
         /// </summary>
         private void OnAssetDiscoJobSubmitOperationCompleted(object arg) {
-            if ((this.w != null)) {
+            if ((this.AssetDiscoJobSubmitCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.w(this, new AssetDiscoJobSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssetDiscoJobSubmitCompletedEvent(this, new AssetDiscoJobSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -665,9 +665,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// bool and the resend list.
         /// </summary>
         private void OnAssetDiscoJobSubmit1OperationCompleted(object arg) {
-            if ((this.x != null)) {
+            if ((this.AssetDiscoJobSubmit1CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.x(this, new AssetDiscoJobSubmit1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssetDiscoJobSubmit1CompletedEvent(this, new AssetDiscoJobSubmit1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -58,9 +58,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         private void OnAssetDiscoJobSubmit2OperationCompleted(object arg) {
             // If no handler is subscribed, the result or error of the call is discarded without
             // notice.
-            if ((this.AssetDiscoJobSubmit2Completed != null)) {
+            if ((this.AssetDiscoJobSubmit2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AssetDiscoJobSubmit2Completed(this, new AssetDiscoJobSubmit2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssetDiscoJobSubmit2CompletedEvent(this, new AssetDiscoJobSubmit2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -101,9 +101,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnDiscoveryJobCountOperationCompleted(object arg) {
-            if ((this.DiscoveryJobCountCompleted != null)) {
+            if ((this.DiscoveryJobCountCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DiscoveryJobCountCompleted(this, new DiscoveryJobCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiscoveryJobCountCompletedEvent(this, new DiscoveryJobCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -151,9 +151,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnDiscoveryJobListOperationCompleted(object arg) {
-            if ((this.DiscoveryJobListCompleted != null)) {
+            if ((this.DiscoveryJobListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DiscoveryJobListCompleted(this, new DiscoveryJobListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiscoveryJobListCompletedEvent(this, new DiscoveryJobListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -204,9 +204,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnDiscoveryJobSubmitOperationCompleted(object arg) {
-            if ((this.DiscoveryJobSubmitCompleted != null)) {
+            if ((this.DiscoveryJobSubmitCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DiscoveryJobSubmitCompleted(this, new DiscoveryJobSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiscoveryJobSubmitCompletedEvent(this, new DiscoveryJobSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -241,9 +241,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnDiscoveryModuleCountOperationCompleted(object arg) {
-            if ((this.DiscoveryModuleCountCompleted != null)) {
+            if ((this.DiscoveryModuleCountCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DiscoveryModuleCountCompleted(this, new DiscoveryModuleCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiscoveryModuleCountCompletedEvent(this, new DiscoveryModuleCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -280,9 +280,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnDiscoveryModuleListOperationCompleted(object arg) {
-            if ((this.DiscoveryModuleListCompleted != null)) {
+            if ((this.DiscoveryModuleListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DiscoveryModuleListCompleted(this, new DiscoveryModuleListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiscoveryModuleListCompletedEvent(this, new DiscoveryModuleListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -322,9 +322,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnDiscoveryModuleUpdateOperationCompleted(object arg) {
-            if ((this.DiscoveryModuleUpdateCompleted != null)) {
+            if ((this.DiscoveryModuleUpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DiscoveryModuleUpdateCompleted(this, new DiscoveryModuleUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiscoveryModuleUpdateCompletedEvent(this, new DiscoveryModuleUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -361,9 +361,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnDroneGetConfigOperationCompleted(object arg) {
-            if ((this.DroneGetConfigCompleted != null)) {
+            if ((this.DroneGetConfigCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DroneGetConfigCompleted(this, new DroneGetConfigCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DroneGetConfigCompletedEvent(this, new DroneGetConfigCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -400,9 +400,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnDroneIsConfigRequiredOperationCompleted(object arg) {
-            if ((this.DroneIsConfigRequiredCompleted != null)) {
+            if ((this.DroneIsConfigRequiredCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DroneIsConfigRequiredCompleted(this, new DroneIsConfigRequiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DroneIsConfigRequiredCompletedEvent(this, new DroneIsConfigRequiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -442,9 +442,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnDroneUpdateOperationCompleted(object arg) {
-            if ((this.DroneUpdateCompleted != null)) {
+            if ((this.DroneUpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DroneUpdateCompleted(this, new DroneUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DroneUpdateCompletedEvent(this, new DroneUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -479,9 +479,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnInterfaceJobCountOperationCompleted(object arg) {
-            if ((this.InterfaceJobCountCompleted != null)) {
+            if ((this.InterfaceJobCountCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.InterfaceJobCountCompleted(this, new InterfaceJobCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InterfaceJobCountCompletedEvent(this, new InterfaceJobCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -528,9 +528,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnInterfaceJobListOperationCompleted(object arg) {
-            if ((this.InterfaceJobListCompleted != null)) {
+            if ((this.InterfaceJobListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.InterfaceJobListCompleted(this, new InterfaceJobListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InterfaceJobListCompletedEvent(this, new InterfaceJobListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -580,9 +580,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnInterfaceJobList1OperationCompleted(object arg) {
-            if ((this.InterfaceJobList1Completed != null)) {
+            if ((this.InterfaceJobList1CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.InterfaceJobList1Completed(this, new InterfaceJobList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InterfaceJobList1CompletedEvent(this, new InterfaceJobList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

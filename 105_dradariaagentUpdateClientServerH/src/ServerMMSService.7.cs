@@ -35,11 +35,11 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         private void OnInterfaceJobSubmitOperationCompleted(object arg) {
             // With no subscriber, the outcome is dropped. A server fault or transport error from
             // this call is then never seen by anyone.
-            if ((this.InterfaceJobSubmitCompleted != null)) {
+            if ((this.InterfaceJobSubmitCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are passed through unchanged. Read Error before
                 // Results: when Error is set, the results are not usable.
-                this.InterfaceJobSubmitCompleted(this, new InterfaceJobSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InterfaceJobSubmitCompletedEvent(this, new InterfaceJobSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -94,9 +94,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// With no subscriber, a failed count is silently lost.
         /// </summary>
         private void OnModuleCountOperationCompleted(object arg) {
-            if ((this.ModuleCountCompleted != null)) {
+            if ((this.ModuleCountCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ModuleCountCompleted(this, new ModuleCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ModuleCountCompletedEvent(this, new ModuleCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -143,9 +143,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// This runs on the context captured by ScanModuleCountAsync.
         /// </summary>
         private void OnScanModuleCountOperationCompleted(object arg) {
-            if ((this.ScanModuleCountCompleted != null)) {
+            if ((this.ScanModuleCountCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ScanModuleCountCompleted(this, new ScanModuleCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ScanModuleCountCompletedEvent(this, new ScanModuleCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -201,9 +201,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// discarded.
         /// </summary>
         private void OnModuleListOperationCompleted(object arg) {
-            if ((this.ModuleListCompleted != null)) {
+            if ((this.ModuleListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ModuleListCompleted(this, new ModuleListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ModuleListCompletedEvent(this, new ModuleListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -250,9 +250,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// This runs on the context captured by ModuleListAllAsync.
         /// </summary>
         private void OnModuleListAllOperationCompleted(object arg) {
-            if ((this.ModuleListAllCompleted != null)) {
+            if ((this.ap != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ModuleListAllCompleted(this, new ModuleListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ap(this, new ModuleListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -305,9 +305,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a ScanModuleListCompleted subscriber, the result is dropped.
         /// </summary>
         private void OnScanModuleListOperationCompleted(object arg) {
-            if ((this.ScanModuleListCompleted != null)) {
+            if ((this.aq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ScanModuleListCompleted(this, new ScanModuleListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aq(this, new ScanModuleListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -360,9 +360,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// This runs on the captured context. Without a subscriber, the update result is lost.
         /// </summary>
         private void OnModuleUpdateOperationCompleted(object arg) {
-            if ((this.ModuleUpdateCompleted != null)) {
+            if ((this.ar != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ModuleUpdateCompleted(this, new ModuleUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ar(this, new ModuleUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -415,9 +415,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a ScanModuleUpdateCompleted subscriber, the result is dropped.
         /// </summary>
         private void OnScanModuleUpdateOperationCompleted(object arg) {
-            if ((this.ScanModuleUpdateCompleted != null)) {
+            if ((this.at != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ScanModuleUpdateCompleted(this, new ScanModuleUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.at(this, new ScanModuleUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -465,9 +465,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// This runs on the context captured by NetworkJobCountAsync.
         /// </summary>
         private void OnNetworkJobCountOperationCompleted(object arg) {
-            if ((this.NetworkJobCountCompleted != null)) {
+            if ((this.au != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NetworkJobCountCompleted(this, new NetworkJobCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.au(this, new NetworkJobCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -520,9 +520,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a subscriber, the fetched jobs are discarded.
         /// </summary>
         private void OnNetworkJobListOperationCompleted(object arg) {
-            if ((this.NetworkJobListCompleted != null)) {
+            if ((this.av != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NetworkJobListCompleted(this, new NetworkJobListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.av(this, new NetworkJobListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -585,9 +585,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// form.
         /// </summary>
         private void OnNetworkJobSubmitOperationCompleted(object arg) {
-            if ((this.NetworkJobSubmitCompleted != null)) {
+            if ((this.aw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NetworkJobSubmitCompleted(this, new NetworkJobSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aw(this, new NetworkJobSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -633,9 +633,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a subscriber, the count is lost.
         /// </summary>
         private void OnRemediationActionCountOperationCompleted(object arg) {
-            if ((this.RemediationActionCountCompleted != null)) {
+            if ((this.ax != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.RemediationActionCountCompleted(this, new RemediationActionCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ax(this, new RemediationActionCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -689,9 +689,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a subscriber, the fetched actions are discarded.
         /// </summary>
         private void OnRemediationActionListOperationCompleted(object arg) {
-            if ((this.RemediationActionListCompleted != null)) {
+            if ((this.ay != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.RemediationActionListCompleted(this, new RemediationActionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ay(this, new RemediationActionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -742,9 +742,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a subscriber, the server's reply to the report is lost.
         /// </summary>
         private void OnRemediationActionReportOperationCompleted(object arg) {
-            if ((this.RemediationActionReportCompleted != null)) {
+            if ((this.az != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.RemediationActionReportCompleted(this, new RemediationActionReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.az(this, new RemediationActionReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -808,9 +808,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// but its id is never seen.
         /// </summary>
         private void OnSessionHelloOperationCompleted(object arg) {
-            if ((this.SessionHelloCompleted != null)) {
+            if ((this.ba != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SessionHelloCompleted(this, new SessionHelloCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ba(this, new SessionHelloCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -72,7 +72,27 @@ namespace dradaria.agent.module.Tests
             Assert.Contains("error: 201 ", odbc);
             Assert.Contains("error: 205 Missing parameter: job GUID", Agent.Run(Dll, Ns + "GardetecOdbc", "TASK_ID=12", "GARDETEC_ODBC_DatabaseDriver=SQL Server",
                 "GARDETEC_ODBC_TargetURI=127.0.0.1", "GARDETEC_ODBC_DatabaseName=BEDB", "GARDETEC_ODBC_DatabaseUsername=c2E="));
-            Assert.Contains("error: 101 Missing or invalid parameter: target uri", Agent.Run(Dll, Ns + "GardetecDisco", "TASK_ID=13"));
+        }
+
+        /// <summary>GardetecDisco answers only with a session to the central server (its stand-in, at the server named in agent.exe.config).</summary>
+        [Fact]
+        public void DiscoNeedsTheServer()
+        {
+            string config;
+            using (var server = new CentralServer())
+            {
+                config = CentralServer.PointAgentAt(server.Port);
+                try
+                {
+                    Assert.Contains("error: 101 Missing or invalid parameter: target uri", Agent.Run(Dll, Ns + "GardetecDisco", "TASK_ID=13"));
+                    server.Dispose();
+                    Assert.Contains("no response", Agent.Run(Dll, Ns + "GardetecDisco", "TASK_ID=13"));
+                }
+                finally
+                {
+                    File.WriteAllText(Path.Combine(Agent.Bin, "agent.exe.config"), config);
+                }
+            }
         }
     }
 }

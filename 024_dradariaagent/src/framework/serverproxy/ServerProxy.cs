@@ -1,37 +1,65 @@
-using System.Collections.Generic;
+using System;
 using System.Net;
+using log4net;
 
 namespace dradaria.agent.framework.serverproxy
 {
     /// <summary>
-    /// The agent's link to the central server. The central server (it commands the agents) is not in the tree:
-    /// this is its plain stand-in, holding the configuration entries set on it; GetConfig answers from them.
+    /// The agent's link to the central server, through the server's SOAP client ServerMMSService (105,
+    /// dradaria.agent.UpdateClient.ServerHealActions.dll, installed in the agent's bin folder). 105 is built on this
+    /// framework's T_* types, so the framework takes the client by name at run time rather than referencing it.
+    /// The server is the one in ServerConfig (the agent's ServerIP, Port and Protocol settings).
     /// </summary>
     public class ServerProxy
     {
-        private static readonly ServerProxy instance = new ServerProxy();
-        private readonly Dictionary<string, T_Config> configs = new Dictionary<string, T_Config>();
+        private const string ClientTypeName = "dradaria.agent.UpdateClient.ServerHealActions.ServerMMSService, dradaria.agent.UpdateClient.ServerHealActions";
+        private static readonly ILog Log = LogManager.GetLogger(typeof(ServerProxy));
+        private static readonly object instanceLock = new object();
+        private static ServerProxy instance;
 
+        private readonly dynamic service;
+        private readonly int sessionID;
+
+        /// <summary>The link with an open session (SessionHello); null while the server can't be reached.</summary>
         public static ServerProxy Instance
         {
-            get { return instance; }
+            get
+            {
+                lock (instanceLock)
+                {
+                    if (instance == null)
+                    {
+                        try
+                        {
+                            instance = new ServerProxy();
+                        }
+                        catch (Exception e)
+                        {
+                            Log.Error("No session with the server at " + ServerConfig.Instance.ServerIP + ": " + e.Message);
+                        }
+                    }
+                    return instance;
+                }
+            }
         }
 
-        public void SetConfig(T_Config config)
+        private ServerProxy()
         {
-            lock (configs)
-                configs[config.name] = config;
+            service = Activator.CreateInstance(Type.GetType(ClientTypeName, true));
+            ServerConfig config = ServerConfig.Instance;
+            string path = new Uri((string)service.Url).AbsolutePath;
+            service.Url = new UriBuilder(config.Protocol, config.ServerIP, config.Port, path).Uri.ToString();
+            service.Proxy = GetWebProxy();
+            int id;
+            service.SessionHello(ApplianceConfig.Instance.ApplianceID, typeof(ServerProxy).Assembly.GetName().Version.ToString(),
+                ApplianceConfig.Instance.ApplianceVersion, out id);
+            sessionID = id;
         }
 
-        /// <summary>The entries with the given names that the server has sent, in the order asked.</summary>
+        /// <summary>The entries with the given names that the server holds for this appliance (ApplianceGetConfig).</summary>
         public T_Config[] GetConfig(string[] names)
         {
-            List<T_Config> found = new List<T_Config>();
-            lock (configs)
-                foreach (string name in names)
-                    if (configs.ContainsKey(name))
-                        found.Add(configs[name]);
-            return found.ToArray();
+            return service.ApplianceGetConfig(sessionID, names);
         }
 
         /// <summary>The proxy named in ServerConfig, with the proxy credentials; null when none is set.</summary>
