@@ -11,7 +11,7 @@ using System.Xml.Linq;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private static readonly Regex Select = new Regex(@"^\s*SELECT\s+(?<props>.+?)\s+FROM\s+(?<class>\w+)(\s+WHERE\s+(?<where>.+?))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex Token = new Regex(@"\s*('(?:[^']|'')*'|""[^""]*""|<>|!=|<=|>=|=|<|>|[\w.\-]+)", RegexOptions.Singleline);
@@ -24,6 +24,10 @@ namespace System.Management
 
         private readonly ManagementScope scope;
         private readonly ObjectQuery query;
+
+        public void Dispose()
+        {
+        }
 
         public ManagementObjectCollection Get()
         {
@@ -130,11 +134,18 @@ namespace System.Management
         }
     }
 
-    public class ManagementObject
+    public class ManagementObject : ManagementBaseObject
+    {
+        internal ManagementObject(Dictionary<string, string> properties) : base(properties)
+        {
+        }
+    }
+
+    public class ManagementBaseObject
     {
         private readonly Dictionary<string, string> properties;
 
-        internal ManagementObject(Dictionary<string, string> properties)
+        internal ManagementBaseObject(Dictionary<string, string> properties)
         {
             this.properties = properties;
         }
