@@ -1,7 +1,5 @@
 using System;
 using System.Threading;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Linq;

@@ -9,7 +9,6 @@ using System.Net.Security;
 using System.Web.Services;
 using System.Threading;
 using System.Management;
-using System.Management.Automation;
 using VimApi;
 
 namespace VirtualizationAPI

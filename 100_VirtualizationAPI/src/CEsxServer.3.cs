@@ -3,8 +3,6 @@ using System.Collections;
 using System.IO;
 using System.Diagnostics;
 using System.Web.Services.Protocols;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
 using System.Management;
 using System.Threading;
 using System.Runtime.Remoting;

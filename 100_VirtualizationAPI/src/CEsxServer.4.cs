@@ -5,9 +5,6 @@ using VimApi;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.IO;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
-using System.Management.Automation.Host;
 
 namespace VirtualizationAPI
 {

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using VirtualizationAPI;
 using VimApi;
 using System.Management;
-using System.Management.Automation;
 using System.Web.Services.Protocols;
 
 using System.Diagnostics;
@@ -351,6 +350,9 @@ namespace VirtualizationAPI
                                     // their arguments from index 1 upward. Index 0 is left unused
                                     // by these cases.
                                     returnResult = m_VimService.SearchDatastore_Task(m_HostDatastoreBrowserMoRef, (string)(Parameters[1]), (HostDatastoreBrowserSearchSpec)(Parameters[2]));
+                                    break;
+                                case VIMSDKAPI.SEARCHDATASTORESUBFOLDERS_TASK:
+                                    returnResult = m_VimService.SearchDatastoreSubFolders_Task(m_HostDatastoreBrowserMoRef, (string)(Parameters[1]), (HostDatastoreBrowserSearchSpec)(Parameters[2]));
                                     break;
                                 case VIMSDKAPI.DELETEFILE:
                                     m_Log.TraceEvent(TraceEventType.Verbose, 5, "CEsxServer::ExecuteVIMAPI()-Delete file");

@@ -9,7 +9,6 @@ using System.Diagnostics;
 using System.Net.NetworkInformation;
 using System.IO;
 using System.Management;
-using System.Management.Automation;
 
 namespace VirtualizationAPI
 {

@@ -2,7 +2,6 @@ using System;
 using System.Web.Services.Protocols;
 using System.Web.Services;
 using System.Management;
-using System.Management.Automation;
 
 using VimApi;
 

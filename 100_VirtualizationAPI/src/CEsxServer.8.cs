@@ -568,7 +568,7 @@ namespace VirtualizationAPI
                         ScsiLun lunInfo = scsiLun[i];
                         m_Log.TraceEvent(TraceEventType.Information, (int)EnumLogCategory.CAT_DEBUG, "CEsxServer::GetLunInformation()- This Devices verndor '{0}' and luntype '{1}'", lunInfo.vendor, lunInfo.lunType); 
                         // Only supported device should enter.
-                        if (lunInfo.vendor.CompareTo(CESXStringConstants.VENDOR_GALDALOR)==0 && 0 == lunInfo.lunType.CompareTo(CESXStringConstants.LUN_DISK))
+                        if (lunInfo.vendor.CompareTo(CESXStringConstants.VENDOR_NETAPP)==0 && 0 == lunInfo.lunType.CompareTo(CESXStringConstants.LUN_DISK))
                            m_Log.TraceEvent(TraceEventType.Information, (int)EnumLogCategory.CAT_DEBUG, "CEsxServer::GetLunInformation()- This is supported Device {0}", lunInfo.canonicalName);
                         else if (lunInfo.vendor.CompareTo(CESXStringConstants.VENDOR_IBM) == 0 && 0 == lunInfo.lunType.CompareTo(CESXStringConstants.LUN_DISK))
                         {

@@ -9,8 +9,6 @@ namespace VirtualizationAPI
     using VimApi;
     using System.Management;
     using System.Web.Services.Protocols;
-    using System.Management.Automation;
-    using System.Management.Automation.Runspaces;
 
     public partial class CEsxServer : CAbstractServer, IVirtualServer
     {

@@ -10,8 +10,6 @@ using VimApi;                           // referencing the EvteTo Infrastructure
 using System.IO;
 
 using System.Management;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
 
 using System.Diagnostics;
 

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.Management;
-using System.Management.Automation;
 
 namespace VirtualizationAPI
 {
@@ -151,7 +150,22 @@ namespace VirtualizationAPI
         SEARCHDATASTORE_TASK = 7,
         DELETEFILE = 8,
         MAKEDIRECTORY = 9,
-        FINDBYDNS = 10
+        FINDBYDNS = 10,
+        SEARCHDATASTORESUBFOLDERS_TASK = 11,
+        // Other names the call sites use, each equal to the operation it means.
+        eRescanAllHBA = RESCANALLHBA,
+        eRescanHBA = RESCANHBA,
+        RECONFIGVM = RECONFIGVM_TASK,
+        RECONFIG_VM = RECONFIGVM_TASK,
+        ReconfigVMTask = RECONFIGVM_TASK,
+        eGetHostSystemMoRef = FINDBYIP,
+        eGetMORForESXHost = FINDBYIP,
+        RetrieveProperties = RETRIEVEPROPERTIES,
+        RetrievePropertiesEx = RETRIEVEPROPERTIES,
+        CreateFilter = CREATEFILTER,
+        DestroyFilter = DESTORYPROPERTYFILTER,
+        eSearchDatastoreSubFolders_Task = SEARCHDATASTORESUBFOLDERS_TASK,
+        QueryVMByDnsName = FINDBYDNS
     }
     #endregion
 
