@@ -28,31 +28,31 @@ internal sealed class PageLoader
         CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780104), AppResources.gs());
         PageWriter writer = new PageWriter();
 
-        // Invalid arguments still produce an error page through dc before logging.
+        // Invalid arguments still produce an error page through SendToAddress before logging.
         if (ValidateArguments(args))
         {
             ExportJob job = new ExportJob();
             System.Collections.ArrayList results = new System.Collections.ArrayList();
             System.Diagnostics.Trace.TraceInformation(AppResources.gs());
 
-            // On success writer.db receives job.bn; on failure writer.dc receives the message in
-            // job.bm, which also goes to the event log and trace.
-            if (job.bw(store, results))
+            // On success SendSorted receives job.Entities; on failure SendToAddress receives the message in
+            // job.ErrorLog, which also goes to the event log and trace.
+            if (job.CollectPerformance(store, results))
             {
                 Trace.TraceInformation(StringResolver.ResolveString(1312780099));
-                writer.db(store, job.bn);
+                writer.SendSorted(store, job.Entities);
             }
             else
             {
-                writer.dc(store, job.bm);
-                CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), string.Format(AppResources.gh(), job.bm));
-                Trace.TraceError(StringResolver.ResolveString(1312780205) + job.bm);
+                writer.SendToAddress(store, job.ErrorLog);
+                CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), string.Format(AppResources.gh(), job.ErrorLog));
+                Trace.TraceError(StringResolver.ResolveString(1312780205) + job.ErrorLog);
                 return;
             }
         }
         else
         {
-            writer.dc(store, AppResources.gz());
+            writer.SendToAddress(store, AppResources.gz());
             CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), AppResources.gk());
             Trace.TraceError(AppResources.gk());
         }
@@ -63,7 +63,7 @@ internal sealed class PageLoader
     protected bool ValidateArguments(string[] args)
     {
         // ArgumentChecker.fo receives store together with args, and Execute passes that same store
-        // to job.bw and the writer.
+        // to job.CollectPerformance and the writer.
         return ArgumentChecker.fo(args, store);
     }
 }

@@ -1094,9 +1094,9 @@ private void DisableAllFields()
 
 		public void RunTask()
 		{
-			// bRunning holds the result of bw, not a running state; GetResult returns it after Do
+			// bRunning holds the result of CollectPerformance, not a running state; GetResult returns it after Do
 			// has run the task.
-			bRunning = m_vmst.bw(m_format, l_arlData);
+			bRunning = m_vmst.CollectPerformance(m_format, l_arlData);
 
 			if (m_pbp != null)
 			{
@@ -1109,7 +1109,7 @@ private void DisableAllFields()
 
 		public void CancelTask()
 		{
-			m_vmst.bv(true);
+			m_vmst.SetCancelRequested(true);
 		}
 	}
 
@@ -1161,25 +1161,25 @@ private void DisableAllFields()
 	        StreamWriter stream = new StreamWriter(fn);
 	        bool parseCompletion = RunExport(vc, taskOptions, arlData);
 	        
-	        // When vc.bu() is true, only an information message is shown, nothing is written, and
+	        // When vc.IsCancelRequested() is true, only an information message is shown, nothing is written, and
 	        // the file is not opened.
-	        if (vc.bu())
+	        if (vc.IsCancelRequested())
 	        {
 	        	Cursor.Current = curs;
 	        	MessageBox.Show(AppResources.hk(), AppResources.gv(), MessageBoxButtons.OK, MessageBoxIcon.Information);
 	        }
 	        else
 	        {
-				// When RunExport returns false, the vc.bm data is written through es; when it
-				// returns true, the sorted vc.bn entries go through eq with values from
+				// When RunExport returns false, the vc.ErrorLog text is written through FormatText; when it
+				// returns true, the sorted vc.Entities go through FormatEntries with values from
 				// config.xml.
 				if (parseCompletion == false) 
 				{
-					stream.Write(vcexport.es(taskOptions, vc.bm, string.Empty, string.Empty));
+					stream.Write(vcexport.FormatText(taskOptions, vc.ErrorLog, string.Empty, string.Empty));
 				}
 				else
 				{
-					vc.bn.Sort(new EntryComparer());
+					vc.Entities.Sort(new EntryComparer());
 
 					ReportNameBuilder vcconfig = null;
 					
@@ -1190,12 +1190,12 @@ private void DisableAllFields()
 
 					vcconfig = new ReportNameBuilder(path + "\\config.xml", Program.tracingReady);
 
-					stream.Write(vcexport.eq(taskOptions, vc.bn,
-						vcconfig.cs() + vcconfig.ct(),
-						vcconfig.cu(),
-						vcconfig.cq(),
-						vcconfig.cr(),
-						vcconfig.cv()));
+					stream.Write(vcexport.FormatEntries(taskOptions, vc.Entities,
+						vcconfig.GetVersion() + vcconfig.GetPreamble(),
+						vcconfig.GetNotes(),
+						vcconfig.GetSources(),
+						vcconfig.GetEntries(),
+						vcconfig.GetTrailer()));
 				}
 			}
 
@@ -1205,7 +1205,7 @@ private void DisableAllFields()
 			// file stays on disk.
 			try 
 			{
-				if (!vc.bu()) 
+				if (!vc.IsCancelRequested()) 
 			        System.Diagnostics.Process.Start(fn);
 	        }
 	        catch (Exception) 
@@ -1217,7 +1217,7 @@ private void DisableAllFields()
 	}
 
 /// <summary>
-/// Runs the export on the progress-bar host and returns what ExportJob.bw reported. It passes the
+/// Runs the export on the progress-bar host and returns what ExportJob.CollectPerformance reported. It passes the
 /// form's taskOptions rather than format_lcl.
 /// </summary>
 public bool RunExport(ExportJob vchash, ScanOptions format_lcl, ArrayList l_arlData)
@@ -1226,7 +1226,7 @@ public bool RunExport(ExportJob vchash, ScanOptions format_lcl, ArrayList l_arlD
 	ProgressBarF pbfInstance = new ProgressBarF();
 
 	pbfInstance.syncShowProgress = true;
-	vchash.bs = pbfInstance;
+	vchash.ProgressBar = pbfInstance;
 
 	ExportTask runner = new ExportTask(pbfInstance, vchash, taskOptions, l_arlData);
 	pbfInstance.Do(runner);

@@ -25,7 +25,13 @@ internal static class StringResolver
 			{
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
 				StringResolver.hexMode = false;
-				StringResolver.reader = new BinaryReader(executingAssembly.GetManifestResourceStream("\u200B\u2007\u2001\u2007\u2009\u2005\u2005\u2000\u2002\u2001"));
+				Stream table = executingAssembly.GetManifestResourceStream("\u200B\u2007\u2001\u2007\u2009\u2005\u2005\u2000\u2002\u2001");
+				// The table is not in the tree: every string is null.
+				if (table == null)
+				{
+					return null;
+				}
+				StringResolver.reader = new BinaryReader(table);
 				// A zero header means each entry stores its own key length; otherwise the header
 				// gives the length of one key shared by all entries.
 				short num = (short)(StringResolver.reader.ReadInt16() ^ -5927);

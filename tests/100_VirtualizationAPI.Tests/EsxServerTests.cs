@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 using VirtualizationAPI;
@@ -11,34 +9,11 @@ using Xunit;
 // machine's DNS name so that CEsxServer finds the VM it runs in.
 public sealed class EsxServerTests : IDisposable
 {
-    readonly Process sim;
-    readonly string dir = Path.Combine(Path.GetTempPath(), "vcsim-" + Guid.NewGuid().ToString("N"));
-
-    public EsxServerTests()
-    {
-        Directory.CreateDirectory(dir);
-        string cert = Path.Combine(dir, "cert.pem");
-        string dns = Dns.GetHostEntry("localhost").HostName;
-        sim = Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vcsim"),
-            "-l 127.0.0.1:443 -cert " + cert + " -key " + Path.Combine(dir, "key.pem") + " -user root -pass secret -guest-dns ha-host_VM0=" + dns);
-        Assert.StartsWith("LISTEN ", sim.StandardOutput.ReadLine());
-        string config = Path.Combine(dir, "config");
-        var sync = new ProcessStartInfo("cert-sync", "--user " + cert) { UseShellExecute = false, RedirectStandardOutput = true };
-        sync.EnvironmentVariables["XDG_CONFIG_HOME"] = config;
-        using (var p = Process.Start(sync)) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
-        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
-    }
-
-    static Process Start(string file, string args)
-    {
-        return Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
-    }
+    readonly Sim443 sim = new Sim443("-guest-dns ha-host_VM0=" + Dns.GetHostEntry("localhost").HostName);
 
     public void Dispose()
     {
-        sim.StandardInput.Close();
-        if (!sim.WaitForExit(5000)) sim.Kill();
-        try { Directory.Delete(dir, true); } catch (IOException) { }
+        sim.Dispose();
     }
 
     [Fact]

@@ -1,0 +1,104 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+// 101's export against the vim25 simulator's two VMs, and its two starts (command line and
+// window) under an X server of the test's own.
+public sealed class ExportTests : IDisposable
+{
+    readonly Sim443 sim = new Sim443("");
+    readonly string work = Path.Combine(Path.GetTempPath(), "part-" + Guid.NewGuid().ToString("N"));
+
+    public ExportTests()
+    {
+        // the connection's settings file that ExportJob names: <server>\datasets.exml
+        Directory.CreateDirectory(Path.Combine(work, "127.0.0.1"));
+        File.WriteAllText(Path.Combine(work, "127.0.0.1", "datasets.exml"), "<connection username=\"root\" password=\"secret\"/>");
+    }
+
+    public void Dispose()
+    {
+        sim.Dispose();
+        Directory.Delete(work, true);
+    }
+
+    [Fact]
+    public void CollectsPerformanceOfEveryVmAndFormatsTheReport()
+    {
+        string cwd = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = work;
+        var options = new ScanOptions { environmentName = "127.0.0.1", isVerbose = true, isLocked = true, warningThreshold = 1, criticalThreshold = 1 };
+        var job = new ExportJob();
+        try
+        {
+            Assert.True(job.CollectPerformance(options, new ArrayList()), job.ErrorLog);
+        }
+        finally
+        {
+            Environment.CurrentDirectory = cwd;
+        }
+        Assert.Equal(2, job.Entities.Count);
+        foreach (ExportEntry entry in job.Entities)
+        {
+            Assert.StartsWith("ha-host_VM", entry.dk);
+            Assert.Equal("poweredOn", entry.dl);
+            Assert.NotEmpty(entry.dq);
+            Assert.True(entry.ef() > 0);
+        }
+        string html = new ExportFormatter().FormatEntries(options, job.Entities, null, null, null, null, null);
+        Assert.Contains("<td>ha-host_VM0</td><td>Virtual Machine</td>", html);
+    }
+
+    [Fact]
+    public void CommandLineRunsTheExportUntilTheHiddenStrings()
+    {
+        using (var x = new Xvfb())
+        using (Process p = x.Run(work, "environmentName=127.0.0.1 isVerbose=true warningThreshold=1 accountList=ops@example.test normalizedName=127.0.0.1 retryLimit=25 accountName=report@example.test"))
+        {
+            string output = p.StandardError.ReadToEnd();
+            Assert.True(p.WaitForExit(30000));
+            Assert.Contains("In Core SD MORvm-", output);
+            Assert.Contains("In Core Disconnecting", output);
+        }
+    }
+
+    [Fact]
+    public void WindowStaysOpen()
+    {
+        using (var x = new Xvfb())
+        using (Process p = x.Run(work, ""))
+        {
+            Assert.False(p.WaitForExit(6000), p.HasExited ? p.StandardError.ReadToEnd() : "");
+            p.Kill();
+        }
+    }
+}
+
+// an X server of the test's own for part.exe, which needs one in both of its starts
+sealed class Xvfb : IDisposable
+{
+    readonly Process x;
+    readonly string display;
+
+    public Xvfb()
+    {
+        x = Sim443.Start("Xvfb", "-displayfd 1 -nolisten tcp -screen 0 1024x768x24");
+        display = ":" + x.StandardOutput.ReadLine();
+    }
+
+    public Process Run(string workdir, string args)
+    {
+        string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "part.exe");
+        var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = workdir };
+        psi.EnvironmentVariables["DISPLAY"] = display;
+        return Process.Start(psi);
+    }
+
+    public void Dispose()
+    {
+        x.Kill();
+        x.WaitForExit(5000);
+    }
+}
