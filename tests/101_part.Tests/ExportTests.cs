@@ -54,8 +54,7 @@ public sealed class ExportTests : IDisposable
     [Fact]
     public void CommandLineRunsTheExportUntilTheHiddenStrings()
     {
-        using (var x = new Xvfb())
-        using (Process p = x.Run(work, "environmentName=127.0.0.1 isVerbose=true warningThreshold=1 accountList=ops@example.test normalizedName=127.0.0.1 retryLimit=25 accountName=report@example.test"))
+        using (Process p = Run(work, "mono part.exe environmentName=127.0.0.1 isVerbose=true warningThreshold=1 accountList=ops@example.test normalizedName=127.0.0.1 retryLimit=25 accountName=report@example.test"))
         {
             string output = p.StandardError.ReadToEnd();
             Assert.True(p.WaitForExit(30000));
@@ -64,41 +63,23 @@ public sealed class ExportTests : IDisposable
         }
     }
 
+    // the window stays open until timeout ends it (exit code 124)
     [Fact]
     public void WindowStaysOpen()
     {
-        using (var x = new Xvfb())
-        using (Process p = x.Run(work, ""))
+        using (Process p = Run(work, "timeout 6 mono part.exe"))
         {
-            Assert.False(p.WaitForExit(6000), p.HasExited ? p.StandardError.ReadToEnd() : "");
-            p.Kill();
+            string output = p.StandardError.ReadToEnd();
+            Assert.True(p.WaitForExit(30000));
+            Assert.True(p.ExitCode == 124, output);
         }
     }
-}
 
-// an X server of the test's own for part.exe, which needs one in both of its starts
-sealed class Xvfb : IDisposable
-{
-    readonly Process x;
-    readonly string display;
-
-    public Xvfb()
-    {
-        x = Sim443.Start("Xvfb", "-displayfd 1 -nolisten tcp -screen 0 1024x768x24");
-        display = ":" + x.StandardOutput.ReadLine();
-    }
-
-    public Process Run(string workdir, string args)
+    // part.exe needs an X display in both of its starts
+    static Process Run(string workdir, string command)
     {
         string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "part.exe");
-        var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = workdir };
-        psi.EnvironmentVariables["DISPLAY"] = display;
+        var psi = new ProcessStartInfo("xvfb-run", "-a " + command.Replace("part.exe", "\"" + exe + "\"")) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = workdir };
         return Process.Start(psi);
-    }
-
-    public void Dispose()
-    {
-        x.Kill();
-        x.WaitForExit(5000);
     }
 }
