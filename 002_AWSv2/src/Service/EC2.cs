@@ -50,7 +50,7 @@ namespace AWSv2.Service
         /// <summary>-detail=1 (or true) marks the instance as detailed-monitored.</summary>
         internal override Instance createInstance(string id = null, string dimensions = null)
         {
-            string detailed = Convert.ToString(Config.Instance["Detailed"]);
+            string detailed = Convert.ToString((object)Config.Instance["Detailed"]);
             return new EC2Instance(id, dimensions) { Detailed = detailed == "1" || detailed.Equals("true", StringComparison.OrdinalIgnoreCase) };
         }
 
