@@ -25,6 +25,14 @@ namespace SnapDrive.Pelnetia.Common.Configuration
         /// </summary>
         Modify,
 
+        // the names the storage engine's listeners use for the same changes
+        SettingAdded = Add,
+        SettingRemoved = Remove,
+        SettingModified = Modify,
+        Insert = Add,
+        Delete = Remove,
+        Update = Modify,
+
         /// <summary>
         /// UnknownUndefinedToohigh
         /// </summary>

@@ -2,7 +2,10 @@
 # Stand-in for a storage cluster's management LIF (the XML management API, "ONTAPI"): a plain HTTP
 # server on 127.0.0.1 that answers the API calls the storage sensors make (006 019 022 043 071-078)
 # from the state it holds: two nodes, aggregates, volumes, LUNs, LIFs, NICs, disks, SnapMirror
-# relations, snapshots, and performance counters that grow with every call.
+# relations, snapshots, and performance counters that grow with every call; and the calls of the
+# storage engine's toolkit cmdlets (stubs/DataONTAP): snapshots created, deleted, renamed and
+# restored, clones and their split, SnapMirror updates, vservers, CIFS shares and their ACLs,
+# feature licences and EMS messages (issue 26).
 # Usage: python3 cluster.py [--port 0] [--user admin] [--password secret] [--page-size 20]
 #                           [--version 9.7.0]   (prints "listening on PORT" once it is ready)
 import argparse, base64, fnmatch, threading, time
@@ -194,7 +197,8 @@ def matches(record, query):
         if len(q):
             if not isinstance(value, dict) or not matches(value, q):
                 return False
-        elif (q.text or '') and not fnmatch.fnmatchcase(str(value if value is not None else ''), q.text):
+        elif (q.text or '') and not any(fnmatch.fnmatchcase(str(value if value is not None else ''), alt)
+                                        for alt in q.text.split('|')):
             return False
     return True
 
@@ -213,6 +217,9 @@ def build(parent, tag, value):
     if isinstance(value, dict):
         for k, v in value.items():
             build(el, k, v)
+    elif isinstance(value, list):
+        for v in value:
+            build(el, tag[:-5] if tag.endswith('-list') else 'string', v)
     else:
         el.text = value
     return el
@@ -255,6 +262,228 @@ def perf_instances(req, results):
     ET.SubElement(results, 'timestamp').text = str(int(time.time()))
 
 
+# --- calls of the storage engine's toolkit cmdlets (issue 26) ---
+for v in VOLUMES:
+    name = v['volume-id-attributes']['name']
+    v['volume-id-attributes']['junction-path'] = '/' + name
+    v['volume-clone-attributes'] = {}
+    v['volume-mirror-attributes'] = {'is-data-protection-mirror': 'false'}
+    v['volume-security-attributes'] = {'style': 'ntfs'}
+
+
+def sizes(snap):
+    """The block counts and percentages a snapshot record carries, from its total."""
+    total = int(snap['total'])
+    of_volume, of_used = str(total * 100 // (500 * GIB)), str(total * 100 // (200 * GIB))
+    snap.update({'total-blocks': str(total // 4096), 'cumulative-total': str(total), 'cumulative-total-blocks': str(total // 4096),
+                 'percentage-of-total-blocks': of_volume, 'percentage-of-used-blocks': of_used, 'dependency': '',
+                 'cumulative-percentage-of-total-blocks': of_volume, 'cumulative-percentage-of-used-blocks': of_used,
+                 'is-7-mode-snapshot': 'false', 'contains-lun-clones': 'false'})
+
+
+for i, snap in enumerate(SNAPSHOTS):
+    snap['snapshot-version-uuid'] = snap['snapshot-instance-uuid'] = 'e5a0c1d2-%04d-4b6c-8d9e-000000000000' % (i + 1)
+    sizes(snap)
+SNAP_SEQ = [len(SNAPSHOTS)]
+CLONES = [{'volume': 'vol_data_clone', 'vserver': 'svm1', 'parent-volume': 'vol_data', 'parent-snapshot': 'hourly.0',
+           'size': str(500 * GIB), 'shared': str(180 * GIB), 'split': None}]
+VSERVERS = [{'vserver-name': 'svm1', 'vserver-type': 'data', 'state': 'running', 'comment': 'engine data',
+             'vserver-aggr-info-list': [{'aggr-name': 'aggr1', 'aggr-availsize': str(1200 * GIB)}]},
+            {'vserver-name': 'svm2', 'vserver-type': 'data', 'state': 'running', 'comment': 'mirror targets',
+             'vserver-aggr-info-list': [{'aggr-name': 'aggr2', 'aggr-availsize': str(80 * GIB)}]}]
+SHARES = [{'share-name': 'eng', 'path': '/vol_data/eng', 'volume': 'vol_data', 'vserver': 'svm1', 'cifs-server': 'SVM1',
+           'comment': 'engineering', 'share-properties': ['oplocks', 'browsable'], 'symlink-properties': ['enable']},
+          {'share-name': 'logs$', 'path': '/vol_logs', 'volume': 'vol_logs', 'vserver': 'svm1', 'cifs-server': 'SVM1',
+           'comment': '', 'share-properties': ['browsable'], 'symlink-properties': ['enable']}]
+ACLS = [{'share': 'eng', 'user-or-group': 'Everyone', 'user-group-type': 'windows', 'permission': 'full_control', 'vserver': 'svm1'},
+        {'share': 'logs$', 'user-or-group': 'LAB\\admins', 'user-group-type': 'windows', 'permission': 'read', 'vserver': 'svm1'}]
+FEATURES = [{'feature-name': 'snaprestore', 'status': 'on', 'notes': ''},
+            {'feature-name': 'snapmirror', 'status': 'on', 'notes': ''},
+            {'feature-name': 'flexclone', 'status': 'on', 'notes': ''},
+            {'feature-name': 'snapmanagersuite', 'status': 'off', 'notes': 'no licence installed'}]
+EMS = []  # the EMS messages logged through ems-autosupport-log
+ITERS.update({
+    'vserver-get-iter': ('vserver-info', lambda r: VSERVERS),
+    'cifs-share-get-iter': ('cifs-share', lambda r: SHARES),
+    'cifs-share-access-control-get-iter': ('cifs-share-access-control', lambda r: ACLS),
+    'volume-clone-get-iter': ('volume-clone-info', lambda r: CLONES),
+})
+
+
+def need(req, *names):
+    values = [req.findtext(n) for n in names]
+    for n, v in zip(names, values):
+        if not v:
+            raise Failed(13115, 'Missing input: ' + n)
+    return values
+
+
+def volume_named(name):
+    for v in VOLUMES:
+        if v['volume-id-attributes']['name'] == name:
+            return v
+    raise Failed(13040, 'Volume "%s" does not exist.' % name)
+
+
+def snapshot_of(volume, name):
+    for snap in SNAPSHOTS:
+        if snap['volume'] == volume and snap['name'] == name:
+            return snap
+    raise Failed(15661, 'Snapshot "%s" of volume "%s" does not exist.' % (name, volume))
+
+
+def new_snapshot(volume, name):
+    if any(s['volume'] == volume and s['name'] == name for s in SNAPSHOTS):
+        raise Failed(13020, 'Snapshot "%s" already exists in volume "%s".' % (name, volume))
+    SNAP_SEQ[0] += 1
+    uuid = 'e5a0c1d2-%04d-4b6c-8d9e-000000000000' % SNAP_SEQ[0]
+    SNAPSHOTS.append({'name': name, 'volume': volume, 'vserver': 'svm1', 'access-time': str(int(time.time())), 'busy': 'false',
+                      'total': '0', 'snapshot-version-uuid': uuid, 'snapshot-instance-uuid': uuid,
+                      'volume-provenance-uuid': volume_named(volume)['volume-id-attributes']['provenance-uuid']})
+    sizes(SNAPSHOTS[-1])
+
+
+def clone_named(name):
+    for c in CLONES:
+        if c['volume'] == name:
+            return c
+    raise Failed(13040, 'Volume "%s" is not a clone.' % name)
+
+
+def engine(api, req, results):
+    with LOCK:
+        if api == 'snapshot-multicreate':
+            name, = need(req, 'snapshot')
+            made, errors = [], []
+            for v in [e.text for e in req.iter('string')]:
+                try:
+                    volume_named(v)
+                    new_snapshot(v, name)
+                    made.append({'name': v, 'is-snapcreated': 'true'})
+                except Failed as e:
+                    made.append({'name': v, 'is-snapcreated': 'false'})
+                    errors.append({'name': v, 'errno': str(e.errno), 'reason': str(e)})
+            build(results, 'status', 'false' if errors else 'true')
+            lst = ET.SubElement(results, 'volume-is-snapcreated-list')
+            for m in made:
+                build(lst, 'volume-is-snapcreated', m)
+            if errors:
+                lst = ET.SubElement(results, 'volume-errors')
+                for e in errors:
+                    build(lst, 'volume-error', e)
+        elif api == 'snapshot-delete':
+            volume, name = need(req, 'volume', 'snapshot')
+            snap = snapshot_of(volume, name)
+            if snap['busy'] == 'true':
+                raise Failed(13023, 'Snapshot "%s" is busy.' % name)
+            if any(c['parent-volume'] == volume and c['parent-snapshot'] == name and not c['split'] for c in CLONES):
+                raise Failed(13023, 'Snapshot "%s" is in use by a clone.' % name)
+            SNAPSHOTS.remove(snap)
+        elif api == 'snapshot-rename':
+            volume, old, new = need(req, 'volume', 'current-name', 'new-name')
+            snap = snapshot_of(volume, old)
+            if any(s['volume'] == volume and s['name'] == new for s in SNAPSHOTS):
+                raise Failed(13020, 'Snapshot "%s" already exists in volume "%s".' % (new, volume))
+            snap['name'] = new
+        elif api == 'snapshot-restore-volume':
+            volume, name = need(req, 'volume', 'snapshot')
+            taken = int(snapshot_of(volume, name)['access-time'])
+            SNAPSHOTS[:] = [s for s in SNAPSHOTS if s['volume'] != volume or int(s['access-time']) <= taken]
+        elif api == 'volume-clone-split-estimate':
+            c = clone_named(need(req, 'volume')[0])
+            est = ET.SubElement(results, 'clone-split-estimate')
+            build(est, 'clone-split-estimate-info', {'estimate-blocks': str(int(c['shared']) // 4096),
+                                                     'estimate-bytes': c['shared']})
+        elif api == 'volume-clone-split-start':
+            c = clone_named(need(req, 'volume')[0])
+            if c['split']:
+                raise Failed(13001, 'Clone "%s" is already being split.' % c['volume'])
+            c['split'] = {'reads': 0}
+            build(results, 'result-jobid', '41')
+            build(results, 'result-status', 'in_progress')
+            build(results, 'job-id', '41')
+            build(results, 'status', 'in_progress')
+            build(results, 'error-code', '0')
+        elif api == 'volume-clone-split-status':
+            details = ET.SubElement(results, 'clone-split-details')
+            for c in CLONES:
+                if c['split'] and (not req.findtext('volume') or req.findtext('volume') == c['volume']):
+                    c['split']['reads'] += 1
+                    done = min(100, 25 * c['split']['reads'])
+                    blocks = int(c['shared']) // 4096
+                    build(details, 'clone-split-detail-info', {
+                        'name': c['volume'], 'blocks-scanned': str(blocks * done // 100), 'blocks-updated': str(blocks * done // 200),
+                        'bytes-scanned': str(int(c['shared']) * done // 100), 'inode-percentage-complete': str(done),
+                        'inodes-processed': str(1000 * done), 'inodes-total': '100000'})
+        elif api == 'volume-clone-split-stop':
+            c = clone_named(need(req, 'volume')[0])
+            if not c['split']:
+                raise Failed(13001, 'No split of clone "%s" is in progress.' % c['volume'])
+            c['split'] = None
+        elif api == 'cifs-share-create':
+            name, path = need(req, 'share-name', 'path')
+            if any(sh['share-name'] == name for sh in SHARES):
+                raise Failed(13130, 'Share "%s" already exists.' % name)
+            volume = path.strip('/').split('/')[0]
+            volume_named(volume)
+            share = {'share-name': name, 'path': path, 'volume': volume, 'vserver': 'svm1', 'cifs-server': 'SVM1',
+                     'comment': req.findtext('comment') or ''}
+            for key in ('attribute-cache-ttl', 'dir-umask', 'file-umask'):
+                if req.findtext(key):
+                    share[key] = req.findtext(key)
+            for key in ('share-properties', 'symlink-properties'):
+                share[key] = [e.text for e in req.findall(key + '/string')]
+            SHARES.append(share)
+            ACLS.append({'share': name, 'user-or-group': 'Everyone', 'user-group-type': 'windows',
+                         'permission': 'full_control', 'vserver': 'svm1'})
+        elif api == 'cifs-share-delete':
+            name, = need(req, 'share-name')
+            if not any(sh['share-name'] == name for sh in SHARES):
+                raise Failed(15661, 'Share "%s" does not exist.' % name)
+            SHARES[:] = [sh for sh in SHARES if sh['share-name'] != name]
+            ACLS[:] = [a for a in ACLS if a['share'] != name]
+        elif api in ('cifs-share-access-control-create', 'cifs-share-access-control-modify'):
+            share, who, perm = need(req, 'share', 'user-or-group', 'permission')
+            if perm not in ('no_access', 'read', 'change', 'full_control'):
+                raise Failed(13115, 'Invalid value specified for "permission": ' + perm)
+            if not any(sh['share-name'] == share for sh in SHARES):
+                raise Failed(15661, 'Share "%s" does not exist.' % share)
+            entry = next((a for a in ACLS if a['share'] == share and a['user-or-group'].lower() == who.lower()), None)
+            if (entry is None) == api.endswith('modify'):
+                raise Failed(15661 if entry is None else 13130, 'ACL entry for "%s" on share "%s" %s.'
+                             % (who, share, 'does not exist' if entry is None else 'already exists'))
+            if entry is None:
+                ACLS.append({'share': share, 'user-or-group': who, 'vserver': 'svm1', 'permission': perm,
+                             'user-group-type': req.findtext('user-group-type') or 'windows'})
+            else:
+                entry['permission'] = perm
+        elif api == 'feature-status-list-info':
+            lst = ET.SubElement(results, 'managed-feature-status-info-list')
+            for f in FEATURES:
+                build(lst, 'managed-feature-status-info', f)
+        elif api == 'ems-autosupport-log':
+            EMS.append({k: req.findtext(k) for k in ('computer-name', 'event-source', 'event-id', 'event-description',
+                                                     'app-version', 'category', 'log-level', 'auto-support')})
+        elif api == 'snapmirror-update':
+            dst, = need(req, 'destination-location')
+            m = next((m for m in MIRRORS if m['destination-location'] == dst), None)
+            if m is None:
+                raise Failed(13001, 'No SnapMirror relationship with destination "%s".' % dst)
+            m['last-transfer-end-timestamp'] = str(int(time.time()))
+            m['last-transfer-type'] = 'update'
+        elif api == 'snapmirror-get-volume-status':
+            volume, = need(req, 'volume')
+            src = [m for m in MIRRORS if m['source-location'].endswith(':' + volume)]
+            dst = [m for m in MIRRORS if m['destination-location'].endswith(':' + volume)]
+            build(results, 'is-source', 'true' if src else 'false')
+            build(results, 'is-destination', 'true' if dst else 'false')
+            build(results, 'is-transfer-in-progress', 'false')
+            build(results, 'is-transfer-broken', 'true' if any(m['mirror-state'] == 'broken-off' for m in src + dst) else 'false')
+        else:
+            return False
+    return True
+
+
 def answer(req, results, opts):
     api = req.tag
     if api == 'system-get-version':
@@ -274,6 +503,8 @@ def answer(req, results, opts):
         perf_instances(req, results)
     elif api in ITERS:
         iterate(api, req, results, opts.page_size)
+    elif engine(api, req, results):
+        pass
     else:
         raise Failed(13005, 'Unable to find API: ' + api)
 

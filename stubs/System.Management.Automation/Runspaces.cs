@@ -56,6 +56,7 @@ namespace System.Management.Automation.Runspaces
         public Collection<PSObject> Invoke()
         {
             if (Runspace.ConnectionInfo != null) return InvokeRemote();
+            if (Commands.Count > 0) return InvokeLocal();
             var error = new RuntimeException(Commands.Count == 0 ? "The pipeline has no command." :
                 "The command '" + Commands[0].CommandText + "' is not available: this runtime has no PowerShell engine.");
             PipelineStateInfo = new PipelineStateInfo(PipelineState.Failed, error);

@@ -1,7 +1,6 @@
 using System;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Common.PowerShell;
-using SnapDrive.Pelnetia.Common.Logging.LogMessages;
 
 namespace SnapDrive.Pelnetia.Interfaces
 {

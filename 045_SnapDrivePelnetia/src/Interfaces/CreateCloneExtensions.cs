@@ -1,8 +1,5 @@
 using System;
-using DataONTAP.C.Types.CloneFile;
-using DataONTAP.C.Types.LUN;
 using SnapDrive.Pelnetia.Common.Logging;
-using SnapDrive.Pelnetia.Common.Logging.LogMessages;
 using SnapDrive.Pelnetia.Common.PowerShell;
 
 namespace SnapDrive.Pelnetia.Interfaces

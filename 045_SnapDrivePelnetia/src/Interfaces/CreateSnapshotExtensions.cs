@@ -1,7 +1,6 @@
 using DataONTAP.C.Types.Snapshot;
 using SnapDrive.Pelnetia.Common.Configuration;
 using SnapDrive.Pelnetia.Common.Logging;
-using SnapDrive.Pelnetia.Common.Logging.LogMessages;
 using SnapDrive.Pelnetia.Common.PowerShell;
 using SnapDrive.Resources;
 using System;

@@ -18,7 +18,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
     /// through Result.SDError and Result.Message: -1 for the server and footprint paths, 102 for
     /// provisioning and removal.
     /// </summary>
-    public class CIFSServerManagementServiceProvider : SDCIFSServerManagement
+    public partial class CIFSServerManagementServiceProvider : SDCIFSServerManagement
     {
         
         /// <summary>

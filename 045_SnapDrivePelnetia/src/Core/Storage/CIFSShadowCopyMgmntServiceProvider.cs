@@ -5,7 +5,6 @@ using SnapDrive.Pelnetia.Common.Infrastructure;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Resources;
-using SnapDrive.Pelnetia.Core.Storage.Pools;
 using DataONTAP.C.Types.Cifs;
 using DataONTAP.C.Types.Ems;
 

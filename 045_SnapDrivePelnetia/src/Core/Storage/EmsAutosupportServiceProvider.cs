@@ -7,8 +7,6 @@ using SnapDrive.Pelnetia.Common.Infrastructure;
 using SnapDrive.Pelnetia.Common.PowerShell;
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Resources;
-using SnapDrive.Pelnetia.Core.Storage.Pools;
-using DataONTAP.C.Types.Mgmt;
 
 namespace SnapDrive.Pelnetia.Core.Storage
 {

@@ -6,7 +6,6 @@ using SnapDrive.Resources;
 using SnapDrive.Pelnetia.Common.PowerShell;
 using SnapDrive.Pelnetia.Common.Infrastructure;
 using System.Management.Automation.Runspaces;
-using DataONTAP.C.Types.Unlicense;
 using DataONTAP.C.Types.Feature;
 using System.Linq;
 

@@ -4,6 +4,7 @@ using DataONTAP.C.Types.Snapshot;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Interfaces;
 using System.Linq;
+using DataONTAP.C.PowerShell.SDK;
 
 namespace SnapDrive.Pelnetia.Core.Storage
 {

@@ -1,10 +1,6 @@
 using DataONTAP.C;
 using DataONTAP.C.Types.Snapmirror;
 using DataONTAP.C.Types.SnapmirrorPolicy;
-using NetApp.Ontapi;
-using NetApp.Ontapi.C;
-using NetApp.Ontapi.Filer.C;
-using NetApp.Ontapi.Filer.C.Snapmirror820;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Interfaces;
 using System;

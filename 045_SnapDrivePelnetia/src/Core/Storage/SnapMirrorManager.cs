@@ -13,7 +13,7 @@ using SnapDrive.Resources;
 using DataONTAP.C.Types.SnapmirrorPolicy;
 
 using PSHelper = SnapDrive.Pelnetia.Common.PowerShell.PSHelper;
-using NetApp.Ontapi.Filer.C.Snapmirror820;
+using DataONTAP.C;
 using DataONTAP.C.Types.Snapmirror;
 
 namespace SnapDrive.Pelnetia.Core.Storage

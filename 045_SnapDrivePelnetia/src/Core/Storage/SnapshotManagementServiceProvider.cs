@@ -10,8 +10,6 @@ using System.Diagnostics;
 using SnapDrive.Pelnetia.Common.Infrastructure;
 using System.Management.Automation;
 using System.Management.Automation.Runspaces;
-using DataONTAP.C.Types.Aggregate;
-using DataONTAP.C.Types.Filer;
 using DataONTAP.C.Types.Lun;
 using DataONTAP.C.Types.Volume;
 using DataONTAP.C.Types.Snapshot;

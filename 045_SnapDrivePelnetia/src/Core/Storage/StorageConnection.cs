@@ -10,11 +10,10 @@ using SnapDrive.Pelnetia.Common.Configuration;
 using SnapDrive.Pelnetia.Common.Logging;
 
 
-using NetApp.Ontapi.Filer.C;
 
-using NetApp.Ontapi;
 using SnapDrive.Pelnetia.Common.PowerShell;
 using SnapDrive.Resources;
+using DataONTAP.C.PowerShell.SDK;
 
 namespace SnapDrive.Pelnetia.Core.Storage
 {

@@ -10,6 +10,7 @@ using SnapDrive.Pelnetia.Common.Infrastructure;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Resources;
+using DataONTAP.C.PowerShell.SDK;
 
 namespace SnapDrive.Pelnetia.Core.Storage
 {

@@ -10,7 +10,6 @@ using SnapDrive.Resources;
 using DataONTAP.C.Types.Volume;
 using DataONTAP.C.PowerShell.SDK.Cmdlets;
 
-using GaldaLor.Ontapi.Filer.C.Volume810;
 
 
 namespace SnapDrive.Pelnetia.Core.Storage
