@@ -1,4 +1,5 @@
 using SnapDrive.Pelnetia.Interfaces;
+using SnapDrive.Pelnetia.Interfaces.Virtualization;
 using System;
 
 namespace SnapDrive.Proxy

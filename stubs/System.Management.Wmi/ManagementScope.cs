@@ -16,7 +16,7 @@ namespace System.Management
         Delegate = 4,
     }
 
-    public class ConnectionOptions
+    public partial class ConnectionOptions
     {
         public string Username { get; set; }
         public string Password { get; set; }
