@@ -82,7 +82,25 @@ namespace SDAdaptor
 
     public class HostDiskManagementServiceProvider : SnapDrive.Pelnetia.Interfaces.HostDiskManagement
     {
-        
+        /// <summary>
+        /// The host's disks as the host's disk service reports them (stubs/SDHostStorageService stands in for it). A
+        /// failure of that service comes back in Result with the disk list left null.
+        /// </summary>
+        public SnapDrive.Pelnetia.Interfaces.GetDisksResponse GetDisks(SnapDrive.Pelnetia.Interfaces.GetDisksRequest request)
+        {
+            var response = new SnapDrive.Pelnetia.Interfaces.GetDisksResponse(new SnapDrive.Pelnetia.Interfaces.SDMessage());
+            try
+            {
+                response.Disks = SDHostStorageService.HostStorageService.GetDisks(request.Host, request.GetFlexCloneLevel);
+            }
+            catch (Exception ex)
+            {
+                PelnetiaLogger.LogError("GetDisks Failed. " + ex.Message);
+                response.Result.SDError = (int)SnapDrive.Pelnetia.Interfaces.SDAPIErrors.SDAPI_INTERNAL_ERROR;
+                response.Result.Message = ex.Message;
+            }
+            return response;
+        }
     }
 
     public class StringMarshaler
@@ -276,7 +294,14 @@ namespace SDAdaptor
         }
     }
 
-    public class TransportProtocolServiceProvider { }
+    public class TransportProtocolServiceProvider
+    {
+        /// <summary>The legacy service's storage connection (transport protocol) settings.</summary>
+        public List<SnapDrive.Pelnetia.Interfaces.SDConfigurationStorageConnectionSetting> GetTransportProtocolInfo()
+        {
+            return SDHostStorageService.HostStorageService.GetTransportProtocols();
+        }
+    }
 }
 
 namespace CrtImplementationDetails 
