@@ -32,6 +32,9 @@ namespace SnapDrive.Pelnetia.Common.Configuration
         Insert = Add,
         Delete = Remove,
         Update = Modify,
+        AddItem = Add,
+        RemoveItem = Remove,
+        SetItem = Modify,
 
         /// <summary>
         /// UnknownUndefinedToohigh
@@ -69,6 +72,10 @@ namespace SnapDrive.Pelnetia.Common.Configuration
         /// DefaultSaveOpt
         /// </summary>
         DefaultSaveOpt = ConfigOption.NoOption,
+
+        // the names the storage-connection manager (090) passes: no equivalent-name matching
+        DontOverwrite = ConfigOption.NoOption,
+        ResetToDefaults = ConfigOption.NoOption,
 
         /// <summary>
         /// UndefinedToohigh

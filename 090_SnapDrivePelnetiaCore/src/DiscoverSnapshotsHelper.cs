@@ -11,7 +11,6 @@ using SnapDrive.Pelnetia.Core.Storage;
 using MsgString = SnapDrive.Resources.SDResources;
 using SnapDrive.Pelnetia.Common.Logging;
 using System.Management.Automation.Runspaces;
-using SnapDriveAdaptor;
 using System.Management.Automation;
 
 namespace SnapDrive.Pelnetia.Core

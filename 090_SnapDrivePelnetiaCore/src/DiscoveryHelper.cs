@@ -8,7 +8,6 @@ namespace SnapDrive.Pelnetia.Core
     using Microsoft.Win32;
     using SnapDrive.Pelnetia.Common.Configuration;
     using SnapDrive.Pelnetia.Common.Infrastructure;
-    using SnapDrive.Pelnetia.Common.Infrastructure.Constants;
     using SnapDrive.Pelnetia.Common.Infrastructure.Utils;
     using SnapDrive.Pelnetia.Common.Logging;
     using SnapDrive.Resources;

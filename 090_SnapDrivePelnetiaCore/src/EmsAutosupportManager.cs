@@ -7,7 +7,6 @@ using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Pelnetia.Core.Storage;
 using SnapDrive.Proxy;
-using SnapDriveAdaptor;
 using SnapDrive.Resources;
 
 namespace SnapDrive.Pelnetia.Core

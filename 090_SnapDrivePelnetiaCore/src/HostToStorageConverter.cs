@@ -6,6 +6,7 @@ using System.Text;
 namespace SnapDrive.Pelnetia.Core
 {
     using SnapDrive.Pelnetia.Common.Configuration;
+    using SnapDrive.Pelnetia.Common.Infrastructure.Utils;
     using  SnapDrive.Pelnetia.Common.Logging;
     using  SnapDrive.Pelnetia.Core.Storage;
     using SnapDrive.Pelnetia.Interfaces;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Core.Storage;
-using SnapDrive.Pelnetia.Common.Collections;
 using SnapDrive.Proxy;
 using System.Collections.Concurrent;
 

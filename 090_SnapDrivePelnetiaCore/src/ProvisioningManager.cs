@@ -6,7 +6,6 @@ using SnapDrive.Pelnetia.Common.Infrastructure;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Core.Storage;
 using SnapDrive.Resources;
-using SnapDrive.Proxy.CoreLayer;
 
 namespace SnapDrive.Pelnetia.Core
 {

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using SnapDrive.Pelnetia.Interfaces;
 using Logger = SnapDrive.Pelnetia.Common.Logging.PelnetiaLogger;
 using SDResources = SnapDrive.Resources.SDResources;
-using SDError = SnapDrive.Pelnetia.Interfaces.SDMessage.SDErrors;
+using SDError = SnapDrive.Pelnetia.Interfaces.SDError;
 
 namespace SnapDrive.Pelnetia.Core
 {

@@ -225,7 +225,7 @@ namespace SnapDrive.Pelnetia.Core
                     // does not reach the clone path computed here.
                     var relativeSourcePath = ResourceGraph.GetRelativePhysicalPath(StorageResource.ResourceName);
                     CifsShareUtils.GetCloneFilePath(volume, relativeSourcePath, Snapshot,
-                        out sourcePath, out destinationPath, VSSAutoRecoveryCloneDirectory);
+                        ref sourcePath, ref destinationPath, VSSAutoRecoveryCloneDirectory);
                     volumeName = volume.Name;
                     //take from first volume only
                     break;

@@ -2,15 +2,10 @@ using SnapDrive.HostUtilities;
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Resources;
 using SnapDrive.Pelnetia.Common;
-using SnapDrive.Pelnetia.Common.Extensions;
 using SnapDrive.Pelnetia.Common.Infrastructure;
 using SnapDrive.Pelnetia.Common.Infrastructure.Utils;
 using SnapDrive.Pelnetia.Common.Logging;
-using SnapDrive.Pelnetia.Core.ControlFile;
-using SnapDrive.Pelnetia.Core.WorkFlows;
 using SnapDrive.Proxy;
-using SnapDrive.ProxyLayer.Contract.Devices;
-using SnapDriveAdaptor.Scripts;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,6 +18,7 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Text;
 using System.Threading;
+using ResourceType = SnapDrive.Pelnetia.Interfaces.ResourceType;
 using System.Threading.Tasks;
 
 namespace SnapDrive.Pelnetia.Core
@@ -149,7 +145,7 @@ namespace SnapDrive.Pelnetia.Core
                                     string errMessage = string.Empty;
                                     long waitTime = ConfigManager.GetConfigSettingMaxRetryFileExist();
                                     int retryInterval = ConfigManager.GetConfigSettingRetryInterval();
-                                    int result = CommonUtilityExtensions.FileExists(sdresource.ResourceName, retryInterval, waitTime, ref errMessage);
+                                    int result = CommonUtilityExtensions.FileExists(sdresource.ResourceName, retryInterval, waitTime, out errMessage);
                                     if (result == (int)SDErrorCodes.FILE_EXIST)
                                     {
                                         PelnetiaException ex = new PelnetiaException(SDResources.RESTORE_FILE_EXIST);
@@ -187,7 +183,7 @@ namespace SnapDrive.Pelnetia.Core
                             // rewrite its argument without touching the resource's own name. The
                             // rewritten value is what the error message reports.
                             string str1 = new string(sdresource.ResourceName.ToArray());
-                            if (GeneralUtilities.ValidateMountpoint(Dns.GetHostName(), false, ref str1, ref result, ref bMountPointValid) == false)
+                            if (GeneralUtilities.ValidateMountpoint(Dns.GetHostName(), false, ref str1, out result, out bMountPointValid) == false)
                             {
                                 PelnetiaException ex = new PelnetiaException(String.Format(SDResources.INVALID_MOUNT_POINT, str1));
                                 PelnetiaLogger.LogError(ex.ToString());
@@ -1090,7 +1086,7 @@ namespace SnapDrive.Pelnetia.Core
                 long timeout = ConfigManager.GetConfigSettingMaxRetryFileExist();
                 int retryInterval = ConfigManager.GetConfigSettingRetryInterval();
                 string errMessage = string.Empty;
-                int result = CommonUtilityExtensions.FileExists(fromPath, retryInterval, timeout, ref errMessage);
+                int result = CommonUtilityExtensions.FileExists(fromPath, retryInterval, timeout, out errMessage);
                 if (result == (int)SDErrorCodes.ERR_ACCESS_TIMEOUT)
                 {
                     response.Message.SDError = result;
@@ -1109,7 +1105,7 @@ namespace SnapDrive.Pelnetia.Core
 
                 // Check destinaion path
                 string dirPath = Path.GetDirectoryName(toPath);
-                result = CommonUtilityExtensions.DirectoryExists(dirPath, retryInterval, timeout, ref errMessage);
+                result = CommonUtilityExtensions.DirectoryExists(dirPath, retryInterval, timeout, out errMessage);
                 if (result == (int)SDErrorCodes.ERR_ACCESS_TIMEOUT)
                 {
                     response.Message.SDError = result;
@@ -1128,7 +1124,7 @@ namespace SnapDrive.Pelnetia.Core
                 // Try to make the file writeable
                 bool isHidden = false;
                 errMessage = string.Empty;
-                result = CommonUtilityExtensions.FileExists(toPath, retryInterval, timeout, ref errMessage);
+                result = CommonUtilityExtensions.FileExists(toPath, retryInterval, timeout, out errMessage);
                 // The overwrite goes through File.Copy with overwrite enabled, which fails on a
                 // hidden target. The hidden flag is therefore cleared first and remembered, so it
                 // can be put back if the copy fails.
@@ -1241,7 +1237,7 @@ namespace SnapDrive.Pelnetia.Core
                 long timeout = ConfigManager.GetConfigSettingMaxRetryFileExist();
                 int retryInterval = ConfigManager.GetConfigSettingRetryInterval();
                 string errMessage = string.Empty;
-                int result = CommonUtilityExtensions.DirectoryExists(fromPath, retryInterval, timeout, ref errMessage);
+                int result = CommonUtilityExtensions.DirectoryExists(fromPath, retryInterval, timeout, out errMessage);
                 if (result == (int)SDErrorCodes.ERR_ACCESS_TIMEOUT)
                 {
                     response.Message.SDError = result;
@@ -1252,7 +1248,7 @@ namespace SnapDrive.Pelnetia.Core
                 {
                     // Create destination path if needed
                     errMessage = string.Empty;
-                    result = CommonUtilityExtensions.DirectoryExists(toPath, retryInterval, timeout, ref errMessage);
+                    result = CommonUtilityExtensions.DirectoryExists(toPath, retryInterval, timeout, out errMessage);
                     if (result == (int)SDErrorCodes.ERR_ACCESS_TIMEOUT)
                     {
                         response.Message.SDError = result;
@@ -1333,7 +1329,7 @@ namespace SnapDrive.Pelnetia.Core
                 long timeout = ConfigManager.GetConfigSettingMaxRetryFileExist();
                 int retryInterval = ConfigManager.GetConfigSettingRetryInterval();
                 string errMessage = string.Empty;
-                int result = CommonUtilityExtensions.DirectoryExists(dirPath, retryInterval, timeout, ref errMessage);
+                int result = CommonUtilityExtensions.DirectoryExists(dirPath, retryInterval, timeout, out errMessage);
                 if (result != (int)SDErrorCodes.FILE_EXIST)
                 {
                     response.Message.SDError = result;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using SnapDrive.Pelnetia.Common.Configuration;
-using SnapDrive.Pelnetia.Common.Infrastructure.FileOperation;
 using SnapDrive.Pelnetia.Common.Infrastructure.Utils;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Core.Storage;
@@ -273,7 +272,7 @@ namespace SnapDrive.Pelnetia.Core
                     string physicalPath = string.Empty;
                     // The existence check runs only for a forced restore; without ForceRestore the
                     // destination is always treated as absent.
-                    if (taskData.Request.SnapshotRestoreParams[0].ForceRestore && SnapDrive.Pelnetia.Common.Infrastructure.CommonUtilityExtensions.FileExists(destinationResourcePath, (int)IOOptions.READ, 1, ref physicalPath) == (int)SnapDriveError.NoError)
+                    if (taskData.Request.SnapshotRestoreParams[0].ForceRestore && SnapDrive.Pelnetia.Common.Infrastructure.CommonUtilityExtensions.FileExists(destinationResourcePath, (int)IOOptions.READ, 1, out physicalPath) == (int)SnapDriveError.NoError)
                     {
                         taskData.DestinationExists = true;
                         PelnetiaLogger.LogTrace("Set taskData.DestinationExists to true",null, null);
@@ -674,7 +673,7 @@ namespace SnapDrive.Pelnetia.Core
                                         {
                                             string fileRelativePath = resourceGraphInfo.GetRelativePhysicalPath(primaryResource.ResourceName);
                                             string destinationPath = primaryResource.ResourceName;
-                                            CifsShareUtils.GetCloneFilePath(storageObjectGraph.GetStorageVolumes().First(), fileRelativePath, snapMirrorSnapshotSLocator.SnapshotName, ref destinationPath, ref sourcePath);
+                                            CifsShareUtils.GetCloneFilePath(storageObjectGraph.GetStorageVolumes().First(), fileRelativePath, snapMirrorSnapshotSLocator.SnapshotName, ref destinationPath, ref sourcePath, null);
 
                                         }
                                         else

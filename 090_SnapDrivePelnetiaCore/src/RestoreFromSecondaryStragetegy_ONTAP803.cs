@@ -4,10 +4,8 @@ using System.Linq;
 using System.Threading;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Common.Infrastructure;
-using SnapDrive.Pelnetia.Common.Exceptions;
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Pelnetia.Core.Storage;
-using SnapDrive.Pelnetia.Common.Helpers;
 using SnapDrive.Resources;
 
 namespace SnapDrive.Pelnetia.Core

@@ -70,7 +70,7 @@ namespace SnapDrive.Pelnetia.Core
 				{
 					sDSnapshotDisconnectResponse.Message = new SDMessage();
 					sDSnapshotDisconnectResponse.Message.SDError = -1;
-					sDSnapshotDisconnectResponse.Message.Message = string.Format("{0}{1}{2}", SDResources.SNAPDISCONNECT_FAILED, Environment.NewLine, PelnetiaException.GetErrorDescription(ex, includeTrace: false));
+					sDSnapshotDisconnectResponse.Message.Message = string.Format("{0}{1}{2}", SDResources.SNAPDISCONNECT_FAILED, Environment.NewLine, PelnetiaException.GetErrorDescription(ex, detailed: false));
 				}
 				sDSnapshotDisconnectResponse.Message.Message += Environment.NewLine + SDResources.CHECK_LOGS;
 				return sDSnapshotDisconnectResponse;

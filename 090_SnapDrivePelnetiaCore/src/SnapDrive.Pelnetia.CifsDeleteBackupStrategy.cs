@@ -1,4 +1,3 @@
-using SnapDrive.Pelnetia.Resources;
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Pelnetia.Common.Infrastructure;
 using SnapDrive.Pelnetia.Core.Storage;

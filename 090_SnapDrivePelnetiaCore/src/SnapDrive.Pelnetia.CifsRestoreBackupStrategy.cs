@@ -1,7 +1,6 @@
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Pelnetia.Common.Infrastructure;
 using SnapDrive.Pelnetia.Core.Storage;
-using SnapDrive.Pelnetia.Resources;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Common.Configuration;
 

@@ -6,7 +6,6 @@ using SnapDrive.Pelnetia.Core.Storage;
 using SnapDrive.Resources;
 using SnapDrive.Pelnetia.Common.Infrastructure;
 using System.Diagnostics;
-using SnapDrive.Proxy.CoreLayer;
 using System.Management.Automation;
 
 namespace SnapDrive.Pelnetia.Core
@@ -229,7 +228,7 @@ namespace SnapDrive.Pelnetia.Core
                     // Any other exception is reported with the generic application error code. Its
                     // description is placed under the provisioning failure text.
                     response.Result = new SDMessage();
-                    response.Result.SDError = (uint)SDImportError.SDIMPORT_ERR_APP_ERROR;
+                    response.Result.SDError = (int)SDImportError.SDIMPORT_ERR_APP_ERROR;
                     response.Result.Message = string.Format(
                         "{0}{1}{2}",
                         SDResources.VOLUMEPR_PROVISIONI_394,
@@ -377,7 +376,7 @@ namespace SnapDrive.Pelnetia.Core
                 else
                 {
                     response.Result = new SDMessage();
-                    response.Result.SDError = (uint)SDImportError.SDIMPORT_ERR_APP_ERROR;
+                    response.Result.SDError = (int)SDImportError.SDIMPORT_ERR_APP_ERROR;
                     response.Result.Message = string.Format(
                         "{0}{1}{2}",
                         SDResources.VOLUMEPR_PROVISIONI_REM,

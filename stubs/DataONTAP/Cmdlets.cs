@@ -325,6 +325,15 @@ namespace DataONTAP.C.PowerShell.SDK.Cmdlets
         }
     }
 
+    [Cmdlet("Get", "NcCifsServer")]
+    public class GetNcCifsServer : NcCmdlet
+    {
+        protected override void ProcessRecord()
+        {
+            foreach (CifsServerInfo server in Iterate<CifsServerInfo>("cifs-server-get-iter", null)) WriteObject(server);
+        }
+    }
+
     [Cmdlet("Get", "NcCifsShare")]
     public class GetNcCifsShare : NcCmdlet
     {

@@ -298,6 +298,17 @@ namespace DataONTAP.C.Types.Cifs
         public string Volume { get; set; }
         public string Vserver { get; set; }
     }
+    public class CifsServerInfo
+    {
+        public string CifsServer { get; set; }
+        public string Domain { get; set; }
+        public string DomainWorkgroup { get; set; }
+        public string DomainWorkGroup { get => DomainWorkgroup; set => DomainWorkgroup = value; }
+        public string AuthStyle { get; set; }
+        public string DefaultSite { get; set; }
+        public string OrganizationalUnit { get; set; }
+        public string Vserver { get; set; }
+    }
     public class CifsShareAcl
     {
         public string Share { get; set; }

@@ -291,6 +291,7 @@ VSERVERS = [{'vserver-name': 'svm1', 'vserver-type': 'data', 'state': 'running',
              'vserver-aggr-info-list': [{'aggr-name': 'aggr1', 'aggr-availsize': str(1200 * GIB)}]},
             {'vserver-name': 'svm2', 'vserver-type': 'data', 'state': 'running', 'comment': 'mirror targets',
              'vserver-aggr-info-list': [{'aggr-name': 'aggr2', 'aggr-availsize': str(80 * GIB)}]}]
+CIFS_SERVERS = [{'cifs-server': 'SVM1', 'domain-workgroup': 'LAB', 'auth-style': 'workgroup', 'vserver': 'svm1'}]
 SHARES = [{'share-name': 'eng', 'path': '/vol_data/eng', 'volume': 'vol_data', 'vserver': 'svm1', 'cifs-server': 'SVM1',
            'comment': 'engineering', 'share-properties': ['oplocks', 'browsable'], 'symlink-properties': ['enable']},
           {'share-name': 'logs$', 'path': '/vol_logs', 'volume': 'vol_logs', 'vserver': 'svm1', 'cifs-server': 'SVM1',
@@ -304,6 +305,7 @@ FEATURES = [{'feature-name': 'snaprestore', 'status': 'on', 'notes': ''},
 EMS = []  # the EMS messages logged through ems-autosupport-log
 ITERS.update({
     'vserver-get-iter': ('vserver-info', lambda r: VSERVERS),
+    'cifs-server-get-iter': ('cifs-server-config', lambda r: CIFS_SERVERS),
     'cifs-share-get-iter': ('cifs-share', lambda r: SHARES),
     'cifs-share-access-control-get-iter': ('cifs-share-access-control', lambda r: ACLS),
     'volume-clone-get-iter': ('volume-clone-info', lambda r: CLONES),

@@ -1,18 +1,148 @@
-// Stand-in for WMI class methods (System.Management.ManagementClass, ManagementPath, ManagementBaseObject; see
-// ManagementScope.cs for the store). A method call is answered from the class file of the scope's namespace: the
+// Stand-in for WMI classes, object paths and class methods (System.Management.ManagementClass, ManagementPath,
+// ManagementBaseObject, PropertyData; see ManagementScope.cs for the store). GetInstances gives every instance of the
+// class file; an object made from a path (Class='value' or Class.Property='value') is the instance whose key (the
+// named property, else its first attribute) has that value. A method call is answered from the class file: the
 // first instance whose attributes equal every input parameter gives its other attributes as the output parameters,
 // with ReturnValue 0; with no such instance ReturnValue is 1 and the outputs are null. Example, the remote registry
 // (root/default/StdRegProv.xml): <Instance sSubKeyName="SOFTWARE\Vendor\Product" sValueName="Port" sValue="808" />.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 namespace System.Management
 {
+    public enum AuthenticationLevel { Default, None, Connect, Call, Packet, PacketIntegrity, PacketPrivacy, Unchanged }
+
     public partial class ConnectionOptions
     {
         public bool EnablePrivileges { get; set; }
+
+        public AuthenticationLevel Authentication { get; set; }
+    }
+
+    public enum ManagementStatus
+    {
+        NoError = 0,
+        Failed = -2147217407,
+        NotFound = -2147217406,
+        InvalidClass = -2147217392,
+        NotSupported = -2147217396,
+        InvalidNamespace = -2147217394,
+        InvalidQuery = -2147217385,
+    }
+
+    public partial class ManagementException
+    {
+        public ManagementStatus ErrorCode
+        {
+            get
+            {
+                switch (Message)
+                {
+                    case "Not found": return ManagementStatus.NotFound;
+                    case "Invalid class": return ManagementStatus.InvalidClass;
+                    case "Invalid namespace": return ManagementStatus.InvalidNamespace;
+                    case "Invalid query": return ManagementStatus.InvalidQuery;
+                    default: return ManagementStatus.Failed;
+                }
+            }
+        }
+    }
+
+    public partial class ManagementScope
+    {
+        /// <summary>This computer's root\cimv2.</summary>
+        public ManagementScope() : this(null)
+        {
+        }
+
+        internal XElement[] Instances(string className)
+        {
+            string file = System.IO.Path.Combine(Folder, className + ".xml");
+            if (!File.Exists(file))
+            {
+                throw new ManagementException("Invalid class");
+            }
+            return XDocument.Load(file).Root.Elements("Instance").ToArray();
+        }
+    }
+
+    public partial class ManagementObjectCollection : IDisposable
+    {
+        /// <summary>Copies as many objects as the array holds from index on.</summary>
+        public void CopyTo(ManagementObject[] objectCollection, int index) =>
+            objects.CopyTo(0, objectCollection, index, Math.Min(objects.Count, objectCollection.Length - index));
+
+        public void Dispose()
+        {
+        }
+    }
+
+    public partial class ManagementObject
+    {
+        ManagementPath path;
+
+        public ManagementObject() : this(new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase))
+        {
+        }
+
+        internal static ManagementObject From(XElement instance) =>
+            new ManagementObject(instance.Attributes().ToDictionary(a => a.Name.LocalName, a => a.Value, StringComparer.OrdinalIgnoreCase));
+
+        /// <summary>Setting the path loads the instance it names from this computer's store (none: no properties).</summary>
+        public ManagementPath Path
+        {
+            get => path;
+            set
+            {
+                path = value;
+                properties.Clear();
+                Match m = Regex.Match(value.Path ?? "", @"(?:^|:)(?<class>\w+)(?:\.(?<key>\w+))?\s*=\s*['""](?<value>.*)['""]\s*$");
+                if (!m.Success)
+                {
+                    return;
+                }
+                XElement[] instances;
+                try { instances = new ManagementScope().Instances(m.Groups["class"].Value); }
+                catch (ManagementException) { return; }
+                XElement found = instances.FirstOrDefault(i =>
+                {
+                    XAttribute key = m.Groups["key"].Success ? i.Attribute(m.Groups["key"].Value) : i.Attributes().FirstOrDefault();
+                    return key != null && string.Equals(key.Value, m.Groups["value"].Value, StringComparison.OrdinalIgnoreCase);
+                });
+                foreach (XAttribute a in found?.Attributes() ?? Enumerable.Empty<XAttribute>())
+                {
+                    properties[a.Name.LocalName] = a.Value;
+                }
+            }
+        }
+
+        public PropertyDataCollection Properties => new PropertyDataCollection(properties);
+    }
+
+    public class PropertyData
+    {
+        internal PropertyData(string name, object value) { Name = name; Value = value; }
+
+        public string Name { get; }
+
+        public object Value { get; }
+    }
+
+    public class PropertyDataCollection : IEnumerable<PropertyData>
+    {
+        readonly Dictionary<string, string> values;
+
+        internal PropertyDataCollection(Dictionary<string, string> values) { this.values = values; }
+
+        public PropertyData this[string propertyName] =>
+            values.TryGetValue(propertyName, out string value) ? new PropertyData(propertyName, value) : throw new ManagementException("Not found");
+
+        public IEnumerator<PropertyData> GetEnumerator() => values.Select(v => new PropertyData(v.Key, v.Value)).GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class ManagementPath
@@ -41,7 +171,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         readonly ManagementScope scope;
         readonly ManagementPath path;
@@ -54,15 +184,17 @@ namespace System.Management
 
         public ManagementBaseObject GetMethodParameters(string methodName) => new ManagementBaseObject();
 
+        public ManagementObjectCollection GetInstances() =>
+            new ManagementObjectCollection(scope.Instances(path.ClassName).Select(ManagementObject.From).ToList());
+
+        public void Dispose()
+        {
+        }
+
         public ManagementBaseObject InvokeMethod(string methodName, ManagementBaseObject inParameters, InvokeMethodOptions options)
         {
-            string file = Path.Combine(scope.Folder, path.ClassName + ".xml");
-            if (!File.Exists(file))
-            {
-                throw new ManagementException("Invalid class");
-            }
             var given = (inParameters?.Properties ?? Enumerable.Empty<KeyValuePair<string, object>>()).ToList();
-            XElement match = XDocument.Load(file).Root.Elements("Instance").FirstOrDefault(instance => given.All(p =>
+            XElement match = scope.Instances(path.ClassName).FirstOrDefault(instance => given.All(p =>
                 string.Equals((string)instance.Attribute(p.Key), Convert.ToString(p.Value), StringComparison.OrdinalIgnoreCase)));
             var result = new ManagementBaseObject();
             result["ReturnValue"] = match == null ? 1u : 0u;

@@ -113,7 +113,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public partial class ManagementObjectCollection : IEnumerable
     {
         private readonly List<ManagementObject> objects;
 
@@ -130,7 +130,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObject
+    public partial class ManagementObject
     {
         private readonly Dictionary<string, string> properties;
 

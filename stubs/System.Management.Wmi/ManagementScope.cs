@@ -23,14 +23,14 @@ namespace System.Management
         public ImpersonationLevel Impersonation { get; set; }
     }
 
-    public class ManagementException : SystemException
+    public partial class ManagementException : SystemException
     {
         public ManagementException(string message) : base(message)
         {
         }
     }
 
-    public class ManagementScope
+    public partial class ManagementScope
     {
         public ManagementScope(string path) : this(path, new ConnectionOptions())
         {

@@ -59,7 +59,7 @@ public class RoutingTests : IDisposable
 
     public void Dispose()
     {
-        host.Close();
+        host.Abort();
         Directory.Delete(store, true);
     }
 
@@ -79,6 +79,10 @@ public class RoutingTests : IDisposable
         Assert.Equal(new[] { "/SnapDrive/SDCloneSplitManagement", "/SnapDrive/SDCloneSplit/v_10", "/SnapDrive/SDCloneSplitManagement" }, service.Served);
     }
 
+}
+
+public class SmbContextTests
+{
     [Theory]
     [InlineData(@"\\filer1\eng\reports", true)]
     [InlineData(@"C:\data", false)]

@@ -24,5 +24,11 @@ namespace SnapDrive.Pelnetia.Core.Storage
         all = 0,
         vault = 1,
         mirror = 2,
+
+        // the names 090 and 016 use; 045 narrows only to vault or mirror, so each means all
+        None = all,
+        GET_WRT_DESTINATION = all,
+        LatestSnapshot = all,
+        SpecificSnapshot = all,
     }
 }
