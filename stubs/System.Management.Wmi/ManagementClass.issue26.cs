@@ -158,7 +158,7 @@ namespace System.Management
 
     public class InvokeMethodOptions { }
 
-    public class ManagementBaseObject
+    public class ManagementBaseObject : IDisposable
     {
         readonly Dictionary<string, object> properties = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
@@ -168,6 +168,17 @@ namespace System.Management
         {
             get => properties.TryGetValue(propertyName, out object value) ? value : null;
             set => properties[propertyName] = value;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    public partial class ManagementObjectSearcher : IDisposable
+    {
+        public void Dispose()
+        {
         }
     }
 

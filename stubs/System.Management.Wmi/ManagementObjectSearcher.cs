@@ -11,7 +11,7 @@ using System.Xml.Linq;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public partial class ManagementObjectSearcher
     {
         private static readonly Regex Select = new Regex(@"^\s*SELECT\s+(?<props>.+?)\s+FROM\s+(?<class>\w+)(\s+WHERE\s+(?<where>.+?))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex Token = new Regex(@"\s*('(?:[^']|'')*'|""[^""]*""|<>|!=|<=|>=|=|<|>|[\w.\-]+)", RegexOptions.Singleline);

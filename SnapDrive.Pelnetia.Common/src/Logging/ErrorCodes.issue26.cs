@@ -72,4 +72,8 @@ namespace SnapDrive.Pelnetia.Common.Logging
     public enum ErrorCategory { StorageError = 6 }
 
     public enum Event { EmsMessageSend = 1501 }
+
+    public enum EventLogCategory { Exceptions = 7 }
+
+    public enum PelnetiaStatusCode { OperationInvalid = 1601 }
 }
