@@ -58,15 +58,30 @@ namespace System.Management
         {
         }
 
-        internal XElement[] Instances(string className)
+        /// <summary>The namespace's folder in the store; namespace names are matched without regard to case, as WMI does.</summary>
+        static string NamespaceFolder(string store, string namespacePath)
         {
-            string file = System.IO.Path.Combine(Folder, className + ".xml");
-            if (!File.Exists(file))
+            string folder = store;
+            foreach (string part in namespacePath.Split('\\'))
             {
-                throw new ManagementException("Invalid class");
+                string next = System.IO.Path.Combine(folder, part);
+                folder = Directory.Exists(folder) && !Directory.Exists(next)
+                    ? Directory.GetDirectories(folder).FirstOrDefault(d => string.Equals(System.IO.Path.GetFileName(d), part, StringComparison.OrdinalIgnoreCase)) ?? next
+                    : next;
             }
-            return XDocument.Load(file).Root.Elements("Instance").ToArray();
+            return folder;
         }
+
+        /// <summary>The class file of the namespace; class names are matched without regard to case, as WMI does.</summary>
+        internal string ClassFile(string className)
+        {
+            string folder = Folder;
+            string file = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.xml").FirstOrDefault(f =>
+                string.Equals(System.IO.Path.GetFileNameWithoutExtension(f), className, StringComparison.OrdinalIgnoreCase)) : null;
+            return file ?? throw new ManagementException("Invalid class");
+        }
+
+        internal XElement[] Instances(string className) => XDocument.Load(ClassFile(className)).Root.Elements("Instance").ToArray();
     }
 
     public partial class ManagementObjectCollection : IDisposable
@@ -88,8 +103,23 @@ namespace System.Management
         {
         }
 
-        internal static ManagementObject From(XElement instance) =>
-            new ManagementObject(instance.Attributes().ToDictionary(a => a.Name.LocalName, a => a.Value, StringComparer.OrdinalIgnoreCase));
+        readonly Dictionary<string, string[]> arrays = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// An instance of a class file: each attribute a property; child elements of one name an array property
+        /// (&lt;HostResource&gt;E:\vm.vhdx&lt;/HostResource&gt;). Only the named properties are kept when props is given.
+        /// </summary>
+        internal static ManagementObject From(XElement instance, string[] props = null)
+        {
+            Func<string, bool> wanted = name => props == null || props.Contains(name, StringComparer.OrdinalIgnoreCase);
+            var item = new ManagementObject(instance.Attributes().Where(a => wanted(a.Name.LocalName))
+                .ToDictionary(a => a.Name.LocalName, a => a.Value, StringComparer.OrdinalIgnoreCase));
+            foreach (var array in instance.Elements().GroupBy(e => e.Name.LocalName).Where(g => wanted(g.Key)))
+            {
+                item.arrays[array.Key] = array.Select(e => e.Value).ToArray();
+            }
+            return item;
+        }
 
         /// <summary>Setting the path loads the instance it names from this computer's store (none: no properties).</summary>
         public ManagementPath Path
@@ -196,7 +226,7 @@ namespace System.Management
         public ManagementBaseObject GetMethodParameters(string methodName) => new ManagementBaseObject();
 
         public ManagementObjectCollection GetInstances() =>
-            new ManagementObjectCollection(scope.Instances(path.ClassName).Select(ManagementObject.From).ToList());
+            new ManagementObjectCollection(scope.Instances(path.ClassName).Select(i => ManagementObject.From(i)).ToList());
 
         public void Dispose()
         {

@@ -32,11 +32,7 @@ namespace System.Management
             {
                 throw new ManagementException("Invalid query");
             }
-            string file = Path.Combine(scope.Folder, m.Groups["class"].Value + ".xml");
-            if (!File.Exists(file))
-            {
-                throw new ManagementException("Invalid class");
-            }
+            string file = scope.ClassFile(m.Groups["class"].Value);
             string[] props = m.Groups["props"].Value.Trim() == "*" ? null : m.Groups["props"].Value.Split(',').Select(p => p.Trim()).ToArray();
             List<List<string[]>> where = m.Groups["where"].Success ? Parse(m.Groups["where"].Value) : null;
             var objects = new List<ManagementObject>();
@@ -45,7 +41,7 @@ namespace System.Management
                 var values = instance.Attributes().ToDictionary(a => a.Name.LocalName, a => a.Value, StringComparer.OrdinalIgnoreCase);
                 if (where == null || where.Any(all => all.All(c => Holds(values, c))))
                 {
-                    objects.Add(new ManagementObject(props == null ? values : values.Where(v => props.Contains(v.Key, StringComparer.OrdinalIgnoreCase)).ToDictionary(v => v.Key, v => v.Value, StringComparer.OrdinalIgnoreCase)));
+                    objects.Add(ManagementObject.From(instance, props));
                 }
             }
             return new ManagementObjectCollection(objects);
@@ -145,6 +141,10 @@ namespace System.Management
             get
             {
                 string value;
+                if (propertyName != null && arrays.TryGetValue(propertyName, out string[] items))
+                {
+                    return items;
+                }
                 if (propertyName == null || !properties.TryGetValue(propertyName, out value))
                 {
                     throw new ManagementException("Not found");

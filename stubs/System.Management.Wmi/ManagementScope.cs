@@ -67,7 +67,7 @@ namespace System.Management
                 {
                     throw new ManagementException("The RPC server is unavailable (WMI_STORE).");
                 }
-                return IO.Path.Combine(store, NamespacePath.Replace('\\', IO.Path.DirectorySeparatorChar));
+                return NamespaceFolder(store, NamespacePath);
             }
         }
 
