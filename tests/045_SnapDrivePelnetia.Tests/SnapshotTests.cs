@@ -22,6 +22,26 @@ public class SnapshotTests
         Assert.True(found.Result.SDError == 0, found.Result.Message);
         Assert.Contains(found.SnapshotResults.Single(r => r.Volume == "vol_data").Snapshots, s => s.SnapshotName == "backup_1");
     }
+
+    [Fact]
+    public void ASnapshotIsRenamedABusyOneIsNotRemovedAndAVolumeRestoreDropsTheNewerOnes()
+    {
+        var provider = new SnapshotManagementServiceProvider();
+        var logs = new List<string> { "vol_logs" };
+        Assert.Equal(0, provider.CreateSnapshot(new CreateSnapshotRequest(logs, "cycle_1", ClusterFixture.StorageSystem)).Result.SDError);
+
+        RenameSnapshotResponse renamed = provider.RenameSnapshot(new RenameSnapshotRequest(logs, "cycle_1", "cycle_2", ClusterFixture.StorageSystem));
+        Assert.True(renamed.Result.SDError == 0, renamed.Result.Message);
+
+        RemoveSnapshotResponse removed = provider.RemoveSnapshot(new RemoveSnapshotRequest(new List<string> { "vol_data" }, "daily.0", ClusterFixture.StorageSystem));
+        Assert.Equal((int)SDAPIErrors.SDAPI_INTERNAL_ERROR, removed.Result.SDError);
+        Assert.Contains("daily.0 vol_data", removed.SnapshotResults.Single().Message);
+
+        RestoreSnapshotResponse restored = provider.RestoreSnapshot(new RestoreSnapshotRequest("vol_logs", "weekly.0", ClusterFixture.StorageSystem, fileLevelRestore: false));
+        Assert.True(restored.Result.SDError == 0, restored.Result.Message);
+        GetSnapshotResponse left = provider.GetSnapshot(new GetSnapshotRequest(ClusterFixture.StorageSystem, logs));
+        Assert.Equal(new[] { "weekly.0" }, left.SnapshotResults.Single().Snapshots.Select(s => s.SnapshotName));
+    }
 }
 
 [Collection("cluster")]

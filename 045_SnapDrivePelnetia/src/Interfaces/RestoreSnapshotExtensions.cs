@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using SnapDrive.Pelnetia.Common.Logging;
 
 namespace SnapDrive.Pelnetia.Interfaces
@@ -59,8 +60,11 @@ namespace SnapDrive.Pelnetia.Interfaces
                         result.SDError = response.Result.SDError;
                         result.Message = response.Result.Message;
 
-                        // SnapshotResults is not created here, so it must already exist on the
-                        // response.
+                        // The response comes without a result list; the first result creates it.
+                        if (response.SnapshotResults == null)
+                        {
+                            response.SnapshotResults = new List<RestoreSnapshotResult>();
+                        }
                         response.SnapshotResults.Add(result);
                     }
                 }
