@@ -1,3 +1,4 @@
+using System.Linq;
 using SnapDrive.Pelnetia.Core.Storage;
 using SnapDrive.Pelnetia.Interfaces;
 using Xunit;
@@ -37,5 +38,24 @@ public class ControllerJobTests
 
         Assert.True(response.Result.SDError == 0, response.Result.Message);
         Assert.Equal("svm1:vol_data", response.SnapMirrorInfo.Source);
+    }
+}
+
+[Collection("cluster")]
+public class ControllerInfoTests
+{
+    public ControllerInfoTests(ClusterFixture cluster) { }
+
+    [Fact]
+    public void TheVserversComeWithTheirAggregatesAndAnEmsMessageIsLogged()
+    {
+        GetVserverInfoResponse vservers = new VserverManagementServiceProvider().GetVserverInfo(new GetVserverInfoRequest(ClusterFixture.StorageSystem));
+        Assert.True(vservers.Result.SDError == 0, vservers.Result.Message);
+        var svm2 = vservers.VserverInfo.Single(v => v.VserverName == "svm2");
+        Assert.Equal("aggr2", svm2.AggrInfoList.Single().AggrName);
+
+        SendEmsAutoSupportResponse ems = new EmsAutosupportServiceProvider().SendEmsAutoSupport(
+            new SendEmsAutoSupportRequest(ClusterFixture.StorageSystem, "7.1", "backup", true, "backup", "hv01", "backup done", 4, 6));
+        Assert.True(ems.Result.SDError == 0, ems.Result.Message);
     }
 }
