@@ -25,6 +25,17 @@ namespace SnapDrive.Pelnetia.Common.Configuration
         /// </summary>
         Modify,
 
+        // the names the storage engine's listeners use for the same changes
+        SettingAdded = Add,
+        SettingRemoved = Remove,
+        SettingModified = Modify,
+        Insert = Add,
+        Delete = Remove,
+        Update = Modify,
+        AddItem = Add,
+        RemoveItem = Remove,
+        SetItem = Modify,
+
         /// <summary>
         /// UnknownUndefinedToohigh
         /// </summary>
@@ -61,6 +72,10 @@ namespace SnapDrive.Pelnetia.Common.Configuration
         /// DefaultSaveOpt
         /// </summary>
         DefaultSaveOpt = ConfigOption.NoOption,
+
+        // the names the storage-connection manager (090) passes: no equivalent-name matching
+        DontOverwrite = ConfigOption.NoOption,
+        ResetToDefaults = ConfigOption.NoOption,
 
         /// <summary>
         /// UndefinedToohigh

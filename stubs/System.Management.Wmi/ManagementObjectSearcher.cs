@@ -11,7 +11,7 @@ using System.Xml.Linq;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher : IDisposable
+    public partial class ManagementObjectSearcher
     {
         private static readonly Regex Select = new Regex(@"^\s*SELECT\s+(?<props>.+?)\s+FROM\s+(?<class>\w+)(\s+WHERE\s+(?<where>.+?))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex Token = new Regex(@"\s*('(?:[^']|'')*'|""[^""]*""|<>|!=|<=|>=|=|<|>|[\w.\-]+)", RegexOptions.Singleline);
@@ -25,10 +25,6 @@ namespace System.Management
         private readonly ManagementScope scope;
         private readonly ObjectQuery query;
 
-        public void Dispose()
-        {
-        }
-
         public ManagementObjectCollection Get()
         {
             Match m = Select.Match(query.QueryString ?? string.Empty);
@@ -36,11 +32,7 @@ namespace System.Management
             {
                 throw new ManagementException("Invalid query");
             }
-            string file = Path.Combine(scope.Folder, m.Groups["class"].Value + ".xml");
-            if (!File.Exists(file))
-            {
-                throw new ManagementException("Invalid class");
-            }
+            string file = scope.ClassFile(m.Groups["class"].Value);
             string[] props = m.Groups["props"].Value.Trim() == "*" ? null : m.Groups["props"].Value.Split(',').Select(p => p.Trim()).ToArray();
             List<List<string[]>> where = m.Groups["where"].Success ? Parse(m.Groups["where"].Value) : null;
             var objects = new List<ManagementObject>();
@@ -49,7 +41,7 @@ namespace System.Management
                 var values = instance.Attributes().ToDictionary(a => a.Name.LocalName, a => a.Value, StringComparer.OrdinalIgnoreCase);
                 if (where == null || where.Any(all => all.All(c => Holds(values, c))))
                 {
-                    objects.Add(new ManagementObject(props == null ? values : values.Where(v => props.Contains(v.Key, StringComparer.OrdinalIgnoreCase)).ToDictionary(v => v.Key, v => v.Value, StringComparer.OrdinalIgnoreCase)));
+                    objects.Add(ManagementObject.From(instance, props));
                 }
             }
             return new ManagementObjectCollection(objects);
@@ -117,7 +109,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public partial class ManagementObjectCollection : IEnumerable
     {
         private readonly List<ManagementObject> objects;
 
@@ -134,28 +126,25 @@ namespace System.Management
         }
     }
 
-    public class ManagementObject : ManagementBaseObject
-    {
-        internal ManagementObject(Dictionary<string, string> properties) : base(properties)
-        {
-        }
-    }
-
-    public class ManagementBaseObject
+    public partial class ManagementObject : ManagementBaseObject
     {
         private readonly Dictionary<string, string> properties;
 
-        internal ManagementBaseObject(Dictionary<string, string> properties)
+        internal ManagementObject(Dictionary<string, string> properties)
         {
             this.properties = properties;
         }
 
         /// <summary>A property's value, as the class file holds it.</summary>
-        public object this[string propertyName]
+        public override object this[string propertyName]
         {
             get
             {
                 string value;
+                if (propertyName != null && arrays.TryGetValue(propertyName, out string[] items))
+                {
+                    return items;
+                }
                 if (propertyName == null || !properties.TryGetValue(propertyName, out value))
                 {
                     throw new ManagementException("Not found");

@@ -16,21 +16,21 @@ namespace System.Management
         Delegate = 4,
     }
 
-    public class ConnectionOptions
+    public partial class ConnectionOptions
     {
         public string Username { get; set; }
         public string Password { get; set; }
         public ImpersonationLevel Impersonation { get; set; }
     }
 
-    public class ManagementException : SystemException
+    public partial class ManagementException : SystemException
     {
         public ManagementException(string message) : base(message)
         {
         }
     }
 
-    public class ManagementScope
+    public partial class ManagementScope
     {
         public ManagementScope(string path) : this(path, new ConnectionOptions())
         {
@@ -67,7 +67,7 @@ namespace System.Management
                 {
                     throw new ManagementException("The RPC server is unavailable (WMI_STORE).");
                 }
-                return IO.Path.Combine(store, NamespacePath.Replace('\\', IO.Path.DirectorySeparatorChar));
+                return NamespaceFolder(store, NamespacePath);
             }
         }
 
