@@ -1,4 +1,6 @@
 namespace vDiskClient {
+    using vDiskClient.www.galdalor.com.vdisk.v1.error;
+    using vDiskClient.www.galdalor.com.vdisk.v1.message;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.648")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -30,7 +30,7 @@ namespace RestoreAgentWCFSvc.RestoreSession
             VDiskAttach attach = guestAttach.Attach;
 
             // Only SCSI attachments are supported. Other types throw before any OS call.
-            if(attach.AttachType != VDiskAttach.AttachTypes.SCSI)
+            if(attach.AttachType != VDiskAttachType.SCSI)
             {
                 throw new NotImplementedException("MountDisk is not implemented for non-SCSI disk types");
             }
@@ -82,7 +82,7 @@ namespace RestoreAgentWCFSvc.RestoreSession
             VDiskAttach attach = guestAttach.Attach;
 
             // Non-SCSI disks skip the OS dismount but still get their mount point cleared.
-            if (attach.AttachType == VDiskAttach.AttachTypes.SCSI)
+            if (attach.AttachType == VDiskAttachType.SCSI)
             {
                 MVD_SCSI_ADDRESS address = new MVD_SCSI_ADDRESS();
                 disk.GetSCSIAddress(ref address);

@@ -17,7 +17,7 @@ namespace RestoreAgentWCFSvc.RestoreSession
             // This is always null because this method answers only from saved records.
             exFromHyperVisor = null;
 
-            var backups = GetPersistedBackups();
+            IEnumerable<Backup> backups = GetPersistedBackups();
 
             // With no saved backups this returns an empty list rather than null, so callers can
             // enumerate without a check.
