@@ -1,11 +1,13 @@
 // Stand-in for the guest's native disk stack that was linked into the mixed assembly (DiskConfigMgr,
 // DiskConfigPolicyMgr and the volume/mount-point functions) and is gone: a device this machine lacks.
-// It answers from the state it holds: the automount policy, the volume of each disk device, and the
-// mount points assigned to each volume. A disk's volume is known once a bus rescan has found it
-// (AddDisk, called by whoever attaches the disk) or once the caller sets it.
+// It answers from the state it holds: the automount policy in memory, and the guest's disks, volumes and mount
+// points in the guest's WMI store (the folder named by WMI_STORE that the WMI stand-in reads, class files under
+// root/cimv2), so that what it mounts WMI shows. A volume names its disk by DiskIndex; a drive-letter mount point
+// is a Win32_LogicalDisk joined to the disk's partition by Win32_LogicalDiskToPartition.
 using System;
-using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using GaldaLor.SnapManager;
 
 namespace Managed2Unmanaged
@@ -18,46 +20,40 @@ namespace Managed2Unmanaged
 
         private static readonly object sync = new object();
         private static bool autoMount = true;
-        private static readonly Dictionary<string, string> volumeOfDevice = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        private static readonly Dictionary<string, List<string>> mountPointsOfVolume = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
-        private static readonly HashSet<string> onlineDevices = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-        private static int rescans;
 
-        /// <summary>Makes a disk device with one volume known to the disk stack (a disk attached to the guest).</summary>
-        public static void AddDisk(string deviceName, string volumeGuid)
+        private static string Folder
         {
-            lock (sync)
-            {
-                volumeOfDevice[deviceName] = volumeGuid;
-                if (!mountPointsOfVolume.ContainsKey(volumeGuid))
-                {
-                    mountPointsOfVolume[volumeGuid] = new List<string>();
-                }
-            }
+            get { return Path.Combine(Environment.GetEnvironmentVariable("WMI_STORE") ?? string.Empty, "root", "cimv2"); }
         }
 
-        /// <summary>Mount points now assigned to the volume of a disk device (empty when none or unknown).</summary>
-        public static string[] GetMountPoints(string deviceName)
+        private static XDocument Load(string className)
         {
-            lock (sync)
-            {
-                string volume;
-                return volumeOfDevice.TryGetValue(deviceName, out volume) ? mountPointsOfVolume[volume].ToArray() : new string[0];
-            }
+            string file = Path.Combine(Folder, className + ".xml");
+            return File.Exists(file) ? XDocument.Load(file) : new XDocument(new XElement("Instances"));
         }
 
-        /// <summary>Number of SCSI bus rescans asked for so far.</summary>
-        public static int Rescans
+        private static void Save(XDocument doc, string className)
         {
-            get { lock (sync) { return rescans; } }
+            Directory.CreateDirectory(Folder);
+            doc.Save(Path.Combine(Folder, className + ".xml"));
+        }
+
+        /// <summary>The index of the disk with this device name (\\.\PHYSICALDRIVEn), or null.</summary>
+        private static string DiskIndex(string deviceName)
+        {
+            XElement disk = Load("Win32_DiskDrive").Root.Elements()
+                .FirstOrDefault(e => string.Equals((string)e.Attribute("DeviceID"), deviceName, StringComparison.OrdinalIgnoreCase));
+            return disk == null ? null : (string)disk.Attribute("Index");
+        }
+
+        private static XElement VolumeOfDisk(XDocument volumes, string index)
+        {
+            return index == null ? null : volumes.Root.Elements().FirstOrDefault(e => (string)e.Attribute("DiskIndex") == index);
         }
 
         private static uint SCSIBusScan()
         {
-            lock (sync)
-            {
-                rescans++;
-            }
+            // The store is what a rescan would find: disks attached to the guest are there already.
             return ERROR_SUCCESS;
         }
 
@@ -84,7 +80,9 @@ namespace Managed2Unmanaged
             LogUtility.WriteVerbose("calling DiskServicesWrapper::MFindVolumeFromDevicePath({0})", deviceName);
             lock (sync)
             {
-                return volumeOfDevice.TryGetValue(deviceName ?? string.Empty, out volumeGuid) ? 1 : 0;
+                XElement volume = VolumeOfDisk(Load("Win32_Volume"), DiskIndex(deviceName));
+                volumeGuid = volume == null ? null : (string)volume.Attribute("DeviceID");
+                return volume == null ? 0 : 1;
             }
         }
 
@@ -93,47 +91,58 @@ namespace Managed2Unmanaged
             LogUtility.WriteVerbose("calling DiskServicesWrapper::MBringDiskDeviceOnline({0})", deviceName);
             lock (sync)
             {
-                if (!volumeOfDevice.ContainsKey(deviceName ?? string.Empty))
-                {
-                    return ERROR_FILE_NOT_FOUND;
-                }
-                onlineDevices.Add(deviceName);
-                return ERROR_SUCCESS;
+                return DiskIndex(deviceName) == null ? ERROR_FILE_NOT_FOUND : ERROR_SUCCESS;
             }
         }
 
+        /// <summary>Mounts the disk's volume at a drive letter ("E:\") or a folder.</summary>
         public static uint MAssignMountPoint(string deviceName, string mountPoint)
         {
             LogUtility.WriteVerbose("calling DiskServicesWrapper::MAssignMountPoint({0}, {1})", deviceName, mountPoint);
             lock (sync)
             {
-                string volume;
-                if (mountPoint == null || !volumeOfDevice.TryGetValue(deviceName ?? string.Empty, out volume))
+                string index = DiskIndex(deviceName);
+                XDocument volumes = Load("Win32_Volume");
+                XElement volume = VolumeOfDisk(volumes, index);
+                if (volume == null || string.IsNullOrEmpty(mountPoint))
                 {
                     return ERROR_FILE_NOT_FOUND;
                 }
-                // A mount point names one volume at a time.
-                if (mountPointsOfVolume.Values.Any(points => points.Contains(mountPoint, StringComparer.OrdinalIgnoreCase)))
+                if (volumes.Root.Elements().Any(v => string.Equals((string)v.Attribute("Caption"), mountPoint, StringComparison.OrdinalIgnoreCase)))
                 {
                     return ERROR_DIR_NOT_EMPTY;
                 }
-                mountPointsOfVolume[volume].Add(mountPoint);
+                volume.SetAttributeValue("Caption", mountPoint);
+                if (mountPoint.Length <= 3 && mountPoint[1] == ':')
+                {
+                    string letter = mountPoint.Substring(0, 2).ToUpperInvariant();
+                    volume.SetAttributeValue("DriveLetter", letter);
+                    XDocument partitions = Load("Win32_DiskPartition");
+                    XElement partition = partitions.Root.Elements().FirstOrDefault(e => (string)e.Attribute("DiskIndex") == index);
+                    string diskPath = "Win32_LogicalDisk.DeviceID=\"" + letter + "\"";
+                    XDocument logical = Load("Win32_LogicalDisk");
+                    logical.Root.Add(new XElement("Instance", new XAttribute("DeviceID", letter), new XAttribute("DiskIndex", index), new XAttribute("__RELPATH", diskPath)));
+                    Save(logical, "Win32_LogicalDisk");
+                    if (partition != null)
+                    {
+                        XDocument links = Load("Win32_LogicalDiskToPartition");
+                        links.Root.Add(new XElement("Instance", new XAttribute("Antecedent", (string)partition.Attribute("__RELPATH")),
+                            new XAttribute("Dependent", diskPath), new XAttribute("DiskIndex", index)));
+                        Save(links, "Win32_LogicalDiskToPartition");
+                    }
+                }
+                Save(volumes, "Win32_Volume");
                 return ERROR_SUCCESS;
             }
         }
 
+        /// <summary>Removes the mount point of the disk's volume (the volume keeps its GUID path).</summary>
         public static uint MDeleteMountPoint(string deviceName, string mountPoint)
         {
             LogUtility.WriteVerbose("calling DiskServicesWrapper::MDeleteMountPoint({0}, {1})", deviceName, mountPoint);
             lock (sync)
             {
-                string volume;
-                if (!volumeOfDevice.TryGetValue(deviceName ?? string.Empty, out volume)
-                    || mountPointsOfVolume[volume].RemoveAll(p => string.Equals(p, mountPoint, StringComparison.OrdinalIgnoreCase)) == 0)
-                {
-                    return ERROR_FILE_NOT_FOUND;
-                }
-                return ERROR_SUCCESS;
+                return Unmount(deviceName, mountPoint) ? ERROR_SUCCESS : ERROR_FILE_NOT_FOUND;
             }
         }
 
@@ -141,17 +150,32 @@ namespace Managed2Unmanaged
         public static uint MDismount(string deviceName, string mountPoint)
         {
             LogUtility.WriteVerbose("calling DiskServicesWrapper::MDismount({0}, {1})", deviceName, mountPoint);
-            string trimmed = (mountPoint ?? string.Empty).TrimEnd('\\');
             lock (sync)
             {
-                string volume;
-                if (!volumeOfDevice.TryGetValue(deviceName ?? string.Empty, out volume)
-                    || mountPointsOfVolume[volume].RemoveAll(p => string.Equals(p.TrimEnd('\\'), trimmed, StringComparison.OrdinalIgnoreCase)) == 0)
-                {
-                    return 0;
-                }
-                return 1;
+                return Unmount(deviceName, mountPoint) ? 1u : 0u;
             }
+        }
+
+        private static bool Unmount(string deviceName, string mountPoint)
+        {
+            string index = DiskIndex(deviceName);
+            XDocument volumes = Load("Win32_Volume");
+            XElement volume = VolumeOfDisk(volumes, index);
+            string trimmed = (mountPoint ?? string.Empty).TrimEnd('\\');
+            if (volume == null || !string.Equals(((string)volume.Attribute("Caption")).TrimEnd('\\'), trimmed, StringComparison.OrdinalIgnoreCase))
+            {
+                return false;
+            }
+            volume.SetAttributeValue("Caption", (string)volume.Attribute("DeviceID"));
+            volume.SetAttributeValue("DriveLetter", "");
+            Save(volumes, "Win32_Volume");
+            foreach (string className in new[] { "Win32_LogicalDisk", "Win32_LogicalDiskToPartition" })
+            {
+                XDocument doc = Load(className);
+                doc.Root.Elements().Where(e => (string)e.Attribute("DiskIndex") == index).Remove();
+                Save(doc, className);
+            }
+            return true;
         }
     }
 }

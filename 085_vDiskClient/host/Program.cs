@@ -42,7 +42,7 @@ namespace RestoreAgentWCFSvc
 
             using (var host = new ServiceHost(typeof(RestoreAgent)))
             {
-                host.AddServiceEndpoint(typeof(IRestoreAgent), new NetTcpBinding(SecurityMode.None), listen);
+                host.AddServiceEndpoint(typeof(IRestoreAgent), RestoreAgent.CreateBinding(), listen);
                 host.Open();
                 Console.WriteLine("RestoreAgent listening on " + listen);
                 string line;

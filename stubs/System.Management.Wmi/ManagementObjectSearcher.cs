@@ -11,7 +11,7 @@ using System.Xml.Linq;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public partial class ManagementObjectSearcher
     {
         private static readonly Regex Select = new Regex(@"^\s*SELECT\s+(?<props>.+?)\s+FROM\s+(?<class>\w+)(\s+WHERE\s+(?<where>.+?))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex Token = new Regex(@"\s*('(?:[^']|'')*'|""[^""]*""|<>|!=|<=|>=|=|<|>|[\w.\-]+)", RegexOptions.Singleline);
@@ -113,7 +113,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public partial class ManagementObjectCollection : IEnumerable
     {
         private readonly List<ManagementObject> objects;
 
@@ -124,13 +124,13 @@ namespace System.Management
 
         public int Count => objects.Count;
 
-        public IEnumerator GetEnumerator()
+        IEnumerator IEnumerable.GetEnumerator()
         {
             return objects.GetEnumerator();
         }
     }
 
-    public class ManagementObject
+    public partial class ManagementObject
     {
         private readonly Dictionary<string, string> properties;
 

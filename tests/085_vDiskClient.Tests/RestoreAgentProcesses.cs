@@ -10,7 +10,9 @@ using vDiskClient;
 
 /// <summary>
 /// The vDisk stand-in and the restore agent (its start, RestoreAgentWCFSvc.exe), each on a free port of
-/// 127.0.0.1, with a copy of the guest's WMI store and an empty session store; and a duplex IRestoreAgent client.
+/// 127.0.0.1, with a copy of the guest's WMI store and an empty session store; and two IRestoreAgent clients:
+/// a request/reply channel for the calls (Mono's duplex client channel does not hand faults back to the caller)
+/// and a duplex one that subscribes to the expiration callback.
 /// </summary>
 public abstract class RestoreAgentProcesses : IDisposable, IRestoreAgentCallBack
 {
@@ -19,10 +21,12 @@ public abstract class RestoreAgentProcesses : IDisposable, IRestoreAgentCallBack
         "<SelfServiceRestoreSession xmlns=\"http://www.vdisk.example/vdisk/v1/restore-session\"><User>GUEST1\\restore</User></SelfServiceRestoreSession>";
 
     public readonly IRestoreAgent Agent;
+    public readonly IRestoreAgent Subscriber;
     public readonly BlockingCollection<HyperVisorVisibleVDiskCloneInfo> Expired = new BlockingCollection<HyperVisorVisibleVDiskCloneInfo>();
     public readonly string WmiStore;
     readonly Process _vdisk, _agent;
-    readonly DuplexChannelFactory<IRestoreAgent> _factory;
+    readonly ChannelFactory<IRestoreAgent> _factory;
+    readonly DuplexChannelFactory<IRestoreAgent> _duplexFactory;
 
     protected RestoreAgentProcesses(string cloneLifetime)
     {
@@ -35,8 +39,10 @@ public abstract class RestoreAgentProcesses : IDisposable, IRestoreAgentCallBack
         string listen = $"net.tcp://127.0.0.1:{FreePort()}/RestoreAgent";
         _agent = Start("RestoreAgentWCFSvc.exe", $"--listen {listen} --vdisk {vdiskUrl} --guest {Guest} --store \"{Path.Combine(temp, "store")}\" --expiration-interval 1 --log \"{Path.Combine(temp, "agent.log")}\"");
         _agent.StandardOutput.ReadLine();
-        _factory = new DuplexChannelFactory<IRestoreAgent>(new InstanceContext(this), new NetTcpBinding(SecurityMode.None), new EndpointAddress(listen));
+        _factory = new ChannelFactory<IRestoreAgent>(RestoreAgent.CreateBinding(), new EndpointAddress(listen));
         Agent = _factory.CreateChannel();
+        _duplexFactory = new DuplexChannelFactory<IRestoreAgent>(new InstanceContext(this), RestoreAgent.CreateBinding(), new EndpointAddress(listen));
+        Subscriber = _duplexFactory.CreateChannel();
     }
 
     public void OnBackupExpired(HyperVisorVisibleVDiskCloneInfo disk)
@@ -79,6 +85,7 @@ public abstract class RestoreAgentProcesses : IDisposable, IRestoreAgentCallBack
     public void Dispose()
     {
         _factory.Abort();
+        _duplexFactory.Abort();
         foreach (var p in new[] { _agent, _vdisk })
         {
             p.Kill();

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using RestoreAgentWCFSvc;
@@ -8,9 +9,11 @@ using Xunit;
 public class RestoreAgentTests : IClassFixture<LongLivedClones>
 {
     readonly IRestoreAgent _agent;
+    readonly RestoreAgentProcesses _processes;
 
     public RestoreAgentTests(LongLivedClones processes)
     {
+        _processes = processes;
         _agent = processes.Agent;
         _agent.SetConfiguration(RestoreAgentProcesses.SelfServiceConfig);
     }
@@ -39,6 +42,28 @@ public class RestoreAgentTests : IClassFixture<LongLivedClones>
     }
 
     [Fact]
+    public void CloneOfABackupDiskMountsAtADriveLetterAndDismounts()
+    {
+        var clone = _agent.Mount("backup-1", new VDiskIdentifier { Value = "disk-2" }, "E:\\");
+        Assert.Equal("E:\\", clone.GuestAttachment.Mountpoint);
+        Assert.Equal("disk-2", clone.VDiskBackupInfo.VDiskInfo.ID.Value);
+        Assert.Equal("E:\\", MountedClone("backup-1", "disk-2").GuestAttachment.Mountpoint);
+        Assert.Contains("DeviceID=\"E:\"", File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_LogicalDisk.xml")));
+
+        _agent.Dismount(clone.ID);
+        Assert.Null(MountedClone("backup-1", "disk-2"));
+        Assert.DoesNotContain(clone.ID.Value, File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_DiskDrive.xml")));
+        Assert.DoesNotContain("\"E:\"", File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_LogicalDisk.xml")));
+    }
+
+    HyperVisorVisibleVDiskCloneInfo MountedClone(string backupId, string diskId)
+    {
+        Exception fromHyperVisor;
+        return _agent.GetBackups(Guest, out fromHyperVisor).Single(b => b.BackupRoot.ID == backupId)
+            .SourceDiskClonedDiskTuples.Single(t => t.SourceDiskInfo.ID.Value == diskId).ClonedDiskInfo;
+    }
+
+    [Fact]
     public void MountFromAnUnknownBackupIsAFaultNamingTheCloneFailure()
     {
         var fault = Assert.Throws<FaultException<RAFault>>(() => _agent.Mount("backup-9", new VDiskIdentifier { Value = "disk-1" }, "F:\\"));
@@ -52,5 +77,29 @@ public class RestoreAgentTests : IClassFixture<LongLivedClones>
         Exception fromHyperVisor;
         var fault = Assert.Throws<FaultException<RAFault>>(() => _agent.GetBackups(new GuestIdentifier { ID = "nobody" }, out fromHyperVisor));
         Assert.Equal("ERR_VM_NOT_FOUND", fault.Detail.ErrorId);
+    }
+}
+
+public class CloneExpirationTests : IClassFixture<ShortLivedClones>
+{
+    readonly ShortLivedClones _processes;
+
+    public CloneExpirationTests(ShortLivedClones processes) { _processes = processes; }
+
+    [Fact]
+    public void ExpiredCloneIsUnmountedDeletedAndReportedToSubscribers()
+    {
+        var agent = _processes.Agent;
+        agent.SetConfiguration(RestoreAgentProcesses.SelfServiceConfig);
+        _processes.Subscriber.SubscribToServerCallBack();
+        var clone = agent.Mount("backup-2", new VDiskIdentifier { Value = "disk-1" }, "G:\\");
+
+        HyperVisorVisibleVDiskCloneInfo expired;
+        Assert.True(_processes.Expired.TryTake(out expired, TimeSpan.FromSeconds(60)));
+        Assert.Equal(clone.ID.Value, expired.ID.Value);
+        Assert.Equal("nightly_2026-12-12", expired.BackupClonedFrom.Name);
+        Assert.DoesNotContain(clone.ID.Value, File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_DiskDrive.xml")));
+        var fault = Assert.Throws<FaultException<RAFault>>(() => agent.Dismount(clone.ID));
+        Assert.Equal("ERR_ATTACHED_DISK_NOT_FOUND", fault.Detail.ErrorId);
     }
 }

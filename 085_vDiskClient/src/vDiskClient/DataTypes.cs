@@ -374,3 +374,13 @@ namespace vDiskClient
         }
     }
 }
+
+namespace vDiskClient
+{
+    // The results an operation can carry (the contract's known types, which Mono's XmlSerializer format ignores).
+    [XmlInclude(typeof(VDiskDiscoverResult)), XmlInclude(typeof(VDiskCloneCreateResult)), XmlInclude(typeof(VDiskPassThruCreateAndAttachResult)),
+     XmlInclude(typeof(StorageResourceAttachResult)), XmlInclude(typeof(Backup))]
+    public partial class OperationInfo
+    {
+    }
+}

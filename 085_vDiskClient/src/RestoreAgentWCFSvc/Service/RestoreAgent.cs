@@ -13,6 +13,17 @@ namespace RestoreAgentWCFSvc
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
     public class RestoreAgent : IRestoreAgent
     {
+        /// <summary>
+        /// The binding of the service and its callers: SOAP 1.2 text over TCP, duplex, no security (Mono's
+        /// binary net.tcp encoding loses the namespaces a fault code needs).
+        /// </summary>
+        public static System.ServiceModel.Channels.Binding CreateBinding()
+        {
+            return new System.ServiceModel.Channels.CustomBinding(
+                new System.ServiceModel.Channels.TextMessageEncodingBindingElement(System.ServiceModel.Channels.MessageVersion.Soap12WSAddressing10, System.Text.Encoding.UTF8),
+                new System.ServiceModel.Channels.TcpTransportBindingElement());
+        }
+
         private static readonly List<IRestoreAgentCallBack> callbacks = new List<IRestoreAgentCallBack>();
 
         /// <summary>Tells every subscribed caller that a clone expired; callers that are gone are dropped.</summary>
@@ -45,6 +56,9 @@ namespace RestoreAgentWCFSvc
             get { return Singleton<Session>.Instance; }
         }
 
+        /// <summary>The fault code: in the contract's namespace, which Mono declares beside the code so that the caller can read it.</summary>
+        private static readonly FaultCode SenderCode = new FaultCode("RAFault", "http://GaldaLor.RestoreAgentWCFSvc/RestoreAgent");
+
         private static T Run<T>(string operation, Func<T> body)
         {
             try
@@ -59,13 +73,13 @@ namespace RestoreAgentWCFSvc
             catch (RAException ex)
             {
                 LogUtility.WriteError("{0} failed: {1}", operation, ex.Message);
-                throw new FaultException<RAFault>(new RAFault { ErrorId = ex.ErrorId, Message = RestoreAgentResources.ErrorMessages.GetMessage(ex.ErrorId, ex.Args) },
-                    new FaultReason(RestoreAgentResources.ErrorMessages.GetMessage(ex.ErrorId, ex.Args)));
+                string text = RestoreAgentResources.ErrorMessages.GetMessage(ex.ErrorId, ex.Args);
+                throw new FaultException<RAFault>(new RAFault { ErrorId = ex.ErrorId, Message = text }, new FaultReason(text), SenderCode);
             }
             catch (Exception ex)
             {
                 LogUtility.WriteError("{0} failed: {1}", operation, ex);
-                throw new FaultException<RAFault>(new RAFault { ErrorId = "ERR_INTERNAL", Message = ex.Message }, new FaultReason(ex.Message));
+                throw new FaultException<RAFault>(new RAFault { ErrorId = "ERR_INTERNAL", Message = ex.Message }, new FaultReason(ex.Message), SenderCode);
             }
         }
 

@@ -87,6 +87,9 @@ namespace RestoreAgentWCFSvc.RestoreSession
                 m_DiskOperator = null;
                 Singleton<SessionDataPersistence>.Instance.InitializeSessionData(configuration);
                 EnsureModeObjects();
+                // The source VMs are learnt (and persisted) now, so that a mount finds its VM before any listing.
+                Exception exFromHyperVisor;
+                m_VMRepository.GetSourceVMs(out exFromHyperVisor);
             }
         }
 
