@@ -32,6 +32,9 @@ namespace GaldaLor.SnapManager
         /// <summary>Messages above this level are dropped.</summary>
         public static eLogLevel Level = eLogLevel.Trace;
 
+        /// <summary>One name a level, whichever of its aliases the caller used.</summary>
+        private static readonly string[] Names = { "", "CRITICAL", "ERROR", "WARNING", "INFO", "ENHANCED", "VERBOSE", "DEBUG", "TRACE" };
+
         private static readonly object sync = new object();
         private static TextWriterTraceListener fileListener;
 
@@ -67,7 +70,7 @@ namespace GaldaLor.SnapManager
             string text = args == null || args.Length == 0 ? format : string.Format(CultureInfo.InvariantCulture, format, args);
             lock (sync)
             {
-                Trace.WriteLine(string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} {1} {2}", DateTime.Now, level, text));
+                Trace.WriteLine(string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} {1} {2}", DateTime.Now, Names[(int)level], text));
             }
         }
 
