@@ -57,7 +57,8 @@ public class DiskServicesTests
     [Fact]
     public void DiskLookupsFollowTheScsiAddressThroughWmi()
     {
-        Environment.SetEnvironmentVariable("WMI_STORE", GuestStoreCopy());
+        string store = GuestStoreCopy();
+        Environment.SetEnvironmentVariable("WMI_STORE", store);
         var dataDisk = new MVD_SCSI_ADDRESS();
         dataDisk.initilize("0:1:0:0");
         string mountPoint, deviceName;
@@ -71,5 +72,6 @@ public class DiskServicesTests
         var error = Assert.Throws<RAException>(() => ManagedDiskServices.ManagedDiskServices.Mount(absent, "H:\\", 1, 0));
         Assert.Equal("ERR_SCSI_DEVICE_NOT_FOUND", error.ErrorId);
         Assert.True(DiskServicesWrapper.MisAutomountEnabled());
+        Directory.Delete(store, true);
     }
 }

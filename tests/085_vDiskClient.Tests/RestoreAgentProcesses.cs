@@ -24,6 +24,7 @@ public abstract class RestoreAgentProcesses : IDisposable, IRestoreAgentCallBack
     public readonly IRestoreAgent Subscriber;
     public readonly BlockingCollection<HyperVisorVisibleVDiskCloneInfo> Expired = new BlockingCollection<HyperVisorVisibleVDiskCloneInfo>();
     public readonly string WmiStore;
+    readonly string _temp;
     readonly Process _vdisk, _agent;
     readonly ChannelFactory<IRestoreAgent> _factory;
     readonly DuplexChannelFactory<IRestoreAgent> _duplexFactory;
@@ -31,7 +32,7 @@ public abstract class RestoreAgentProcesses : IDisposable, IRestoreAgentCallBack
     protected RestoreAgentProcesses(string cloneLifetime)
     {
         string dir = AppDomain.CurrentDomain.BaseDirectory;
-        string temp = Path.Combine(Path.GetTempPath(), "ra085-" + Guid.NewGuid().ToString("N"));
+        string temp = _temp = Path.Combine(Path.GetTempPath(), "ra085-" + Guid.NewGuid().ToString("N"));
         WmiStore = Path.Combine(temp, "wmi");
         CopyFolder(Path.Combine(dir, "guest-wmi"), WmiStore);
         _vdisk = Start("vDiskService.exe", $"--port 0 --clone-lifetime {cloneLifetime} --guest-wmi \"{WmiStore}\"");
@@ -91,6 +92,7 @@ public abstract class RestoreAgentProcesses : IDisposable, IRestoreAgentCallBack
             p.Kill();
             p.WaitForExit();
         }
+        Directory.Delete(_temp, true);
     }
 }
 
