@@ -72,6 +72,14 @@ public class RestoreAgentTests : IClassFixture<LongLivedClones>
     }
 
     [Fact]
+    public void ConfigurationOfNoKnownSessionKindIsRejected()
+    {
+        var fault = Assert.Throws<FaultException<RAFault>>(() => _agent.SetConfiguration("<FileRestoreSession><Type>SelfService</Type></FileRestoreSession>"));
+        Assert.Equal("ERR_INVALID_CONFIG", fault.Detail.ErrorId);
+        Assert.False(_agent.IsConfigured());
+    }
+
+    [Fact]
     public void UnknownGuestIsAFault()
     {
         Exception fromHyperVisor;
