@@ -120,7 +120,7 @@ namespace System.Management
 
         public int Count => objects.Count;
 
-        public IEnumerator GetEnumerator()
+        IEnumerator IEnumerable.GetEnumerator()
         {
             return objects.GetEnumerator();
         }
