@@ -3,25 +3,18 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 
-using VimHostAgent = VimApi.HostAgent;
 using VimService = VimApi.VimService;
-using VimHostDatastoreDisplayInfo = VimApi.HostDatastoreDisplayInfo;
 using VimDatastoreHostMount = VimApi.DatastoreHostMount;
 using VimLocalizableMessage = VimApi.LocalizableMessage;
-using VimTask = VimApi.Task;
 using VimTaskInfo = VimApi.TaskInfo;
 using VimServiceContent = VimApi.ServiceContent;
-using VimLicenseManager = VimApi.LicenseManager;
 using VimLicenseManagerLicenseInfo = VimApi.LicenseManagerLicenseInfo;
-using VimCustomFieldsManager = VimApi.CustomFieldsManager;
 using System.Security.Cryptography.X509Certificates;
 using VimManagedObjectReference = VimApi.ManagedObjectReference;
 using VimHostHardwareInfo = VimApi.HostHardwareInfo;
 using VimHostNumericSensorInfo = VimApi.HostNumericSensorInfo;
 using VimHostAccessControlEntry = VimApi.HostAccessControlEntry;
-using VimHostAccessControlManager = VimApi.HostAccessControlManager;
 using VimHostHardwareElementInfo = VimApi.HostHardwareElementInfo;
-using VimHardwareSummary = VimApi.HardwareSummary;
 using VimGuestNicInfo = VimApi.GuestNicInfo;
 using VimGuestDiskInfo = VimApi.GuestDiskInfo;
 using VimHostScsiDisk = VimApi.HostScsiDisk;
@@ -34,7 +27,6 @@ using VimHostGraphicsInfo = VimApi.HostGraphicsInfo;
 using VimHostPciDevice = VimApi.HostPciDevice;
 using VimHostCpuPackage = VimApi.HostCpuPackage;
 using VimHostBootDeviceInfo = VimApi.HostBootDeviceInfo;
-using VimBootDeviceInfo = VimApi.BootDeviceInfo;
 
 
 namespace EvteTo

@@ -1,6 +1,6 @@
 namespace EvteTo
 {
-    public enum EvteToTreeView { HostsAndClusters, Datastores, VMs }
+    public enum EvteToTreeView { HostsAndClusters, Datastores, VMs, HostsAndVM = HostsAndClusters }
     /// <summary>
     /// Members are lowercase so their names match the status strings the platform reports, as used
     /// with Enum.Parse.

@@ -86,11 +86,11 @@ namespace EvteTo
         internal Assembly GetAssemblyByName(string name)
         {
             // Only assemblies already loaded are searched, and nothing new is loaded. The first
-            // one whose simple name matches is returned.
+            // one whose simple name matches, ignoring case, is returned.
             foreach (Assembly assembly in
             AppDomain.CurrentDomain.GetAssemblies())
             {
-                if (assembly.GetName().Name == name)
+                if (string.Equals(assembly.GetName().Name, name, StringComparison.OrdinalIgnoreCase))
                 {
                     return assembly;
                 }

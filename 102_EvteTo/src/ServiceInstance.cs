@@ -871,7 +871,7 @@ namespace EvteTo
                     try
                     {
                         // The false search flag makes this look up a host, not a guest, by UUID.
-                        host_mor = _VimService.FindByUuid(this._searchMOR, null, Uuid, false, false, false);
+                        host_mor = _VimService.FindByUuid(this._searchMOR, null, Uuid, false);
                         Log("Debug", "Completed call to query for Host MOR.");
                     }
                     catch (Exception ex)
@@ -913,7 +913,7 @@ namespace EvteTo
             VimApi.ManagedObjectReference vm_mor = null;
             try
             {
-                vm_mor = this._VimService.FindByUuid(this._searchMOR, null, Uuid, true, false, false);
+                vm_mor = this._VimService.FindByUuid(this._searchMOR, null, Uuid, true);
             }
             catch (Exception ex)
             {
@@ -1069,7 +1069,7 @@ namespace EvteTo
             /// </summary>
             protected virtual void SearchSolutions(IVMwareNode currentNode)
             {
-                IVMwareNode[] directSuccessors = currentNode.GetSuccessors(_TreeView);
+                IEnumerable<IVMwareNode> directSuccessors = currentNode.GetSuccessors(_TreeView);
                 foreach (IVMwareNode node in directSuccessors)
                 {
                     _AllNodes.Add(node.CloneToNodeData(currentNode));

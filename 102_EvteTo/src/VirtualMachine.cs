@@ -7,7 +7,6 @@ using VimApi;
 using EvteTo.PerformanceCounters;
 using AssetClasses = EvteTo.AssetClasses;
 using log4net;
-using PropertiesToPlugin;
 
 namespace EvteTo
 {
@@ -646,6 +645,64 @@ namespace EvteTo
                     averageShares = totalShares / diskCount;
 
                 return averageShares;
+            }
+        }
+
+        /// <summary>
+        /// The VM's snapshots, read once: each one's disk files (delta disks) and sizes, its state file
+        /// (.vmsn), its base disks' size as RootSnapshotSize, and the datastore of its first disk.
+        /// </summary>
+        public ISnapshot[] GetSnapshots()
+        {
+            lock (_SnapshotsLock)
+            {
+                if (_Snapshots == null)
+                {
+                    SortedList<int, Snapshot> snapshots = new SortedList<int, Snapshot>();
+                    if (_snapshotInfo != null)
+                        TraverseSnapshotTree(snapshots, _snapshotInfo.rootSnapshotList);
+                    _Snapshots = new List<ISnapshot>();
+                    foreach (Snapshot snapshot in snapshots.Values)
+                    {
+                        SetSnapshotFiles(snapshot);
+                        _Snapshots.Add(snapshot);
+                    }
+                }
+                return _Snapshots.ToArray();
+            }
+        }
+
+        private void SetSnapshotFiles(Snapshot snapshot)
+        {
+            if (_layoutEx == null || _layoutEx.file == null)
+                return;
+            foreach (VirtualDevice device in snapshot.Devices ?? new VirtualDevice[0])
+            {
+                VirtualDiskFlatVer2BackingInfo backing = device is VirtualDisk ? device.backing as VirtualDiskFlatVer2BackingInfo : null;
+                if (backing == null || backing.fileName == null)
+                    continue;
+                if (snapshot.DatastoreName == null && backing.fileName.StartsWith("["))
+                    snapshot.DatastoreName = backing.fileName.Substring(1, backing.fileName.IndexOf(']') - 1);
+                long size = getVirtualDiskFileSize(backing.fileName, "-delta", _layoutEx);
+                snapshot.VirtualDiskFiles[backing.fileName] = size;
+                snapshot.VirtualDiskSize += size;
+                VirtualDiskFlatVer2BackingInfo root = backing;
+                while (root.parent != null)
+                    root = root.parent;
+                snapshot.RootSnapshotSize += getVirtualDiskFileSize(root.fileName, "-flat", _layoutEx);
+            }
+            foreach (VirtualMachineFileLayoutExSnapshotLayout layout in _layoutEx.snapshot ?? new VirtualMachineFileLayoutExSnapshotLayout[0])
+            {
+                if (layout.key == null || layout.key.Value != snapshot.SnapshotMOR.Value)
+                    continue;
+                foreach (VirtualMachineFileLayoutExFileInfo fileInfo in _layoutEx.file)
+                {
+                    if (fileInfo.key == layout.dataKey)
+                    {
+                        snapshot.MemoryStateFile = fileInfo.name;
+                        snapshot.MemoryStateSize = fileInfo.size;
+                    }
+                }
             }
         }
 

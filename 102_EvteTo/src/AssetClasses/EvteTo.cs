@@ -2,32 +2,23 @@ using System;
 using System.Linq;
 using log4net;
 using Wbem;
-using VimHostAgent = VimApi.HostAgent;
 using VimService = VimApi.VimService;
-using VimHostDatastoreDisplayInfo = VimApi.HostDatastoreDisplayInfo;
 using VimDatastoreHostMount = VimApi.DatastoreHostMount;
 using VimLocalizableMessage = VimApi.LocalizableMessage;
-using VimTask = VimApi.Task;
 using VimTaskInfo = VimApi.TaskInfo;
 using VimServiceContent = VimApi.ServiceContent;
-using VimLicenseManager = VimApi.LicenseManager;
 using VimLicenseManagerLicenseInfo = VimApi.LicenseManagerLicenseInfo;
-using VimCustomFieldsManager = VimApi.CustomFieldsManager;
 using System.Security.Cryptography.X509Certificates;
 using VimManagedObjectReference = VimApi.ManagedObjectReference;
 using VimHostHardwareInfo = VimApi.HostHardwareInfo;
 using VimHostNumericSensorInfo = VimApi.HostNumericSensorInfo;
 using VimHostAccessControlEntry = VimApi.HostAccessControlEntry;
-using VimHostAccessControlManager = VimApi.HostAccessControlManager;
 using VimHostHardwareElementInfo = VimApi.HostHardwareElementInfo;
-using VimHardwareSummary = VimApi.HardwareSummary;
-using VimServiceInstance = VimApi.ServiceInstance;
 using VimHostScsiDisk = VimApi.HostScsiDisk;
 using VimHostStorageDeviceInfo = VimApi.HostStorageDeviceInfo;
 using VimHostGraphicsInfo = VimApi.HostGraphicsInfo;
 using VimHostCpuPackage = VimApi.HostCpuPackage;
 using VimHostBootDeviceInfo = VimApi.HostBootDeviceInfo;
-using VimBootDeviceInfo = VimApi.BootDeviceInfo;
 
 
 

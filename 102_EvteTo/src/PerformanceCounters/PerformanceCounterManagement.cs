@@ -82,30 +82,30 @@ namespace EvteTo.PerformanceCounters
         /// instance series is averaged point by point. For example, series [10, 20] and [30, 40]
         /// give [20, 30].
         /// </summary>
-        internal EvteTo.PerformanceCounters.PerformanceData[] GetCpuPerformance(EnumPerfCpu cpuPerf, int NrMinutesBack, int retries)
+        internal EvteTo.PerformanceData[] GetCpuPerformance(EnumPerfCpu cpuPerf, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> data = GetData(cpuPerf.ToString(), null, NrMinutesBack, retries);
+            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(cpuPerf.ToString(), null, NrMinutesBack, retries);
             if (data == null || data.Count == 0)
             {
                 this._ServiceInstance.Log("Debug", "Server returned no CPU performance data - " + cpuPerf.ToString());
                 return null;
             }
 
-            List<EvteTo.PerformanceCounters.PerformanceData> results = new List<EvteTo.PerformanceCounters.PerformanceData>();
+            List<EvteTo.PerformanceData> results = new List<EvteTo.PerformanceData>();
             if (cpuPerf.ToString().Contains("Usagemhz"))
             {
                 results = GetCpuUsageMhz(data);
             }
             else
             {
-                foreach (List<EvteTo.PerformanceCounters.PerformanceData> dataSeries in data.Values)
+                foreach (List<EvteTo.PerformanceData> dataSeries in data.Values)
                 {
                     // The first series sets the result length, and its objects are changed in
                     // place. Later series add to that many points at most. The division below
                     // still counts every series.
                     if (results.Count == 0)
                     {
-                        foreach (EvteTo.PerformanceCounters.PerformanceData perfData in dataSeries)
+                        foreach (EvteTo.PerformanceData perfData in dataSeries)
                         {
                             results.Add(perfData);
                         }
@@ -122,7 +122,7 @@ namespace EvteTo.PerformanceCounters
                     }
                 }
 
-                foreach (EvteTo.PerformanceCounters.PerformanceData perfData in results)
+                foreach (EvteTo.PerformanceData perfData in results)
                 {
                     perfData.Value /= data.Count;
                 }
@@ -132,20 +132,20 @@ namespace EvteTo.PerformanceCounters
             return results.ToArray();
         }
 
-        protected abstract List<EvteTo.PerformanceCounters.PerformanceData> GetCpuUsageMhz(Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> data);
+        protected abstract List<EvteTo.PerformanceData> GetCpuUsageMhz(Dictionary<String, List<EvteTo.PerformanceData>> data);
 
-        internal EvteTo.PerformanceCounters.PerformanceData[] GetMemoryPerformance(EnumPerfMemory perfMem, int NrMinutesBack, int retries)
+        internal EvteTo.PerformanceData[] GetMemoryPerformance(EnumPerfMemory perfMem, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> data = GetData(perfMem.ToString(), null, NrMinutesBack, retries);
+            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(perfMem.ToString(), null, NrMinutesBack, retries);
             if (data == null || data.Count == 0)
             {
                 this._ServiceInstance.Log("Debug", "Server returned no Memory Performance data - " + perfMem.ToString());
                 return null;
             }
 
-            List<EvteTo.PerformanceCounters.PerformanceData> results = new List<EvteTo.PerformanceCounters.PerformanceData>();
+            List<EvteTo.PerformanceData> results = new List<EvteTo.PerformanceData>();
             // When several instances come back, only the last one enumerated is returned.
-            foreach (List<EvteTo.PerformanceCounters.PerformanceData> dataSeries in data.Values)
+            foreach (List<EvteTo.PerformanceData> dataSeries in data.Values)
             {
                 results = dataSeries;
             }
@@ -158,10 +158,10 @@ namespace EvteTo.PerformanceCounters
         /// Only a null result returns null here. An empty dictionary gives an empty result with one
         /// entry per instance key, so nothing.
         /// </summary>
-        internal Dictionary<string, EvteTo.PerformanceCounters.PerformanceData[]> GetDiskPerformance(EnumPerfDisk perfDisk, int NrMinutesBack, int retries)
+        internal Dictionary<string, EvteTo.PerformanceData[]> GetDiskPerformance(EnumPerfDisk perfDisk, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> data = GetData(perfDisk.ToString(), null, NrMinutesBack, retries);
-            Dictionary<string, EvteTo.PerformanceCounters.PerformanceData[]> results = new Dictionary<string, EvteTo.PerformanceCounters.PerformanceData[]>();
+            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(perfDisk.ToString(), null, NrMinutesBack, retries);
+            Dictionary<string, EvteTo.PerformanceData[]> results = new Dictionary<string, EvteTo.PerformanceData[]>();
             if (null == data)
             {
                 this._ServiceInstance.Log("Debug", "Server returned no Disk Performance data - " + perfDisk.ToString());
@@ -177,17 +177,17 @@ namespace EvteTo.PerformanceCounters
             return results;
         }
 
-        internal EvteTo.PerformanceCounters.PerformanceData[] GetPowerPerformance(EnumPerfPower perfPower, int NrMinutesBack, int retries)
+        internal EvteTo.PerformanceData[] GetPowerPerformance(EnumPerfPower perfPower, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> data = GetData(perfPower.ToString(), null, NrMinutesBack, retries);
+            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(perfPower.ToString(), null, NrMinutesBack, retries);
             if (data == null || data.Count == 0)
             {
                 this._ServiceInstance.Log("Debug", "Server returned no Disk Performance data - " + perfPower.ToString());
                 return null;
             }
 
-            List<EvteTo.PerformanceCounters.PerformanceData> results = new List<EvteTo.PerformanceCounters.PerformanceData>();
-            foreach (List<EvteTo.PerformanceCounters.PerformanceData> pwrPerfDataList in data.Values)
+            List<EvteTo.PerformanceData> results = new List<EvteTo.PerformanceData>();
+            foreach (List<EvteTo.PerformanceData> pwrPerfDataList in data.Values)
             {
                 results = pwrPerfDataList;
             }
@@ -199,19 +199,19 @@ namespace EvteTo.PerformanceCounters
         /// <summary>
         /// The result is keyed by instance name, with one array per device.
         /// </summary>
-        internal Dictionary<string, EvteTo.PerformanceCounters.PerformanceData[]> GetNetworkPerformance(EnumPerfNetwork perfNwk, int NrMinutesBack, int retries)
+        internal Dictionary<string, EvteTo.PerformanceData[]> GetNetworkPerformance(EnumPerfNetwork perfNwk, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> data = GetData(perfNwk.ToString(), null, NrMinutesBack, retries);
+            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(perfNwk.ToString(), null, NrMinutesBack, retries);
             if (data == null || data.Count == 0)
             {
                 this._ServiceInstance.Log("Debug", "Server returned no Network Performance data - " + perfNwk.ToString());
                 return null;
             }
 
-            Dictionary<string, EvteTo.PerformanceCounters.PerformanceData[]> results = new Dictionary<string, EvteTo.PerformanceCounters.PerformanceData[]>();
+            Dictionary<string, EvteTo.PerformanceData[]> results = new Dictionary<string, EvteTo.PerformanceData[]>();
             foreach (string devNwk in data.Keys)
             {
-                EvteTo.PerformanceCounters.PerformanceData[] nwkPerfData = data[devNwk].ToArray();
+                EvteTo.PerformanceData[] nwkPerfData = data[devNwk].ToArray();
                 results.Add(devNwk, nwkPerfData);
             }
 
@@ -269,10 +269,10 @@ namespace EvteTo.PerformanceCounters
         /// a non-empty series. For example, retries = 2 means at most 3 queries and 60 seconds of
         /// sleeping.
         /// </summary>
-        private Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> GetData(string counter, string Uuid, int NrMinutesBack, int retries)
+        private Dictionary<String, List<EvteTo.PerformanceData>> GetData(string counter, string Uuid, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> data =
-                new Dictionary<string, List<EvteTo.PerformanceCounters.PerformanceData>>();
+            Dictionary<String, List<EvteTo.PerformanceData>> data =
+                new Dictionary<string, List<EvteTo.PerformanceData>>();
 
             DateTime endTime = DateTime.MinValue;
 
@@ -296,7 +296,7 @@ namespace EvteTo.PerformanceCounters
                     // We must treat such cases as data Not Returned, and retry.
                     if (data != null && data.Count > 0)
                     {
-                        foreach (List<EvteTo.PerformanceCounters.PerformanceData> dataList in data.Values)
+                        foreach (List<EvteTo.PerformanceData> dataList in data.Values)
                         {
                             if (dataList != null && dataList.Count > 0)
                             {
@@ -339,7 +339,7 @@ namespace EvteTo.PerformanceCounters
         /// One query over the window from endTime minus NrMinutesBack minutes up to endTime. For
         /// example, 10 minutes back from 12:00 covers 11:50 to 12:00.
         /// </summary>
-        private Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> GetData(string counter, string Uuid, DateTime endTime, int NrMinutesBack)
+        private Dictionary<String, List<EvteTo.PerformanceData>> GetData(string counter, string Uuid, DateTime endTime, int NrMinutesBack)
         {
             Initialize();
 
@@ -402,8 +402,8 @@ namespace EvteTo.PerformanceCounters
 
             this._ServiceInstance.Log("Debug", "ESX server returned " + perfMetrics.Length.ToString() + " data sets for " + counter);
 
-            Dictionary<string, List<EvteTo.PerformanceCounters.PerformanceData>> data = 
-                new Dictionary<string, List<EvteTo.PerformanceCounters.PerformanceData>>();
+            Dictionary<string, List<EvteTo.PerformanceData>> data = 
+                new Dictionary<string, List<EvteTo.PerformanceData>>();
             for (int i = 0; i < perfMetrics.Length; i++)
             {
                 // The casts expect entity metrics with integer series. Any other type throws
@@ -427,12 +427,12 @@ namespace EvteTo.PerformanceCounters
                         this._ServiceInstance.Log("Debug", "ESX server returned PerfMetric Series containing no numeric data sets - counter " + counter + "series index: " + j.ToString());
                         continue;
                     }
-                    List<EvteTo.PerformanceCounters.PerformanceData> interv = new List<EvteTo.PerformanceCounters.PerformanceData>();
+                    List<EvteTo.PerformanceData> interv = new List<EvteTo.PerformanceData>();
                     // Arrays are walked backwards, so each list is newest first. Each value is
                     // paired with the sampleInfo timestamp at the same index.
                     for (int k = longs.Length - 1; k >= 0; k--)
                     {
-                        interv.Add(new EvteTo.PerformanceCounters.PerformanceData(longs[k], perfEntityMetric.sampleInfo[k].timestamp));
+                        interv.Add(new EvteTo.PerformanceData(longs[k], perfEntityMetric.sampleInfo[k].timestamp));
                     }
                     // Keyed by instance name. A later series with the same instance replaces the
                     // earlier one. GetCpuUsageMhz reads the "" key.
@@ -495,9 +495,9 @@ namespace EvteTo.PerformanceCounters
         /// total number of cores. For example, 2000 MHz × 8 cores = 16000, so a sample of 4000
         /// becomes 25. Needs at least one CPU entry, a non-zero total and a "" series.
         /// </summary>
-        protected override List<EvteTo.PerformanceCounters.PerformanceData> GetCpuUsageMhz(Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> data)
+        protected override List<EvteTo.PerformanceData> GetCpuUsageMhz(Dictionary<String, List<EvteTo.PerformanceData>> data)
         {
-            List<EvteTo.PerformanceCounters.PerformanceData> results = new List<EvteTo.PerformanceCounters.PerformanceData>();
+            List<EvteTo.PerformanceData> results = new List<EvteTo.PerformanceData>();
 
             long hostCpuSpeed = 0;
 
@@ -510,10 +510,10 @@ namespace EvteTo.PerformanceCounters
 
             hostCpuSpeed = cpuinfo[0].CpuSpeed * totalNumCpuCores;
 
-            List<EvteTo.PerformanceCounters.PerformanceData> dataSeries = data[""];;
+            List<EvteTo.PerformanceData> dataSeries = data[""];;
             for (int i = 0; i < dataSeries.Count; i++)
             {
-                results.Add(new EvteTo.PerformanceCounters.PerformanceData((dataSeries[i].Value * 100) / hostCpuSpeed, dataSeries[i].Timestamp));
+                results.Add(new EvteTo.PerformanceData((dataSeries[i].Value * 100) / hostCpuSpeed, dataSeries[i].Timestamp));
             }
 
             return results;
@@ -534,19 +534,19 @@ namespace EvteTo.PerformanceCounters
         /// Copies the "" series into new objects, so the caller's data is left unchanged. Throws
         /// KeyNotFoundException if there is no "" series.
         /// </summary>
-        protected override List<EvteTo.PerformanceCounters.PerformanceData> GetCpuUsageMhz(Dictionary<String, List<EvteTo.PerformanceCounters.PerformanceData>> data)
+        protected override List<EvteTo.PerformanceData> GetCpuUsageMhz(Dictionary<String, List<EvteTo.PerformanceData>> data)
         {
-            List<EvteTo.PerformanceCounters.PerformanceData> results = new List<EvteTo.PerformanceCounters.PerformanceData>();
+            List<EvteTo.PerformanceData> results = new List<EvteTo.PerformanceData>();
 
             int numCpu = Math.Max(this._guest.NumCpu, 1);
             IHostCpuInfo[] hostCpuInfo = this._guest.Host.GetHostCpuInfo();
             long hostCpuSpeed = hostCpuInfo[0].CpuSpeed;
 
             {
-                List<EvteTo.PerformanceCounters.PerformanceData> dataSeries = data[""];
+                List<EvteTo.PerformanceData> dataSeries = data[""];
                 for (int i = 0; i < dataSeries.Count; i++)
                 {
-                    results.Add(new EvteTo.PerformanceCounters.PerformanceData(dataSeries[i].Value, dataSeries[i].Timestamp));
+                    results.Add(new EvteTo.PerformanceData(dataSeries[i].Value, dataSeries[i].Timestamp));
                 }
             }
 

@@ -1,0 +1,18 @@
+// vim25 schema members that 102_EvteTo reads and the generated types above lack (issue 22).
+namespace VimApi {
+    
+    public partial class VirtualMachineFileLayoutExSnapshotLayout {
+        
+        private int dataKeyField;
+        
+        /// <remarks/>
+        public int dataKey {
+            get {
+                return this.dataKeyField;
+            }
+            set {
+                this.dataKeyField = value;
+            }
+        }
+    }
+}
