@@ -101,6 +101,9 @@ namespace EvteTo
 		//empty impl just returns data as is, derived classes may want to convert or cook what they got from the server
 		public virtual object CookData(object data)
 			{
+			// an enum value of the server's type (such as ManagedEntityStatus) goes into the field's own enum of the same names
+			if (data is Enum && FieldInfo.FieldType.IsEnum && data.GetType() != FieldInfo.FieldType)
+				return Enum.Parse(FieldInfo.FieldType, data.ToString(), true);
 			return data;
 			}
 

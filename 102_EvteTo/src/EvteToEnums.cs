@@ -12,6 +12,8 @@ namespace EvteTo
     /// <summary>
     /// One kind per asset the session can resolve through GetObjectByID.
     /// </summary>
-    public enum EvteToAssetType { Fan, PowerSupply, RaidController, Guest, Host, Datastore, DiskDrive, LogicalDrive, ServiceInstance }
+    public enum EvteToAssetType { Fan, PowerSupply, RaidController, Guest, Host, Datastore, DiskDrive, LogicalDrive, ServiceInstance,
+        // names the agent module (103) uses, each equal to the member it means
+        HOST = Host, HOST_SYSTEM = Host, HOSTSYSTEM = Host, ESX = Host, SERVICE_INSTANCE = ServiceInstance, EVTETO_SERVICE_CONTENT = ServiceInstance }
 
 }

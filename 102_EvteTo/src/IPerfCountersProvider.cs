@@ -16,7 +16,13 @@ namespace EvteTo
         NetReceivedAverage,
         NetTransmittedAverage,
         NetPacketsReceivedDropped,
-        NetPacketsTransmittedDropped
+        NetPacketsTransmittedDropped,
+        // names the agent module (103) uses, each equal to the member that reads the same counter
+        Received = NetReceivedAverage, receivedAverage = NetReceivedAverage,
+        Transmitted = NetTransmittedAverage, transmittedAverage = NetTransmittedAverage,
+        DroppedRxPackets = NetPacketsReceivedDropped, packetsRxDropped = NetPacketsReceivedDropped,
+        DroppedTxPackets = NetPacketsTransmittedDropped, packetsTxDropped = NetPacketsTransmittedDropped,
+        usageAverage = NetUsageAverage
     }
 
     /// <summary>
@@ -25,7 +31,10 @@ namespace EvteTo
     public enum EnumPerfPower
     {
         //constants based on PerfMon names
-        PowerUsageAverage
+        PowerUsageAverage,
+        usage = PowerUsageAverage,
+        // the host's power cap (W), a counter of its own
+        powerCapacityWatts
     }
 
     /// <summary>
@@ -49,7 +58,11 @@ namespace EvteTo
         DiskCommandsAbortedSummation,
         DiskBusResets,
         DiskDeviceLatency,
-        DiskKernelLatency
+        DiskKernelLatency,
+        read = DiskReadAverage, write = DiskWriteAverage, diskBytesReceived = DiskReadAverage, diskBytesTransferred = DiskUsageAverage,
+        diskReadLatency = DiskReadLatency, diskWriteLatency = DiskWriteLatency, diskTotalLatency = DiskTotalLatency,
+        diskQueueLatency = DiskQueueLatency, diskCommands = DiskCommandsSummation, diskCommandsAborted = DiskCommandsAbortedSummation,
+        diskBusResets = DiskBusResets, diskDeviceLatency = DiskDeviceLatency, diskKernelLatency = DiskKernelLatency
     }
 
     /// <summary>
@@ -68,7 +81,10 @@ namespace EvteTo
         CpuUsagemhz,
         CpuUsagemhzMaximum,
         CpuReservedCapacityAverage,
-        CpuReadySummation
+        CpuReadySummation,
+        percentCpu = CpuUsageAverage, usage = CpuUsageAverage, ready = CpuReadySummation,
+        // MHz used, averaged as read (the Usagemhz members are turned into a percentage of the host's speed)
+        used
     }
 
     /// <summary>
@@ -89,7 +105,9 @@ namespace EvteTo
         MemActiveAverage,
         MemSharedAverage,
         MemBalloon,
-        MemReservedAverage
+        MemReservedAverage,
+        usage = MemUsageAverage, used = MemConsumedAverage, consumed = MemConsumedAverage,
+        swapused = MemSwapusedAverage, active = MemActiveAverage, balloon = MemBalloon
     }
 
     /// <summary>

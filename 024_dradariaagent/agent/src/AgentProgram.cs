@@ -45,6 +45,9 @@ namespace dradaria.agent
                     return 1;
                 }
                 parameters[args[i].Substring(0, eq)] = args[i].Substring(eq + 1);
+                int taskId; // the server hands the task id on as a number (103 reads it as int)
+                if (args[i].Substring(0, eq) == Keys.TASK_ID && int.TryParse(args[i].Substring(eq + 1), out taskId))
+                    parameters[Keys.TASK_ID] = taskId;
             }
 
             // A bare file name is taken from the agent's bin folder, where the modules are installed.

@@ -116,6 +116,8 @@ namespace EvteTo.AssetClasses
         QuadWords = 64,
         Percentage = 65,
         Pascals = 66,
+        RevolutionsPerMinute = RPM,
+        Percent = Percentage,
     }
 
 }

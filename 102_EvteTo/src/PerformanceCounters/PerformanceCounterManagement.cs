@@ -55,6 +55,20 @@ namespace EvteTo.PerformanceCounters
             s_PerfCounterMaps.Add("NetPacketsReceivedDropped", "net.droppedRx.summation");
             s_PerfCounterMaps.Add("NetPacketsTransmittedDropped", "net.droppedTx.summation");
             s_PerfCounterMaps.Add("PowerUsageAverage", "power.power.average");
+            s_PerfCounterMaps.Add("used", "cpu.usagemhz.average");
+            s_PerfCounterMaps.Add("powerCapacityWatts", "power.powerCap.average");
+        }
+
+        /// <summary>
+        /// The counter's name in the map: the first declared member with this value, so that an alias
+        /// member (equal to the one it means) reads the same counter; ToString may print either name.
+        /// </summary>
+        private static string CounterName(Enum counter)
+        {
+            foreach (System.Reflection.FieldInfo field in counter.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                if (field.GetValue(null).Equals(counter))
+                    return field.Name;
+            return counter.ToString();
         }
 
         /// <summary>
@@ -84,7 +98,7 @@ namespace EvteTo.PerformanceCounters
         /// </summary>
         internal EvteTo.PerformanceData[] GetCpuPerformance(EnumPerfCpu cpuPerf, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(cpuPerf.ToString(), null, NrMinutesBack, retries);
+            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(CounterName(cpuPerf), null, NrMinutesBack, retries);
             if (data == null || data.Count == 0)
             {
                 this._ServiceInstance.Log("Debug", "Server returned no CPU performance data - " + cpuPerf.ToString());
@@ -92,7 +106,7 @@ namespace EvteTo.PerformanceCounters
             }
 
             List<EvteTo.PerformanceData> results = new List<EvteTo.PerformanceData>();
-            if (cpuPerf.ToString().Contains("Usagemhz"))
+            if (CounterName(cpuPerf).Contains("Usagemhz"))
             {
                 results = GetCpuUsageMhz(data);
             }
@@ -136,7 +150,7 @@ namespace EvteTo.PerformanceCounters
 
         internal EvteTo.PerformanceData[] GetMemoryPerformance(EnumPerfMemory perfMem, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(perfMem.ToString(), null, NrMinutesBack, retries);
+            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(CounterName(perfMem), null, NrMinutesBack, retries);
             if (data == null || data.Count == 0)
             {
                 this._ServiceInstance.Log("Debug", "Server returned no Memory Performance data - " + perfMem.ToString());
@@ -160,7 +174,7 @@ namespace EvteTo.PerformanceCounters
         /// </summary>
         internal Dictionary<string, EvteTo.PerformanceData[]> GetDiskPerformance(EnumPerfDisk perfDisk, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(perfDisk.ToString(), null, NrMinutesBack, retries);
+            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(CounterName(perfDisk), null, NrMinutesBack, retries);
             Dictionary<string, EvteTo.PerformanceData[]> results = new Dictionary<string, EvteTo.PerformanceData[]>();
             if (null == data)
             {
@@ -179,7 +193,7 @@ namespace EvteTo.PerformanceCounters
 
         internal EvteTo.PerformanceData[] GetPowerPerformance(EnumPerfPower perfPower, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(perfPower.ToString(), null, NrMinutesBack, retries);
+            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(CounterName(perfPower), null, NrMinutesBack, retries);
             if (data == null || data.Count == 0)
             {
                 this._ServiceInstance.Log("Debug", "Server returned no Disk Performance data - " + perfPower.ToString());
@@ -201,7 +215,7 @@ namespace EvteTo.PerformanceCounters
         /// </summary>
         internal Dictionary<string, EvteTo.PerformanceData[]> GetNetworkPerformance(EnumPerfNetwork perfNwk, int NrMinutesBack, int retries)
         {
-            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(perfNwk.ToString(), null, NrMinutesBack, retries);
+            Dictionary<String, List<EvteTo.PerformanceData>> data = GetData(CounterName(perfNwk), null, NrMinutesBack, retries);
             if (data == null || data.Count == 0)
             {
                 this._ServiceInstance.Log("Debug", "Server returned no Network Performance data - " + perfNwk.ToString());
