@@ -15,6 +15,9 @@ public sealed class EvteToPeers : IDisposable
     public const string HostUuid = "564d2f12-8041-639b-5018-05a835b72eaf";
     public readonly int WebPort, CimPort;
     public readonly string DatastoreMor;
+    public readonly VimService Vim;
+    public readonly ServiceContent Content;
+    public readonly ManagedObjectReference FirstVm;
     readonly Process sim, cim;
     readonly string dir = Agent.TempDir();
 
@@ -31,15 +34,17 @@ public sealed class EvteToPeers : IDisposable
         CimPort = int.Parse(cim.StandardOutput.ReadLine().Split(' ').Last());
 
         ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => true;
-        var vim = new VimService { Url = "https://127.0.0.1:" + WebPort + "/sdk", CookieContainer = new CookieContainer() };
-        var content = vim.RetrieveServiceContent(new ManagedObjectReference { type = "ServiceInstance", Value = "ServiceInstance" });
+        var vim = Vim = new VimService { Url = "https://127.0.0.1:" + WebPort + "/sdk", CookieContainer = new CookieContainer() };
+        var content = Content = vim.RetrieveServiceContent(new ManagedObjectReference { type = "ServiceInstance", Value = "ServiceInstance" });
         vim.Login(content.sessionManager, "root", "secret", null);
         var spec = new PropertyFilterSpec
         {
-            propSet = new[] { new PropertySpec { type = "HostSystem", pathSet = new[] { "datastore" } } },
+            propSet = new[] { new PropertySpec { type = "HostSystem", pathSet = new[] { "datastore", "vm" } } },
             objectSet = new[] { new ObjectSpec { obj = vim.FindByUuid(content.searchIndex, null, HostUuid, false) } }
         };
-        DatastoreMor = ((ManagedObjectReference[])vim.RetrieveProperties(content.propertyCollector, new[] { spec })[0].propSet[0].val)[0].Value;
+        DynamicProperty[] props = vim.RetrieveProperties(content.propertyCollector, new[] { spec })[0].propSet;
+        DatastoreMor = ((ManagedObjectReference[])props.First(p => p.name == "datastore").val)[0].Value;
+        FirstVm = ((ManagedObjectReference[])props.First(p => p.name == "vm").val)[0];
     }
 
     public void Dispose()
@@ -93,11 +98,15 @@ public class EvteToServiceTests : IClassFixture<EvteToPeers>
         Assert.Matches(new Regex("VM186_DISK_READ_LATENCY=[1-9]"), output);
     }
 
-    // 192 (datastore), 194 (licensing) and 252 (connectivity) take no host
+    // 192 (datastore, with a VM's snapshot), 194 (licensing) and 252 (connectivity) take no host
     [Fact]
     public void DatastoreLicensingAndConnectivity()
     {
-        Assert.Contains("VM192_GUEST_LIST=ha-host_VM0$$$$$ha-host_VM1", Run(192, "secret", "EvteTo_DATASTORE_ID=LocalDS_0"));
+        peers.Vim.CreateSnapshot_Task(peers.FirstVm, "before-update", "test", false, false);
+        System.Threading.Thread.Sleep(500);
+        string datastore = Run(192, "secret", "EvteTo_DATASTORE_ID=LocalDS_0");
+        Assert.Contains("VM192_GUEST_LIST=ha-host_VM0$$$$$ha-host_VM1", datastore);
+        Assert.Contains("[c]before-update[c]", datastore);
         Assert.Contains("VM194_LICENSEKEY=00000-00000-00000-00000-00000", Run(194, "secret"));
         string conn = Run(252, "secret");
         Assert.Contains("VM252_CIM_PORT_OK=1", conn);
