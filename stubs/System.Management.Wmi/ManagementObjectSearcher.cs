@@ -22,6 +22,10 @@ namespace System.Management
             this.query = query;
         }
 
+        public ManagementObjectSearcher(string scope, string queryString) : this(new ManagementScope(scope), new ObjectQuery(queryString))
+        {
+        }
+
         private readonly ManagementScope scope;
         private readonly ObjectQuery query;
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 using VirtualizationAPI;
@@ -6,18 +7,31 @@ using Xunit;
 
 // The host's part, as the README example does it, against the vim25 simulator on
 // 127.0.0.1:443 (CEsxServer builds https://HOST:443/sdk), whose first VM reports this
-// machine's DNS name so that CEsxServer finds the VM it runs in.
+// machine's DNS name so that CEsxServer finds the VM it runs in. WMI (stubs/System.Management.Wmi)
+// describes this machine as that VM: its model, BIOS serial and SMBIOS UUID (the VM's config.uuid).
 public sealed class EsxServerTests : IDisposable
 {
     readonly Sim443 sim = new Sim443("-guest-dns ha-host_VM0=" + Dns.GetHostEntry("localhost").HostName);
+    readonly string wmi = Path.Combine(Path.GetTempPath(), "wmi-" + Guid.NewGuid().ToString("N"));
+
+    public EsxServerTests()
+    {
+        string cimv2 = Path.Combine(wmi, "root", "CIMV2");
+        Directory.CreateDirectory(cimv2);
+        File.WriteAllText(Path.Combine(cimv2, "Win32_ComputerSystem.xml"), "<Instances><Instance Manufacturer=\"EvteTo, Inc.\" Model=\"EvteTo Virtual Platform\" /></Instances>");
+        File.WriteAllText(Path.Combine(cimv2, "Win32_BIOS.xml"), "<Instances><Instance SerialNumber=\"EvteTo-42 3b b0 de 24 84 7f 5b 0d-85 f4 22 1b 30 00 38 a8\" /></Instances>");
+        File.WriteAllText(Path.Combine(cimv2, "Win32_ComputerSystemProduct.xml"), "<Instances><Instance UUID=\"B03B24DE-847F-5B0D-85F4-221B300038A8\" /></Instances>");
+        Environment.SetEnvironmentVariable("WMI_STORE", wmi);
+    }
 
     public void Dispose()
     {
         sim.Dispose();
+        Directory.Delete(wmi, true);
     }
 
     [Fact]
-    public void CredentialsDatastoresAndSnapshots()
+    public void CredentialsInitializeDatastoresAndSnapshots()
     {
         IVirtualServer server = new CEsxServer();
         string connect;
@@ -29,6 +43,7 @@ public sealed class EsxServerTests : IDisposable
         var wrong = Assert.Throws<COMException>(() => server.ValidateUserCredentials("127.0.0.1", "root", "wrong", out connect));
         Assert.Contains("Login failure", wrong.Message);
         Assert.Equal(VIR_API_STATUS.eSuccess, server.ValidateUserCredentials("127.0.0.1", "root", "secret", out connect));
+        Assert.Equal(VIR_API_STATUS.eSuccess, server.Initialize());
 
         uint count;
         Assert.Equal(VIR_API_STATUS.eSuccess, server.GetNumberOfVmfsDataStores(null, out count));
