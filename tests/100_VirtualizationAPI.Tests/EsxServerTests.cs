@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
+using System.Threading;
 using VirtualizationAPI;
 using Xunit;
 
@@ -11,7 +12,8 @@ using Xunit;
 // describes this machine as that VM: its model, BIOS serial and SMBIOS UUID (the VM's config.uuid).
 public sealed class EsxServerTests : IDisposable
 {
-    readonly Sim443 sim = new Sim443("-guest-dns ha-host_VM0=" + Dns.GetHostEntry("localhost").HostName);
+    const string Lun = "P3OoG]-uHGx4";
+    readonly Sim443 sim = new Sim443("-guest-dns ha-host_VM0=" + Dns.GetHostEntry("localhost").HostName + " -lun " + Lun);
     readonly string wmi = Path.Combine(Path.GetTempPath(), "wmi-" + Guid.NewGuid().ToString("N"));
 
     public EsxServerTests()
@@ -31,7 +33,7 @@ public sealed class EsxServerTests : IDisposable
     }
 
     [Fact]
-    public void CredentialsInitializeDatastoresAndSnapshots()
+    public void CredentialsInitializeDatastoresSnapshotsAndLunMapping()
     {
         IVirtualServer server = new CEsxServer();
         string connect;
@@ -59,6 +61,16 @@ public sealed class EsxServerTests : IDisposable
         bool snapshots;
         Assert.Equal(VIR_API_STATUS.eSuccess, server.IsVMHavingSnapshots(out snapshots));
         Assert.False(snapshots);
+
+        uint controller;
+        Assert.Equal(VIR_API_STATUS.eSuccess, server.MapVirtualDisk(Lun, 0, null, "filer1", 1024 * 1024, false, null, false, EnumAdapterType.eISCSI, "iqn.1998-01.com.vmware:host", out controller));
+        Assert.Equal(202u, controller);
+        Assert.Equal(VIR_API_STATUS.eSuccess, server.UnmapVirtualDisk(Lun, true, true));
+        var gone = Assert.Throws<Exception>(() => server.UnmapVirtualDisk(Lun, true, true));
+        Assert.Contains("could not find the Raw Device mapping", gone.Message);
+        // Uninitialize cancels the VM watcher's wait only while the watcher is in it: give the
+        // watcher, which the unmap's cancel sent round its loop, the time to be back there.
+        Thread.Sleep(1000);
         server.Uninitialize();
     }
 }
