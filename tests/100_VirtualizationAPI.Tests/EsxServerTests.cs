@@ -1,23 +1,39 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
+using System.Threading;
 using VirtualizationAPI;
 using Xunit;
 
 // The host's part, as the README example does it, against the vim25 simulator on
 // 127.0.0.1:443 (CEsxServer builds https://HOST:443/sdk), whose first VM reports this
-// machine's DNS name so that CEsxServer finds the VM it runs in.
+// machine's DNS name so that CEsxServer finds the VM it runs in. WMI (stubs/System.Management.Wmi)
+// describes this machine as that VM: its model, BIOS serial and SMBIOS UUID (the VM's config.uuid).
 public sealed class EsxServerTests : IDisposable
 {
-    readonly Sim443 sim = new Sim443("-guest-dns ha-host_VM0=" + Dns.GetHostEntry("localhost").HostName);
+    const string Lun = "P3OoG]-uHGx4";
+    readonly Sim443 sim = new Sim443("-guest-dns ha-host_VM0=" + Dns.GetHostEntry("localhost").HostName + " -lun " + Lun);
+    readonly string wmi = Path.Combine(Path.GetTempPath(), "wmi-" + Guid.NewGuid().ToString("N"));
+
+    public EsxServerTests()
+    {
+        string cimv2 = Path.Combine(wmi, "root", "CIMV2");
+        Directory.CreateDirectory(cimv2);
+        File.WriteAllText(Path.Combine(cimv2, "Win32_ComputerSystem.xml"), "<Instances><Instance Manufacturer=\"EvteTo, Inc.\" Model=\"EvteTo Virtual Platform\" /></Instances>");
+        File.WriteAllText(Path.Combine(cimv2, "Win32_BIOS.xml"), "<Instances><Instance SerialNumber=\"EvteTo-42 3b b0 de 24 84 7f 5b 0d-85 f4 22 1b 30 00 38 a8\" /></Instances>");
+        File.WriteAllText(Path.Combine(cimv2, "Win32_ComputerSystemProduct.xml"), "<Instances><Instance UUID=\"B03B24DE-847F-5B0D-85F4-221B300038A8\" /></Instances>");
+        Environment.SetEnvironmentVariable("WMI_STORE", wmi);
+    }
 
     public void Dispose()
     {
         sim.Dispose();
+        Directory.Delete(wmi, true);
     }
 
     [Fact]
-    public void CredentialsDatastoresAndSnapshots()
+    public void CredentialsInitializeDatastoresSnapshotsAndLunMapping()
     {
         IVirtualServer server = new CEsxServer();
         string connect;
@@ -29,6 +45,7 @@ public sealed class EsxServerTests : IDisposable
         var wrong = Assert.Throws<COMException>(() => server.ValidateUserCredentials("127.0.0.1", "root", "wrong", out connect));
         Assert.Contains("Login failure", wrong.Message);
         Assert.Equal(VIR_API_STATUS.eSuccess, server.ValidateUserCredentials("127.0.0.1", "root", "secret", out connect));
+        Assert.Equal(VIR_API_STATUS.eSuccess, server.Initialize());
 
         uint count;
         Assert.Equal(VIR_API_STATUS.eSuccess, server.GetNumberOfVmfsDataStores(null, out count));
@@ -44,6 +61,16 @@ public sealed class EsxServerTests : IDisposable
         bool snapshots;
         Assert.Equal(VIR_API_STATUS.eSuccess, server.IsVMHavingSnapshots(out snapshots));
         Assert.False(snapshots);
+
+        uint controller;
+        Assert.Equal(VIR_API_STATUS.eSuccess, server.MapVirtualDisk(Lun, 0, null, "filer1", 1024 * 1024, false, null, false, EnumAdapterType.eISCSI, "iqn.1998-01.com.vmware:host", out controller));
+        Assert.Equal(202u, controller);
+        Assert.Equal(VIR_API_STATUS.eSuccess, server.UnmapVirtualDisk(Lun, true, true));
+        var gone = Assert.Throws<Exception>(() => server.UnmapVirtualDisk(Lun, true, true));
+        Assert.Contains("could not find the Raw Device mapping", gone.Message);
+        // Uninitialize cancels the VM watcher's wait only while the watcher is in it: give the
+        // watcher, which the unmap's cancel sent round its loop, the time to be back there.
+        Thread.Sleep(1000);
         server.Uninitialize();
     }
 }
