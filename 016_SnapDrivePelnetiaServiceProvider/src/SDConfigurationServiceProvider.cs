@@ -15,6 +15,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
     using SnapDrive.Pelnetia.Core.Storage;
     using SnapDrive.Pelnetia.Interfaces;
     using SnapDrive.Resources;
+    using EventId = SnapDrive.Pelnetia.Core.UsageHelper.EventId;
     #endregion
 
     /// <summary>

@@ -1,5 +1,6 @@
 namespace SnapDrive.Pelnetia.ServiceProviders
 {
+    using System;
     using SnapDrive.Pelnetia.Core;
     using SnapDrive.Pelnetia.Interfaces;
     using SnapDrive.Pelnetia.Common.Logging;
@@ -31,6 +32,41 @@ namespace SnapDrive.Pelnetia.ServiceProviders
             {
                 PelnetiaLogger.LogEndFunction();
             }
+        }
+
+        public SDDiscoveryBaseDeviceListInfoResponse SDDiscoveryBaseDeviceListInfo(SDDiscoveryBaseDeviceListInfoRequest request)
+        {
+            throw new NotImplementedException();
+        }
+
+        public SDDiscoveryDiskGroupListInfoResponse SDDiscoveryDiskGroupListInfo(SDDiscoveryDiskGroupListInfoRequest request)
+        {
+            throw new NotImplementedException();
+        }
+
+        public SDDiscoveryGetInfoResponse SDDiscoveryGetInfo(SDDiscoveryGetInfoRequest request)
+        {
+            throw new NotImplementedException();
+        }
+
+        public SDDiscoveryInitiatorListInfoResponse SDDiscoveryInitiatorListInfo(SDDiscoveryInitiatorListInfoRequest request)
+        {
+            throw new NotImplementedException();
+        }
+
+        public SDDiscoveryInitiatorTargetListInfoResponse SDDiscoveryInitiatorTargetListInfo(SDDiscoveryInitiatorTargetListInfoRequest request)
+        {
+            throw new NotImplementedException();
+        }
+
+        public SDDiscoveryStorageResourceListInfoResponse SDDiscoveryStorageResourceListInfo(SDDiscoveryStorageResourceListInfoRequest request)
+        {
+            throw new NotImplementedException();
+        }
+
+        public SDDiscoveryVolumeListInfoResponse SDDiscoveryVolumeListInfo(SDDiscoveryVolumeListInfoRequest request)
+        {
+            throw new NotImplementedException();
         }
 
         #endregion

@@ -2,6 +2,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
 {
     #region usings
 
+    using System;
     using SnapDrive.Pelnetia.Common.Logging;
     using SnapDrive.Pelnetia.Core;
     using SnapDrive.Pelnetia.Interfaces;
@@ -63,6 +64,21 @@ namespace SnapDrive.Pelnetia.ServiceProviders
             {
                 PelnetiaLogger.LogEndFunction();
             }
+        }
+
+        public SDSnapmirrorBreakResponse SDSnapmirrorBreak(SDSnapmirrorBreakRequest request)
+        {
+            throw new NotImplementedException();
+        }
+
+        public SDSnapmirrorReleaseResponse SDSnapmirrorRelease(SDSnapmirrorReleaseRequest request)
+        {
+            throw new NotImplementedException();
+        }
+
+        public SDSnapmirrorResyncResponse SDSnapmirrorResync(SDSnapmirrorResyncRequest request)
+        {
+            throw new NotImplementedException();
         }
 
         #endregion

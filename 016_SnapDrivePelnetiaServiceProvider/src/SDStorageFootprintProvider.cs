@@ -14,6 +14,8 @@ namespace SnapDrive.Pelnetia.ServiceProviders
     using SnapDrive.Pelnetia.Core.Storage;
     using System.Threading.Tasks;
     using System.ServiceModel;
+    using CifsShareFootprintHelper = SnapDrive.Pelnetia.Core.CifsShareFootprintHelper;
+    using WindowsFileSystemFootprintHelper = SnapDrive.Pelnetia.Core.WindowsFileSystemFootprintHelper;
 
     #endregion using directives
 

@@ -9,6 +9,7 @@ namespace SnapDrive.Pelnetia.Interfaces
     {
         public const int SUCCESS = 0;
         public const int Success = SUCCESS;
+        public const int CommandSucceeded = SUCCESS;
         public const int SD_NO_ERROR = SUCCESS;
         public const int SD_API_LOCAL_SUCCESS = SUCCESS;
         public const int FAILURE = (int)SDAPIErrors.SDAPI_INTERNAL_ERROR;

@@ -44,6 +44,9 @@ namespace SnapDrive.Pelnetia.Core
         {
             SystemInfo = 0x3e8,
             FeatureUsage = 0x3e9,
+            SDEvent = 0x3ea,
+            SDSetStorageConnection_Failed = 0x3eb,
+            SDGetStorageConnection_Failed = 0x3ec,
         }
 
         private enum EventLogLevel

@@ -15,6 +15,7 @@ namespace SnapDrive.Pelnetia.Core
         {
             ProvisionShare = 21,
             SnapMirror = 0x16,  // 22
+            WorkflowThroughCmd = SnapMirror,
         }
 
         public static void SendEmsMessage(string storageName, SDStorageResource resource, Feature feature)

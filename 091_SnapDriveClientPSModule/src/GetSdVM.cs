@@ -217,7 +217,7 @@ namespace SnapDrive.Client.PSModule
             }
             else
             {
-                switch (responseGetVm.Message.SDError)
+                switch ((SDAPIErrors)responseGetVm.Message.SDError)
                 {
                     case SDAPIErrors.S_OK:
                     // Not being a privileged storage user is still treated as success, so VMs are
@@ -236,7 +236,7 @@ namespace SnapDrive.Client.PSModule
                 }
                 // Every other error code ends the cmdlet with the service message and the decoded
                 // error code text.
-                errMsg = string.Format(SDResources.GETSDVM_FAILEDTOGE_32, responseGetVm.Message.Message, responseGetVm.Message.SDError.GetSDErrorCodeMessage());
+                errMsg = string.Format(SDResources.GETSDVM_FAILEDTOGE_32, responseGetVm.Message.Message, ((SDAPIErrors)responseGetVm.Message.SDError).GetSDErrorCodeMessage());
                 ThrowTerminatingError(new ErrorRecord(new ArgumentException(errMsg), errMsg, ErrorCategory.InvalidOperation, this));
             }
         }

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Management.Automation;
 using SnapDrive.Pelnetia.Common.Infrastructure.Utils;
 using SnapDrive.Pelnetia.Interfaces;
-using SnapDrive.Pelnetia.Interfaces.OperationState;
 using SnapDrive.Proxy;
 using SnapDrive.Pelnetia.ServiceProviders;
-using SnapDrive.Pelnetia.Common.Constants;
 using SnapDrive.Resources;
 
 namespace SnapDrive.Client.PSModule

@@ -110,7 +110,7 @@ namespace SnapDrive.Client.PSModule
 
                 // A non-OK code is reported as a non-terminating error so any locators that were
                 // still created get written below.
-                if (response.Message.SDError != SDAPIErrors.S_OK)
+                if (response.Message.SDError != (int)SDAPIErrors.S_OK)
                 {
                     bOperationSuccess = false;
                     WriteError(new ErrorRecord(new Exception(response.Message.Message), response.Message.SDError.ToString(), ErrorCategory.InvalidResult, this));

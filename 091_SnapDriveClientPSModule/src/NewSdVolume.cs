@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Management.Automation;
+using ErrorCategory = System.Management.Automation.ErrorCategory;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Pelnetia.ServiceProviders;

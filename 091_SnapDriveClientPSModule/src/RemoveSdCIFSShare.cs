@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Management.Automation;                
+using System.Management.Automation;
+using Result = SnapDrive.Pelnetia.Interfaces.SDError;
+using ErrorCategory = System.Management.Automation.ErrorCategory;                
 
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Pelnetia.ServiceProviders;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Management.Automation;
+using ErrorCategory = System.Management.Automation.ErrorCategory;
 using SnapDrive.Proxy;
 using SnapDrive.Resources;
 using SnapDrive.Pelnetia.Interfaces;
@@ -156,7 +157,7 @@ namespace SnapDrive.Client.PSModule
                     foreach (SnapshotDeleteResult item in response.deleteResults)
                     {
                         if (item != null && item.Message != null &&
-                            item.Message.SDError != SDAPIErrors.S_OK)
+                            item.Message.SDError != (int)SDAPIErrors.S_OK)
                         {
                             isSnapshotDeleted = false;
 

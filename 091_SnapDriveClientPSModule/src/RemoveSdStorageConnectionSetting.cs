@@ -354,7 +354,7 @@ namespace SnapDrive.Client.PSModule
             WriteRemoveResponse(responseRemove);
             // A null Result makes WriteRemoveResponse only warn, after which this line throws and
             // the outer catch reports it.
-            SDAPIErrors resultStatus = responseRemove.Result.SDError;
+            SDAPIErrors resultStatus = (SDAPIErrors)responseRemove.Result.SDError;
             // The generic terminal error is not fatal here; the per-setting results below still
             // get reported.
             if (resultStatus != SDAPIErrors.SD_SUCCESS && (SDAPIErrors.SD_CONFIGURATION_CONNSET_GENERIC_TERMINAL_ERROR != resultStatus))
@@ -370,7 +370,7 @@ namespace SnapDrive.Client.PSModule
             // settings are still written; the method still returns true.
             foreach (SDConfigurationSettingResult removedSetting in responseRemove.SettingsRemoved)
             {
-                resultStatus = removedSetting.Result.SDError;
+                resultStatus = (SDAPIErrors)removedSetting.Result.SDError;
                 if (resultStatus != SDAPIErrors.SD_SUCCESS)
                 {
                     bOperationSuccess = false;

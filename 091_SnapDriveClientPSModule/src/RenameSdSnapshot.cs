@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Management.Automation;
+using SDErrors = SnapDrive.Pelnetia.Interfaces.SDError;
 using System.IO;
 using SnapDrive.Pelnetia.ServiceProviders;
 using SnapDrive.Pelnetia.Interfaces;

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Management.Automation;
+using SDErrors = SnapDrive.Pelnetia.Interfaces.SDError;
+using ErrorCategory = System.Management.Automation.ErrorCategory;
 using System.IO;
 using SnapDrive.Pelnetia.ServiceProviders;
 using SnapDrive.Pelnetia.Interfaces;

@@ -1,14 +1,12 @@
 using System;
 using System.Management.Automation;
+using ErrorCategory = System.Management.Automation.ErrorCategory;
 using System.Collections.Generic;
 using System.Linq;
 
 using SnapDrive.Proxy;
 using SnapDrive.Pelnetia.Interfaces;
-using SnapDrive.Pelnetia.Interfaces.OperationState;
-using SnapDrive.Pelnetia.Interfaces.OperationState.Impl;
 using SnapDrive.Pelnetia.ServiceProviders;
-using SnapDrive.Pelnetia.Common.Constants;
 using SnapDrive.Resources;
 using SnapDrive.Pelnetia.Common.Infrastructure.Utils;
 using SnapDrive.Pelnetia.Common.Logging;

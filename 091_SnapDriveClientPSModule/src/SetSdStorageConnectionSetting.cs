@@ -549,7 +549,7 @@ namespace SnapDrive.Client.PSModule
             string settingsName = string.Empty;
 
             SDValidateStorageConnectionRequest validateRequest = new SDValidateStorageConnectionRequest(settings.ToArray());
-            StorageConnectSettingCommon.WriteConnectSettings(this, Resources.SDResources.SETSDSTO_REQUESTING_93, validateRequest.SettingsToValidate);
+            StorageConnectSettingCommon.WriteConnectSettings(this, Resources.SDResources.SETSDSTO_REQUESTING_93, validateRequest.SettingsToValidate, false);
 
             SDValidateStorageConnectionResponse responseValidate = new SDValidateStorageConnectionResponse();
 
@@ -651,7 +651,7 @@ namespace SnapDrive.Client.PSModule
             request.IsForwardRequest = !this.LegacyContext; // if this is a legacy request then we do not forward it to other cluster nodes
             request.settingsToSave = this.cmdletSettingsToSave.ToArray();
 
-            StorageConnectSettingCommon.WriteConnectSettings(this, Resources.SDResources.SETSDSTO_REQUESTING_106, request.SettingsToSave);
+            StorageConnectSettingCommon.WriteConnectSettings(this, Resources.SDResources.SETSDSTO_REQUESTING_106, request.SettingsToSave, false);
 
             if (SdCmdlet.IsStandaloneMode())
             {

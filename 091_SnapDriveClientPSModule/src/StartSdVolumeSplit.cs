@@ -1,5 +1,6 @@
 using System;
 using System.Management.Automation;
+using ErrorCategory = System.Management.Automation.ErrorCategory;
 using System.Management.Automation.Runspaces;
 
 using SnapDrive.Pelnetia.Common.Infrastructure;

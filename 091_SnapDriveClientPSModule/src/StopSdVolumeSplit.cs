@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Management.Automation;
+using ErrorCategory = System.Management.Automation.ErrorCategory;
 using System.Management.Automation.Runspaces;
 using SnapDrive.Resources;
 using SnapDrive.Pelnetia.Common.Infrastructure;

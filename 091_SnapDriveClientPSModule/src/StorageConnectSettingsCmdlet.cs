@@ -218,6 +218,7 @@ namespace SnapDrive.Client.PSModule
     public enum OpState
     {
         Successful,
+        InProgress,
         Failed,
         Partial
     }

@@ -13,7 +13,7 @@ using System.Reflection;
 namespace System.Management.Automation
 {
     [AttributeUsage(AttributeTargets.Class)]
-    public sealed class CmdletAttribute : Attribute
+    public sealed partial class CmdletAttribute : Attribute
     {
         public CmdletAttribute(string verbName, string nounName) { VerbName = verbName; NounName = nounName; }
 
@@ -22,8 +22,8 @@ namespace System.Management.Automation
         public string NounName { get; }
     }
 
-    [AttributeUsage(AttributeTargets.Property)]
-    public sealed class ParameterAttribute : Attribute
+    [AttributeUsage(AttributeTargets.Property, AllowMultiple = true)]
+    public sealed partial class ParameterAttribute : Attribute
     {
         public bool Mandatory { get; set; }
 
@@ -41,7 +41,7 @@ namespace System.Management.Automation
         public static implicit operator SwitchParameter(bool value) => new SwitchParameter(value);
     }
 
-    public abstract class Cmdlet
+    public abstract partial class Cmdlet
     {
         internal List<object> Output { get; set; }
 
@@ -125,7 +125,7 @@ namespace System.Management.Automation
                 property.SetValue(cmdlet, Convert(value, property.PropertyType), null);
             }
             foreach (PropertyInfo property in properties)
-                if (property.GetCustomAttribute<ParameterAttribute>().Mandatory && !command.Parameters.Any(p => string.Equals(p.Name, property.Name, StringComparison.OrdinalIgnoreCase)))
+                if (property.GetCustomAttributes<ParameterAttribute>().All(a => a.Mandatory) && !command.Parameters.Any(p => string.Equals(p.Name, property.Name, StringComparison.OrdinalIgnoreCase)))
                     throw new ParameterBindingException("Cannot process command because of one or more missing mandatory parameters: " + property.Name + ".");
         }
 
@@ -193,7 +193,7 @@ namespace System.Management.Automation.Runspaces
                     cmdlet.Output = new List<object>();
                     if (cmdlet is PSCmdlet ps) ps.SessionState = Runspace.SessionState;
                     ParameterBinder.Bind(cmdlet, command);
-                    PropertyInfo pipelineProperty = type.GetProperties().FirstOrDefault(p => p.GetCustomAttribute<ParameterAttribute>()?.ValueFromPipeline == true);
+                    PropertyInfo pipelineProperty = type.GetProperties().FirstOrDefault(p => p.GetCustomAttributes<ParameterAttribute>().Any(a => a.ValueFromPipeline));
                     try { cmdlet.Run(input, pipelineProperty); }
                     catch (Exception ex) when (!(ex is RuntimeException)) { throw new CmdletInvocationException(ex.Message, ex); }
                     input = cmdlet.Output;
