@@ -204,7 +204,7 @@ namespace System.Management.Automation
 
         public void WriteVerbose(string text) { }
 
-        public void WriteDebug(string text) { }
+        public void WriteDebug(string text) { if (Environment.GetEnvironmentVariable("SMA_DEBUG") != null) Console.Error.WriteLine("DEBUG: " + text); }
 
         public void WriteWarning(string text) => Console.Error.WriteLine("WARNING: " + text);
 
