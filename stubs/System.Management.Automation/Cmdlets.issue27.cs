@@ -182,7 +182,7 @@ namespace System.Management.Automation
         {
             get
             {
-                foreach (PropertyInfo property in GetType().GetProperties())
+                foreach (PropertyInfo property in GetType().GetProperties().Where(p => p.IsDefined(typeof(ParameterAttribute), true)))
                 {
                     object value = property.GetValue(this, null);
                     if (value == null || value.Equals(property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null))
@@ -204,7 +204,7 @@ namespace System.Management.Automation
 
         public void WriteVerbose(string text) { }
 
-        public void WriteDebug(string text) { if (Environment.GetEnvironmentVariable("SMA_DEBUG") != null) Console.Error.WriteLine("DEBUG: " + text); }
+        public void WriteDebug(string text) { }
 
         public void WriteWarning(string text) => Console.Error.WriteLine("WARNING: " + text);
 

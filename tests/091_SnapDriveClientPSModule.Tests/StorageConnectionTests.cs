@@ -1,0 +1,84 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Management.Automation;
+using System.Security;
+using SnapDrive.Client.PSModule;
+using SnapDrive.Pelnetia.Interfaces;
+using Xunit;
+
+/// <summary>
+/// Set-/Get-SdStorageConnectionSetting through the service (029 started by mono-service from a copy of its output
+/// folder, its ports moved to a free one, with the port-sharing stand-in in front).
+/// </summary>
+public class StorageConnectionTests
+{
+    static string Root()
+    {
+        string root = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(root, "stubs", "NetTcpPortSharing"))) root = Path.GetDirectoryName(root);
+        return root;
+    }
+
+    static SetSdStorageConnectionSetting Setting(string host)
+    {
+        var password = new SecureString();
+        foreach (char c in "secret") password.AppendChar(c);
+        return new SetSdStorageConnectionSetting { Host = host, StorageSystem = "127.0.0.1", Port = 18080, Protocol = ConnectProtocol.Http,
+            Credential = new PSCredential("admin", password), Force = true };
+    }
+
+    static string[] SavedNames(string host) =>
+        new GetSdStorageConnectionSetting { Host = host }.Invoke().Cast<SDStorageConnectionSetting>().Select(s => s.Name).ToArray();
+
+    [Fact]
+    public void ASettingIsSavedAndListedByTheService()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+
+        string service = Path.Combine(Path.GetTempPath(), "sd029-" + Guid.NewGuid().ToString("N"));
+        string built = Path.Combine(Root(), "029_SnapDriveService", "bin", "Debug", "net48");
+        Directory.CreateDirectory(Path.Combine(service, "wmi", "root", "default"));
+        foreach (string file in Directory.GetFiles(built)) File.Copy(file, Path.Combine(service, Path.GetFileName(file)));
+        string config = Path.Combine(service, "SnapDrive.Service.exe.config");
+        File.WriteAllText(config, File.ReadAllText(config).Replace(":808/", ":" + port + "/"));
+        // the service host's registry (read through WMI for a host named by address): its port
+        File.WriteAllText(Path.Combine(service, "wmi", "root", "default", "StdRegProv.xml"),
+            "<Instances><Instance sSubKeyName=\"SYSTEM\\CurrentControlSet\\Services\\SWSvc\\Parameters\" sValueName=\"WebServiceTCPPortNo\" sValue=\"" + port + "\" /></Instances>");
+        Environment.SetEnvironmentVariable("WMI_STORE", Path.Combine(service, "wmi"));
+
+        var host = Process.Start(new ProcessStartInfo("mono-service", "--no-daemon -l:sd.lock SnapDrive.Service.exe") { WorkingDirectory = service, UseShellExecute = false });
+        var sharing = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root(), "stubs", "NetTcpPortSharing", "portsharing.py") + "\" SnapDrive.Service.exe.config " + port)
+            { WorkingDirectory = service, UseShellExecute = false, RedirectStandardOutput = true });
+        try
+        {
+            sharing.StandardOutput.ReadLine();
+            for (int i = 0; i < 100 && !Listening("127.0.0.13", port); i++) System.Threading.Thread.Sleep(200);
+
+            Assert.IsType<SDStorageConnectionSetting>(Setting("127.0.0.1").Invoke().Cast<object>().Single());
+            Assert.Contains("connect_127.0.0.1", File.ReadAllText(Path.Combine(service, "Pelnetia.Config")));
+            Assert.Equal(new[] { "127.0.0.1" }, SavedNames("127.0.0.1"));
+        }
+        finally
+        {
+            host.Kill();
+            sharing.Kill();
+            host.WaitForExit();
+            sharing.WaitForExit();
+            Directory.Delete(service, true);
+            Environment.SetEnvironmentVariable("WMI_STORE", null);
+        }
+    }
+
+    static bool Listening(string address, int port)
+    {
+        try { using (new TcpClient(address, port)) return true; }
+        catch (SocketException) { return false; }
+    }
+}
