@@ -1,0 +1,59 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Management.Automation;
+using System.Security;
+using SnapDrive.Client.PSModule;
+using SnapDrive.Pelnetia.Interfaces;
+using Xunit;
+
+/// <summary>
+/// The cmdlets in standalone mode (USE_SDPS=TRUE: 016's providers in this process) against the cluster stand-in
+/// (stubs/NetAppCluster/cluster.py on a free port): its vserver svm1 shares eng from volume vol_data.
+/// </summary>
+public class StandaloneTests : IDisposable
+{
+    readonly Process cluster;
+    readonly ushort port;
+
+    public StandaloneTests()
+    {
+        string root = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(root, "stubs", "NetAppCluster"))) root = Path.GetDirectoryName(root);
+        cluster = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "NetAppCluster", "cluster.py") + "\" --port 0")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+        port = ushort.Parse(cluster.StandardOutput.ReadLine().Substring("listening on ".Length));
+        File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pelnetia.Config"));
+        Environment.SetEnvironmentVariable("USE_SDPS", "TRUE");
+        var password = new SecureString();
+        foreach (char c in "secret") password.AppendChar(c);
+        new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port, Protocol = ConnectProtocol.Http,
+            Credential = new PSCredential("admin", password), Force = true }.Invoke();
+    }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("USE_SDPS", null);
+        cluster.Kill();
+        cluster.WaitForExit();
+    }
+
+    static string[] Snapshots() =>
+        new GetSdSnapshot { Path = new object[] { @"\\svm1\eng" } }.Invoke().Cast<SDSnapshot>().Select(s => s.SnapshotName).ToArray();
+
+    [Fact]
+    public void SnapshotsOfAShareAreCreatedListedRenamedAndRemoved()
+    {
+        Assert.Equal(new[] { "127.0.0.1" }, new GetSdStorageConnectionSetting().Invoke().Cast<SDStorageConnectionSetting>().Select(s => s.Name));
+        foreach (string name in new[] { "first", "second" })
+            Assert.Equal(name, new NewSdSnapshot { Path = new object[] { @"\\svm1\eng" }, Snapshot = name }.Invoke().Cast<SnapshotLocator>().Single().SnapshotName);
+        Assert.Subset(Snapshots().ToHashSet(), new[] { "first", "second" }.ToHashSet());
+
+        new RenameSdSnapshot { Path = new object[] { @"\\svm1\eng" }, Snapshot = "first", NewName = "renamed" }.Invoke();
+        new RemoveSdSnapshot { Path = new object[] { @"\\svm1\eng" }, Snapshot = new[] { "second" } }.Invoke();
+        Assert.Contains("renamed", Snapshots());
+        Assert.DoesNotContain("first", Snapshots());
+        Assert.DoesNotContain("second", Snapshots());
+    }
+}
