@@ -56,4 +56,19 @@ public class StandaloneTests : IDisposable
         Assert.DoesNotContain("first", Snapshots());
         Assert.DoesNotContain("second", Snapshots());
     }
+
+    [Fact]
+    public void AnUnknownSnapshotNameEndsWithTheControllersReason()
+    {
+        var error = Assert.Throws<ActionPreferenceStopException>(() =>
+            new RenameSdSnapshot { Path = new object[] { @"\\svm1\eng" }, Snapshot = "nosuch", NewName = "x" }.Invoke());
+        Assert.Contains("Snapshot \"nosuch\" of volume \"vol_data\" does not exist", error.Message);
+    }
+
+    [Fact]
+    public void InfoAndTheStorageBehindAShare()
+    {
+        Assert.StartsWith("Version: ", new GetSdInfo().Invoke().Cast<object>().Single().ToString());
+        Assert.Contains(":/vol/vol_data", new GetSdStorage { Path = new object[] { @"\\svm1\eng" } }.Invoke().Cast<object>().Single().ToString());
+    }
 }
