@@ -10,8 +10,10 @@ using Xunit;
 
 /// <summary>
 /// The cmdlets in standalone mode (USE_SDPS=TRUE: 016's providers in this process) against the cluster stand-in
-/// (stubs/NetAppCluster/cluster.py on a free port): its vserver svm1 shares eng from volume vol_data.
+/// (stubs/NetAppCluster/cluster.py on a free port): its vserver svm1 shares eng from volume vol_data. USE_SDPS is
+/// process-wide: the proxied tests share the collection, so they do not run meanwhile.
 /// </summary>
+[Collection("USE_SDPS")]
 public class StandaloneTests : IDisposable
 {
     readonly Process cluster;
@@ -19,17 +21,22 @@ public class StandaloneTests : IDisposable
 
     public StandaloneTests()
     {
-        string root = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(root, "stubs", "NetAppCluster"))) root = Path.GetDirectoryName(root);
-        cluster = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "NetAppCluster", "cluster.py") + "\" --port 0")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-        port = ushort.Parse(cluster.StandardOutput.ReadLine().Substring("listening on ".Length));
+        cluster = StartCluster(out port);
         File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pelnetia.Config"));
         Environment.SetEnvironmentVariable("USE_SDPS", "TRUE");
         var password = new SecureString();
         foreach (char c in "secret") password.AppendChar(c);
         new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port, Protocol = ConnectProtocol.Http,
             Credential = new PSCredential("admin", password), Force = true }.Invoke();
+    }
+
+    /// <summary>Starts the cluster stand-in on a free port of 127.0.0.1.</summary>
+    internal static Process StartCluster(out ushort port)
+    {
+        var cluster = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(StorageConnectionTests.Root(), "stubs", "NetAppCluster", "cluster.py") + "\" --port 0")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+        port = ushort.Parse(cluster.StandardOutput.ReadLine().Substring("listening on ".Length));
+        return cluster;
     }
 
     public void Dispose()

@@ -12,22 +12,24 @@ using Xunit;
 
 /// <summary>
 /// Set-/Get-SdStorageConnectionSetting through the service (029 started by mono-service from a copy of its output
-/// folder, its ports moved to a free one, with the port-sharing stand-in in front).
+/// folder, its ports moved to a free one, with the port-sharing stand-in in front); the service checks the setting
+/// against the controller (the cluster stand-in) before it saves it.
 /// </summary>
+[Collection("USE_SDPS")]
 public class StorageConnectionTests
 {
-    static string Root()
+    internal static string Root()
     {
         string root = AppDomain.CurrentDomain.BaseDirectory;
         while (!Directory.Exists(Path.Combine(root, "stubs", "NetTcpPortSharing"))) root = Path.GetDirectoryName(root);
         return root;
     }
 
-    static SetSdStorageConnectionSetting Setting(string host)
+    static SetSdStorageConnectionSetting Setting(string host, ushort port)
     {
         var password = new SecureString();
         foreach (char c in "secret") password.AppendChar(c);
-        return new SetSdStorageConnectionSetting { Host = host, StorageSystem = "127.0.0.1", Port = 18080, Protocol = ConnectProtocol.Http,
+        return new SetSdStorageConnectionSetting { Host = host, StorageSystem = "127.0.0.1", Port = port, Protocol = ConnectProtocol.Http,
             Credential = new PSCredential("admin", password), Force = true };
     }
 
@@ -53,6 +55,7 @@ public class StorageConnectionTests
             "<Instances><Instance sSubKeyName=\"SYSTEM\\CurrentControlSet\\Services\\SWSvc\\Parameters\" sValueName=\"WebServiceTCPPortNo\" sValue=\"" + port + "\" /></Instances>");
         Environment.SetEnvironmentVariable("WMI_STORE", Path.Combine(service, "wmi"));
 
+        var cluster = StandaloneTests.StartCluster(out ushort clusterPort);
         var host = Process.Start(new ProcessStartInfo("mono-service", "--no-daemon -l:sd.lock SnapDrive.Service.exe") { WorkingDirectory = service, UseShellExecute = false });
         var sharing = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root(), "stubs", "NetTcpPortSharing", "portsharing.py") + "\" SnapDrive.Service.exe.config " + port)
             { WorkingDirectory = service, UseShellExecute = false, RedirectStandardOutput = true });
@@ -61,16 +64,17 @@ public class StorageConnectionTests
             sharing.StandardOutput.ReadLine();
             for (int i = 0; i < 100 && !Listening("127.0.0.13", port); i++) System.Threading.Thread.Sleep(200);
 
-            Assert.IsType<SDStorageConnectionSetting>(Setting("127.0.0.1").Invoke().Cast<object>().Single());
+            Assert.IsType<SDStorageConnectionSetting>(Setting("127.0.0.1", clusterPort).Invoke().Cast<object>().Single());
             Assert.Contains("connect_127.0.0.1", File.ReadAllText(Path.Combine(service, "Pelnetia.Config")));
             Assert.Equal(new[] { "127.0.0.1" }, SavedNames("127.0.0.1"));
         }
         finally
         {
-            host.Kill();
-            sharing.Kill();
-            host.WaitForExit();
-            sharing.WaitForExit();
+            foreach (Process process in new[] { host, sharing, cluster })
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
             Directory.Delete(service, true);
             Environment.SetEnvironmentVariable("WMI_STORE", null);
         }
