@@ -125,7 +125,7 @@ namespace SDManagedInterfaces
         /// <returns></returns>
         private static string GetAWSUrl()
         {
-            string strUrl = AWS_INFO_URL;
+            string strUrl = System.Configuration.ConfigurationManager.AppSettings["AWS_INFO_URL"];
 
             if (string.IsNullOrEmpty(strUrl))
                 return AWS_INFO_URL;

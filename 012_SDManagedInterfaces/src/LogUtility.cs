@@ -94,7 +94,7 @@ namespace SDManagedInterfaces
 
         private void CreateStreamWriter()
         {
-            FileInfo file = new FileInfo(szFullFileName);
+            System.IO.FileInfo file = new System.IO.FileInfo(szFullFileName);
 
             // create file if not exsist and return
 
@@ -117,7 +117,7 @@ namespace SDManagedInterfaces
             Writer = file.Open(FileMode.Append, FileAccess.Write);
         }
 
-        private void BackpLogFile(FileInfo file)
+        private void BackpLogFile(System.IO.FileInfo file)
         {
             Close();
 
@@ -126,7 +126,7 @@ namespace SDManagedInterfaces
             string name = System.IO.Path.GetFileNameWithoutExtension(file.Name) + "001" + extention;
             string szBackupFile = sdir + "\\" + name;
 
-            FileInfo copied = new FileInfo(szBackupFile);
+            System.IO.FileInfo copied = new System.IO.FileInfo(szBackupFile);
             if (copied.Exists)
             {
                 copied.Delete();
@@ -135,7 +135,7 @@ namespace SDManagedInterfaces
             file.Delete();
         }
 
-        private void CreateNewfile(FileInfo file)
+        private void CreateNewfile(System.IO.FileInfo file)
         {
             Writer = file.Create();
             if (scambled)

@@ -140,3 +140,46 @@ namespace SDManagedInterfaces
         }
     }
 }
+
+namespace SDManagedInterfaces
+{
+    /// <summary>The dhcpcsvc.dll calls and structures DhcpClient uses (DHCP client API).</summary>
+    internal static class NativeMethods
+    {
+        public const int ERROR_MORE_DATA = 234;
+
+        [Flags]
+        public enum DhcpRequestFlags : uint
+        {
+            DHCPCAPI_REQUEST_PERSISTENT = 0x01,
+            DHCPCAPI_REQUEST_SYNCHRONOUS = 0x02
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        public struct DHCPCAPI_PARAMS
+        {
+            public uint Flags;
+            public uint OptionId;
+            [MarshalAs(UnmanagedType.Bool)] public bool IsVendor;
+            public IntPtr Data;
+            public uint nBytesData;
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        public struct DHCPCAPI_PARAMS_ARRAY
+        {
+            public uint nParams;
+            public IntPtr Params;
+        }
+
+        [DllImport("dhcpcsvc.dll", CharSet = CharSet.Unicode)]
+        public static extern int DhcpCApiInitialize(out uint Version);
+
+        [DllImport("dhcpcsvc.dll", CharSet = CharSet.Unicode)]
+        public static extern void DhcpCApiCleanup();
+
+        [DllImport("dhcpcsvc.dll", CharSet = CharSet.Unicode)]
+        public static extern int DhcpRequestParams(DhcpRequestFlags Flags, IntPtr Reserved, string AdapterName, IntPtr ClassId,
+            DHCPCAPI_PARAMS_ARRAY SendParams, DHCPCAPI_PARAMS_ARRAY RecdParams, IntPtr Buffer, ref uint pSize, string RequestIdStr);
+    }
+}

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using qdrdef;
-using UnityUtil;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.ServiceModel;

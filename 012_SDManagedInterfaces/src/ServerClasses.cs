@@ -633,7 +633,7 @@ namespace SDManagedInterfaces
                               for (ulong z = 0; ((sysInfo.Buffer[(int)y].DriverPropBuffer != null) && (z < (ulong)sysInfo.Buffer[(int)y].DriverPropBuffer.Count)); ++z)
                               {
                                   LogUtility.WriteLog("inside for loop and loop until sysInfo.Buffer[(int)y].DriverPropBuffer.Count");
-                                  if ((sysInfo.Buffer[(int)y].DriverPropBuffer != null) && (sysInfo.Buffer[(int)y].DriverPropBuffer[(int)z].driverType == M_EDriverType.eDriverType_ISCSI) && (sysInfo.Buffer[(int)y].DriverPropBuffer[(int)z].iscsi != null) && (sysInfo.Buffer[(int)y].DriverPropBuffer[(int)z].iscsi.vendorType == M_EISCSIVendor.NETAPPiSCSI))
+                                  if ((sysInfo.Buffer[(int)y].DriverPropBuffer != null) && (sysInfo.Buffer[(int)y].DriverPropBuffer[(int)z].driverType == M_EDriverType.eDriverType_ISCSI) && (sysInfo.Buffer[(int)y].DriverPropBuffer[(int)z].iscsi != null) && (sysInfo.Buffer[(int)y].DriverPropBuffer[(int)z].iscsi.vendorType == M_EISCSIVendor.eISCSIVendor_EVTETO))
                                   {
                                       bIsAnyiSCSIInstalled = true;
                                       LogUtility.WriteLog("Iscsi initiator is installed on the server " + szHostName);

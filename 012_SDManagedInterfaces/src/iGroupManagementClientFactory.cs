@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using SDFCoreNativeApiInvoker;
-using SDFCoreWrapper;
 
 namespace SDManagedInterfaces
 {

@@ -31,214 +31,214 @@ namespace SDManagedResources
            // a case.
            switch(eProgress)
            {
-               case  M_EPROGTYPE.M_PROG_POLICY_CHECK:
+               case  M_EPROGTYPE.PROG_POLICY_CHECK:
               {
                   sProg =   snapInResAccessor.resourceManager.GetString("IDS_PROG_POLICY_CHECK");
                   break;
               }
-               case M_EPROGTYPE.M_PROG_POLICY_RECHECK:
+               case M_EPROGTYPE.PROG_POLICY_RECHECK:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_POLICY_RECHECK");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_CONFIRM:
+               case M_EPROGTYPE.PROG_CONFIRM:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_CONFIRM");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_QTREESTYLE_ENFORCE:
+               case M_EPROGTYPE.PROG_QTREESTYLE_ENFORCE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_QTREESTYLE_ENFORCE");
                    break;
                } 
-                case  M_EPROGTYPE.M_PROG_NFSACCESS_ENFORCE:
+                case  M_EPROGTYPE.PROG_NFSACCESS_ENFORCE:
                 {
                     sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_NFSACCESS_ENFORCE");
                    break;
                    }
-                case M_EPROGTYPE.M_PROG_NFSSEC_ENFORCE:
+                case M_EPROGTYPE.PROG_NFSSEC_ENFORCE:
                 {
                     sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_NFSSEC_ENFORCE");
                      break;
                 }
-               case M_EPROGTYPE.M_PROG_SNAPSCHED_ENFORCE:
+               case M_EPROGTYPE.PROG_SNAPSCHED_ENFORCE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_SNAPSCHED_ENFORCE");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_EXPAND_DISK:
+               case M_EPROGTYPE.PROG_VLD_EXPAND_DISK:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_EXPAND_DISK");
                     break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_EXPAND_PARTITION:
+               case M_EPROGTYPE.PROG_VLD_EXPAND_PARTITION:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_EXPAND_PARTITION");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_EXPAND_NTFS:
+               case M_EPROGTYPE.PROG_VLD_EXPAND_NTFS:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_EXPAND_NTFS");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_PARTITION: 
+               case M_EPROGTYPE.PROG_VLD_PARTITION: 
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_PARTITION");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_MOUNT:
+               case M_EPROGTYPE.PROG_VLD_MOUNT:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_MOUNT");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_DISMOUNT:
+               case M_EPROGTYPE.PROG_VLD_DISMOUNT:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_DISMOUNT");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_REMOUNT:
+               case M_EPROGTYPE.PROG_VLD_REMOUNT:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_REMOUNT");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_CREATE:
+               case M_EPROGTYPE.PROG_VLD_CREATE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_CREATE");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_CONNECT:
+               case M_EPROGTYPE.PROG_VLD_CONNECT:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_CONNECT");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_SPACE_RESERVATION_ON:
+               case M_EPROGTYPE.PROG_VLD_SPACE_RESERVATION_ON:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_SPACE_RESERVATION_ON");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_DELETE:
+               case M_EPROGTYPE.PROG_VLD_DELETE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_DELETE");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_DISCONNECT:
+               case M_EPROGTYPE.PROG_VLD_DISCONNECT:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_DISCONNECT");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_FORCE_DISCONNECT:
+               case M_EPROGTYPE.PROG_VLD_FORCE_DISCONNECT:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_FORCE_DISCONNECT");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_SNAPCREATE:
+               case M_EPROGTYPE.PROG_VLD_SNAPCREATE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_SNAPCREATE");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_SNAPRESTORE:
+               case M_EPROGTYPE.PROG_VLD_SNAPRESTORE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_SNAPRESTORE");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_FORMAT:
+               case M_EPROGTYPE.PROG_VLD_FORMAT:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_FORMAT");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_PARAMETER_CHECK:
+               case M_EPROGTYPE.PROG_PARAMETER_CHECK:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_PARAMETER_CHECK");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_CLUSTER_INFO:
+               case M_EPROGTYPE.PROG_CLUSTER_INFO:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_CLUSTER_INFO");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_CONFIG_OWNER_NODE:
+               case M_EPROGTYPE.PROG_CONFIG_OWNER_NODE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_CONFIG_OWNER_NODE");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_CONFIG_NON_OWNER_NODE:
+               case M_EPROGTYPE.PROG_CONFIG_NON_OWNER_NODE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_CONFIG_NON_OWNER_NODE");
                    break;
                }
                
               
-               case M_EPROGTYPE.M_PROG_CONFIG_SHARED_VLD:
+               case M_EPROGTYPE.PROG_CONFIG_SHARED_VLD:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_CONFIG_SHARED_VLD");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_CONNECT_NON_OWNER_NODE:
+               case M_EPROGTYPE.PROG_CONNECT_NON_OWNER_NODE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_CONNECT_NON_OWNER_NODE");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_SNAP_PREPARE:
+               case M_EPROGTYPE.PROG_VLD_SNAP_PREPARE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_SNAP_PREPARE");
                    break;
                }
-               case M_EPROGTYPE.M_PROG_VLD_SNAP_CONSISTENCY_CHECK:
+               case M_EPROGTYPE.PROG_VLD_SNAP_CONSISTENCY_CHECK:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_SNAP_CONSISTENCY_CHECK");
                    break;
                }
                
-               case M_EPROGTYPE.M_PROG_SENDING_SNAPMIRROR_UPDATE:
+               case M_EPROGTYPE.PROG_SENDING_SNAPMIRROR_UPDATE:
                {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_SENDING_SNAPMIRROR_UPDATE");
                    break;
                } 
-        case  M_EPROGTYPE.M_PROG_VLD_SHRINK_DISK:
+        case  M_EPROGTYPE.PROG_VLD_SHRINK_DISK:
               {
 	          sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_SHRINK_DISK");
                   break;
                   }
-        case  M_EPROGTYPE.M_PROG_VLD_SHRINK_PARTITION:
+        case  M_EPROGTYPE.PROG_VLD_SHRINK_PARTITION:
                   {
                    sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_SHRINK_PARTITION");
                    break;
            }
-        case M_EPROGTYPE.M_PROG_VLD_SHRINK_NTFS:
+        case M_EPROGTYPE.PROG_VLD_SHRINK_NTFS:
                   {
                   sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_SHRINK_NTFS");
                    break;
            } 
        // The key drops the PROG_ part: IDS_CHECK_RBAC.
-       case M_EPROGTYPE.M_PROG_CHECK_RBAC:
+       case M_EPROGTYPE.PROG_CHECK_RBAC:
            {
                sProg = snapInResAccessor.resourceManager.GetString("IDS_CHECK_RBAC");
                break;
            }
-       case M_EPROGTYPE.M_PROG_VLD_SNAP_INCONSISTENT:
+       case M_EPROGTYPE.PROG_VLD_SNAP_INCONSISTENT:
            {
                sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_VLD_SNAP_INCONSISTENT");
                break;
            }
        // The key is spelled IDS_PROG_ADD_TO_CSV, unlike the enum name.
-       case M_EPROGTYPE.M_PROG_VLD_ADD_TOCSV:
+       case M_EPROGTYPE.PROG_ADD_TO_CSV:
            {
                sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_ADD_TO_CSV");
                break;
            }
-       case M_EPROGTYPE.M_PROG_VLD_REMOVE_FROMCSV:
+       case M_EPROGTYPE.PROG_REMOVE_FROM_CSV:
            {
                sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_REMOVE_FROM_CSV");
                break;
            }
        // Backup mount and dismount use IDS_PROG_MOUNTING_BACKUP and IDS_PROG_UNMOUNTING_BACKUP,
        // not names derived from the enum.
-       case M_EPROGTYPE.M_PROG_VLD_BACKUP_MOUNT:
+       case M_EPROGTYPE.PROG_MOUNT_BACKUP_FROM_SMVI:
            {
                sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_MOUNTING_BACKUP");
                break;
            }
-       case M_EPROGTYPE.M_PROG_VLD_BACKUP_DISMOUNT:
+       case M_EPROGTYPE.PROG_UNMOUNT_BACKUP_FROM_SMVI:
            {
                sProg = snapInResAccessor.resourceManager.GetString("IDS_PROG_UNMOUNTING_BACKUP");
                break;
