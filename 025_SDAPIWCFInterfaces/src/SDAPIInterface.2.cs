@@ -400,7 +400,7 @@ namespace SDAPIWCFInterfaces.SDAdmin_10 {
             return base.Channel.SDAdminGetWebServicesInfo(request);
         }
         
-        public VersionInfo SDAdminGetWebServicesInfo(out WebServiceInfo[] WebServicesInfo) {
+        public SnapDrive.Pelnetia.Interfaces.VersionInfo SDAdminGetWebServicesInfo(out WebServiceInfo[] WebServicesInfo) {
             SDAdminGetWebServicesInfoRequest inValue = new SDAdminGetWebServicesInfoRequest();
             SDAdminGetWebServicesInfoResponse retVal = ((SDAdmin)(this)).SDAdminGetWebServicesInfo(inValue);
             WebServicesInfo = retVal.WebServicesInfo;

@@ -244,7 +244,7 @@ namespace SDAPIWCFInterfaces {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/CloneSplit/v_1.0", Order=1)]
-        public SDAPIWCFInterfaces.SplitJobResult[] SplitJobResults;
+        public SnapDrive.Pelnetia.Interfaces.SplitJobResult[] SplitJobResults;
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/CloneSplit/v_1.0", Order=2)]
@@ -253,7 +253,7 @@ namespace SDAPIWCFInterfaces {
         public SDCloneSplitResultResponse() {
         }
         
-        public SDCloneSplitResultResponse(SDAPIWCFInterfaces.SDMessage Message, SDAPIWCFInterfaces.SplitJobResult[] SplitJobResults, bool OverallResult) {
+        public SDCloneSplitResultResponse(SDAPIWCFInterfaces.SDMessage Message, SnapDrive.Pelnetia.Interfaces.SplitJobResult[] SplitJobResults, bool OverallResult) {
             this.Message = Message;
             this.SplitJobResults = SplitJobResults;
             this.OverallResult = OverallResult;

@@ -1091,6 +1091,7 @@ namespace SDDRInterfaces {
             }
         }
     }
+#if REPEATED_COPY // repeats the SDProvision* messages; built: SDProvision_Deprecated.cs
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
@@ -1265,4 +1266,5 @@ namespace SDDRInterfaces {
             this.message1 = message1;
         }
     }
+#endif
 }

@@ -46,6 +46,7 @@ namespace SDDRInterfaces {
         fcp,
     }
     
+#if REPEATED_COPY // repeats the SDProvision_Deprecated contract; built: SDProvision_Deprecated.cs
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.galdalor.com/SnapDrive/DR", ConfigurationName="SDProvision_Deprecated", CallbackContract=typeof(SDProvision_DeprecatedCallback))]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public interface SDProvision_Deprecated {
@@ -70,6 +71,7 @@ namespace SDDRInterfaces {
         [return: System.ServiceModel.MessageParameterAttribute(Name="Message")]
         SDProvisionValidateConnectStorageResponse SDProvisionValidateConnectStorage(SDProvisionValidateConnectStorageRequest request);
     }
+#endif
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public interface SDProvision_DeprecatedCallback {

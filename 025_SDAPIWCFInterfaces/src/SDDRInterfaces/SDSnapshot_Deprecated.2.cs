@@ -12,6 +12,7 @@ namespace SDDRInterfaces {
         nfs,
     }
     
+#if REPEATED_COPY // repeats the SDSnapshot_Deprecated contract; built: SDSnapshot_Deprecated.cs
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.galdalor.com/SnapDrive/DR", ConfigurationName="SDSnapshot_Deprecated")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public interface SDSnapshot_Deprecated {
@@ -28,4 +29,5 @@ namespace SDDRInterfaces {
         [return: System.ServiceModel.MessageParameterAttribute(Name="Message")]
         SDSnapshotRestoreResponse SDSnapshotRestore(SDSnapshotRestoreRequest request);
     }
+#endif
 }

@@ -27,7 +27,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetMemberAdd(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetMemberAdd(string DatasetName, SDAPIWCFInterfaces.SDDataset_10.SDStorageResource[] DatasetAccessPoints, SDAPIWCFInterfaces.SDDataset_10.FileSystemType?FileSystemType, string VolumeManagerType) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetMemberAdd(string DatasetName, SDAPIWCFInterfaces.SDStorageResource[] DatasetAccessPoints, SDAPIWCFInterfaces.FileSystemType?FileSystemType, string VolumeManagerType) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberAddRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberAddRequest();
             inValue.DatasetName = DatasetName;
             inValue.DatasetAccessPoints = DatasetAccessPoints;
@@ -42,7 +42,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupAdd(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupAdd(string DatasetName, int BackupVersion, SDAPIWCFInterfaces.SDDataset_10.SnapshotLocator[] SnapshotList, string NodeNameOrId) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupAdd(string DatasetName, int BackupVersion, SDAPIWCFInterfaces.SnapshotLocator[] SnapshotList, string NodeNameOrId) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupAddRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupAddRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -57,7 +57,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupRetentionChange(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupRetentionChange(string DatasetName, int BackupVersion, int BackupId, string NodeNameOrId, SDAPIWCFInterfaces.SDDataset_10.RetentionType RetentionType) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupRetentionChange(string DatasetName, int BackupVersion, int BackupId, string NodeNameOrId, SDAPIWCFInterfaces.RetentionType RetentionType) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupRetentionChangeRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupRetentionChangeRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -73,7 +73,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupSnapshotCreate(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupSnapshotCreate(string DatasetName, int BackupVersion, string NodeNameOrId, SDAPIWCFInterfaces.SDDataset_10.SnapshotLocator[] SnapshotList, bool StandAlone, SDAPIWCFInterfaces.SDDataset_10.FileSystemType?FileSystemType, string VolumeManagerType, bool RequireConsistencyGroup) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupSnapshotCreate(string DatasetName, int BackupVersion, string NodeNameOrId, SDAPIWCFInterfaces.SnapshotLocator[] SnapshotList, bool StandAlone, SDAPIWCFInterfaces.FileSystemType?FileSystemType, string VolumeManagerType, bool RequireConsistencyGroup) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupSnapshotCreateRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupSnapshotCreateRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -92,7 +92,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupDelete(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupDelete(string DatasetName, int BackupVersion, int BackupId, SDAPIWCFInterfaces.SDDataset_10.WhatToDelete WhatToDelete) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupDelete(string DatasetName, int BackupVersion, int BackupId, SDAPIWCFInterfaces.WhatToDelete WhatToDelete) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupDeleteRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupDeleteRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -107,7 +107,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupEnd(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupEnd(string DatasetName, int BackupVersion) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupEnd(string DatasetName, int BackupVersion) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupEndRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupEndRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -120,7 +120,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupStart(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupStart(string DatasetName, string BackupDescription, SDAPIWCFInterfaces.SDDataset_10.RetentionType RetentionType, bool ForPropagation, out int BackupVersion, out string JobId) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupStart(string DatasetName, string BackupDescription, SDAPIWCFInterfaces.RetentionType RetentionType, bool ForPropagation, out int BackupVersion, out string JobId) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupStartRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupStartRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupDescription = BackupDescription;
@@ -137,7 +137,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupStatus(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupStatus(string DatasetName, int?[] BackupVersionList, out SDAPIWCFInterfaces.SDDataset_10.TransferStatus[] BackupTransferStatus) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupStatus(string DatasetName, int?[] BackupVersionList, out SDAPIWCFInterfaces.TransferStatus[] BackupTransferStatus) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupStatusRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupStatusRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersionList = BackupVersionList;
@@ -151,7 +151,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetConformanceInitiate(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetConformanceInitiate(string DatasetName) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetConformanceInitiate(string DatasetName) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetConformanceInitiateRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetConformanceInitiateRequest();
             inValue.DatasetName = DatasetName;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetConformanceInitiateResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetConformanceInitiate(inValue);
@@ -163,7 +163,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetCreate(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetCreate(string DatasetName, string DatasetDescription, string ApplicationName, string ApplicationServerName, string ApplicationVersion) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetCreate(string DatasetName, string DatasetDescription, string ApplicationName, string ApplicationServerName, string ApplicationVersion) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetCreateRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetCreateRequest();
             inValue.DatasetName = DatasetName;
             inValue.DatasetDescription = DatasetDescription;
@@ -179,7 +179,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetDelete(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetDelete(string DatasetName) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetDelete(string DatasetName) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetDeleteRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetDeleteRequest();
             inValue.DatasetName = DatasetName;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetDeleteResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetDelete(inValue);
@@ -191,7 +191,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetVSSBackupEnd(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetVSSBackupEnd(string DatasetName, int BackupVersion, SDAPIWCFInterfaces.SDDataset_10.SDStorageResource[] AccessPointList) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetVSSBackupEnd(string DatasetName, int BackupVersion, SDAPIWCFInterfaces.SDStorageResource[] AccessPointList) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetVSSBackupEndRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetVSSBackupEndRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -205,7 +205,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupLocationGet(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupLocationGet(string DatasetName, int?BackupVersion, int BackupId, out SDAPIWCFInterfaces.SDDataset_10.BackupLocationInfo[] BackupLocations) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupLocationGet(string DatasetName, int?BackupVersion, int BackupId, out SnapDrive.Pelnetia.Interfaces.BackupLocationInfo[] BackupLocations) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupLocationGetRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupLocationGetRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -220,7 +220,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupMetadataGet(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupMetadataGet(string DatasetName, int BackupVersion, out SDAPIWCFInterfaces.SDDataset_10.BackupMetadata[] BackupMetadata) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupMetadataGet(string DatasetName, int BackupVersion, out SnapDrive.Pelnetia.Interfaces.BackupMetadata[] BackupMetadata) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupMetadataGetRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupMetadataGetRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -234,7 +234,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetProtectionPolicyGet(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetProtectionPolicyGet(string DatasetName, out string PolicyName) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetProtectionPolicyGet(string DatasetName, out string PolicyName) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetProtectionPolicyGetRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetProtectionPolicyGetRequest();
             inValue.DatasetName = DatasetName;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetProtectionPolicyGetResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetProtectionPolicyGet(inValue);
@@ -247,7 +247,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetGetInfo(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetGetInfo(string DatasetName, out SDAPIWCFInterfaces.SDDataset_10.DatasetInfo DatasetInfo) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetGetInfo(string DatasetName, out SnapDrive.Pelnetia.Interfaces.DatasetInfo DatasetInfo) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetGetInfoRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetGetInfoRequest();
             inValue.DatasetName = DatasetName;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetGetInfoResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetGetInfo(inValue);
@@ -260,7 +260,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetMetadataGet(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetMetadataGet(string DatasetName, out SDAPIWCFInterfaces.SDDataset_10.Metadata[] DatasetMetadata) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetMetadataGet(string DatasetName, out SnapDrive.Pelnetia.Interfaces.Metadata[] DatasetMetadata) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetMetadataGetRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetMetadataGetRequest();
             inValue.DatasetName = DatasetName;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetMetadataGetResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetMetadataGet(inValue);
@@ -273,7 +273,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetPolicyIterEnd(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetPolicyIterEnd(string Tag) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetPolicyIterEnd(string Tag) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetPolicyIterEndRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetPolicyIterEndRequest();
             inValue.Tag = Tag;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetPolicyIterEndResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetPolicyIterEnd(inValue);
@@ -285,7 +285,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetPolicyIterNext(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetPolicyIterNext(string Tag, int Maximum, out SDAPIWCFInterfaces.SDDataset_10.DatasetPolicyInfo[] PolicyInfoList) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetPolicyIterNext(string Tag, int Maximum, out SnapDrive.Pelnetia.Interfaces.DatasetPolicyInfo[] PolicyInfoList) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetPolicyIterNextRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetPolicyIterNextRequest();
             inValue.Tag = Tag;
             inValue.Maximum = Maximum;
@@ -299,7 +299,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetPolicyIterStart(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetPolicyIterStart(out int PolicyCount, out string Tag) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetPolicyIterStart(out int PolicyCount, out string Tag) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetPolicyIterStartRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetPolicyIterStartRequest();
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetPolicyIterStartResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetPolicyIterStart(inValue);
             PolicyCount = retVal.PolicyCount;
@@ -312,7 +312,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetSecondaryRetentionInfoGet(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetSecondaryRetentionInfoGet(string DatasetName, SDAPIWCFInterfaces.SDDataset_10.RetentionType?RetentionType, out SDAPIWCFInterfaces.SDDataset_10.RetentionInfo[] RetentionInfo) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetSecondaryRetentionInfoGet(string DatasetName, SDAPIWCFInterfaces.RetentionType?RetentionType, out SnapDrive.Pelnetia.Interfaces.RetentionInfo[] RetentionInfo) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetSecondaryRetentionInfoGetRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetSecondaryRetentionInfoGetRequest();
             inValue.DatasetName = DatasetName;
             inValue.RetentionType = RetentionType;
@@ -326,7 +326,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetListBackupEnd(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetListBackupEnd(string Tag) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetListBackupEnd(string Tag) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetListBackupEndRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetListBackupEndRequest();
             inValue.Tag = Tag;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetListBackupEndResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetListBackupEnd(inValue);
@@ -338,7 +338,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetListBackupNext(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetListBackupNext(string Tag, int Maximum, out SDAPIWCFInterfaces.SDDataset_10.BackupInfo[] BackupInfo, out int Records) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetListBackupNext(string Tag, int Maximum, out SnapDrive.Pelnetia.Interfaces.BackupInfo[] BackupInfo, out int Records) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetListBackupNextRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetListBackupNextRequest();
             inValue.Tag = Tag;
             inValue.Maximum = Maximum;
@@ -353,7 +353,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetListBackupStart(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetListBackupStart(string DatasetName, int BackupId, out int MemberCount, out string Tag) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetListBackupStart(string DatasetName, int BackupId, out int MemberCount, out string Tag) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetListBackupStartRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetListBackupStartRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupId = BackupId;
@@ -368,7 +368,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupVersionIterEnd(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupVersionIterEnd(string Tag) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupVersionIterEnd(string Tag) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupVersionIterEndRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupVersionIterEndRequest();
             inValue.Tag = Tag;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupVersionIterEndResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetBackupVersionIterEnd(inValue);
@@ -380,7 +380,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupVersionIterNext(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupVersionIterNext(string Tag, int Maximum, out SDAPIWCFInterfaces.SDDataset_10.BackupVersionInfo[] BackupVersions, out int Records) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupVersionIterNext(string Tag, int Maximum, out SnapDrive.Pelnetia.Interfaces.BackupVersionInfo[] BackupVersions, out int Records) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupVersionIterNextRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupVersionIterNextRequest();
             inValue.Tag = Tag;
             inValue.Maximum = Maximum;
@@ -395,7 +395,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupVersionIterStart(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupVersionIterStart(string DatasetName, int BackupVersion, int BackupId, out int MemberCount, out string Tag) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupVersionIterStart(string DatasetName, int BackupVersion, int BackupId, out int MemberCount, out string Tag) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupVersionIterStartRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupVersionIterStartRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -411,7 +411,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetMemberIterEnd(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetMemberIterEnd(string Tag) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetMemberIterEnd(string Tag) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberIterEndRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberIterEndRequest();
             inValue.Tag = Tag;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberIterEndResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetMemberIterEnd(inValue);
@@ -423,7 +423,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetMemberIterNext(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetMemberIterNext(string Tag, int Maximum, out SDAPIWCFInterfaces.SDDataset_10.DatasetMemberInfo[] MemberInfo) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetMemberIterNext(string Tag, int Maximum, out SnapDrive.Pelnetia.Interfaces.DatasetMemberInfo[] MemberInfo) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberIterNextRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberIterNextRequest();
             inValue.Tag = Tag;
             inValue.Maximum = Maximum;
@@ -437,7 +437,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetMemberIterStart(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetMemberIterStart(string DatasetName, out int MemberCount, out string Tag) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetMemberIterStart(string DatasetName, out int MemberCount, out string Tag) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberIterStartRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberIterStartRequest();
             inValue.DatasetName = DatasetName;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberIterStartResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetMemberIterStart(inValue);
@@ -451,7 +451,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupConnect(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupConnect(string DatasetName, int BackupVersion, int BackupId, SDAPIWCFInterfaces.SDDataset_10.SnapshotLocator[] PrimarySnapshots, SDAPIWCFInterfaces.SDDataset_10.StorageResourceMapping[] StorageResourceMappings, string PrefixForVolumeCloneName, out SDAPIWCFInterfaces.SDDataset_10.StorageResourceMapping[] ConnectedStorageResources) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupConnect(string DatasetName, int BackupVersion, int BackupId, SDAPIWCFInterfaces.SnapshotLocator[] PrimarySnapshots, SnapDrive.Pelnetia.Interfaces.StorageResourceMapping[] StorageResourceMappings, string PrefixForVolumeCloneName, out SnapDrive.Pelnetia.Interfaces.StorageResourceMapping[] ConnectedStorageResources) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupConnectRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupConnectRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -469,7 +469,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetVSSBackupPrepare(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetVSSBackupPrepare(string DatasetName, int BackupVersion, string NodeNameOrId, SDAPIWCFInterfaces.SDDataset_10.SDStorageResource[] AccessPointList) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetVSSBackupPrepare(string DatasetName, int BackupVersion, string NodeNameOrId, SDAPIWCFInterfaces.SDStorageResource[] AccessPointList) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetVSSBackupPrepareRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetVSSBackupPrepareRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -484,7 +484,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetProtect(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetProtect(string DatasetName, bool Protect) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetProtect(string DatasetName, bool Protect) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetProtectRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetProtectRequest();
             inValue.DatasetName = DatasetName;
             inValue.Protect = Protect;
@@ -497,7 +497,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetMemberRemove(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetMemberRemove(string DatasetName, SDAPIWCFInterfaces.SDDataset_10.SDStorageResource[] DatasetAccessPoints, SDAPIWCFInterfaces.SDDataset_10.FileSystemType?FileSystemType, string VolumeManagerType) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetMemberRemove(string DatasetName, SDAPIWCFInterfaces.SDStorageResource[] DatasetAccessPoints, SDAPIWCFInterfaces.FileSystemType?FileSystemType, string VolumeManagerType) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberRemoveRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetMemberRemoveRequest();
             inValue.DatasetName = DatasetName;
             inValue.DatasetAccessPoints = DatasetAccessPoints;
@@ -512,7 +512,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetRestore(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetRestore(string DatasetName, int BackupVersion, int BackupId, SDAPIWCFInterfaces.SDDataset_10.SnapshotLocator[] PrimarySnapshots, SDAPIWCFInterfaces.SDDataset_10.AccessPointSpecification[] AccessPoints, out string JobId) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetRestore(string DatasetName, int BackupVersion, int BackupId, SDAPIWCFInterfaces.SnapshotLocator[] PrimarySnapshots, SnapDrive.Pelnetia.Interfaces.AccessPointSpecification[] AccessPoints, out string JobId) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetRestoreRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetRestoreRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -529,7 +529,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetRestoreNewPath(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetRestoreNewPath(string DatasetName, int BackupVersion, int BackupId, SDAPIWCFInterfaces.SDDataset_10.RestoreNewPathParam[] RestoreNewPathParams, out string JobId) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetRestoreNewPath(string DatasetName, int BackupVersion, int BackupId, SnapDrive.Pelnetia.Interfaces.RestoreNewPathParam[] RestoreNewPathParams, out string JobId) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetRestoreNewPathRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetRestoreNewPathRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -545,7 +545,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetJobResult(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetJobResult(string JobId, out SDAPIWCFInterfaces.SDDataset_10.JobResult ResultData) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetJobResult(string JobId, out SnapDrive.Pelnetia.Interfaces.JobResult ResultData) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetJobResultRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetJobResultRequest();
             inValue.JobId = JobId;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetJobResultResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetJobResult(inValue);
@@ -558,7 +558,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetJobStatus(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetJobStatus(string JobId, out SDAPIWCFInterfaces.SDDataset_10.JobStatus?Status) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetJobStatus(string JobId, out SDAPIWCFInterfaces.JobStatus?Status) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetJobStatusRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetJobStatusRequest();
             inValue.JobId = JobId;
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetJobStatusResponse retVal = ((SDAPIWCFInterfaces.SDDataset_10.SDDataset_v10)(this)).SDDatasetJobStatus(inValue);
@@ -571,7 +571,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetProtectionPolicySet(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetProtectionPolicySet(string DatasetName, string PolicyName) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetProtectionPolicySet(string DatasetName, string PolicyName) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetProtectionPolicySetRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetProtectionPolicySetRequest();
             inValue.DatasetName = DatasetName;
             inValue.PolicyName = PolicyName;
@@ -584,7 +584,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetBackupMetadataSet(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetBackupMetadataSet(string DatasetName, int?BackupVersion, int?BackupId, SDAPIWCFInterfaces.SDDataset_10.Metadata[] BackupMetadata) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetBackupMetadataSet(string DatasetName, int?BackupVersion, int?BackupId, SnapDrive.Pelnetia.Interfaces.Metadata[] BackupMetadata) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupMetadataSetRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetBackupMetadataSetRequest();
             inValue.DatasetName = DatasetName;
             inValue.BackupVersion = BackupVersion;
@@ -599,7 +599,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetMetadataSet(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetMetadataSet(string DatasetName, SDAPIWCFInterfaces.SDDataset_10.Metadata[] DatasetMetadata) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetMetadataSet(string DatasetName, SnapDrive.Pelnetia.Interfaces.Metadata[] DatasetMetadata) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetMetadataSetRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetMetadataSetRequest();
             inValue.DatasetName = DatasetName;
             inValue.DatasetMetadata = DatasetMetadata;
@@ -612,7 +612,7 @@ namespace SDAPIWCFInterfaces.SDDataset_10 {
             return base.Channel.SDDatasetTransferNow(request);
         }
         
-        public SDAPIWCFInterfaces.SDDataset_10.SDMessage SDDatasetTransferNow(string DatasetName, SDAPIWCFInterfaces.SDDataset_10.RetentionType RetentionType, out string JobId) {
+        public SDAPIWCFInterfaces.SDMessage SDDatasetTransferNow(string DatasetName, SDAPIWCFInterfaces.RetentionType RetentionType, out string JobId) {
             SDAPIWCFInterfaces.SDDataset_10.SDDatasetTransferNowRequest inValue = new SDAPIWCFInterfaces.SDDataset_10.SDDatasetTransferNowRequest();
             inValue.DatasetName = DatasetName;
             inValue.RetentionType = RetentionType;

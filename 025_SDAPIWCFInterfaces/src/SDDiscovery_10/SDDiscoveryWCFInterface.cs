@@ -341,13 +341,13 @@ namespace SDAPIWCFInterfaces.SDDiscovery_10
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Discovery/v_1.0", Order=1)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public SDAPIWCFInterfaces.SDDiscovery_10.ResourceType?ResourceType;
+        public SDAPIWCFInterfaces.ResourceType?ResourceType;
         
         public SDDiscoveryStorageResourceListInfoRequest()
         {
         }
         
-        public SDDiscoveryStorageResourceListInfoRequest(SDStorageResource[] StorageResources, SDAPIWCFInterfaces.SDDiscovery_10.ResourceType?ResourceType)
+        public SDDiscoveryStorageResourceListInfoRequest(SDStorageResource[] StorageResources, SDAPIWCFInterfaces.ResourceType?ResourceType)
         {
             this.StorageResources = StorageResources;
             this.ResourceType = ResourceType;
@@ -567,7 +567,7 @@ namespace SDAPIWCFInterfaces.SDDiscovery_10
             return base.Channel.SDDiscoveryStorageResourceListInfo(request);
         }
         
-        public SDMessage SDDiscoveryStorageResourceListInfo(SDStorageResource[] StorageResources, SDAPIWCFInterfaces.SDDiscovery_10.ResourceType?ResourceType, out SDStorageResourceInfo[] StorageResourcesInfo)
+        public SDMessage SDDiscoveryStorageResourceListInfo(SDStorageResource[] StorageResources, SDAPIWCFInterfaces.ResourceType?ResourceType, out SDStorageResourceInfo[] StorageResourcesInfo)
         {
             SDAPIWCFInterfaces.SDDiscovery_10.SDDiscoveryStorageResourceListInfoRequest inValue = new SDAPIWCFInterfaces.SDDiscovery_10.SDDiscoveryStorageResourceListInfoRequest();
             inValue.StorageResources = StorageResources;

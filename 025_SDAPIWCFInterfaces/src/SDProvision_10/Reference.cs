@@ -8,17 +8,17 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Provision/v_1.0", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public SDProvisionAPIInterfaces.SDMessage Message;
+        public SDAPIWCFInterfaces.SDMessage Message;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Provision/v_1.0", Order=1)]
         [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://www.galdalor.com/SnapDrive/Common/v_1.0")]
         [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
-        public SDProvisionAPIInterfaces.HostInitiatorPorts[] InitiatorsRemoved;
+        public SnapDrive.Pelnetia.Interfaces.HostInitiatorPorts[] InitiatorsRemoved;
         
         public SDProvisionRemoveInitiatorResponse() {
         }
         
-        public SDProvisionRemoveInitiatorResponse(SDProvisionAPIInterfaces.SDMessage Message, SDProvisionAPIInterfaces.HostInitiatorPorts[] InitiatorsRemoved) {
+        public SDProvisionRemoveInitiatorResponse(SDAPIWCFInterfaces.SDMessage Message, SnapDrive.Pelnetia.Interfaces.HostInitiatorPorts[] InitiatorsRemoved) {
             this.Message = Message;
             this.InitiatorsRemoved = InitiatorsRemoved;
         }
@@ -31,7 +31,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Provision/v_1.0", Order=0)]
         [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
-        public SDProvisionAPIInterfaces.StorageConnectParams[] StorageConnectParams;
+        public SnapDrive.Pelnetia.Interfaces.StorageConnectParams[] StorageConnectParams;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Provision/v_1.0", Order=1)]
         public bool AbortOnError;
@@ -42,7 +42,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
         public SDProvisionValidateConnectStorageRequest() {
         }
         
-        public SDProvisionValidateConnectStorageRequest(SDProvisionAPIInterfaces.StorageConnectParams[] StorageConnectParams, bool AbortOnError, uint iConcurrencyLevel) {
+        public SDProvisionValidateConnectStorageRequest(SnapDrive.Pelnetia.Interfaces.StorageConnectParams[] StorageConnectParams, bool AbortOnError, uint iConcurrencyLevel) {
             this.StorageConnectParams = StorageConnectParams;
             this.AbortOnError = AbortOnError;
             this.iConcurrencyLevel = iConcurrencyLevel;
@@ -56,16 +56,16 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Provision/v_1.0", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public SDProvisionAPIInterfaces.SDMessage Message;
+        public SDAPIWCFInterfaces.SDMessage Message;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Provision/v_1.0", Order=1)]
         [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
-        public SDProvisionAPIInterfaces.ConnectedStorage[] ConnectedStorage;
+        public SnapDrive.Pelnetia.Interfaces.ConnectedStorage[] ConnectedStorage;
         
         public SDProvisionValidateConnectStorageResponse() {
         }
         
-        public SDProvisionValidateConnectStorageResponse(SDProvisionAPIInterfaces.SDMessage Message, SDProvisionAPIInterfaces.ConnectedStorage[] ConnectedStorage) {
+        public SDProvisionValidateConnectStorageResponse(SDAPIWCFInterfaces.SDMessage Message, SnapDrive.Pelnetia.Interfaces.ConnectedStorage[] ConnectedStorage) {
             this.Message = Message;
             this.ConnectedStorage = ConnectedStorage;
         }
@@ -100,7 +100,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionAddInitiator(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionAddInitiator(SDProvisionAPIInterfaces.InitiatorParams InitiatorInfo) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionAddInitiator(SDAPIWCFInterfaces.InitiatorParams InitiatorInfo) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionAddInitiatorRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionAddInitiatorRequest();
             inValue.InitiatorInfo = InitiatorInfo;
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionAddInitiatorResponse retVal = ((SDAPIWCFInterfaces.SDProvision_10.SDProvision_v10)(this)).SDProvisionAddInitiator(inValue);
@@ -112,7 +112,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionCancelOperation(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionCancelOperation(string OperationTag) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionCancelOperation(string OperationTag) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionCancelOperationRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionCancelOperationRequest();
             inValue.OperationTag = OperationTag;
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionCancelOperationResponse retVal = ((SDAPIWCFInterfaces.SDProvision_10.SDProvision_v10)(this)).SDProvisionCancelOperation(inValue);
@@ -124,7 +124,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionCanConnectStorage(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionCanConnectStorage(string LunPath, string StorageSystemName, out SDProvisionAPIInterfaces.StorageConnectInfo StorageConnectInfo) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionCanConnectStorage(string LunPath, string StorageSystemName, out SDAPIWCFInterfaces.StorageConnectInfo StorageConnectInfo) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionCanConnectStorageRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionCanConnectStorageRequest();
             inValue.LunPath = LunPath;
             inValue.StorageSystemName = StorageSystemName;
@@ -138,7 +138,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionCanCreateStorage(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionCanCreateStorage(string LunPath, string StorageSystemName, bool DiskGroupLun, SDProvisionAPIInterfaces.StorageSystemShare StorageShare, out SDProvisionAPIInterfaces.StorageCreationInfo StorageCreationInfo) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionCanCreateStorage(string LunPath, string StorageSystemName, bool DiskGroupLun, SDAPIWCFInterfaces.StorageSystemShare StorageShare, out SDAPIWCFInterfaces.StorageCreationInfo StorageCreationInfo) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionCanCreateStorageRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionCanCreateStorageRequest();
             inValue.LunPath = LunPath;
             inValue.StorageSystemName = StorageSystemName;
@@ -154,7 +154,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionCanExpandStorage(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionCanExpandStorage(ref SDProvisionAPIInterfaces.StorageExpandInfo StorageExpandInfo) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionCanExpandStorage(ref SnapDrive.Pelnetia.Interfaces.StorageExpandInfo StorageExpandInfo) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionCanExpandStorageRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionCanExpandStorageRequest();
             inValue.StorageExpandInfo = StorageExpandInfo;
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionCanExpandStorageResponse retVal = ((SDAPIWCFInterfaces.SDProvision_10.SDProvision_v10)(this)).SDProvisionCanExpandStorage(inValue);
@@ -167,7 +167,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionConnectStorage(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionConnectStorage(SDProvisionAPIInterfaces.StorageConnectParams[] StorageConnectParams, bool AbortOnError, uint iConcurrencyLevel, bool JustConnect, out SDProvisionAPIInterfaces.ConnectedStorage[] ConnectedStorage, out uint OperationTag) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionConnectStorage(SnapDrive.Pelnetia.Interfaces.StorageConnectParams[] StorageConnectParams, bool AbortOnError, uint iConcurrencyLevel, bool JustConnect, out SnapDrive.Pelnetia.Interfaces.ConnectedStorage[] ConnectedStorage, out uint OperationTag) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionConnectStorageRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionConnectStorageRequest();
             inValue.StorageConnectParams = StorageConnectParams;
             inValue.AbortOnError = AbortOnError;
@@ -184,7 +184,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionCreateStorage(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionCreateStorage(SDProvisionAPIInterfaces.StorageCreateParams[] StorageCreateParams, bool AbortOnError, uint iConcurrencyLevel, out SDProvisionAPIInterfaces.CreatedStorage[] CreatedStorage) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionCreateStorage(SnapDrive.Pelnetia.Interfaces.StorageCreateParams[] StorageCreateParams, bool AbortOnError, uint iConcurrencyLevel, out SDAPIWCFInterfaces.CreatedStorage[] CreatedStorage) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionCreateStorageRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionCreateStorageRequest();
             inValue.StorageCreateParams = StorageCreateParams;
             inValue.AbortOnError = AbortOnError;
@@ -199,7 +199,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionDeleteStorage(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionDeleteStorage(SDProvisionAPIInterfaces.StorageDisconnectParams[] StorageDisconnectParams, bool AbortOnError, uint iConcurrencyLevel) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionDeleteStorage(SDAPIWCFInterfaces.StorageDisconnectParams[] StorageDisconnectParams, bool AbortOnError, uint iConcurrencyLevel) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionDeleteStorageRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionDeleteStorageRequest();
             inValue.StorageDisconnectParams = StorageDisconnectParams;
             inValue.AbortOnError = AbortOnError;
@@ -213,7 +213,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionDisconnectStorage(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionDisconnectStorage(SDProvisionAPIInterfaces.StorageDisconnectParams[] StorageDisconnectParams, bool AbortOnError, uint iConcurrencyLevel, out SDProvisionAPIInterfaces.ConnectedStorage[] DisconnectedStorage, out uint OperationTag, out SDProvisionAPIInterfaces.SDMessage message1) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionDisconnectStorage(SDAPIWCFInterfaces.StorageDisconnectParams[] StorageDisconnectParams, bool AbortOnError, uint iConcurrencyLevel, out SnapDrive.Pelnetia.Interfaces.ConnectedStorage[] DisconnectedStorage, out uint OperationTag, out SDAPIWCFInterfaces.SDMessage message1) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionDisconnectStorageRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionDisconnectStorageRequest();
             inValue.StorageDisconnectParams = StorageDisconnectParams;
             inValue.AbortOnError = AbortOnError;
@@ -230,7 +230,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionExpandStorage(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionExpandStorage(SDProvisionAPIInterfaces.StorageExpandParams StorageExpandParams, out SDProvisionAPIInterfaces.ConnectedStorage ExpandedStorage) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionExpandStorage(SDAPIWCFInterfaces.StorageExpandParams StorageExpandParams, out SnapDrive.Pelnetia.Interfaces.ConnectedStorage ExpandedStorage) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionExpandStorageRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionExpandStorageRequest();
             inValue.StorageExpandParams = StorageExpandParams;
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionExpandStorageResponse retVal = ((SDAPIWCFInterfaces.SDProvision_10.SDProvision_v10)(this)).SDProvisionExpandStorage(inValue);
@@ -243,7 +243,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionGetOperationResults(request);
         }
         
-        public SDProvisionAPIInterfaces.ConnectedStorage[] SDProvisionGetOperationResults(ref uint OperationTag, out SDProvisionAPIInterfaces.SDMessage Message) {
+        public SnapDrive.Pelnetia.Interfaces.ConnectedStorage[] SDProvisionGetOperationResults(ref uint OperationTag, out SDAPIWCFInterfaces.SDMessage Message) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionGetOperationResultsRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionGetOperationResultsRequest();
             inValue.OperationTag = OperationTag;
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionGetOperationResultsResponse retVal = ((SDAPIWCFInterfaces.SDProvision_10.SDProvision_v10)(this)).SDProvisionGetOperationResults(inValue);
@@ -257,7 +257,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionGetOperationStatus(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionGetOperationStatus(uint OperationTag) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionGetOperationStatus(uint OperationTag) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionGetOperationStatusRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionGetOperationStatusRequest();
             inValue.OperationTag = OperationTag;
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionGetOperationStatusResponse retVal = ((SDAPIWCFInterfaces.SDProvision_10.SDProvision_v10)(this)).SDProvisionGetOperationStatus(inValue);
@@ -269,7 +269,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionRemoveInitiator(request);
         }
         
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionRemoveInitiator(SDProvisionAPIInterfaces.HostInitiatorPorts[] Initiators, string LunPath, string StorageSystemName, string LunSerialNo, out SDProvisionAPIInterfaces.HostInitiatorPorts[] InitiatorsRemoved) {
+        public SDAPIWCFInterfaces.SDMessage SDProvisionRemoveInitiator(SnapDrive.Pelnetia.Interfaces.HostInitiatorPorts[] Initiators, string LunPath, string StorageSystemName, string LunSerialNo, out SnapDrive.Pelnetia.Interfaces.HostInitiatorPorts[] InitiatorsRemoved) {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionRemoveInitiatorRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionRemoveInitiatorRequest();
             inValue.Initiators = Initiators;
             inValue.LunPath = LunPath;
@@ -286,7 +286,7 @@ namespace SDAPIWCFInterfaces.SDProvision_10 {
             return base.Channel.SDProvisionValidateConnectStorage(request);
         }
 
-        public SDProvisionAPIInterfaces.SDMessage SDProvisionValidateConnectStorage(SDProvisionAPIInterfaces.StorageConnectParams[] StorageConnectParams, bool AbortOnError, uint iConcurrencyLevel, out SDProvisionAPIInterfaces.ConnectedStorage[] ConnectedStorage)
+        public SDAPIWCFInterfaces.SDMessage SDProvisionValidateConnectStorage(SnapDrive.Pelnetia.Interfaces.StorageConnectParams[] StorageConnectParams, bool AbortOnError, uint iConcurrencyLevel, out SnapDrive.Pelnetia.Interfaces.ConnectedStorage[] ConnectedStorage)
         {
             SDAPIWCFInterfaces.SDProvision_10.SDProvisionValidateConnectStorageRequest inValue = new SDAPIWCFInterfaces.SDProvision_10.SDProvisionValidateConnectStorageRequest();
             inValue.StorageConnectParams = StorageConnectParams;

@@ -54,7 +54,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_10 {
             return base.Channel.SDSnapshotCanCreateFlexClone(request);
         }
         
-        public SDMessage SDSnapshotCanCreateFlexClone(string[] MountPoints, bool AbortOnError, out SDAPIWCFInterfaces.SDSnapshot_10.FlexCloneStatus[] FlexCloneStatus) {
+        public SDMessage SDSnapshotCanCreateFlexClone(string[] MountPoints, bool AbortOnError, out SDAPIWCFInterfaces.FlexCloneStatus[] FlexCloneStatus) {
             SDSnapshotCanCreateFlexCloneRequest inValue = new SDSnapshotCanCreateFlexCloneRequest();
             inValue.MountPoints = MountPoints;
             inValue.AbortOnError = AbortOnError;
@@ -68,7 +68,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_10 {
             return base.Channel.SDSnapshotCapabilityInfo(request);
         }
         
-        public SDMessage SDSnapshotCapabilityInfo(string StorageSystemName, SDStorageResource StorageResource, out SDAPIWCFInterfaces.SDSnapshot_10.StorageSnapshotCapability[] StorageSnapshotCapabilities) {
+        public SDMessage SDSnapshotCapabilityInfo(string StorageSystemName, SDStorageResource StorageResource, out SDAPIWCFInterfaces.StorageSnapshotCapability[] StorageSnapshotCapabilities) {
             SDSnapshotCapabilityInfoRequest inValue = new SDSnapshotCapabilityInfoRequest();
             inValue.StorageSystemName = StorageSystemName;
             inValue.StorageResource = StorageResource;
@@ -82,7 +82,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_10 {
             return base.Channel.SDSnapshotConnect(request);
         }
         
-        public SDMessage SDSnapshotConnect(SnapshotConnectParams SnapshotConnectParams, out SDAPIWCFInterfaces.SDSnapshot_10.SnapshotLocator ConnectedFromSnapshot, out SDAPIWCFInterfaces.SDSnapshot_10.ConnectedResource[] ConnectedResources) {
+        public SDMessage SDSnapshotConnect(SnapshotConnectParams SnapshotConnectParams, out SDAPIWCFInterfaces.SnapshotLocator ConnectedFromSnapshot, out SDAPIWCFInterfaces.ConnectedResource[] ConnectedResources) {
             SDSnapshotConnectRequest inValue = new SDSnapshotConnectRequest();
             inValue.SnapshotConnectParams = SnapshotConnectParams;
             SDSnapshotConnectResponse retVal = ((SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshot_v10)(this)).SDSnapshotConnect(inValue);
@@ -96,7 +96,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_10 {
             return base.Channel.SDSnapshotJobResult(request);
         }
         
-        public SDMessage SDSnapshotJobResult(string JobId, out SDAPIWCFInterfaces.SDSnapshot_10.JobResult ResultData) {
+        public SDMessage SDSnapshotJobResult(string JobId, out SnapDrive.Pelnetia.Interfaces.JobResult ResultData) {
             SDSnapshotJobResultRequest inValue = new SDSnapshotJobResultRequest();
             inValue.JobId = JobId;
             SDSnapshotJobResultResponse retVal = ((SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshot_v10)(this)).SDSnapshotJobResult(inValue);
@@ -109,7 +109,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_10 {
             return base.Channel.SDSnapshotJobStatus(request);
         }
         
-        public SDMessage SDSnapshotJobStatus(string JobId, out System.Nullable<SDAPIWCFInterfaces.SDSnapshot_10.JobStatus> Status) {
+        public SDMessage SDSnapshotJobStatus(string JobId, out System.Nullable<SDAPIWCFInterfaces.JobStatus> Status) {
             SDSnapshotJobStatusRequest inValue = new SDSnapshotJobStatusRequest();
             inValue.JobId = JobId;
             SDSnapshotJobStatusResponse retVal = ((SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshot_v10)(this)).SDSnapshotJobStatus(inValue);
@@ -135,7 +135,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_10 {
             return base.Channel.SDSnapshotRestore(request);
         }
         
-        public SDMessage SDSnapshotRestore(SDAPIWCFInterfaces.SDSnapshot_10.SnapshotRestoreParam[] SnapshotRestoreParams, bool AbortOnError, bool Shared, bool Reserved, out string JobId) {
+        public SDMessage SDSnapshotRestore(SDAPIWCFInterfaces.SnapshotRestoreParam[] SnapshotRestoreParams, bool AbortOnError, bool Shared, bool Reserved, out string JobId) {
             SDSnapshotRestoreRequest inValue = new SDSnapshotRestoreRequest();
             inValue.SnapshotRestoreParams = SnapshotRestoreParams;
             inValue.AbortOnError = AbortOnError;

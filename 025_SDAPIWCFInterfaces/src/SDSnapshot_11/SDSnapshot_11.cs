@@ -9,7 +9,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=0)]
         [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
         [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1.0")]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SnapshotDeleteParam[] inParams;
+        public SDAPIWCFInterfaces.SnapshotDeleteParam[] inParams;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=1)]
         public bool bAbortOnError;
@@ -20,7 +20,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         public SDSnapshotsDeleteRequest() {
         }
         
-        public SDSnapshotsDeleteRequest(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotDeleteParam[] inParams, bool bAbortOnError, int iConcurrencyLevel) {
+        public SDSnapshotsDeleteRequest(SDAPIWCFInterfaces.SnapshotDeleteParam[] inParams, bool bAbortOnError, int iConcurrencyLevel) {
             this.inParams = inParams;
             this.bAbortOnError = bAbortOnError;
             this.iConcurrencyLevel = iConcurrencyLevel;
@@ -35,12 +35,12 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=0)]
         [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
         [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1.0")]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SnapshotDeleteResult[] deleteResults;
+        public SDAPIWCFInterfaces.SnapshotDeleteResult[] deleteResults;
         
         public SDSnapshotsDeleteResponse() {
         }
         
-        public SDSnapshotsDeleteResponse(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotDeleteResult[] deleteResults) {
+        public SDSnapshotsDeleteResponse(SDAPIWCFInterfaces.SnapshotDeleteResult[] deleteResults) {
             this.deleteResults = deleteResults;
         }
     }
@@ -52,12 +52,12 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SnapshotConnectParams1 SnapshotConnectParams;
+        public SDAPIWCFInterfaces.SnapshotConnectParams1 SnapshotConnectParams;
         
         public SDSnapshotConnectRequest() {
         }
         
-        public SDSnapshotConnectRequest(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotConnectParams1 SnapshotConnectParams) {
+        public SDSnapshotConnectRequest(SDAPIWCFInterfaces.SnapshotConnectParams1 SnapshotConnectParams) {
             this.SnapshotConnectParams = SnapshotConnectParams;
         }
     }
@@ -69,20 +69,20 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage Message;
+        public SDAPIWCFInterfaces.SDMessage Message;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=1)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SnapshotLocator ConnectedFromSnapshot;
+        public SDAPIWCFInterfaces.SnapshotLocator ConnectedFromSnapshot;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=2)]
         [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
-        public SDAPIWCFInterfaces.SDSnapshot_11.ConnectedResource1[] ConnectedResources;
+        public SDAPIWCFInterfaces.ConnectedResource1[] ConnectedResources;
         
         public SDSnapshotConnectResponse() {
         }
         
-        public SDSnapshotConnectResponse(SDAPIWCFInterfaces.SDSnapshot_11.SDMessage Message, SDAPIWCFInterfaces.SDSnapshot_11.SnapshotLocator ConnectedFromSnapshot, SDAPIWCFInterfaces.SDSnapshot_11.ConnectedResource1[] ConnectedResources) {
+        public SDSnapshotConnectResponse(SDAPIWCFInterfaces.SDMessage Message, SDAPIWCFInterfaces.SnapshotLocator ConnectedFromSnapshot, SDAPIWCFInterfaces.ConnectedResource1[] ConnectedResources) {
             this.Message = Message;
             this.ConnectedFromSnapshot = ConnectedFromSnapshot;
             this.ConnectedResources = ConnectedResources;
@@ -97,7 +97,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=0)]
         [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
         [System.Xml.Serialization.XmlArrayItemAttribute("params")]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SnapshotRenameParams[] inParams;
+        public SDAPIWCFInterfaces.SnapshotRenameParams[] inParams;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=1)]
         public bool bAbortOnError;
@@ -108,7 +108,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         public SDSnapshotsRenameRequest() {
         }
         
-        public SDSnapshotsRenameRequest(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotRenameParams[] inParams, bool bAbortOnError, int iConcurrencyLevel) {
+        public SDSnapshotsRenameRequest(SDAPIWCFInterfaces.SnapshotRenameParams[] inParams, bool bAbortOnError, int iConcurrencyLevel) {
             this.inParams = inParams;
             this.bAbortOnError = bAbortOnError;
             this.iConcurrencyLevel = iConcurrencyLevel;
@@ -123,12 +123,12 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=0)]
         [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
         [System.Xml.Serialization.XmlArrayItemAttribute("result")]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SnapshotRenameResult[] renameResults;
+        public SDAPIWCFInterfaces.SnapshotRenameResult[] renameResults;
         
         public SDSnapshotsRenameResponse() {
         }
         
-        public SDSnapshotsRenameResponse(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotRenameResult[] renameResults) {
+        public SDSnapshotsRenameResponse(SDAPIWCFInterfaces.SnapshotRenameResult[] renameResults) {
             this.renameResults = renameResults;
         }
     }
@@ -140,7 +140,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=0)]
         [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SnapshotRestoreParam1[] SnapshotRestoreParams;
+        public SDAPIWCFInterfaces.SnapshotRestoreParam1[] SnapshotRestoreParams;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=1)]
         public bool AbortOnError;
@@ -154,7 +154,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         public SDSnapshotRestoreRequest() {
         }
         
-        public SDSnapshotRestoreRequest(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotRestoreParam1[] SnapshotRestoreParams, bool AbortOnError, bool Shared, bool Reserved) {
+        public SDSnapshotRestoreRequest(SDAPIWCFInterfaces.SnapshotRestoreParam1[] SnapshotRestoreParams, bool AbortOnError, bool Shared, bool Reserved) {
             this.SnapshotRestoreParams = SnapshotRestoreParams;
             this.AbortOnError = AbortOnError;
             this.Shared = Shared;
@@ -169,7 +169,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage Message;
+        public SDAPIWCFInterfaces.SDMessage Message;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=1)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
@@ -178,7 +178,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         public SDSnapshotRestoreResponse() {
         }
         
-        public SDSnapshotRestoreResponse(SDAPIWCFInterfaces.SDSnapshot_11.SDMessage Message, string JobId) {
+        public SDSnapshotRestoreResponse(SDAPIWCFInterfaces.SDMessage Message, string JobId) {
             this.Message = Message;
             this.JobId = JobId;
         }
@@ -192,16 +192,16 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=0)]
         [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
         [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://www.galdalor.com/SnapDrive/Common/v_1.0")]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDStorageResource[] StorageResources;
+        public SDAPIWCFInterfaces.SDStorageResource[] StorageResources;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=1)]
         public bool Shared;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=2)]
-        public SDAPIWCFInterfaces.SDSnapshot_11.VolumeManagerType VolumeManagerType;
+        public SDAPIWCFInterfaces.VolumeManagerType VolumeManagerType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=3)]
-        public SDAPIWCFInterfaces.SDSnapshot_11.FileSystemType FileSystemType;
+        public SDAPIWCFInterfaces.FileSystemType FileSystemType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=4)]
         public bool ForceDisconnect;
@@ -209,7 +209,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         public SDSnapshotDisconnectRequest() {
         }
         
-        public SDSnapshotDisconnectRequest(SDAPIWCFInterfaces.SDSnapshot_11.SDStorageResource[] StorageResources, bool Shared, SDAPIWCFInterfaces.SDSnapshot_11.VolumeManagerType VolumeManagerType, SDAPIWCFInterfaces.SDSnapshot_11.FileSystemType FileSystemType, bool ForceDisconnect) {
+        public SDSnapshotDisconnectRequest(SDAPIWCFInterfaces.SDStorageResource[] StorageResources, bool Shared, SDAPIWCFInterfaces.VolumeManagerType VolumeManagerType, SDAPIWCFInterfaces.FileSystemType FileSystemType, bool ForceDisconnect) {
             this.StorageResources = StorageResources;
             this.Shared = Shared;
             this.VolumeManagerType = VolumeManagerType;
@@ -225,12 +225,12 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.galdalor.com/SnapDrive/Snapshot/v_1_1", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage Message;
+        public SDAPIWCFInterfaces.SDMessage Message;
         
         public SDSnapshotDisconnectResponse() {
         }
         
-        public SDSnapshotDisconnectResponse(SDAPIWCFInterfaces.SDSnapshot_11.SDMessage Message) {
+        public SDSnapshotDisconnectResponse(SDAPIWCFInterfaces.SDMessage Message) {
             this.Message = Message;
         }
     }

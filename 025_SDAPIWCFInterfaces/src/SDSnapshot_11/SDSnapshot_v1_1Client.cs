@@ -34,7 +34,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotCreate(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage SDSnapshotCreate(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotCreateParams SnapshotCreateParams, out SDAPIWCFInterfaces.SDSnapshot_11.SnapshotLocator[] SnapshotsCreated) {
+        public SDAPIWCFInterfaces.SDMessage SDSnapshotCreate(SDAPIWCFInterfaces.SnapshotCreateParams SnapshotCreateParams, out SDAPIWCFInterfaces.SnapshotLocator[] SnapshotsCreated) {
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotCreateRequest snapshotCreateRequest = new SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotCreateRequest();
             snapshotCreateRequest.SnapshotCreateParams = SnapshotCreateParams;
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotCreateResponse snapshotCreateResponse = ((SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshot_v1_1)(this)).SDSnapshotCreate(snapshotCreateRequest);
@@ -47,7 +47,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotDelete(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage SDSnapshotDelete(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotDeleteParam SnapshotDeleteParams, out bool QueuedForDeletion) {
+        public SDAPIWCFInterfaces.SDMessage SDSnapshotDelete(SDAPIWCFInterfaces.SnapshotDeleteParam SnapshotDeleteParams, out bool QueuedForDeletion) {
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotDeleteRequest snapshotDeleteRequest = new SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotDeleteRequest();
             snapshotDeleteRequest.SnapshotDeleteParams = SnapshotDeleteParams;
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotDeleteResponse snapshotDeleteResponse = ((SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshot_v1_1)(this)).SDSnapshotDelete(snapshotDeleteRequest);
@@ -60,7 +60,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotsDelete(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SnapshotDeleteResult[] SDSnapshotsDelete(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotDeleteParam[] inParams, bool bAbortOnError, int iConcurrencyLevel) {
+        public SDAPIWCFInterfaces.SnapshotDeleteResult[] SDSnapshotsDelete(SDAPIWCFInterfaces.SnapshotDeleteParam[] inParams, bool bAbortOnError, int iConcurrencyLevel) {
             SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotsDeleteRequest sDSnapshotsDeleteRequest = new SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotsDeleteRequest();
             sDSnapshotsDeleteRequest.inParams= inParams;
             sDSnapshotsDeleteRequest.bAbortOnError = bAbortOnError;
@@ -74,7 +74,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotCanCreateFlexClone(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage SDSnapshotCanCreateFlexClone(string[] MountPoints, bool AbortOnError, out SDAPIWCFInterfaces.SDSnapshot_11.FlexCloneStatus[] FlexCloneStatus) {
+        public SDAPIWCFInterfaces.SDMessage SDSnapshotCanCreateFlexClone(string[] MountPoints, bool AbortOnError, out SDAPIWCFInterfaces.FlexCloneStatus[] FlexCloneStatus) {
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotCanCreateFlexCloneRequest sDSnapshotCanCreateFlexCloneRequest = new SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotCanCreateFlexCloneRequest();
             sDSnapshotCanCreateFlexCloneRequest.MountPoints = MountPoints;
             sDSnapshotCanCreateFlexCloneRequest.AbortOnError = AbortOnError;
@@ -88,7 +88,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotCapabilityInfo(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage SDSnapshotCapabilityInfo(string StorageSystemName, SDAPIWCFInterfaces.SDSnapshot_11.SDStorageResource StorageResource, out SDAPIWCFInterfaces.SDSnapshot_11.StorageSnapshotCapability[] StorageSnapshotCapabilities) {
+        public SDAPIWCFInterfaces.SDMessage SDSnapshotCapabilityInfo(string StorageSystemName, SDAPIWCFInterfaces.SDStorageResource StorageResource, out SDAPIWCFInterfaces.StorageSnapshotCapability[] StorageSnapshotCapabilities) {
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotCapabilityInfoRequest sDSnapshotCapabilityInfoRequest = new SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotCapabilityInfoRequest();
             sDSnapshotCapabilityInfoRequest.StorageSystemName = StorageSystemName;
             sDSnapshotCapabilityInfoRequest.StorageResource = StorageResource;
@@ -102,7 +102,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotConnect(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage SDSnapshotConnect(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotConnectParams1 SnapshotConnectParams, out SDAPIWCFInterfaces.SDSnapshot_11.SnapshotLocator ConnectedFromSnapshot, out SDAPIWCFInterfaces.SDSnapshot_11.ConnectedResource1[] ConnectedResources) {
+        public SDAPIWCFInterfaces.SDMessage SDSnapshotConnect(SDAPIWCFInterfaces.SnapshotConnectParams1 SnapshotConnectParams, out SDAPIWCFInterfaces.SnapshotLocator ConnectedFromSnapshot, out SDAPIWCFInterfaces.ConnectedResource1[] ConnectedResources) {
             SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotConnectRequest sDSnapshotConnectRequest = new SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotConnectRequest();
             sDSnapshotConnectRequest.SnapshotConnectParams = SnapshotConnectParams;
             SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotConnectResponse sDSnapshotConnectResponse = ((SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshot_v1_1)(this)).SDSnapshotConnect(sDSnapshotConnectRequest);
@@ -116,7 +116,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotJobResult(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage SDSnapshotJobResult(string JobId, out SDAPIWCFInterfaces.SDSnapshot_11.JobResult ResultData) {
+        public SDAPIWCFInterfaces.SDMessage SDSnapshotJobResult(string JobId, out SnapDrive.Pelnetia.Interfaces.JobResult ResultData) {
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotJobResultRequest sDSnapshotJobResultRequest = new SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotJobResultRequest();
             sDSnapshotJobResultRequest.JobId = JobId;
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotJobResultResponse sDSnapshotJobResultResponse = ((SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshot_v1_1)(this)).SDSnapshotJobResult(sDSnapshotJobResultRequest);
@@ -129,7 +129,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotJobStatus(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage SDSnapshotJobStatus(string JobId, out Nullable<SDAPIWCFInterfaces.SDSnapshot_11.JobStatus> Status) {
+        public SDAPIWCFInterfaces.SDMessage SDSnapshotJobStatus(string JobId, out Nullable<SDAPIWCFInterfaces.JobStatus> Status) {
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotJobStatusRequest sDSnapshotJobStatusRequest = new SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotJobStatusRequest();
             sDSnapshotJobStatusRequest.JobId = JobId;
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotJobStatusResponse sDSnapshotJobStatusResponse = ((SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshot_v1_1)(this)).SDSnapshotJobStatus(sDSnapshotJobStatusRequest);
@@ -142,7 +142,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotRename(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage SDSnapshotRename(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotLocator OldSnapshot, string NewSnapshotName) {
+        public SDAPIWCFInterfaces.SDMessage SDSnapshotRename(SDAPIWCFInterfaces.SnapshotLocator OldSnapshot, string NewSnapshotName) {
             SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotRenameRequest sDSnapshotRenameRequest = new SDAPIWCFInterfaces.SDSnapshot_10.SDSnapshotRenameRequest();
             sDSnapshotRenameRequest.OldSnapshot = OldSnapshot;
             sDSnapshotRenameRequest.NewSnapshotName = NewSnapshotName;
@@ -155,7 +155,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotsRename(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SnapshotRenameResult[] SDSnapshotsRename(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotRenameParams[] inParams, bool bAbortOnError, int iConcurrencyLevel) {
+        public SDAPIWCFInterfaces.SnapshotRenameResult[] SDSnapshotsRename(SDAPIWCFInterfaces.SnapshotRenameParams[] inParams, bool bAbortOnError, int iConcurrencyLevel) {
             SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotsRenameRequest sDSnapshotsRenameRequest = new SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotsRenameRequest();
             sDSnapshotsRenameRequest.inParams = inParams;
             sDSnapshotsRenameRequest.bAbortOnError = bAbortOnError;
@@ -169,7 +169,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotRestore(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage SDSnapshotRestore(SDAPIWCFInterfaces.SDSnapshot_11.SnapshotRestoreParam1[] SnapshotRestoreParams, bool AbortOnError, bool Shared, bool Reserved, out string JobId) {
+        public SDAPIWCFInterfaces.SDMessage SDSnapshotRestore(SDAPIWCFInterfaces.SnapshotRestoreParam1[] SnapshotRestoreParams, bool AbortOnError, bool Shared, bool Reserved, out string JobId) {
             SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotRestoreRequest sDSnapshotRestoreRequest = new SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotRestoreRequest();
             sDSnapshotRestoreRequest.SnapshotRestoreParams = SnapshotRestoreParams;
             sDSnapshotRestoreRequest.AbortOnError = AbortOnError;
@@ -185,7 +185,7 @@ namespace SDAPIWCFInterfaces.SDSnapshot_11 {
             return base.Channel.SDSnapshotDisconnect(request);
         }
         
-        public SDAPIWCFInterfaces.SDSnapshot_11.SDMessage SDSnapshotDisconnect(SDAPIWCFInterfaces.SDSnapshot_11.SDStorageResource[] StorageResources, bool Shared, SDAPIWCFInterfaces.SDSnapshot_11.VolumeManagerType VolumeManagerType, SDAPIWCFInterfaces.SDSnapshot_11.FileSystemType FileSystemType, bool ForceDisconnect) {
+        public SDAPIWCFInterfaces.SDMessage SDSnapshotDisconnect(SDAPIWCFInterfaces.SDStorageResource[] StorageResources, bool Shared, SDAPIWCFInterfaces.VolumeManagerType VolumeManagerType, SDAPIWCFInterfaces.FileSystemType FileSystemType, bool ForceDisconnect) {
             SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotDisconnectRequest sDSnapshotDisconnectRequest = new SDAPIWCFInterfaces.SDSnapshot_11.SDSnapshotDisconnectRequest();
             sDSnapshotDisconnectRequest.StorageResources = StorageResources;
             sDSnapshotDisconnectRequest.Shared = Shared;
