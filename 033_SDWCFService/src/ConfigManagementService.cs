@@ -25,7 +25,7 @@ namespace SDWCFService
                      ConcurrencyMode = ConcurrencyMode.Reentrant,
                      InstanceContextMode = InstanceContextMode.Single)] 
     [Serializable]
-    public class ConfigManagementService : IConfigManagementService, IDisposable
+    public partial class ConfigManagementService : IConfigManagementService, IDisposable
     {
         private string strID;
         private string szRemoteServerName;

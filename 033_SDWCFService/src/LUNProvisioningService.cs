@@ -14,7 +14,7 @@ namespace SDWCFService
     /// </summary>
     [ServiceBehavior(Namespace = "SnapDrive.LUNProvisioningService", ConcurrencyMode = ConcurrencyMode.Reentrant, InstanceContextMode = InstanceContextMode.Single)]
     [Serializable]
-    public class LUNProvisioningService : SDManagedInterfaces.ILUNProvisioningService_v11, IDisposable
+    public partial class LUNProvisioningService : SDManagedInterfaces.ILUNProvisioningService_v11, IDisposable
     {
         #region Veriable Declaration
 

@@ -18,7 +18,7 @@ namespace SDWCFService
 	InstanceContextMode = InstanceContextMode.Single,
 	Namespace="SnapDrive.iGroupManagementService")] 
     [System.Serializable()]
-    public class iGroupManagementService : IiGroupManagementService, IDisposable
+    public partial class iGroupManagementService : IiGroupManagementService, IDisposable
     {
         /// <summary>
         /// List for storing objects of CIGroupMgmtAdapter Class

@@ -2,11 +2,10 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using SDManagedInterfaces;
-using SDDRInterfaces;
-using SourceProvisioning_CLR;
 
 namespace SDManagedAdaptor
 {
+#if NATIVE_RESIDUE // marshalers to native COM interfaces that are not in the tree
     // Summary:
     //     Provides an ICustomMarshaler implementation to marshal COM interface
     //     objects.
@@ -397,6 +396,7 @@ namespace SDManagedAdaptor
             return marshaler;
         }
     }
+#endif
 
     /// <summary>
     /// Implement a holder for automatic object-cleanup patterns
@@ -456,6 +456,7 @@ namespace SDManagedAdaptor
 
     /// <summary>
     /// Provides an ICustomMarshaler to marshal the L2_StorageVolumeArray IStorageVolumeArray COM interface from
+#if NATIVE_RESIDUE // marshalers to native structs and L2_* helpers that are not in the tree
     /// managed objects directly to COM objects.
     /// </summary>
     // Summary:
@@ -1783,4 +1784,5 @@ namespace SDManagedAdaptor
             return marshaler;
         }
     }
+#endif
 }

@@ -1,12 +1,11 @@
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
-using std;
 using SDManagedAdaptor;
 using SDManagedInterfaces;
 
 namespace SDManagedAdaptor
 {
-	public class CIGroupMgmtAdapter
+	public partial class CIGroupMgmtAdapter
 	{
 		private CIGroupMgmtConnection _conn;
 

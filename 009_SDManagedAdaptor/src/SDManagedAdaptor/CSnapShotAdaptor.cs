@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
-using std;
 using SDManagedAdaptor;
 using SDManagedInterfaces;
 
@@ -12,7 +11,7 @@ namespace SDManagedAdaptor
 	/// Bridges snapshot and vault requests for one server to a CSnapShotConnection and relays the
 	/// connection's callbacks to subscribers of the two events.
 	/// </summary>
-	public class CSnapShotAdaptor : ISnapShotEvent
+	public partial class CSnapShotAdaptor : ISnapShotEvent
 	{
 		private string szRemoteServerName;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
-using std;
 using SDManagedInterfaces;
 
 namespace SDManagedAdaptor
@@ -10,7 +9,7 @@ namespace SDManagedAdaptor
 	/// Holds a transport protocol connection for one server; the connection is created as soon as
 	/// the adaptor is built.
 	/// </summary>
-	public class CTransportProtocolAdaptor
+	public partial class CTransportProtocolAdaptor
 	{
 		private CTransportProtocolConnection _conn;
 

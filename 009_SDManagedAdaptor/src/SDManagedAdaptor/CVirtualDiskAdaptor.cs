@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
-using std;
 using SDManagedAdaptor;
 using SDManagedInterfaces;
 
@@ -13,7 +12,7 @@ namespace SDManagedAdaptor
 	/// Bridges virtual disk requests to a CVirtualDiskConnection and relays its plain and
 	/// percentage progress callbacks to subscribers.
 	/// </summary>
-	public class CVirtualDiskAdaptor : IVirtualDiskEvent
+	public partial class CVirtualDiskAdaptor : IVirtualDiskEvent
 	{
 		private CVirtualDiskConnection _conn;
 

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
-using ATL;
 
 namespace SDManagedAdaptor
 {
@@ -704,7 +703,7 @@ namespace SDManagedAdaptor
     }
 
 
-    public class FCPFabric
+    public partial class FCPFabric
     {
         System.String szRemoteServerName;
         static SDManagedInterfaces.LogUtility logutility;
@@ -730,7 +729,7 @@ namespace SDManagedAdaptor
         }
     }
 
-    public class CHyperVManagementAdaptor
+    public partial class CHyperVManagementAdaptor
     {
         private CHyperVManagementConnection _conn;
         static SDManagedInterfaces.LogUtility logutility;
@@ -749,7 +748,7 @@ namespace SDManagedAdaptor
         }
     }
 
-    public class CHyperVManagement2Adaptor
+    public partial class CHyperVManagement2Adaptor
     {
         private CHyperVManagement2Connection _conn;
         static SDManagedInterfaces.LogUtility logutility;
@@ -767,7 +766,7 @@ namespace SDManagedAdaptor
             this._conn = new CHyperVManagement2Connection(szRemoteServerName);
         }
     }
-    public class iSCSIFabric
+    public partial class iSCSIFabric
     {
         System.String szRemoteServerName;
         static SDManagedInterfaces.LogUtility logutility;
@@ -796,6 +795,7 @@ namespace SDManagedAdaptor
         }
     }
 }
+#if NATIVE_RESIDUE // native pointer-swap helper (Module1)
 namespace std
 {
     /// <summary>
@@ -814,3 +814,4 @@ namespace std
         }
     }
 }
+#endif

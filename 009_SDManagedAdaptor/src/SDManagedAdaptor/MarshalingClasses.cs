@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 
 using SDManagedInterfaces;
 
-using SDAPIInterface;
 using System.Security.Permissions;
 using Microsoft.VisualC;
 namespace SDManagedAdaptor

@@ -17,7 +17,6 @@ using System.Xml.XPath;
 using System.IO.Ports;
 
 using Microsoft.VisualC;
-using SDAPIInterface;
 using SDManagedInterfaces;
 
 namespace SDManagedAdaptor
@@ -220,6 +219,7 @@ namespace SDManagedAdaptor
 
     }
 
+#if NATIVE_RESIDUE // marshalers to native structs that are not in the tree
     public partial class VDCreateInfoMarshaler : ICustomMarshaler
     {
         private static VDCreateInfoMarshaler marshaler = null;
@@ -659,8 +659,10 @@ namespace SDManagedAdaptor
             return VDSysInfoBufferMarshaler.marshaler;
         }
     }
+#endif
 }
 
+#if NATIVE_RESIDUE // CRT start-up code and native helpers
 internal partial class Module1
 {
     internal static unsafe SDManagedAdaptor.CVirtualDiskConnection ResolveConnection(ApwRecord* ptr)
@@ -1232,3 +1234,4 @@ namespace msclr
         }
     }
 }
+#endif

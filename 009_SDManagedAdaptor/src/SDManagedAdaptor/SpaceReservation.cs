@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
-using std;
 using SDManagedAdaptor;
 using SDManagedInterfaces;
 
@@ -11,7 +10,7 @@ namespace SDManagedAdaptor
 	/// Opens a space reservation connection for the named server; the class exposes no operations
 	/// on it.
 	/// </summary>
-	public class SpaceReservation
+	public partial class SpaceReservation
 	{
 		private static LogUtility logutility;
 

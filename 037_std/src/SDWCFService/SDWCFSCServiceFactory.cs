@@ -6,7 +6,6 @@ using System.ServiceModel.Description;
 using System.Timers;
 using System.Management.Instrumentation; 
 using System.Management;
-using SDManaged;
 using SDManagedInterfaces;
 
 namespace SDWCFService
