@@ -126,7 +126,7 @@ namespace SDManagedInterfaces
                 channelFactory.Open();
 
                 channel = channelFactory.CreateChannel();
-                channel.OperationTimeout = TimeSpan.MaxValue;
+                channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
                 channel.Open();
 
                 if (this.server.proxyServer.IsSCAndNoDotNet())

@@ -80,7 +80,7 @@ namespace SDManagedInterfaces
                 }
                 channelFactory.Open();
                 channel = channelFactory.CreateChannel();
-                channel.OperationTimeout = System.TimeSpan.MaxValue;
+                channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
                 (channel as ICommunicationObject).Open();
 
                 // For Sc, there is no support for connecting remotely to Clustered SD using Hostname. This is a potential issue and needs to be resolved.
@@ -272,7 +272,7 @@ namespace SDManagedInterfaces
                 channelFactory.Credentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.None;
                 channelFactory.Open();
                 channel = channelFactory.CreateChannel();
-                channel.OperationTimeout = System.TimeSpan.MaxValue;
+                channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
                 LogUtility.WriteLog("HyperVManagement2Client.CreateDomainChannel: try open client channel...");
                 (channel as ICommunicationObject).Open();
                 LogUtility.WriteLog("HyperVManagement2Client.CreateDomainChannel: client channel opened.");

@@ -85,7 +85,7 @@ namespace SDManagedInterfaces
 				}
 				ChannelFactory.Open();
 				channel = ChannelFactory.CreateChannel();
-				channel.OperationTimeout = TimeSpan.MaxValue;
+				channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
 				channel.Open();
 				if (server.proxyServer.IsSCAndNoDotNet())
 				{

@@ -88,7 +88,7 @@ namespace SDManagedInterfaces
                 }
                 ChannelFactory.Open();
                 channel = ChannelFactory.CreateChannel();
-                channel.OperationTimeout = System.TimeSpan.MaxValue;
+                channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
                 (channel as ICommunicationObject).Open();
 
                 // For Sc, there is no support for connecting remotely to Clustered SD using Hostname. This is a potential issue and needs to be resolved.

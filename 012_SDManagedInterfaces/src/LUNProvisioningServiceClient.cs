@@ -118,7 +118,7 @@ namespace SDManagedInterfaces
                 }
                 channelFactory.Open();
                 channel = channelFactory.CreateChannel();
-                channel.OperationTimeout = TimeSpan.MaxValue;
+                channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
                 channel.Open();
 
                 if (!bLightWeight && server.proxyServer.IsSCAndNoDotNet())

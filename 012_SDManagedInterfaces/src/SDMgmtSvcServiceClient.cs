@@ -72,7 +72,7 @@ namespace SDManagedInterfaces
                     endPointAddress);
                 channelFactory.Open();
                 channel = channelFactory.CreateChannel();
-                channel.OperationTimeout = TimeSpan.MaxValue;
+                channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
                 channel.Open();
             }
             catch (Exception ex)

@@ -109,7 +109,7 @@ namespace SDManagedInterfaces
 				duplexChannelFactory.Open();
 				channel =  duplexChannelFactory.CreateChannel();
 
-				channel.OperationTimeout = TimeSpan.MaxValue;
+				channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
 
 				((ICommunicationObject)channel).Open();
 
@@ -126,7 +126,7 @@ namespace SDManagedInterfaces
 				
 				SpaceReservationFactory.Open();
 				channelspaceReservation =  SpaceReservationFactory.CreateChannel();
-				channelspaceReservation.OperationTimeout = TimeSpan.MaxValue;				
+				channelspaceReservation.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;				
 				((ICommunicationObject)channelspaceReservation).Open();
 
 				if (server.proxyServer.IsSCAndNoDotNet()) {
@@ -217,7 +217,7 @@ namespace SDManagedInterfaces
 					duplexChannelFactory.Open();
 			
 					channel =  duplexChannelFactory.CreateChannel();
-					channel.OperationTimeout = TimeSpan.MaxValue;
+					channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
 					((ICommunicationObject)channel).Open();
 
 					if (server.proxyServer.IsSCAndNoDotNet()) {
@@ -238,7 +238,7 @@ namespace SDManagedInterfaces
 					SpaceReservationFactory.Open();
 				
 					channelspaceReservation =  SpaceReservationFactory.CreateChannel();
-					channelspaceReservation.OperationTimeout = TimeSpan.MaxValue;
+					channelspaceReservation.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
 					((ICommunicationObject)channelspaceReservation).Open();
 
 					server.proxyServer.IsSCAndNoDotNet();

@@ -97,7 +97,7 @@ namespace SDManagedInterfaces
 				ChannelFactory.Open();
 				
 				channel =  ChannelFactory.CreateChannel();
-				channel.OperationTimeout = TimeSpan.MaxValue;
+				channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
 				((ICommunicationObject)channel).Open();
 
 				if (server.proxyServer.IsSCAndNoDotNet()) {

@@ -76,7 +76,7 @@ namespace SDManagedInterfaces
                     {
                         
                         networkTcpStr = string.Format(
-                            "net.tcp://{0}:{1}/SnapDrive/" + Enum.GetName(typeof(ServiceEndPointName), ServiceEndPointName.TransportProtocolService)
+                            "net.tcp://{0}:{1}/SnapDrive/" + "TransportProtocolService"
                             + "{2}",
                             IPssStr,
                             server.PortNo,
@@ -90,7 +90,7 @@ namespace SDManagedInterfaces
                         tcpBinding.Security.Mode = SecurityMode.Message;
                         tcpBinding.Security.Message.ClientCredentialType = MessageCredentialType.UserName;
                         networkTcpStr = string.Format(
-                            "net.tcp://{0}:{1}/SnapDrive/" + Enum.GetName(typeof(ServiceEndPointName), ServiceEndPointName.TransportProtocolService) + "UserName" 
+                            "net.tcp://{0}:{1}/SnapDrive/" + "TransportProtocolService" + "UserName" 
                             + "{2}",
                             IPssStr,
                             server.PortNo,
@@ -122,7 +122,7 @@ namespace SDManagedInterfaces
 
                     channelFactory.Open();
                     channel = channelFactory.CreateChannel();
-                    channel.OperationTimeout = System.TimeSpan.MaxValue;
+                    channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
                     ((ICommunicationObject)channel).Open();
                     
 

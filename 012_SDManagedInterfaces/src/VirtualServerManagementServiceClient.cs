@@ -137,7 +137,7 @@ namespace SDManagedInterfaces
 
                 channelFactory.Open();
                 channel = channelFactory.CreateChannel();
-                channel.OperationTimeout = TimeSpan.MaxValue;
+                channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
                 channel.Open();
             }
             catch (Exception e)

@@ -12,6 +12,12 @@ namespace SDManagedInterfaces
     /// </summary>
     public abstract class WCFClientChannelBase
     {
+        /// <summary>
+        /// The operation timeout of the service channels: no practical limit. TimeSpan.MaxValue is refused by Mono's
+        /// channels (their waits take at most Int32.MaxValue milliseconds, about 24 days).
+        /// </summary>
+        public static readonly TimeSpan NoOperationTimeout = TimeSpan.FromMilliseconds(int.MaxValue);
+
         protected WCFClientChannelBase(SnapDriveServer svr, bool bProxyOnly)
         {
             this.server = svr;

@@ -121,7 +121,7 @@ namespace SDManagedInterfaces
 
                 channelFactory.Open();
                 channel = channelFactory.CreateChannel();
-                channel.OperationTimeout = TimeSpan.MaxValue;
+                channel.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
                 channel.Open();
 
                 if (server.proxyServer.IsSCAndNoDotNet())
