@@ -14,6 +14,8 @@ namespace EvteTo
     /// </summary>
     public enum EvteToAssetType { Fan, PowerSupply, RaidController, Guest, Host, Datastore, DiskDrive, LogicalDrive, ServiceInstance,
         // names the agent module (103) uses, each equal to the member it means
-        HOST = Host, HOST_SYSTEM = Host, HOSTSYSTEM = Host, ESX = Host, SERVICE_INSTANCE = ServiceInstance, EVTETO_SERVICE_CONTENT = ServiceInstance }
+        HOST = Host, HOST_SYSTEM = Host, HOSTSYSTEM = Host, ESX = Host, SERVICE_INSTANCE = ServiceInstance, EVTETO_SERVICE_CONTENT = ServiceInstance,
+        // the name the test client (056) uses
+        VirtualMachine = Guest }
 
 }

@@ -1,5 +1,5 @@
 // Data types of the central server's SOAP service (binding ServerMMSSoapBinding) that the client names. T_Data,
-// T_Cooked, T_Config, T_ConfigMultiValue and T_ActionReport are the agent framework's (dradaria.agent.framework.serverproxy);
+// T_Cooked, T_Config, T_ConfigMultiValue, T_ActionReport and T_CimData are the agent framework's (dradaria.agent.framework.serverproxy);
 // the others carry no members here: nothing in the tree reads or fills their fields.
 global using dradaria.agent.framework.serverproxy;
 
@@ -40,9 +40,6 @@ namespace dradaria.agent.UpdateClient.ServerHealActions
 
     [System.Serializable]
     public partial class T_Cim { }
-
-    [System.Serializable]
-    public partial class T_CimData { }
 
     [System.Serializable]
     public partial class T_CimRecord { }
