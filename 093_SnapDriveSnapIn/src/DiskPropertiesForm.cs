@@ -21,10 +21,8 @@ namespace SnapDriveSnapIn
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
     using DevExpress.XtraEditors.Controls;
-    using DevExpress.Data;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraEditors.DXErrorProvider;
-    using DevExpress.Data.Filtering;
     
     
     

@@ -459,7 +459,6 @@ public void RefreshStart()
     ShowLabelProgress("");
 }
 
-private delegate void ShowLabelProgressDelegate(String s);
 private void ShowLabelProgress(String s)
 {
     if (this.IsDisposed || scopeNode.bViewClosed)

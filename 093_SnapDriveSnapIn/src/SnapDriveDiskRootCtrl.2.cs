@@ -17,8 +17,6 @@ namespace SnapDriveSnapIn
     public partial class SnapDriveDiskRootCtrl : UserControl, IFormViewControl
     {
         #region Private variables
-        private delegate void SetOperationStatusDelegate(SDOperation operation);
-        private delegate void CallbackMessageDelegate(SDOperation operation, string sMachineName, string sMessage);
         #endregion
 
         #region Public members

@@ -9,7 +9,6 @@ using DevExpress.XtraLayout ;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Menu;
 
 using Microsoft.Win32 ;
 

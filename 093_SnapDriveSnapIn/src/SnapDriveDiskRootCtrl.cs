@@ -10,11 +10,9 @@ using DevExpress;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 
 using Microsoft.ManagementConsole;
-using Microsoft.ManagementConsole.Advanced;
 
 using SDManagedInterfaces;
 using SDManagedResources;

@@ -5,7 +5,6 @@ using System.Resources;
 using System.Text;
 
 using Microsoft.ManagementConsole;
-using Microsoft.ManagementConsole.Advanced;
 using Microsoft.Win32;
 using System.Security.Principal;
 using SDManagedInterfaces;

@@ -9,9 +9,7 @@ namespace SnapDriveSnapIn
     using System.Windows.Forms;
 
     using Microsoft.ManagementConsole;
-    using Microsoft.ManagementConsole.Advanced;
     using DevExpress;
-    using DevExpress.Data;
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Nodes;
     using DevExpress.XtraTreeList.Columns;
@@ -24,10 +22,7 @@ namespace SnapDriveSnapIn
     using DevExpress.LookAndFeel;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Drawing;
-    using DevExpress.XtraEditors.Popup;
     using DevExpress.Utils;
-    using DevExpress.XtraEditors.ViewInfo;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraLayout;
     using System.Diagnostics;
