@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using System.Diagnostics;
 
 
-using msErrors;
 using SDManagedInterfaces;
 using SDManagedResources;
 using DevExpress.XtraTreeList;

@@ -15,7 +15,6 @@ using Microsoft.Win32 ;
 using SDManagedInterfaces;
 using Microsoft.ManagementConsole;
 using DevExpress.XtraNavBar;
-using SDSErrorHandling;
 
 namespace SnapDriveSnapIn
 {

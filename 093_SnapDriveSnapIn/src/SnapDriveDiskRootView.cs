@@ -6,7 +6,6 @@ using Microsoft.ManagementConsole ;
 
 using DevExpress.XtraEditors ;
 using SDManagedInterfaces;
-using SDSErrorHandling;
 
 /* The root folder view */
 namespace SnapDriveSnapIn

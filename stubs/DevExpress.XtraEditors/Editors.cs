@@ -40,38 +40,48 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
     }
 
-    public class LabelControl : Label
+    public class LabelControl : Label, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get { return AutoSize ? LabelAutoSizeMode.Horizontal : LabelAutoSizeMode.None; } set { AutoSize = value == LabelAutoSizeMode.Horizontal || value == LabelAutoSizeMode.Default; } }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public BorderStyles BorderStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool ShowCaption { get; set; } = true;
     }
 
-    public class SimpleButton : Button
+    public class SimpleButton : Button, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
 
-    public class TextEdit : TextBox
+    public class TextEdit : TextBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public TextEdit() { Properties = new RepositoryItemTextEdit { Owner = this }; }
         public RepositoryItemTextEdit Properties { get; }
         public object EditValue { get { return Text; } set { Text = value?.ToString() ?? ""; } }
@@ -82,8 +92,10 @@ namespace DevExpress.XtraEditors
         protected void RaiseEditValueChanging(ChangingEventArgs e) { EditValueChanging?.Invoke(this, e); }
     }
 
-    public class CheckEdit : CheckBox
+    public class CheckEdit : CheckBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public CheckEdit() { Properties = new RepositoryItemCheckEdit { Owner = this }; }
         public RepositoryItemCheckEdit Properties { get; }
         public object EditValue { get { return Checked; } set { Checked = value is bool b && b; } }
@@ -91,8 +103,10 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged { add { CheckedChanged += value; } remove { CheckedChanged -= value; } }
     }
 
-    public class PictureEdit : PictureBox
+    public class PictureEdit : PictureBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public PictureEdit() { Properties = new RepositoryItemPictureEdit { Owner = this }; }
         public RepositoryItemPictureEdit Properties { get; }
         public object EditValue { get { return Image; } set { Image = value as Image; } }

@@ -30,8 +30,10 @@ namespace DevExpress.XtraLayout
     public enum SizeConstraintsType { Default, SupportHorzAlignment, SupportVertAlignment, Custom }
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
 
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public string Name { get; set; }
         public string Text { get; set; }
         public string CustomizationFormText { get; set; }

@@ -225,6 +225,7 @@ namespace Microsoft.ManagementConsole
         public string Title { get; set; }
         public Control Control { get; set; }
         public bool Dirty { get; set; }
+        protected virtual void OnInitialize() { }
         protected virtual bool OnApply() { return true; }
         protected virtual bool OnOK() { return OnApply(); }
         protected virtual bool QueryCancel() { return true; }
