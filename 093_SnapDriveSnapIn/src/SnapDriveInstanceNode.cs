@@ -161,7 +161,7 @@ namespace SnapDriveSnapIn
 				{
 					Microsoft.ManagementConsole.Action actionRemoveSDServer = new Microsoft.ManagementConsole.Action("Remove SnapDrive Server","Remove SnapDrive Server");
 					actionRemoveSDServer.ImageIndex = 50;
-					actionRemoveSDServer.Triggered +=new ActionEventHandler(actionUnManage_Triggered);
+					actionRemoveSDServer.Triggered +=new Microsoft.ManagementConsole.Action.ActionEventHandler(actionUnManage_Triggered);
 					ActionsPaneItems.Add(actionRemoveSDServer);
 				}
 				else
@@ -193,7 +193,7 @@ namespace SnapDriveSnapIn
 				{
 					Microsoft.ManagementConsole.Action actionRemoveSDServer = new Microsoft.ManagementConsole.Action("Remove SnapDrive Server","Remove SnapDrive Server");
 					actionRemoveSDServer.ImageIndex = 50;
-					actionRemoveSDServer.Triggered +=new ActionEventHandler(actionUnManage_Triggered);
+					actionRemoveSDServer.Triggered +=new Microsoft.ManagementConsole.Action.ActionEventHandler(actionUnManage_Triggered);
 					ActionsPaneItems.Add(actionRemoveSDServer);
 				}
 				else
@@ -206,24 +206,24 @@ namespace SnapDriveSnapIn
 				"Notification Settings","Notification Settings");
 			actionSDNotification.ImageIndex = 47;
 			ActionsPaneItems.Add(actionSDNotification);
-			actionSDNotification.Triggered +=new ActionEventHandler(actionSDNotification_Triggered);
+			actionSDNotification.Triggered +=new Microsoft.ManagementConsole.Action.ActionEventHandler(actionSDNotification_Triggered);
 
 			Microsoft.ManagementConsole.Action actionSDLic  = new Microsoft.ManagementConsole.Action(
 				"SnapDrive Licenses","SnapDrive Licenses");
 			actionSDLic.ImageIndex = 48;
 			ActionsPaneItems.Add(actionSDLic);
-			actionSDLic.Triggered +=new ActionEventHandler(actionSDLicenses_Triggered);
+			actionSDLic.Triggered +=new Microsoft.ManagementConsole.Action.ActionEventHandler(actionSDLicenses_Triggered);
 
 			Microsoft.ManagementConsole.Action actionSDInfo  = new Microsoft.ManagementConsole.Action(
 				"SnapDrive Info","SnapDrive Info");
 			actionSDInfo.ImageIndex = 51;
-			actionSDInfo.Triggered +=new ActionEventHandler(actionSDInfo_Triggered);
+			actionSDInfo.Triggered +=new Microsoft.ManagementConsole.Action.ActionEventHandler(actionSDInfo_Triggered);
 			ActionsPaneItems.Add(actionSDInfo);
  
 			Microsoft.ManagementConsole.Action actionConnectionProtocol = new Microsoft.ManagementConsole.Action(
 				"Transport Protocol Settings","Transport Protocol Settings");
 			actionConnectionProtocol.ImageIndex = 93;
-			actionConnectionProtocol.Triggered +=new ActionEventHandler(actionConnectionProtocol_Triggered);
+			actionConnectionProtocol.Triggered +=new Microsoft.ManagementConsole.Action.ActionEventHandler(actionConnectionProtocol_Triggered);
 			ActionsPaneItems.Add(actionConnectionProtocol);
 
 			if(server.IsGuestOs == true)
@@ -231,7 +231,7 @@ namespace SnapDriveSnapIn
 				Microsoft.ManagementConsole.Action actionLoginSetting = new Microsoft.ManagementConsole.Action(
 					"VirtualCenter or ESX Server Login Settings","VirtualCenter or ESX Server Login Settings");
 				actionLoginSetting.ImageIndex = 93;
-				actionLoginSetting.Triggered += new ActionEventHandler(actionVirtualServerManagement_Triggered);
+				actionLoginSetting.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionVirtualServerManagement_Triggered);
 				// The login settings action is always added for a guest OS, but it is enabled only
 				// when the dialog reports that it can be used.
 				if(ESXRootCredentialDialog.ESXRootCredentialDialog_Enabled() == false)

@@ -13,13 +13,18 @@ namespace DevExpress.XtraTab
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool PageVisible { get; set; } = true;
+        public Image Image { get { return image; } set { image = value; } }
+        Image image;
         public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
     }
 
     public class XtraTabControl : TabControl
     {
+        public new XtraTabPageCollection TabPages { get { return pages ?? (pages = new XtraTabPageCollection(this)); } }
+        XtraTabPageCollection pages;
         public XtraTabPage SelectedTabPage { get { return SelectedTab as XtraTabPage; } set { SelectedTab = value; } }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event TabPageChangedEventHandler SelectedPageChanged;
@@ -35,6 +40,18 @@ namespace DevExpress.XtraTab
             base.OnSelected(e);
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(null, e.TabPage as XtraTabPage));
         }
+    }
+
+    public class XtraTabPageCollection : System.Collections.CollectionBase
+    {
+        readonly TabControl owner;
+        public XtraTabPageCollection(TabControl owner) { this.owner = owner; }
+        public XtraTabPage this[int index] { get { return (XtraTabPage)owner.TabPages[index]; } }
+        public void Add(XtraTabPage page) { owner.TabPages.Add(page); List.Add(page); }
+        public void AddRange(XtraTabPage[] pages) { foreach (XtraTabPage p in pages) Add(p); }
+        public bool Contains(XtraTabPage page) { return owner.TabPages.Contains(page); }
+        public void Remove(XtraTabPage page) { owner.TabPages.Remove(page); List.Remove(page); }
+        public int IndexOf(XtraTabPage page) { return owner.TabPages.IndexOf(page); }
     }
 
     public class PageAppearance
@@ -88,6 +105,9 @@ namespace DevExpress.XtraBars
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
         public List<BarItem> Items { get; } = new List<BarItem>();
         public int MaxItemId { get; set; }
+        public object Images { get; set; }
+        public event ItemClickEventHandler ItemClick;
+        internal void RaiseItemClick(BarItem item) { ItemClick?.Invoke(this, new ItemClickEventArgs(item)); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -104,10 +124,21 @@ namespace DevExpress.XtraBars
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
         public event ItemClickEventHandler ItemClick;
-        internal void RaiseClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
+        internal BarManager Manager { get; set; }
+        internal void RaiseClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); Manager?.RaiseItemClick(this); }
     }
 
-    public class BarButtonItem : BarItem { }
+    public class BarButtonItem : BarItem
+    {
+        public int ImageIndex { get; set; } = -1;
+    }
+
+    public class BarItemLink
+    {
+        public BarItemLink(BarItem item) { Item = item; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; set; }
+    }
 
     public class LinkPersistInfo
     {
@@ -130,8 +161,18 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
         public string Name { get; set; }
+        public event EventHandler BeforePopup;
+        public event EventHandler Popup;
+        public BarItemLink AddItem(BarItem item)
+        {
+            item.Manager = Manager;
+            LinksPersistInfo.Add(new LinkPersistInfo(item));
+            return new BarItemLink(item);
+        }
+        public void ClearLinks() { LinksPersistInfo.Clear(); }
         public void ShowPopup(Point screenPoint)
         {
+            BeforePopup?.Invoke(this, EventArgs.Empty);
             var strip = new ContextMenuStrip();
             foreach (LinkPersistInfo link in LinksPersistInfo)
             {
@@ -141,6 +182,7 @@ namespace DevExpress.XtraBars
                 strip.Items.Add(menuItem);
             }
             strip.Show(screenPoint);
+            Popup?.Invoke(this, EventArgs.Empty);
         }
         public void BeginInit() { }
         public void EndInit() { }

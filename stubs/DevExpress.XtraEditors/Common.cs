@@ -90,6 +90,8 @@ namespace DevExpress.Utils
         public ImageList.ImageCollection Images { get { return list.Images; } }
         public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }
         public void AddImage(Image image) { list.Images.Add(image); }
+        public Color TransparentColor { get { return list.TransparentColor; } set { list.TransparentColor = value; } }
+        public void AddImageStrip(Image strip) { if (strip != null) list.Images.AddStrip(strip); }
     }
 
     public class ToolTipController : Component
@@ -104,6 +106,8 @@ namespace DevExpress.Utils
         readonly Label label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
         public WaitDialogForm() : this("Loading Data. Please Wait.") { }
         public WaitDialogForm(string caption) : this(caption, "") { }
+        public WaitDialogForm(string caption, string title, Size size) : this(caption, title) { Size = size; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public WaitDialogForm(string caption, string title)
         {
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -184,6 +188,7 @@ namespace DevExpress.Utils.Menu
         public string Caption { get; set; }
         public bool Enabled { get; set; } = true;
         public bool BeginGroup { get; set; }
+        public bool Visible { get; set; } = true;
         public object Tag { get; set; }
         public Image Image { get; set; }
         public event EventHandler Click;
@@ -191,7 +196,7 @@ namespace DevExpress.Utils.Menu
         {
             var item = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled, Tag = Tag };
             item.Click += (s, e) => Click?.Invoke(this, e);
-            if (this is DXSubMenuItem sub) foreach (DXMenuItem child in sub.Items) item.DropDownItems.Add(child.ToToolStripItem());
+            if (this is DXSubMenuItem sub) foreach (DXMenuItem child in sub.Items) if (child.Visible) item.DropDownItems.Add(child.ToToolStripItem());
             return item;
         }
     }

@@ -14,6 +14,8 @@ namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
+    public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
+
     public class XtraForm : Form
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -36,6 +38,8 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBoxEx
     {
+        public static DialogResult Show(string text) { return MessageBox.Show(text); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
     }
@@ -45,6 +49,7 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
         public void EndInit() { }
         public LabelControl() { AutoSize = true; }
+        public object StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get { return AutoSize ? LabelAutoSizeMode.Horizontal : LabelAutoSizeMode.None; } set { AutoSize = value == LabelAutoSizeMode.Horizontal || value == LabelAutoSizeMode.Default; } }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -65,12 +70,14 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public BorderStyles BorderStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool ShowCaption { get; set; } = true;
     }
 
     public class SimpleButton : Button, ISupportInitialize
     {
+        public HorzAlignment ImageAlignment { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -89,6 +96,9 @@ namespace DevExpress.XtraEditors
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler EditValueChanged { add { TextChanged += value; } remove { TextChanged -= value; } }
         public bool IsModified { get { return Modified; } set { Modified = value; } }
+        public object OldEditValue { get; internal set; }
+        public object StyleController { get; set; }
+        protected override void OnEnter(EventArgs e) { OldEditValue = EditValue; base.OnEnter(e); }
         protected void RaiseEditValueChanging(ChangingEventArgs e) { EditValueChanging?.Invoke(this, e); }
     }
 
@@ -105,6 +115,7 @@ namespace DevExpress.XtraEditors
 
     public class PictureEdit : PictureBox, ISupportInitialize
     {
+        public object StyleController { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         public PictureEdit() { Properties = new RepositoryItemPictureEdit { Owner = this }; }
@@ -130,12 +141,30 @@ namespace DevExpress.XtraEditors
 
     public class ComboBoxEdit : ComboBox
     {
-        public ComboBoxEdit() { Properties = new RepositoryItemComboBox { Owner = this }; }
+        public ComboBoxEdit() { Properties = this is MRUEdit ? new RepositoryItemMRUEdit { Owner = this } : new RepositoryItemComboBox { Owner = this }; }
         public RepositoryItemComboBox Properties { get; }
+        public event ChangingEventHandler EditValueChanging;
+        public event EventHandler EditValueChanged;
+        object lastValue;
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            var changing = new ChangingEventArgs(lastValue, Text);
+            EditValueChanging?.Invoke(this, changing);
+            lastValue = Text;
+            EditValueChanged?.Invoke(this, e);
+        }
         public object EditValue { get { return SelectedItem ?? Text; } set { SelectedItem = value; if (SelectedItem == null) Text = value?.ToString(); } }
     }
 
-    public class MRUEdit : ComboBoxEdit { }
+    public class MRUEdit : ComboBoxEdit
+    {
+        public MRUEdit() { DropDownClosed += (s, e) => CloseUp?.Invoke(this, new CloseUpEventArgs(SelectedItem)); }
+        public new RepositoryItemMRUEdit Properties { get { return (RepositoryItemMRUEdit)base.Properties; } }
+        public event CloseUpEventHandler CloseUp;
+        public void ShowPopup() { DroppedDown = true; }
+        public void ClosePopup(PopupCloseMode mode) { DroppedDown = false; }
+    }
 
     public class ImageComboBoxEdit : ComboBox
     {
@@ -198,6 +227,8 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public bool AllowNullInput { get; set; }
+        public event CancelEventHandler Validating { add { if (Owner != null) Owner.Validating += value; } remove { if (Owner != null) Owner.Validating -= value; } }
+        public event EventHandler EditValueChanged { add { if (Owner != null) Owner.TextChanged += value; } remove { if (Owner != null) Owner.TextChanged -= value; } }
         public char PasswordChar { get { return (Owner as TextBox)?.PasswordChar ?? '\0'; } set { if (Owner is TextBox t) t.PasswordChar = value; } }
     }
 
@@ -217,6 +248,9 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get { return (Owner as ProgressBar)?.Maximum ?? maximum; } set { maximum = value; if (Owner is ProgressBar p) p.Maximum = value; } }
         int minimum, maximum = 100;
         public bool ShowTitle { get; set; }
+        public bool PercentView { get; set; }
+        public Color StartColor { get; set; }
+        public Color EndColor { get; set; }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar
@@ -231,9 +265,18 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get; set; }
     }
 
-    public class RepositoryItemMRUEdit : RepositoryItemComboBox { }
+    public class RepositoryItemMRUEdit : RepositoryItemComboBox, ISupportInitialize
+    {
+        public event ButtonPressedEventHandler ButtonClick;
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox { }
+    public class RepositoryItemImageComboBox : RepositoryItemComboBox
+    {
+        public object SmallImages { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
+    }
 }
 
 namespace DevExpress.XtraEditors.Controls

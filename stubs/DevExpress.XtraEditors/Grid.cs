@@ -22,6 +22,8 @@ namespace DevExpress.XtraGrid
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public bool UseEmbeddedNavigator { get; set; }
+        public Control EmbeddedNavigator { get; } = new Control();
+        public BaseView FocusedView { get { return mainView; } }
         public new object DataSource { get { return base.DataSource; } set { base.DataSource = value; (mainView as ColumnView)?.PopulateColumns(); } }
         public void RefreshDataSource() { Refresh(); }
         public new void BeginInit() { }
@@ -46,6 +48,8 @@ namespace DevExpress.XtraGrid.Columns
         public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public object Tag { get; set; }
+        public string ToolTip { get; set; }
+        public int GroupIndex { get; set; } = -1;
     }
 
     public class GridColumnCollection : List<GridColumn>
@@ -123,6 +127,40 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
         public void RefreshData() { GridControl?.Refresh(); }
+        /// <summary>Binds the grid to the data and makes one view column for each of its columns.</summary>
+        public void PopulateColumns(object dataSource)
+        {
+            if (GridControl == null) return;
+            GridControl.DataSource = dataSource;
+            foreach (DataGridViewColumn c in GridControl.Columns)
+                if (Columns.ColumnByFieldName(c.DataPropertyName) == null)
+                    Columns.Add(new GridColumn { FieldName = c.DataPropertyName, Name = c.Name, Caption = c.HeaderText, VisibleIndex = c.Index });
+        }
+        public DevExpress.XtraEditors.TextEdit ActiveEditor { get; internal set; }
+        public event CancelEventHandler ShowingEditor;
+        public void DeleteRow(int rowHandle)
+        {
+            if (GridControl == null || rowHandle < 0 || rowHandle >= GridControl.Rows.Count) return;
+            if (GridControl.DataSource is System.Collections.IList list && rowHandle < list.Count) { list.RemoveAt(rowHandle); GridControl.Refresh(); }
+            else if (GridControl.DataSource == null) GridControl.Rows.RemoveAt(rowHandle);
+        }
+        public void SelectCell(int rowHandle, GridColumn column)
+        {
+            if (GridControl == null || rowHandle < 0 || rowHandle >= GridControl.Rows.Count) return;
+            foreach (DataGridViewColumn c in GridControl.Columns)
+                if (c.DataPropertyName == column.FieldName) GridControl.CurrentCell = GridControl.Rows[rowHandle].Cells[c.Index];
+        }
+        public void SetColumnError(GridColumn column, string errorText)
+        {
+            if (GridControl?.CurrentRow != null) GridControl.CurrentRow.ErrorText = errorText ?? "";
+        }
+        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
+        {
+            for (int i = Math.Max(0, startRowHandle); i < RowCount; i++)
+                if (Convert.ToString(GetRowCellValue(i, column)) == text) return i;
+            return -1;
+        }
+        public bool IsGroupRow(int rowHandle) { return false; }
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -200,6 +238,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event InitNewRowEventHandler InitNewRow;
         public event GridMenuEventHandler PopupMenuShowing;
+        public event GridMenuEventHandler ShowGridMenu;
     }
 
     public class CustomRowCellEditEventArgs : EventArgs

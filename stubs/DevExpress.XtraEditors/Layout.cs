@@ -76,6 +76,8 @@ namespace DevExpress.XtraLayout
         public LayoutType DefaultLayoutType { get; set; }
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public bool Expanded { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public Image CaptionImage { get; set; }
     }
 
     public class LayoutControl : Panel, ISupportInitialize
@@ -86,6 +88,9 @@ namespace DevExpress.XtraLayout
         public ViewOptions OptionsFocus { get; } = new ViewOptions();
         public ViewOptions OptionsView { get; } = new ViewOptions();
         public ToolTipController ToolTipController { get; set; }
+        public bool UseLocalBindingContext { get; set; }
+        public bool AllowCustomizationMenu { get; set; } = true;
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -52,6 +52,9 @@ namespace DevExpress.XtraTreeList.Nodes
             UpdateText();
         }
         public string GetDisplayText(object column) { return GetValue(column)?.ToString() ?? ""; }
+        public bool Focused { get { return TreeList.FocusedNode == this; } set { if (value) TreeList.FocusedNode = this; } }
+        public void ExpandAll() { Row.ExpandAll(); }
+        public TreeListNode LastNode { get { return Nodes.LastNode; } }
         internal void UpdateText() { Row.Text = string.Join("  |  ", Array.ConvertAll(Values, v => v?.ToString() ?? "")); }
     }
 
@@ -123,6 +126,8 @@ namespace DevExpress.XtraTreeList.Columns
 
 namespace DevExpress.XtraTreeList
 {
+    public enum TreeListState { Regular, Editing, ColumnDragging, NodeDragging, ColumnSizing, Design }
+
     public enum HitInfoType { None, Cell, Column, Button, StateImage, SelectImage, RowIndicator, Row, VScrollBar, HScrollBar, DragNode, RowPreview, Empty }
 
     public class TreeListHitInfo
@@ -158,6 +163,36 @@ namespace DevExpress.XtraTreeList
         public string ParentFieldName { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public TreeListColumn FocusedColumn { get; set; }
+        public Form CustomizationForm { get; private set; }
+        public Rectangle CustomizationFormBounds { get; set; }
+        public TreeListState State { get { return TreeListState.Regular; } }
+        public int LeftCoord { get; set; }
+        public int TopVisibleNodeIndex { get; set; }
+        public event EventHandler EndSorting;
+        /// <summary>Keeps the column widths and order under a registry key (HKEY_CURRENT_USER\path).</summary>
+        public void SaveLayoutToRegistry(string path)
+        {
+            using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path))
+                foreach (TreeListColumn c in Columns) key.SetValue(c.FieldName ?? c.Name ?? c.AbsoluteIndex.ToString(), c.VisibleIndex + "," + c.Width);
+        }
+        public void RestoreLayoutFromRegistry(string path)
+        {
+            using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(path))
+            {
+                if (key == null) return;
+                foreach (TreeListColumn c in Columns)
+                {
+                    string[] v = (key.GetValue(c.FieldName ?? c.Name ?? c.AbsoluteIndex.ToString()) as string ?? "").Split(',');
+                    int index, width;
+                    if (v.Length == 2 && int.TryParse(v[0], out index) && int.TryParse(v[1], out width)) { c.VisibleIndex = index; c.Width = width; }
+                }
+            }
+        }
+        public TreeListNode FindNodeByFieldValue(string fieldName, object value)
+        {
+            TreeListColumn column = Columns[fieldName];
+            return column == null ? null : Find(Nodes, n => Equals(n.GetValue(column), value));
+        }
 
         public TreeListNode FocusedNode
         {

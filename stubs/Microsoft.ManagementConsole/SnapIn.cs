@@ -52,6 +52,12 @@ namespace Microsoft.ManagementConsole
         public void SetData(byte[] value) { data = value ?? new byte[0]; }
     }
 
+    public class WritableSharedDataItem : SharedDataItem
+    {
+        public WritableSharedDataItem(string clipboardFormatId, bool requiresCallback) : base(clipboardFormatId) { RequiresCallback = requiresCallback; }
+        public bool RequiresCallback { get; }
+    }
+
     public class SharedData
     {
         readonly List<SharedDataItem> items = new List<SharedDataItem>();
@@ -89,7 +95,12 @@ namespace Microsoft.ManagementConsole
 
     public class SyncStatus : Status { }
 
-    public class CustomStatus : Status { }
+    /// <summary>A status the snap-in starts itself for a node, shown in the console's status line.</summary>
+    public class CustomStatus : Status
+    {
+        public ScopeNode Node { get; private set; }
+        public void Start(ScopeNode node) { Node = node; ReportProgress(0, 0, Title); }
+    }
 
     public class Action
     {

@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using SDManagedInterfaces;
+
+namespace SnapDriveSnapIn
+{
+    /// <summary>Captions of the snap-in's message boxes.</summary>
+    public static class GlobalConstants
+    {
+        public const string SnapDriveCaption = "SnapDrive";
+        public const string DiskCaption = "Disks";
+        public const string SnapshotCaption = "Snapshots";
+        public const string iSCSICaption = "iSCSI Management";
+        public const string InitiatorsCaption = "Initiators Management";
+    }
+
+    /// <summary>The help file beside the snap-in and its topics.</summary>
+    public static class HelpConstants
+    {
+        public const string IDS_MAIN_TOPIC = "main.htm";
+        public const string IDS_VLD_BASE_TOPIC = "disks.htm";
+        public const string IDS_CREATE_VLD_TOPIC = "create_disk.htm";
+        public const string IDS_SNAPSHOT_BASE_TOPIC = "snapshots.htm";
+        public const string IDS_ISCSI_BASE_TOPIC = "iscsi.htm";
+        public const string IDS_MANAGE_ISCSI_TOPIC = "manage_iscsi.htm";
+        public const string IDS_MULTI_SNAPDRIVES_TOPIC = "multiple_instances.htm";
+        public const string IDS_NOTIFICATION_VLD_TOPIC = "notification.htm";
+        public const string IDS_STORAGE_SYSTEM_MGMT = "storage_systems.htm";
+
+        public static string GetHelpPathName()
+        {
+            return Path.Combine(Path.GetDirectoryName(typeof(HelpConstants).Assembly.Location), "SnapDrive.chm");
+        }
+    }
+
+    /// <summary>Row labels of the disk details grid and the disk view's status texts.</summary>
+    public static class VirtualDiskConstants
+    {
+        public const string FilerName = "Storage System";
+        public const string FilerDiskPath = "Storage System Path";
+        public const string DiskSize = "Disk Size";
+        public const string DiskType = "Disk Type";
+        public const string DiskSerialNo = "Disk Serial Number";
+        public const string BackedBySnapPath = "Backed by Snapshot";
+        public const string SnapMirrorStatus = "SnapMirror Status";
+        public const string RestoreStatus = "Restore Status";
+        public const string PartitionType = "Partition Type";
+        public const string VolumeMountPoint = "Volume Mount Points";
+        public const string LunDescription = "LUN Description";
+        public const string LastModifiedTimeString = "Last refreshed:";
+        public const string RefreshString = "Refreshing...";
+    }
+
+    /// <summary>Column names of the snapshot grids.</summary>
+    public static class SnapShotConstants
+    {
+        public const string DiskSnapShotName = "Name";
+        public const string Created = "Created";
+        public const string PercentageUsed = "% Used";
+        public const string PercentageTotal = "% Total";
+        public const string SnapshotStatus = "Status";
+    }
+
+    /// <summary>Indexes into the console's small image strip for the iSCSI nodes and actions.</summary>
+    public enum ImageResourcesIndex
+    {
+        IMG_ISCSI_CONN_MGMT = 68,
+        IMG_ISCSI_ES_SMALL = 71
+    }
+
+    public static class DiskPartitionType
+    {
+        public static string ToString(M_ELUNPartitionStyle style)
+        {
+            switch (style)
+            {
+                case M_ELUNPartitionStyle.eMBRPartitionStyle: return "MBR";
+                case M_ELUNPartitionStyle.eGPTPartitionStyle: return "GPT";
+                case M_ELUNPartitionStyle.eRawPartitionStyle: return "RAW";
+                default: return "Unknown";
+            }
+        }
+    }
+}
