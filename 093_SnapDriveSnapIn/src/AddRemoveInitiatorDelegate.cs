@@ -90,7 +90,7 @@ namespace SnapDriveSnapIn
         {
             try
             {
-                operation.OperationStatus = SDManagedInterfaces.SDOperationStatus.OperationProgress;
+                operation.OperationStatus = SDOperationStatus.OperationProgress;
                 // An initiator that is both removed and re-added counts once toward each total, so
                 // each count matches the number of entries the loops below build.
                 foreach (KeyValuePair<string, InitiatorInfo> ii in hostInitiator.InitiatorInfoDictionary)
@@ -123,15 +123,15 @@ namespace SnapDriveSnapIn
                             vdPathManagement.AddPathNodeParams[cc].PathsParam.filerName = operation.vdInfo.szFilerName;
                             vdPathManagement.AddPathNodeParams[cc].PathsParam.serialNumber = operation.vdInfo.szDiskSerialNum;
                             vdPathManagement.AddPathNodeParams[cc].PathsParam.lunPath = operation.vdInfo.szFilerDiskPath;
-                            if (ii.Value.initiator.initiatorType == M_EInitiatorType.e_InitiatorType_FC)
+                            if (ii.Value.initiator.initiatorType == M_EInitiatorType.eInitiatorType_FCP)
                             {
-                                vdPathManagement.AddPathNodeParams[cc].PathsParam.initiators[0].initiatorType = M_EInitiatorType.e_InitiatorType_FC;
+                                vdPathManagement.AddPathNodeParams[cc].PathsParam.initiators[0].initiatorType = M_EInitiatorType.eInitiatorType_FCP;
                                 vdPathManagement.AddPathNodeParams[cc].PathsParam.initiators[0].fcpInitiator = new VDFcpInitiator();
                                 vdPathManagement.AddPathNodeParams[cc].PathsParam.initiators[0].fcpInitiator.initiatorPortName = ii.Value.initiator.fcpInitiator.initiatorPortName;
                             }
-                            else if (ii.Value.initiator.initiatorType == M_EInitiatorType.e_InitiatorType_ISCSI)
+                            else if (ii.Value.initiator.initiatorType == M_EInitiatorType.eInitiatorType_ISCSI)
                             {
-                                vdPathManagement.AddPathNodeParams[cc].PathsParam.initiators[0].initiatorType = M_EInitiatorType.e_InitiatorType_ISCSI;
+                                vdPathManagement.AddPathNodeParams[cc].PathsParam.initiators[0].initiatorType = M_EInitiatorType.eInitiatorType_ISCSI;
                                 vdPathManagement.AddPathNodeParams[cc].PathsParam.initiators[0].iscsiInitiator = new VDIscsiInitiator();
                                 vdPathManagement.AddPathNodeParams[cc].PathsParam.initiators[0].iscsiInitiator.nodeName = ii.Value.initiator.iscsiInitiator.nodeName;
                             }
@@ -162,15 +162,15 @@ namespace SnapDriveSnapIn
                             vdPathManagement.RemovePathNodeParams[cc].PathsParam.filerName = operation.vdInfo.szFilerName;
                             vdPathManagement.RemovePathNodeParams[cc].PathsParam.serialNumber = operation.vdInfo.szDiskSerialNum;
                             vdPathManagement.RemovePathNodeParams[cc].PathsParam.lunPath = operation.vdInfo.szFilerDiskPath;
-                            if (kvp.Value.initiator.initiatorType == M_EInitiatorType.e_InitiatorType_FC)
+                            if (kvp.Value.initiator.initiatorType == M_EInitiatorType.eInitiatorType_FCP)
                             {
-                                vdPathManagement.RemovePathNodeParams[cc].PathsParam.initiators[0].initiatorType = M_EInitiatorType.e_InitiatorType_FC;
+                                vdPathManagement.RemovePathNodeParams[cc].PathsParam.initiators[0].initiatorType = M_EInitiatorType.eInitiatorType_FCP;
                                 vdPathManagement.RemovePathNodeParams[cc].PathsParam.initiators[0].fcpInitiator = new VDFcpInitiator();
                                 vdPathManagement.RemovePathNodeParams[cc].PathsParam.initiators[0].fcpInitiator.initiatorPortName = kvp.Value.initiator.fcpInitiator.initiatorPortName;
                             }
-                            else if (kvp.Value.initiator.initiatorType == M_EInitiatorType.e_InitiatorType_ISCSI)
+                            else if (kvp.Value.initiator.initiatorType == M_EInitiatorType.eInitiatorType_ISCSI)
                             {
-                                vdPathManagement.RemovePathNodeParams[cc].PathsParam.initiators[0].initiatorType = M_EInitiatorType.e_InitiatorType_ISCSI;
+                                vdPathManagement.RemovePathNodeParams[cc].PathsParam.initiators[0].initiatorType = M_EInitiatorType.eInitiatorType_ISCSI;
                                 vdPathManagement.RemovePathNodeParams[cc].PathsParam.initiators[0].iscsiInitiator = new VDIscsiInitiator();
                                 vdPathManagement.RemovePathNodeParams[cc].PathsParam.initiators[0].iscsiInitiator.nodeName = kvp.Value.initiator.iscsiInitiator.nodeName;
                             }
@@ -194,12 +194,12 @@ namespace SnapDriveSnapIn
                         operation.ePathManagementOperation = EPATHMANAGEMENTOPERATION.PATH_MANAGEMENT_REMOVE;
                         string strInitiator = "";
                         if ((operation.PathNodeParam != null) && (operation.PathNodeParam.PathsParam != null) && (operation.PathNodeParam.PathsParam.initiators != null)
-                            && (operation.PathNodeParam.PathsParam.initiators.Count > 0) && (operation.PathNodeParam.PathsParam.initiators[0].initiatorType == M_EInitiatorType.e_InitiatorType_FC))
+                            && (operation.PathNodeParam.PathsParam.initiators.Count > 0) && (operation.PathNodeParam.PathsParam.initiators[0].initiatorType == M_EInitiatorType.eInitiatorType_FCP))
                         {
                             strInitiator = operation.PathNodeParam.PathsParam.initiators[0].fcpInitiator.initiatorPortName;
                         }
                         else if ((operation.PathNodeParam != null) && (operation.PathNodeParam.PathsParam != null) && (operation.PathNodeParam.PathsParam.initiators != null)
-                            && (operation.PathNodeParam.PathsParam.initiators.Count > 0) && (operation.PathNodeParam.PathsParam.initiators[0].initiatorType == M_EInitiatorType.e_InitiatorType_ISCSI))
+                            && (operation.PathNodeParam.PathsParam.initiators.Count > 0) && (operation.PathNodeParam.PathsParam.initiators[0].initiatorType == M_EInitiatorType.eInitiatorType_ISCSI))
                         {
                             strInitiator = operation.PathNodeParam.PathsParam.initiators[0].iscsiInitiator.nodeName;
                         }
@@ -226,12 +226,12 @@ namespace SnapDriveSnapIn
                         operation.ePathManagementOperation = EPATHMANAGEMENTOPERATION.PATH_MANAGEMENT_ADD;
                         string strInitiator = "";
                         if ((operation.PathNodeParam != null) && (operation.PathNodeParam.PathsParam != null) && (operation.PathNodeParam.PathsParam.initiators != null)
-                            && (operation.PathNodeParam.PathsParam.initiators.Count > 0) && (operation.PathNodeParam.PathsParam.initiators[0].initiatorType == M_EInitiatorType.e_InitiatorType_FC))
+                            && (operation.PathNodeParam.PathsParam.initiators.Count > 0) && (operation.PathNodeParam.PathsParam.initiators[0].initiatorType == M_EInitiatorType.eInitiatorType_FCP))
                         {
                             strInitiator = operation.PathNodeParam.PathsParam.initiators[0].fcpInitiator.initiatorPortName;
                         }
                         else if ((operation.PathNodeParam != null) && (operation.PathNodeParam.PathsParam != null) && (operation.PathNodeParam.PathsParam.initiators != null)
-                            && (operation.PathNodeParam.PathsParam.initiators.Count > 0) && (operation.PathNodeParam.PathsParam.initiators[0].initiatorType == M_EInitiatorType.e_InitiatorType_ISCSI))
+                            && (operation.PathNodeParam.PathsParam.initiators.Count > 0) && (operation.PathNodeParam.PathsParam.initiators[0].initiatorType == M_EInitiatorType.eInitiatorType_ISCSI))
                         {
                             strInitiator = operation.PathNodeParam.PathsParam.initiators[0].iscsiInitiator.nodeName;
                         }
@@ -248,7 +248,7 @@ namespace SnapDriveSnapIn
                 }
 
                 // Done is set only when every remove and add call has returned without throwing.
-                operation.OperationStatus = SDManagedInterfaces.SDOperationStatus.OperationDone;
+                operation.OperationStatus = SDOperationStatus.OperationDone;
 
             }
             catch (ThreadAbortException e)
@@ -257,7 +257,7 @@ namespace SnapDriveSnapIn
             }
             catch (Exception e)
             {
-                operation.OperationStatus = SDManagedInterfaces.SDOperationStatus.OperationFailed;
+                operation.OperationStatus = SDOperationStatus.OperationFailed;
                 SDOperationProgressHolder.GetUniqueInstance().AddOperationProgressMessage(svr.HostName,
                             operation, svr.HostName, new SDOperationData("Operation Failed",
                                 SDOperationStatus.OperationProgress));

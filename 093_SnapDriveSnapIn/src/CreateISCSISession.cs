@@ -250,7 +250,7 @@ namespace SnapDriveSnapIn
                 {
                     for (int j = 0; j < vdsysinfobuffer.Buffer[i].DriverPropBuffer.Count; j++)
                     {
-                        if (vdsysinfobuffer.Buffer[i].DriverPropBuffer[j].driverType == M_EDriverType.DRIVER_TYPE_ISCSI_MSFT)
+                        if (vdsysinfobuffer.Buffer[i].DriverPropBuffer[j].driverType == M_EDriverType.eDriverType_ISCSI)
                         {
                             List<SDMsftIscsiAdapter> list = vdsysinfobuffer.Buffer[i].DriverPropBuffer[j].iscsi.msft.adapters;
                             for (int k = 0; k < list.Count; k++)

@@ -788,7 +788,7 @@ namespace SnapDriveSnapIn
                 }
 
                 String szIntiator = ((object)item.Value).ToString();
-                if (hiList.InitiatorInfoDictionary[szIntiator].initiator.initiatorType == M_EInitiatorType.SDINITIATOR_ISCSI)
+                if (hiList.InitiatorInfoDictionary[szIntiator].initiator.initiatorType == M_EInitiatorType.eInitiatorType_ISCSI)
                 {
                     if (ConnectMSiSCSIInitiatorToTarget(GetSelectedNode()) == false)
                         return  false;

@@ -73,7 +73,7 @@ namespace SnapDriveSnapIn
                         foreach (VDFcpPortProp port in adapter.PortPropBuffer)
                         {
                             VDInitiator initiator = new VDInitiator();
-                            initiator.initiatorType = M_EInitiatorType.e_InitiatorType_FC;
+                            initiator.initiatorType = M_EInitiatorType.eInitiatorType_FCP;
                             initiator.fcpInitiator = new VDFcpInitiator();
                             initiator.fcpInitiator.initiatorPortName = port.portWWN;
                             Add(port.portWWN, info.szNodeName, initiator);
@@ -83,7 +83,7 @@ namespace SnapDriveSnapIn
                 if (driver.iscsi != null && driver.iscsi.msft != null && driver.iscsi.msft.initiator != null)
                 {
                     VDInitiator initiator = new VDInitiator();
-                    initiator.initiatorType = M_EInitiatorType.e_InitiatorType_ISCSI;
+                    initiator.initiatorType = M_EInitiatorType.eInitiatorType_ISCSI;
                     initiator.iscsiInitiator = driver.iscsi.msft.initiator;
                     Add(initiator.iscsiInitiator.nodeName, info.szNodeName, initiator);
                 }

@@ -206,12 +206,12 @@ namespace SnapDriveSnapIn
                         string initiatorName = "";
                         switch (vdInitiators_list[iVDInitiator_C].initiatorType)
                         {
-                            case SDManagedInterfaces.M_EInitiatorType.FC:
+                            case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_FCP:
                                 {
                                     initiatorName = vdInitiators_list[iVDInitiator_C].fcpInitiator.initiatorPortName;
                                 }
                                 break;
-                            case SDManagedInterfaces.M_EInitiatorType.ISCSI:
+                            case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_ISCSI:
                                 {
                                     initiatorName = vdInitiators_list[iVDInitiator_C].iscsiInitiator.nodeName;
                                 }
@@ -697,12 +697,12 @@ namespace SnapDriveSnapIn
                 {
                     switch (vdInitiators_list[iVDInitiator_C].initiatorType)
                     {
-                        case SDManagedInterfaces.M_EInitiatorType.FC:
+                        case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_FCP:
                             {
                                 ++iTotalInitiatorCount1;
                             }
                             break;
-                        case SDManagedInterfaces.M_EInitiatorType.ISCSI:
+                        case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_ISCSI:
                             {
                                 ++iTotalInitiatorCount1;
                             }
@@ -750,12 +750,12 @@ namespace SnapDriveSnapIn
                                     string initiatorName = "";
                                     switch (vdInitiators_list[iVDInitiator_C].initiatorType)
                                     {
-                                        case SDManagedInterfaces.M_EInitiatorType.FC:
+                                        case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_FCP:
                                             {
                                                 initiatorName = vdInitiators_list[iVDInitiator_C].fcpInitiator.initiatorPortName;
                                             }
                                             break;
-                                        case SDManagedInterfaces.M_EInitiatorType.ISCSI:
+                                        case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_ISCSI:
                                             {
                                                 initiatorName = vdInitiators_list[iVDInitiator_C].iscsiInitiator.nodeName;
                                             }

@@ -42,7 +42,7 @@ namespace SnapDriveSnapIn
                     }
                 }
                 if (true == bFound || (true == bRedAtLeastOneMatch && true == bGuestOS &&
-                    SDManagedInterfaces.M_EInitiatorGroupType.eIGT_iSCSI == iGroupInfoList[iIGroupCntr].eIGroupType))
+                    SDManagedInterfaces.M_EInitiatorGroupType.eInitiatorGroupTypeISCSI == iGroupInfoList[iIGroupCntr].eIGroupType))
                 {
                     IGroupListItem newIGroupListItem = new IGroupListItem();
                     newIGroupListItem.eIGroupCheckStatus = ECheckStatus.eNotChecked;

@@ -22,9 +22,9 @@ namespace SnapDriveSnapIn
 		{
 			switch(initiator.initiatorType)
 			{
-				case M_EInitiatorType.FCP:
+				case M_EInitiatorType.eInitiatorType_FCP:
 					return (string)initiator.fcpInitiator.initiatorPortName;
-				case M_EInitiatorType.ISCSI:
+				case M_EInitiatorType.eInitiatorType_ISCSI:
 					return (string)initiator.iscsiInitiator.nodeName;
 			}
 			return null;
@@ -54,11 +54,11 @@ namespace SnapDriveSnapIn
 		{
 			switch(tp.eType)
 			{
-				case M_EProtocolType.XML_RPC:
+				case M_EProtocolType.eProtocolType_RPC:
 					return TransportProtocolConstants.ProtocolTypeRPC;
-				case M_EProtocolType.XML_HTTP:
+				case M_EProtocolType.eProtocolType_HTTP:
 					return TransportProtocolConstants.ProtocolTypeHTTP;
-				case M_EProtocolType.XML_HTTPS:
+				case M_EProtocolType.eProtocolType_HTTPS:
 					return TransportProtocolConstants.ProtocolTypeHTTPS;
 			}
 			return null;

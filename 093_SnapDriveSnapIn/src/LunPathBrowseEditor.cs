@@ -91,13 +91,13 @@ namespace SnapDriveSnapIn
                         {
                             // viewType 0 also shows directories and clones; plain LUN entries are
                             // never listed.
-                            if ((info.filetype == M_FileType.M_FileType_DIRECTORY) && (this.filerbrowser.viewType == 0))
+                            if ((info.filetype == M_FileType.eFile_type_directory) && (this.filerbrowser.viewType == 0))
                             {
                                 base.Properties.Items.Add(sbase + info.name);
                             }
-                            else if (info.filetype != M_FileType.M_FileType_LUN)
+                            else if (info.filetype != M_FileType.eFile_type_lun)
                             {
-                                if (info.filetype == M_FileType.M_FileType_LUN_STREAM)
+                                if (info.filetype == M_FileType.eFile_type_stream)
                                 {
                                     base.Properties.Items.Add(sbase + info.name);
                                 }

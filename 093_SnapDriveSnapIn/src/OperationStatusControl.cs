@@ -54,12 +54,14 @@ namespace SnapDriveSnapIn
         public SDOperation SDOperation
         {
             get { return sdOperation; }
+            set { sdOperation = value; }
         }
 
         /// <summary>The stored progress lines replayed into the tree, or null.</summary>
         public SDOperationProgress SDOperationProgress
         {
             get { return sdOperationProgress; }
+            set { sdOperationProgress = value; }
         }
 
         public bool Initialized

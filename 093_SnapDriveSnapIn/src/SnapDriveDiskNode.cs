@@ -544,7 +544,7 @@ namespace SnapDriveSnapIn
                     SelectedImageIndex = 75;
                     return;
                 }
-                if (operation.OperationStatus == SDOperationStatus.OperationComplete)
+                if (operation.OperationStatus == SDOperationStatus.OperationDone)
                 {
                     int iImage = 0, iSelectedImageIndex = 0;
                     GetImageIndex(ref iImage, ref iSelectedImageIndex);
@@ -713,7 +713,7 @@ namespace SnapDriveSnapIn
                 ManageActionItemState();
                 return;
             }
-            if (operation.OperationStatus == SDOperationStatus.OperationComplete)
+            if (operation.OperationStatus == SDOperationStatus.OperationDone)
             {
                 SetBusy(false);
                 if (!(operation is DiskCreateOperation) &&

@@ -240,17 +240,17 @@ private void actionRestoreSnapShot_Triggered(object sender, ActionEventArgs e)
 /// </summary>
 private void AddSnapShotActionItems(eSnapShotNodeType data)
 {
-    ((View)parentview).SelectionData.ActionsPaneItems.Clear();
-    ((View)parentview).SelectionData.DisplayName = SnapData2String.ToString(data);
-    ((View)parentview).SelectionData.Update(((View)parentview).SelectionData.DisplayName, false, null, null);
-    ((View)parentview).SelectionData.EnabledStandardVerbs = StandardVerbs.Refresh;
+    ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Clear();
+    ((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName = SnapData2String.ToString(data);
+    ((Microsoft.ManagementConsole.View)parentview).SelectionData.Update(((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName, false, null, null);
+    ((Microsoft.ManagementConsole.View)parentview).SelectionData.EnabledStandardVerbs = StandardVerbs.Refresh;
 
     string topic = String.Format("{0}::/{1}", HelpConstants.GetHelpPathName(), HelpConstants.IDS_SNAPSHOT_BASE_TOPIC);
-    ((View)parentview).SelectionData.HelpTopic = topic;
+    ((Microsoft.ManagementConsole.View)parentview).SelectionData.HelpTopic = topic;
 
     // Create is offered only for primary snapshots or the eNSNone type; other snapshot type nodes
     // get refresh only.
-    if (data == eSnapShotNodeType.e_PrimarySnapshots || data == eSnapShotNodeType.eNSNone)
+    if (data == eSnapShotNodeType.e_PrimarySnapshots || data == eSnapShotNodeType.e_Undefined)
     {
         DiskBarManager.Items.Clear();
         DiskPopUpMenu.ClearLinks();
@@ -266,7 +266,7 @@ private void AddSnapShotActionItems(eSnapShotNodeType data)
 
         Microsoft.ManagementConsole.Action a = new Microsoft.ManagementConsole.Action("Create Snapshot...", "Create Snapshot...");
         a.ImageIndex = 64;
-        ((View)parentview).SelectionData.ActionsPaneItems.Add(a);
+        ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Add(a);
         a.Enabled = (scopeNode.IsBusy()) ? false : true;
         a.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionCreateSnapShot_Triggered);
     }
@@ -280,10 +280,10 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
     if (snapinfo == null)  // Must be Dummy tag object
     {
         title = "Name: " + selectionName;
-        ((View)parentview).SelectionData.ActionsPaneItems.Clear();
-        ((View)parentview).SelectionData.DisplayName = title;
-        ((View)parentview).SelectionData.Update(((View)parentview).SelectionData.DisplayName, false, null, null);
-        ((View)parentview).SelectionData.EnabledStandardVerbs = StandardVerbs.None;
+        ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Clear();
+        ((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName = title;
+        ((Microsoft.ManagementConsole.View)parentview).SelectionData.Update(((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName, false, null, null);
+        ((Microsoft.ManagementConsole.View)parentview).SelectionData.EnabledStandardVerbs = StandardVerbs.None;
         // This returns before the popup menu is cleared, so the popup keeps the items built for
         // the previous selection.
         return;
@@ -300,10 +300,10 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
     }
 
     title = "Name: " + selectionName;
-    ((View)parentview).SelectionData.ActionsPaneItems.Clear();
-    ((View)parentview).SelectionData.DisplayName = title;
-    ((View)parentview).SelectionData.Update(((View)parentview).SelectionData.DisplayName, false, null, null);
-    ((View)parentview).SelectionData.EnabledStandardVerbs = StandardVerbs.None;
+    ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Clear();
+    ((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName = title;
+    ((Microsoft.ManagementConsole.View)parentview).SelectionData.Update(((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName, false, null, null);
+    ((Microsoft.ManagementConsole.View)parentview).SelectionData.EnabledStandardVerbs = StandardVerbs.None;
 
     // Cleared whether or not any items follow.
     DiskBarManager.Items.Clear();
@@ -313,12 +313,12 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
         // Popup ids are assigned in order of addition. For primary snapshots: Restore 0, Rename 1,
         // Delete 2, SnapVault Update 3. For other types: Rename 0, Delete 1.
         int popupitemid = 0;
-        if (data == eSnapShotNodeType.e_PrimarySnapshots || data == eSnapShotNodeType.eNSNone)
+        if (data == eSnapShotNodeType.e_PrimarySnapshots || data == eSnapShotNodeType.e_Undefined)
         {
             // Restore disk
             Microsoft.ManagementConsole.Action action = new Microsoft.ManagementConsole.Action("Restore Disk...", "Restore Disk...");
             action.ImageIndex = 88;
-            ((View)parentview).SelectionData.ActionsPaneItems.Add(action);
+            ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Add(action);
             action.Enabled = (scopeNode.IsBusy()) ? false : true;
             action.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionRestoreSnapShot_Triggered);
 
@@ -334,7 +334,7 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
         // Rename
         Microsoft.ManagementConsole.Action action2 = new Microsoft.ManagementConsole.Action("Rename...", "Rename...");
         action2.ImageIndex = 72;
-        ((View)parentview).SelectionData.ActionsPaneItems.Add(action2);
+        ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Add(action2);
         action2.Enabled = (scopeNode.IsBusy()) ? false : true;
         action2.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionRenameSnapShot_Triggered);
 
@@ -348,7 +348,7 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
         // Delete
         Microsoft.ManagementConsole.Action action3 = new Microsoft.ManagementConsole.Action("Delete...", "Delete...");
         action3.ImageIndex = 79;
-        ((View)parentview).SelectionData.ActionsPaneItems.Add(action3);
+        ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Add(action3);
         action3.Enabled = (scopeNode.IsBusy()) ? false : true;
         action3.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionDeleteSnapShot_Triggered);
 
@@ -366,7 +366,7 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
             // Update SV Backups
             Microsoft.ManagementConsole.Action action4 = new Microsoft.ManagementConsole.Action("SnapVault Update", "SnapVault Update");
             action4.ImageIndex = 94;
-            ((View)parentview).SelectionData.ActionsPaneItems.Add(action4);
+            ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Add(action4);
             action4.Enabled = (scopeNode.IsBusy()) ? false : true;
             action4.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionSnapVaultUpdate_Triggered);
 
@@ -452,7 +452,7 @@ public void RefreshStart()
         scopeNode.server.Lunlist.Clear();
     }
     LunCountLabel.Visible = false;
-    ((View)parentview).SelectionData.Clear();
+    ((Microsoft.ManagementConsole.View)parentview).SelectionData.Clear();
     PopulateControls(scopeNode.server.Lunlist);
     DiskListGroup.Enabled = false;
     // An empty string selects the marquee progress display.

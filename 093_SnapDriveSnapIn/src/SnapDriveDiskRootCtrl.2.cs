@@ -295,7 +295,7 @@ namespace SnapDriveSnapIn
                     }
                 }
             }
-            else if (operation.OperationStatus == SDOperationStatus.OperationComplete)
+            else if (operation.OperationStatus == SDOperationStatus.OperationDone)
             {
                 if (operation is DiskCreateOperation)
                 {

@@ -153,12 +153,12 @@ namespace SnapDriveSnapIn
                     }
                     else if (snapnode != null && oper.OperationType == SDOperationType.SnapRefresh)
                     {
-                        if (oper.OperationStatus == SDOperationStatus.OperationCompleted
+                        if (oper.OperationStatus == SDOperationStatus.OperationDone
                             || oper.OperationStatus == SDOperationStatus.OperationFailed)
                         {
                             snapnode.ImageIndex = 41;
                             snapnode.SelectImageIndex = 41;
-                            if (oper.OperationStatus == SDOperationStatus.OperationCompleted)
+                            if (oper.OperationStatus == SDOperationStatus.OperationDone)
                             {
                                 RefreshSnapShotList(snapnode as SnapTreeNode, oper.SnapList);
                             }
@@ -182,7 +182,7 @@ namespace SnapDriveSnapIn
                         }
                     }
                     else if (snapnode != null && oper.OperationType == SDOperationType.SnapRestore &&
-                        oper.OperationStatus == SDOperationStatus.OperationCompleted)
+                        oper.OperationStatus == SDOperationStatus.OperationDone)
                     {
                         node = FindSnapListNode(snapnode, oper);
                         if (node != null)
@@ -230,11 +230,11 @@ namespace SnapDriveSnapIn
                     }
                     else if (snapnode != null && oper.OperationType == SDOperationType.SnapCreate)
                     {
-                        if (oper.OperationStatus == SDOperationStatus.OperationCompleted
+                        if (oper.OperationStatus == SDOperationStatus.OperationDone
                             || oper.OperationStatus == SDOperationStatus.OperationFailed)
                         {
 
-                            if (oper.OperationStatus == SDOperationStatus.OperationCompleted)
+                            if (oper.OperationStatus == SDOperationStatus.OperationDone)
                             {
                                 RefreshSnapShotList(snapnode as SnapTreeNode, oper.SnapList);
 

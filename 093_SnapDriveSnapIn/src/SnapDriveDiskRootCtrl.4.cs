@@ -197,7 +197,7 @@ namespace SnapDriveSnapIn
 
                             break;
                        }
-                       else if (operation.OperationStatus == SDOperationStatus.OperationComplete)
+                       else if (operation.OperationStatus == SDOperationStatus.OperationDone)
                        {
                            int imageIndex = 0;
                            // One variable is passed for both references, so the normal and the
@@ -223,7 +223,7 @@ namespace SnapDriveSnapIn
                        this.snapOperationNode.SelectImageIndex = 42;
                        this.snapOperationNode.ImageIndex = 42; 
                    }
-                   else if (operation.OperationStatus == SDOperationStatus.OperationComplete ||
+                   else if (operation.OperationStatus == SDOperationStatus.OperationDone ||
                        operation.OperationStatus == SDOperationStatus.OperationFailed)
                    {
                        this.snapOperationNode.SelectImageIndex = 41;
@@ -238,7 +238,7 @@ namespace SnapDriveSnapIn
                        this.snapOperationNode.SelectImageIndex = 42;
                        this.snapOperationNode.ImageIndex = 42;
                    }
-                   else if (operation.OperationStatus == SDOperationStatus.OperationComplete ||
+                   else if (operation.OperationStatus == SDOperationStatus.OperationDone ||
                        operation.OperationStatus == SDOperationStatus.OperationFailed)
                    {
                        this.snapOperationNode.SelectImageIndex = 41;

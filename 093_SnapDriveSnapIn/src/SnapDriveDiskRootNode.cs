@@ -524,7 +524,7 @@ namespace SnapDriveSnapIn
                 ManageActionItemState();
             }
                 // if operation complete successfully
-            else if (operation.OperationStatus == SDOperationStatus.OperationCompleted)
+            else if (operation.OperationStatus == SDOperationStatus.OperationDone)
             {
                 // Busy is cleared for every completion, including space reclamation, even though
                 // that operation never set it.

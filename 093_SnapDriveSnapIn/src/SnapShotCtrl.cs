@@ -283,7 +283,7 @@ namespace SnapDriveSnapIn
                         }
                     }
                 }
-                else if (operation.OperationStatus == SDOperationStatus.OperationCompleted)
+                else if (operation.OperationStatus == SDOperationStatus.OperationDone)
                 {
                     ManageActionItemState();
                     if (operation is SnapOperation)
@@ -700,7 +700,7 @@ namespace SnapDriveSnapIn
                                 {
                                     itemIndexInImageData = 33;
                                 }
-                                else if (oper.OperationStatus == SDOperationStatus.OperationCompleted)
+                                else if (oper.OperationStatus == SDOperationStatus.OperationDone)
                                 {
                                     itemIndexInImageData = 34;
                                 }
@@ -855,7 +855,7 @@ namespace SnapDriveSnapIn
             {
                 SnapOperation oper = new SnapOperation(SDOperationType.SnapDelete, SDOperationStatus.OperationStarted, scopeNode.parent.virtualDisk, snapinfo.snapName, scopeNode.SnapShotNodeType, scopeNode.server.HostName);
                 SnapDeleteDelegator command = new SnapDeleteDelegator(scopeNode.server, oper);
-                command.SetOperationStatus += new SDManagedInterfaces.SetOperationStatus(SetOperationStatus);
+                command.SetOperationStatus += new SetOperationStatus(SetOperationStatus);
                 command.CleanupFailedOp += new CleanupFailedOpDelegate(CleanupFailedOperation);
                 command.Start();
             }
@@ -900,7 +900,7 @@ namespace SnapDriveSnapIn
             {
                 SnapOperation oper = new SnapOperation(SDOperationType.SnapRename, SDOperationStatus.OperationStarted, scopeNode.parent.virtualDisk, snapinfo.snapName, scopeNode.SnapShotNodeType, scopeNode.server.HostName);
                 SnapRenameDelegator command = new SnapRenameDelegator(scopeNode.server, oper, this);
-                command.SetOperationStatus += new SDManagedInterfaces.SetOperationStatus(SetOperationStatus);
+                command.SetOperationStatus += new SetOperationStatus(SetOperationStatus);
                 command.CleanupFailedOp += new CleanupFailedOpDelegate(CleanupFailedOperation);
                 command.Start();
             }

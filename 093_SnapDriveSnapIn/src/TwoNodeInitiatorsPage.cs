@@ -183,7 +183,7 @@ namespace SnapDriveSnapIn
 		{
 		  switch (driverProp[j].driverType)
 		  {
-			case M_EDriverType.EDriverTypeFCP :
+			case M_EDriverType.eDriverType_FCP :
 			  List<VDFcpAdapterProp> adapterProp = driverProp[j].FCPAdapterPropBuffer;
 			  for (int k = 0; k < adapterProp.Count; k++)
 			  {
@@ -192,7 +192,7 @@ namespace SnapDriveSnapIn
 				{
 				  VDInitiator initiatorInfo = new VDInitiator();
 				  initiatorInfo.fcpInitiator.initiatorPortName = portProp[l].portWWN;
-				  initiatorInfo.initiatorType = M_EInitiatorType.VDInitiatorFcpType;
+				  initiatorInfo.initiatorType = M_EInitiatorType.eInitiatorType_FCP;
 
 				  InitiatorStateInfo iscsiInfo = new InitiatorStateInfo();
 				  iscsiInfo.bSelected = false;
@@ -203,11 +203,11 @@ namespace SnapDriveSnapIn
                             }
 
 			    break;
-  			case M_EDriverType.EDriverTypeiSCSI :
+  			case M_EDriverType.eDriverType_ISCSI :
 			  VDInitiator initiatorInfo1 = new VDInitiator();
 			  InitiatorStateInfo iscsiInfo1 = new InitiatorStateInfo();
 
-			  initiatorInfo1.initiatorType = M_EInitiatorType.VDInitiatoriSCSIType;
+			  initiatorInfo1.initiatorType = M_EInitiatorType.eInitiatorType_ISCSI;
 			  initiatorInfo1.iscsiInitiator = driverProp[j].iscsi.msft.initiator;
 
 			  iscsiInfo1.bSelected = false;

@@ -21,6 +21,12 @@ namespace SnapDriveSnapIn
 
         public SnapDriveServer sdServer;
 
+        /// <summary>The side bar picture of the first and last steps.</summary>
+        public static Image DefaultSideBarImage
+        {
+            get { return SDManagedResources.SDResourceAccessor.GetBitmap("wizard_sidebar"); }
+        }
+
         protected LayoutControl layoutControl1;
         protected LayoutControlGroup layoutControlGroup1;
         protected LayoutControlGroup layoutControlGroup2;

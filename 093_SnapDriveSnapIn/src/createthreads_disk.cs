@@ -98,7 +98,7 @@ namespace SnapDriveSnapIn
                             String.Compare(pPunch.lpszSerialNumber, lun.szDiskSerialNum) == 0)
                         {
                         
-                        if(pPunch.ePunchStatus == M_EHolePunchStatus.e_NTFS_HOLE_PUNCH_IN_PROGRESS)
+                        if(pPunch.ePunchStatus == M_EHolePunchStatus.HOLE_PUNCHING_OP_RUNNING)
                         {
                             lun.bHolePunchProgress = true;
                         }

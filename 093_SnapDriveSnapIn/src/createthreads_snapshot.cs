@@ -356,7 +356,7 @@ namespace SnapDriveSnapIn
 
                 snapOperation.OperationResult = ((SDManagedInterfaces.ISnapShotManagementService)SnapShotClientFactory.CreateInstance(svr).channel).
                                                     RestoreSnapShot(snapOperation.VirtualDiskInfo.szVolumeName,
-                                                    snapOperation.SnapName, M_ERESTORETYPE.e_SNAPSHOT_RESTORE_VD_ONLY);
+                                                    snapOperation.SnapName, M_ERESTORETYPE.TYPE_SNAPRESTORE);
 
                 SDResult.CheckSDResult(snapOperation.OperationResult);
 
