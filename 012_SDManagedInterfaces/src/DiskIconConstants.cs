@@ -1,6 +1,6 @@
 namespace SDManagedInterfaces
 {
-    internal class DiskIconConstants
+    public class DiskIconConstants
     {
         public static int ICON_DEDICATED_LUN_DISK = 0x24;
         public static int ICON_DEDICATED_VLD_DISK = 2;

@@ -222,7 +222,7 @@ namespace SDManagedInterfaces
     /// start out null or false.
     /// </summary>
     [DataContract]
-    public class VDInfo
+    public partial class VDInfo
     {
         [DataMember] public M_EVirtualDiskType eVirtualDiskType;
         [DataMember] public M_ELUNPartitionStyle eLUNPartitionStyle;

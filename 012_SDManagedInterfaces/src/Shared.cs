@@ -213,7 +213,12 @@ namespace SDManagedInterfaces
         [EnumMember]
         eModuleHasDemoLicense = 2,
         [EnumMember]
-        eModuleHasExpiredDemoLicense = 3
+        eModuleHasExpiredDemoLicense = 3,
+        // issue 29: name the snap-in (093) uses
+        [EnumMember]
+        M_LICENSE_EVAL = eModuleHasDemoLicense,
+        [EnumMember]
+        M_LICENSE_DISABLED = eModuleNotLicensed
     }
 
     [DataContract]
@@ -222,7 +227,22 @@ namespace SDManagedInterfaces
         [EnumMember]
         eModuleMPIO = 0,
         [EnumMember]
-        eModuleLPSM = 1
+        eModuleLPSM = 1,
+        // issue 29: name the snap-in (093) uses
+        [EnumMember]
+        SD_NODULE_CORE = 2,
+        [EnumMember]
+        M_SNAP_DIRVE = 3,
+        [EnumMember]
+        M_ISCSI_LICENSE = 4,
+        [EnumMember]
+        ISCSI = 5,
+        [EnumMember]
+        SNAP_LICENSE = 6,
+        [EnumMember]
+        e_MODULE_SNAPSHOT = 7,
+        [EnumMember]
+        M_SDFCOpen = 8
     }
 
     [DataContract]
@@ -448,7 +468,32 @@ namespace SDManagedInterfaces
         [EnumMember]
         eDiskInSnapShotDoesNotExist = 4,
         [EnumMember]
-        eInappropriateDiskInSnapShot = 5
+        eInappropriateDiskInSnapShot = 5,
+        // issue 29: name the snap-in (093) uses
+        [EnumMember]
+        M_ESST_UPDATING = 6,
+        [EnumMember]
+        M_ESST_SNAPMIRROR_SOURCE = 7,
+        [EnumMember]
+        M_ESST_SNAPMIRROR_DEST = 8,
+        [EnumMember]
+        M_ESST_INDETERMENT = 9,
+        [EnumMember]
+        SNAPSHOT_INVALID_YET = 10,
+        [EnumMember]
+        SNAPSHOTCREATION = 11,
+        [EnumMember]
+        SNAPRESTORE_ROLLBACK = 12,
+        [EnumMember]
+        SEQUENTIAL_SNAPSHOT_CREATION = 13,
+        [EnumMember]
+        M_MIXED = 14,
+        [EnumMember]
+        M_LOCAL = 15,
+        [EnumMember]
+        M_CAPTURE = 16,
+        [EnumMember]
+        M_BASIC = 17
     }
 
     [DataContract]
@@ -511,6 +556,9 @@ namespace SDManagedInterfaces
         [EnumMember]
         eFile_type_lun = 9,
         [EnumMember]
-        eFile_type_qtree = 10
+        eFile_type_qtree = 10,
+        // issue 29: name the snap-in (093) uses
+        [EnumMember]
+        M_FileType_LUN_CLONE = 11
     }
 }

@@ -17,6 +17,8 @@ namespace SnapDriveSnapIn
     public partial class SnapDriveDiskRootCtrl : UserControl, IFormViewControl
     {
         #region Private variables
+        // The reset handlers of the snapshot rows marked failed; run once, then cleared.
+        private ResetIconDelegate al;
         #endregion
 
         #region Public members

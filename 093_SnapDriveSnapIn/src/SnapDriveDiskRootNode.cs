@@ -82,7 +82,7 @@ namespace SnapDriveSnapIn
             // Only two progress types are handled. In-progress updates go out as a callback
             // message, and completion goes through SetOperationStatus. Any other progress type is
             // logged and then ignored.
-            if (eProgress == M_EPROGTYPE.M_HOLE_PUNCH_PROG_VLM_SPACE_RETRIEVAL_IN_PROGRESS)
+            if (eProgress == M_EPROGTYPE.PROG_VLD_HOLE_PUNCH_INITIATED)
             {
                 
 
@@ -96,7 +96,7 @@ namespace SnapDriveSnapIn
                 operation = new SpaceReclaimOperation(SDOperationStatus.OperationProgress, vd, server.HostName, dwProgress,false);
                 CallbackMessage(operation, szMachineName, resString);
             }
-            else if (eProgress == M_EPROGTYPE.M_HOLE_PUNCH_PROG_VLM_COMPLETE)
+            else if (eProgress == M_EPROGTYPE.PROG_VLD_HOLE_PUNCH_COMPLETED)
             {
                 VDInfo vd = new VDInfo();
                 vd.szDiskSerialNum = szPath;

@@ -82,3 +82,51 @@ namespace SnapDriveSnapIn
         }
     }
 }
+
+namespace SnapDriveSnapIn
+{
+    /// <summary>
+    /// How many progress messages each disk or snapshot operation sends at most; an operation
+    /// whose count reaches it is complete.
+    /// </summary>
+    public static class OperationCountMaximum
+    {
+        public const int MAX_OPERATIONS_FOR_CREATE = 6;
+        public const int MAX_OPERATIONS_FOR_CONNECT = 5;
+        public const int MAX_OPERATIONS_FOR_DELETE = 3;
+        public const int MAX_OPERATIONS_FOR_DISCONNECT = 3;
+        public const int MAX_OPERATIONS_FOR_FORCE_DISCONNECT = 3;
+        public const int MAX_OPERATIONS_FOR_SNAP_CREATE = 2;
+        public const int MAX_OPERATIONS_FOR_SNAP_RESTORE = 3;
+    }
+
+    /// <summary>The bits of SDConnectedISCITarget.info_specified_flags.</summary>
+    [Flags]
+    public enum SD_TARGET_INFO_SPECIFIED
+    {
+        SDTarget_INFO_SPECIFIED_SESSION_COUNT = 1,
+        SDTarget_INFO_SPECIFIED_NODENAME = 2,
+        SDTarget_INFO_SPECIFIED_PORTAL_TAGS = 4
+    }
+
+    /// <summary>The text the snapshot grids show for a snapshot's consistency.</summary>
+    public static class SnapShotStatus
+    {
+        public static string GetSnapShotStatus(SDManagedInterfaces.M_ESnapShotType type)
+        {
+            switch (type)
+            {
+                case SDManagedInterfaces.M_ESnapShotType.eConsistentSnapShot:
+                case SDManagedInterfaces.M_ESnapShotType.eVLDConvertedConsistentSnapShot:
+                    return "Consistent";
+                case SDManagedInterfaces.M_ESnapShotType.eInconsistentSnapShot:
+                case SDManagedInterfaces.M_ESnapShotType.eVLDConvertedInconsistentSnapShot:
+                    return "Inconsistent";
+                case SDManagedInterfaces.M_ESnapShotType.eDiskInSnapShotDoesNotExist:
+                    return "Disk not in snapshot";
+                default:
+                    return "Inappropriate disk in snapshot";
+            }
+        }
+    }
+}

@@ -642,7 +642,7 @@ namespace SnapDriveSnapIn
 
                 // A shared disk whose behaviour requires owner verification needs an extra Yes/No
                 // confirmation. Answering No returns false without showing the size form.
-                if ((vdexpInfo.bShared) && (vdexpInfo.ExpandBehaviour == M_EMSClusterBehaviour.MSClusterVerifyOwner))
+                if ((vdexpInfo.bShared) && (vdexpInfo.ExpandBehaviour == M_EMSClusterBehaviour.eMSClusterOldBehaviour))
                 {
                     string okMessage = SDResourceAccessor.GetString(MessageConstants.IDS_SHARED_VD_EXPAND_CONFIRM);
                     DialogResult result = this.snapDriveInstanceNode.ShowMessageBox(okMessage, "Disks",

@@ -242,6 +242,7 @@ namespace DevExpress.XtraTreeList
             node.Tag = tag;
             return node;
         }
+        public TreeListNode AppendNode(object nodeData, int parentNodeId) { return AppendNode(nodeData, FindNodeByID(parentNodeId)); }
         public TreeListNode AppendNode(object nodeData, int parentNodeId, int imageIndex, int selectImageIndex, int stateImageIndex)
         {
             TreeListNode node = AppendNode(nodeData, FindNodeByID(parentNodeId));
