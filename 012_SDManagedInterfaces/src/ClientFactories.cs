@@ -8,7 +8,7 @@ namespace SDManagedInterfaces
     /// The caching scheme of the other client factories (one client per server name, guarded by a mutex, a faulted,
     /// closed or closing channel replaced), for the factories that no file held (issue 28).
     /// </summary>
-    internal static class ClientCache<T> where T : WCFClientChannelBase
+    internal static partial class ClientCache<T> where T : WCFClientChannelBase
     {
         static Dictionary<string, T> clientList = new Dictionary<string, T>();
         static object objMutex = new object();
@@ -49,7 +49,7 @@ namespace SDManagedInterfaces
         }
     }
 
-    public class PathManagementClientFactory
+    public partial class PathManagementClientFactory
     {
         public static PathManagementServiceClient CreateInstance(SnapDriveServer svr)
         {
@@ -62,7 +62,7 @@ namespace SDManagedInterfaces
         }
     }
 
-    public class VirtualServerManagementClientFactory
+    public partial class VirtualServerManagementClientFactory
     {
         public static VirtualServerManagementServiceClient CreateInstance(SnapDriveServer svr)
         {

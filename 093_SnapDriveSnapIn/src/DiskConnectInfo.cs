@@ -51,7 +51,7 @@ namespace SnapDriveSnapIn
         {
             // The filer name and path are stored only after the check call returns, so a throwing
             // check leaves the previous values in place.
-            LUNProvisioningClientFactory.CreateInstance(this.sdServer).channel.CanConnectVirtualDiskUsingFilerNameAndPath(filername, path, out this.vdconnectInfo);
+            LUNProvisioningClientFactory.CreateInstance(this.sdServer).channel.CanConnectVirtualDiskUsingFilerNameAndPath(filername, path, out this.vdconnectInfo, true);
             this.vdconnectParam.filername = filername;
             this.vdconnectParam.filerpath = path;
         }

@@ -76,7 +76,7 @@ namespace SnapDriveSnapIn
         /// </summary>
         public void CanCreateVirtualDisk(string filername, string path)
         {
-            LUNProvisioningClientFactory.CreateInstance(this.sdServer).channel.CanCreateVirtualDiskUsingFilerNameAndPath(filername, path, out this.vdcreateInfo);
+            LUNProvisioningClientFactory.CreateInstance(this.sdServer).channel.CanCreateVirtualDiskUsingFilerNameAndPath(filername, path, out this.vdcreateInfo, true);
             this.vdcreateParam.filerpath = path;
             this.vdcreateParam.filername = filername;
         }

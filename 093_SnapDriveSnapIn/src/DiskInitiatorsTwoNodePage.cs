@@ -291,7 +291,7 @@ namespace SnapDriveSnapIn
                         {
                             for (int i = 0; i < vdsysinfobufferEx.Buffer[j].DriverPropBuffer.Count; i++)
                             {
-                                if ((int)vdsysinfobufferEx.Buffer[j].DriverPropBuffer[i].driverType == (int)DriverType.MS_ISCSI && vdsysinfobufferEx.Buffer[j].DriverPropBuffer[i].iscsi.msft.adapters.Count > 0)
+                                if ((int)vdsysinfobufferEx.Buffer[j].DriverPropBuffer[i].driverType == (int)M_EDriverType.eDriverType_ISCSI && vdsysinfobufferEx.Buffer[j].DriverPropBuffer[i].iscsi.msft.adapters.Count > 0)
                                 {
                                     adpts = vdsysinfobufferEx.Buffer[j].DriverPropBuffer[i].iscsi.msft.adapters;
                                 }

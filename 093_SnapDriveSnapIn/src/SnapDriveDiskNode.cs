@@ -152,7 +152,7 @@ namespace SnapDriveSnapIn
         private void SetDiskNodeDetails(VDInfo vd)
         {
             this.vd = vd;
-            string szMountPoint = vd.MountInfoBuffer;
+            string szMountPoint = vd.MountPoints;
             string szDisk = vd.VirtualDiskName;
             int num = 0;
             string displayTxt;

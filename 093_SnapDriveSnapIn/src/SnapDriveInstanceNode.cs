@@ -96,7 +96,7 @@ namespace SnapDriveSnapIn
 				LogUtility.WriteLog("GetServerInformation called");
 				// This throws when the server call fails, which skips to the catch with
 				// bInitialized still false.
-				SDResult.CheckSDResult(server.GetServerInformation());
+				SDResult.CheckSDResult(server.GetServerInformation(false));
 				LogUtility.WriteLog("before PopulateServerData");
 				status.ReportProgress( 1, 2 ,"Initializing Controls");
 				PopulateServerData();

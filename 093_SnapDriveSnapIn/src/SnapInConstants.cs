@@ -109,6 +109,20 @@ namespace SnapDriveSnapIn
         SDTarget_INFO_SPECIFIED_PORTAL_TAGS = 4
     }
 
+    /// <summary>The bits of an iSCSI session's info_specified_flags.</summary>
+    [Flags]
+    public enum SD_SESSION_INFO_SPECIFIED
+    {
+        SDSession_INFO_SPECIFIED_CONNECTIONS = 1
+    }
+
+    /// <summary>The bits of an iSCSI connection's info_specified_flags.</summary>
+    [Flags]
+    public enum SD_CONNECTION_INFO_SPECIFIED
+    {
+        SDConn_INFO_SPECIFIED_TARGET_PORTAL = 1
+    }
+
     /// <summary>The text the snapshot grids show for a snapshot's consistency.</summary>
     public static class SnapShotStatus
     {

@@ -49,6 +49,7 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
         public void EndInit() { }
         public LabelControl() { AutoSize = true; }
+        public new BorderStyles BorderStyle { get; set; }
         public object StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get { return AutoSize ? LabelAutoSizeMode.Horizontal : LabelAutoSizeMode.None; } set { AutoSize = value == LabelAutoSizeMode.Horizontal || value == LabelAutoSizeMode.Default; } }
@@ -193,6 +194,13 @@ namespace DevExpress.XtraEditors
             Items[e.Index].CheckState = e.NewValue;
             ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(e.Index, e.NewValue));
         }
+        public new event ListBoxDrawItemEventHandler DrawItem;
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            var args = new ListBoxDrawItemEventArgs(e.Graphics, e.Bounds, e.Index, e.Index >= 0 && e.Index < base.Items.Count ? base.Items[e.Index] : null);
+            DrawItem?.Invoke(this, args);
+            if (!args.Handled) base.OnDrawItem(e);
+        }
     }
 
     public class ListBoxDrawItemEventArgs : EventArgs
@@ -226,7 +234,7 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; } = new DevExpress.XtraEditors.Mask.MaskProperties();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public bool AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
         public event CancelEventHandler Validating { add { if (Owner != null) Owner.Validating += value; } remove { if (Owner != null) Owner.Validating -= value; } }
         public event EventHandler EditValueChanged { add { if (Owner != null) Owner.TextChanged += value; } remove { if (Owner != null) Owner.TextChanged -= value; } }
         public char PasswordChar { get { return (Owner as TextBox)?.PasswordChar ?? '\0'; } set { if (Owner is TextBox t) t.PasswordChar = value; } }
@@ -328,6 +336,7 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(CheckedListBoxItem item) { owner.Items.Add(item, item.CheckState); return List.Add(item); }
         public int Add(object value) { return Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
         public int Add(object value, bool isChecked) { return Add(new CheckedListBoxItem(value, isChecked)); }
+        public int Add(object value, CheckState checkState) { CheckedListBoxItem item = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); item.CheckState = checkState; return Add(item); }
         public void AddRange(CheckedListBoxItem[] items) { foreach (CheckedListBoxItem item in items) Add(item); }
         public new void Clear() { owner.Items.Clear(); List.Clear(); }
         public CheckedListBoxItem this[int index] { get { return (CheckedListBoxItem)List[index]; } }
@@ -407,6 +416,22 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemCollection : System.Collections.Generic.List<RepositoryItem>
     {
+        /// <summary>Adds a new repository item for the editor named (e.g. "ImageComboBoxEdit").</summary>
+        public RepositoryItem Add(string editorName)
+        {
+            RepositoryItem item;
+            switch (editorName)
+            {
+                case "ImageComboBoxEdit": item = new RepositoryItemImageComboBox(); break;
+                case "MRUEdit": item = new RepositoryItemMRUEdit(); break;
+                case "ComboBoxEdit": item = new RepositoryItemComboBox(); break;
+                case "ProgressBarControl": item = new RepositoryItemProgressBar(); break;
+                case "CheckEdit": item = new RepositoryItemCheckEdit(); break;
+                default: item = new RepositoryItemTextEdit(); break;
+            }
+            Add(item);
+            return item;
+        }
         public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
     }
 }

@@ -163,6 +163,7 @@ namespace DevExpress.XtraTreeList
         public string ParentFieldName { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public TreeListColumn FocusedColumn { get; set; }
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public Form CustomizationForm { get; private set; }
         public Rectangle CustomizationFormBounds { get; set; }
         public TreeListState State { get { return TreeListState.Regular; } }

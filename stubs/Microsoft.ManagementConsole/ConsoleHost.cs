@@ -84,6 +84,7 @@ namespace Microsoft.ManagementConsole
 
         static void Show(ScopeNode node)
         {
+            node.RaiseActionsActivated();
             if (currentView != null && currentView.ScopeNode == node) return;
             if (currentView != null) { currentView.OnHide(); currentView.OnShutdown(new SyncStatus()); }
             viewPanel.Controls.Clear();

@@ -175,6 +175,7 @@ namespace Microsoft.ManagementConsole
         public void AddRange(ScopeNode[] nodes) { foreach (ScopeNode n in nodes) Add(n); }
         public new bool Remove(ScopeNode node) { bool r = base.Remove(node); ConsoleHost.Refresh(); return r; }
         public new void Clear() { base.Clear(); ConsoleHost.Refresh(); }
+        public bool Contains(string displayName) { return Exists(n => n.DisplayName == displayName); }
     }
 
     public class ScopeNode
@@ -199,6 +200,9 @@ namespace Microsoft.ManagementConsole
         public SnapInBase SnapIn { get { return Parent != null ? Parent.SnapIn : snapIn; } internal set { snapIn = value; } }
         SnapInBase snapIn;
         internal bool Expanded;
+        /// <summary>Raised when the node's actions show in the actions pane (the node is selected).</summary>
+        public event EventHandler ActionsActivated;
+        internal void RaiseActionsActivated() { ActionsActivated?.Invoke(this, EventArgs.Empty); }
         protected internal virtual void OnExpand(AsyncStatus status) { }
         protected internal virtual void OnRefresh(AsyncStatus status) { }
         protected internal virtual void OnAction(Action action, AsyncStatus status) { }
