@@ -98,7 +98,7 @@ namespace SnapDriveSnapIn
 				// This overrides the designer caption at run time. The '&' makes 'a' the mnemonic
 				// key.
 				AutoSupportCheckEdit.Properties.Caption="Use storage system &autosupport";
-				LUNProvisioningClient lunProvisioningClient = LUNProvisioningClientFactory.CreateInstance(server);
+				LUNProvisioningServiceClient lunProvisioningClient = LUNProvisioningClientFactory.CreateInstance(server);
 				// get the Notification info for the service.
 				lunProvisioningClient.channel.GetNotificationInfo(out vdNotificationInfo);
 				SetNotificationInfo();

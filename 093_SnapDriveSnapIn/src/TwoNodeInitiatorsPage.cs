@@ -39,7 +39,7 @@ namespace SnapDriveSnapIn
             VDSysInfoBuffer sysInfo = null;
             try
             {
-                LUNProvisioningClient cl = LUNProvisioningClientFactory.CreateInstance(Wizard.SDServer);
+                LUNProvisioningServiceClient cl = LUNProvisioningClientFactory.CreateInstance(Wizard.SDServer);
                 cl.channel.GetVirtualDiskSystemInfo(false, out sysInfo);
             }
             catch (Exception exp)

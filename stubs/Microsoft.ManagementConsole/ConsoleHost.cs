@@ -126,7 +126,7 @@ namespace Microsoft.ManagementConsole
 
         static void AddActions(ActionsPaneItemCollection actions)
         {
-            foreach (Action action in actions.ToList())
+            foreach (Action action in actions.OfType<Action>().ToList())
             {
                 var button = new Button { Text = action.DisplayName, Enabled = action.Enabled, Width = 200, Tag = action };
                 button.Click += (s, e) => action.Trigger(new AsyncStatus());
@@ -161,7 +161,7 @@ namespace Microsoft.ManagementConsole
         public static void Trigger(string displayName)
         {
             var all = currentView.ScopeNode.ActionsPaneItems.Concat(currentView.ActionsPaneItems).Concat(currentView.SelectionData.ActionsPaneItems);
-            all.First(a => a.DisplayName == displayName).Trigger(new AsyncStatus());
+            all.OfType<Action>().First(a => a.DisplayName == displayName).Trigger(new AsyncStatus());
         }
     }
 }

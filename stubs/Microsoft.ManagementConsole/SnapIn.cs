@@ -102,7 +102,12 @@ namespace Microsoft.ManagementConsole
         public void Start(ScopeNode node) { Node = node; ReportProgress(0, 0, Title); }
     }
 
-    public class Action
+    public class ActionsPaneItem
+    {
+        public object Tag { get; set; }
+    }
+
+    public class Action : ActionsPaneItem
     {
         public delegate void ActionEventHandler(object sender, ActionEventArgs e);
         public Action() { Enabled = true; }
@@ -112,7 +117,6 @@ namespace Microsoft.ManagementConsole
         public string DisplayName { get; set; }
         public string Description { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public object Tag { get; set; }
         public bool Enabled { get; set; }
         public bool Checked { get; set; }
         public event ActionEventHandler Triggered;
@@ -129,9 +133,9 @@ namespace Microsoft.ManagementConsole
         public Status Status { get; }
     }
 
-    public class ActionsPaneItemCollection : List<Action>
+    public class ActionsPaneItemCollection : List<ActionsPaneItem>
     {
-        public void AddRange(Action[] actions) { base.AddRange(actions); }
+        public void AddRange(ActionsPaneItem[] actions) { base.AddRange(actions); }
     }
 
     public class SelectionData
