@@ -1011,7 +1011,7 @@ namespace SnapDriveSnapIn
                 Cursor.Current = Cursors.WaitCursor;
                 try
                 {
-                    ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(filerName, out manageIgrp_wizard.iGroupInfoHolder.iGroupList);
+                    ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(filerName, out manageIgrp_wizard.iGroupInfoHolder.iGroupList, false);
                 }
                 catch (Exception ex)
                 {

@@ -232,5 +232,11 @@ namespace SnapDriveSnapIn
     public class ESXRootCredentialDialog : SnapDriveServerInfoForm
     {
         public ESXRootCredentialDialog(SnapDriveServer server) : base("ESX Server Credentials", server) { }
+
+        /// <summary>Whether ESX credentials can be set here: they cannot, the dialog only shows the server.</summary>
+        public static bool ESXRootCredentialDialog_Enabled()
+        {
+            return false;
+        }
     }
 }

@@ -144,3 +144,16 @@ namespace SnapDriveSnapIn
         }
     }
 }
+
+namespace SnapDriveSnapIn
+{
+    /// <summary>
+    /// Icon types of a disk beside 012's DiskIconTypeEnum. 012's VDInfo.GetIconType() has no type
+    /// for a VSM disk, so no disk reports VSM_DISK; only the placeholder row (no VDInfo) is
+    /// treated as one.
+    /// </summary>
+    public static class DiskImageType
+    {
+        public const int VSM_DISK = -1;
+    }
+}
