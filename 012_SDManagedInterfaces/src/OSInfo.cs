@@ -18,7 +18,8 @@ namespace SDManagedInterfaces
         {
             OSVERSIONINFO verInfo = new OSVERSIONINFO();
             verInfo.dwOSVersionInfoSize = (uint)(Marshal.SizeOf(verInfo));
-            if (!GetVersionEx(ref verInfo))
+            // kernel32 exists on Windows only; elsewhere the product type stays 0.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT || !GetVersionEx(ref verInfo))
             {
                 LogUtility.WriteLog("Failed to Pinvoke GetVersionEx. Error  " + Marshal.GetLastWin32Error());
             }
