@@ -1,6 +1,7 @@
 // Stand-in for the management console host program (mmc.exe): loads one snap-in assembly, shows its scope nodes
 // in a tree, the selected node's form view in the middle and its actions on the right, in a WinForms window.
-// Start: Microsoft.ManagementConsole.exe <snap-in.dll> [node path, parts joined by '/', to select at start]
+// Start: Microsoft.ManagementConsole.exe <snap-in.dll> [node path, parts joined by '/', to select at start] [--list]
+// --list prints the scope tree, the selected node's view and its actions to stdout and exits instead of showing the window.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -27,7 +28,18 @@ namespace Microsoft.ManagementConsole
                 && t.GetCustomAttributes(typeof(SnapInSettingsAttribute), false).Length > 0);
             Application.EnableVisualStyles();
             Load((SnapInBase)Activator.CreateInstance(type));
-            if (args.Length > 1) Select(args[1]);
+            if (args.Length > 1 && args[1] != "--list") Select(args[1]);
+            if (Array.IndexOf(args, "--list") > 0)
+            {
+                Print(snapIn.RootNode, "");
+                if (currentView != null)
+                {
+                    System.Console.WriteLine("view: " + currentView.GetType().FullName + " control: " + currentView.Control.GetType().FullName);
+                    foreach (Action action in currentView.ScopeNode.ActionsPaneItems.OfType<Action>())
+                        System.Console.WriteLine("action: " + action.DisplayName + (action.Enabled ? "" : " (disabled)"));
+                }
+                Environment.Exit(0);
+            }
             Application.Run(Window);
             snapIn.OnShutdown(new AsyncStatus());
             return 0;
@@ -77,6 +89,12 @@ namespace Microsoft.ManagementConsole
             Expand(node);
             Show(node);
             return node;
+        }
+
+        static void Print(ScopeNode node, string indent)
+        {
+            System.Console.WriteLine(indent + node.DisplayName);
+            if (node.Expanded) foreach (ScopeNode child in node.Children) Print(child, indent + "  ");
         }
 
         /// <summary>The form view shown for the selected node.</summary>
