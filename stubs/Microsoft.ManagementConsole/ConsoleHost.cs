@@ -1,6 +1,7 @@
 // Stand-in for the management console host program (mmc.exe): loads one snap-in assembly, shows its scope nodes
 // in a tree, the selected node's form view in the middle and its actions on the right, in a WinForms window.
 // Start: Microsoft.ManagementConsole.exe <snap-in.dll> [node path, parts joined by '/', to select at start] [--list]
+// --trigger "name" runs that action of the selected node once the window shows (as a click on its button does).
 // --list prints the scope tree, the selected node's view and its actions to stdout and exits instead of showing the window.
 using System;
 using System.Linq;
@@ -28,7 +29,10 @@ namespace Microsoft.ManagementConsole
                 && t.GetCustomAttributes(typeof(SnapInSettingsAttribute), false).Length > 0);
             Application.EnableVisualStyles();
             Load((SnapInBase)Activator.CreateInstance(type));
-            if (args.Length > 1 && args[1] != "--list") Select(args[1]);
+            if (args.Length > 1 && !args[1].StartsWith("--")) Select(args[1]);
+            int trigger = Array.IndexOf(args, "--trigger");
+            if (trigger > 0 && trigger + 1 < args.Length)
+                Window.Shown += (s, e) => Window.BeginInvoke(new MethodInvoker(() => Trigger(args[trigger + 1])));
             if (Array.IndexOf(args, "--list") > 0)
             {
                 Print(snapIn.RootNode, "");

@@ -201,7 +201,8 @@ namespace Microsoft.ManagementConsole
         public ActionsPaneItemCollection ActionsPaneItems { get; } = new ActionsPaneItemCollection();
         public ActionsPaneItemCollection ActionsPaneHelpItems { get; } = new ActionsPaneItemCollection();
         public ViewDescriptionCollection ViewDescriptions { get; } = new ViewDescriptionCollection();
-        public SnapInBase SnapIn { get { return Parent != null ? Parent.SnapIn : snapIn; } internal set { snapIn = value; } }
+        /// <summary>The snap-in the node belongs to: a node not yet added belongs to the snap-in that made it (one a console).</summary>
+        public SnapInBase SnapIn { get { return Parent != null ? Parent.SnapIn : snapIn ?? SnapInBase.Current; } internal set { snapIn = value; } }
         SnapInBase snapIn;
         internal bool Expanded;
         /// <summary>Raised when the node's actions show in the actions pane (the node is selected).</summary>
@@ -274,6 +275,8 @@ namespace Microsoft.ManagementConsole
 
     public abstract class SnapInBase
     {
+        internal static SnapInBase Current;
+        protected SnapInBase() { Current = this; }
         public ConsoleDialogHost Console { get; } = new ConsoleDialogHost();
         public SmallImageList SmallImages { get; } = new SmallImageList();
         public SmallImageList LargeImages { get; } = new SmallImageList();
