@@ -166,7 +166,7 @@ namespace Microsoft.ManagementConsole
                 TreeNode item = items[i];
                 item.Text = list[i].DisplayName;
                 item.Tag = list[i];
-                if (list[i].Expanded) Sync(item.Nodes, list[i].Children);
+                if (list[i].Expanded) { Sync(item.Nodes, list[i].Children); item.Expand(); }
                 else if (item.Nodes.Count == 0) item.Nodes.Add(new TreeNode("..."));
             }
         }
