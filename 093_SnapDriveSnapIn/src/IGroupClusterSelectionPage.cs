@@ -206,12 +206,12 @@ namespace SnapDriveSnapIn
                         string initiatorName = "";
                         switch (vdInitiators_list[iVDInitiator_C].initiatorType)
                         {
-                            case SDManagedInterfaces.M_EInitiatorType.FC:
+                            case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_FCP:
                                 {
                                     initiatorName = vdInitiators_list[iVDInitiator_C].fcpInitiator.initiatorPortName;
                                 }
                                 break;
-                            case SDManagedInterfaces.M_EInitiatorType.ISCSI:
+                            case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_ISCSI:
                                 {
                                     initiatorName = vdInitiators_list[iVDInitiator_C].iscsiInitiator.nodeName;
                                 }
@@ -232,7 +232,7 @@ namespace SnapDriveSnapIn
                     Cursor.Current = Cursors.WaitCursor;
                     try
                     {
-                        ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(szFilerName, out this.iGroupInfoList);
+                        ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(szFilerName, out this.iGroupInfoList, false);
                     }
                     catch (Exception ex)
                     {
@@ -697,12 +697,12 @@ namespace SnapDriveSnapIn
                 {
                     switch (vdInitiators_list[iVDInitiator_C].initiatorType)
                     {
-                        case SDManagedInterfaces.M_EInitiatorType.FC:
+                        case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_FCP:
                             {
                                 ++iTotalInitiatorCount1;
                             }
                             break;
-                        case SDManagedInterfaces.M_EInitiatorType.ISCSI:
+                        case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_ISCSI:
                             {
                                 ++iTotalInitiatorCount1;
                             }
@@ -750,12 +750,12 @@ namespace SnapDriveSnapIn
                                     string initiatorName = "";
                                     switch (vdInitiators_list[iVDInitiator_C].initiatorType)
                                     {
-                                        case SDManagedInterfaces.M_EInitiatorType.FC:
+                                        case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_FCP:
                                             {
                                                 initiatorName = vdInitiators_list[iVDInitiator_C].fcpInitiator.initiatorPortName;
                                             }
                                             break;
-                                        case SDManagedInterfaces.M_EInitiatorType.ISCSI:
+                                        case SDManagedInterfaces.M_EInitiatorType.eInitiatorType_ISCSI:
                                             {
                                                 initiatorName = vdInitiators_list[iVDInitiator_C].iscsiInitiator.nodeName;
                                             }
@@ -1011,7 +1011,7 @@ namespace SnapDriveSnapIn
                 Cursor.Current = Cursors.WaitCursor;
                 try
                 {
-                    ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(filerName, out manageIgrp_wizard.iGroupInfoHolder.iGroupList);
+                    ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(filerName, out manageIgrp_wizard.iGroupInfoHolder.iGroupList, false);
                 }
                 catch (Exception ex)
                 {
@@ -1044,7 +1044,7 @@ namespace SnapDriveSnapIn
                 
                 try
                 {
-                    ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(filerName, out this.iGroupInfoList);
+                    ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(filerName, out this.iGroupInfoList, false);
                 }
                 catch (Exception ex)
                 {

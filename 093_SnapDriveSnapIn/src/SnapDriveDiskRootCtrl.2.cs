@@ -17,8 +17,8 @@ namespace SnapDriveSnapIn
     public partial class SnapDriveDiskRootCtrl : UserControl, IFormViewControl
     {
         #region Private variables
-        private delegate void SetOperationStatusDelegate(SDOperation operation);
-        private delegate void CallbackMessageDelegate(SDOperation operation, string sMachineName, string sMessage);
+        // The reset handlers of the snapshot rows marked failed; run once, then cleared.
+        private ResetIconDelegate al;
         #endregion
 
         #region Public members
@@ -297,7 +297,7 @@ namespace SnapDriveSnapIn
                     }
                 }
             }
-            else if (operation.OperationStatus == SDOperationStatus.OperationComplete)
+            else if (operation.OperationStatus == SDOperationStatus.OperationDone)
             {
                 if (operation is DiskCreateOperation)
                 {

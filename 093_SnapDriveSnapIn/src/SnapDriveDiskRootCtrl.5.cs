@@ -9,14 +9,12 @@ using DevExpress.XtraLayout ;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Menu;
 
 using Microsoft.Win32 ;
 
 using SDManagedInterfaces;
 using Microsoft.ManagementConsole;
 using DevExpress.XtraNavBar;
-using SDSErrorHandling;
 
 namespace SnapDriveSnapIn
 {
