@@ -73,6 +73,19 @@ public class StandaloneTests : IDisposable
     }
 
     [Fact]
+    public void AWrongControllerPasswordIsRefusedUnlessTheSettingGoesToTheLegacyStore()
+    {
+        var wrong = new SecureString();
+        foreach (char c in "wrong") wrong.AppendChar(c);
+        // A forwarded request (the default) that fails validation is saved for the legacy product, which is not installed.
+        new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port, Protocol = ConnectProtocol.Http,
+            Credential = new PSCredential("admin", wrong), Force = true }.Invoke();
+        Assert.Throws<ActionPreferenceStopException>(() => new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port,
+            Protocol = ConnectProtocol.Http, Credential = new PSCredential("admin", wrong), Force = true, LegacyContext = true }.Invoke());
+        Assert.Contains("daily.0", Snapshots());
+    }
+
+    [Fact]
     public void InfoAndTheStorageBehindAShare()
     {
         Assert.StartsWith("Version: ", new GetSdInfo().Invoke().Cast<object>().Single().ToString());
