@@ -90,8 +90,10 @@ namespace SnapDrive.Proxy
 
                             behavior.MaxItemsInObjectGraph = Int32.MaxValue;
                         }
-                        else
+                        else if (!operationDescription.Behaviors.Contains(typeof(XmlSerializerOperationBehavior)))
                         {
+                            // Under Mono a data-contract behavior added beside an XmlSerializer one replaces that
+                            // operation's formatter (.NET keeps the formatter already set), so none is added there.
                             var behavior = new DataContractSerializerOperationBehavior(operationDescription);
                             behavior.MaxItemsInObjectGraph = Int32.MaxValue;
                             operationDescription.Behaviors.Add(behavior);

@@ -11,7 +11,7 @@ using SnapDrive.Pelnetia.Interfaces;
 using Xunit;
 
 /// <summary>
-/// Set-/Get-SdStorageConnectionSetting through the service (029 started by mono-service from a copy of its output
+/// Set-/Get-SdStorageConnectionSetting and the snapshot jobs through the service (029 started by mono-service from a copy of its output
 /// folder, its ports moved to a free one, with the port-sharing stand-in in front); the service checks the setting
 /// against the controller (the cluster stand-in) before it saves it.
 /// </summary>
@@ -67,6 +67,16 @@ public class StorageConnectionTests
             Assert.IsType<SDStorageConnectionSetting>(Setting("127.0.0.1", clusterPort).Invoke().Cast<object>().Single());
             Assert.Contains("connect_127.0.0.1", File.ReadAllText(Path.Combine(service, "Pelnetia.Config")));
             Assert.Equal(new[] { "127.0.0.1" }, SavedNames("127.0.0.1"));
+
+            // the snapshot jobs (XmlSerializer-format operations) through the service
+            foreach (string name in new[] { "first", "second" })
+                Assert.Equal(name, new NewSdSnapshot { Host = "127.0.0.1", Path = new object[] { @"\\svm1\eng" }, Snapshot = name }.Invoke().Cast<SnapshotLocator>().Single().SnapshotName);
+            new RenameSdSnapshot { Host = "127.0.0.1", Path = new object[] { @"\\svm1\eng" }, Snapshot = "first", NewName = "renamed" }.Invoke();
+            new RemoveSdSnapshot { Host = "127.0.0.1", Path = new object[] { @"\\svm1\eng" }, Snapshot = new[] { "second" } }.Invoke();
+            var snapshots = new GetSdSnapshot { Host = "127.0.0.1", Path = new object[] { @"\\svm1\eng" } }.Invoke().Cast<SDSnapshot>().Select(s => s.SnapshotName).ToArray();
+            Assert.Contains("renamed", snapshots);
+            Assert.DoesNotContain("first", snapshots);
+            Assert.DoesNotContain("second", snapshots);
         }
         finally
         {
