@@ -101,6 +101,8 @@ def mirror(rid, src, dst, rtype, policy, done_ago, healthy, reason='', error='')
             'is-healthy': healthy, 'last-transfer-type': 'update', 'last-transfer-duration': '42',
             'last-transfer-size': str(3 * GIB), 'last-transfer-end-timestamp': str(START - done_ago),
             'resync-failed-count': '0', 'update-failed-count': '0' if healthy == 'true' else '3'}
+    for end, location in (('source', src), ('destination', dst)):  # vserver:volume (issue 27)
+        info[end + '-vserver'], info[end + '-volume'] = location.split(':')
     if reason:
         info['unhealthy-reason'] = reason
     if error:
@@ -270,6 +272,14 @@ for v in VOLUMES:
     v['volume-mirror-attributes'] = {'is-data-protection-mirror': 'false'}
     v['volume-security-attributes'] = {'style': 'ntfs'}
 
+# the clone of vol_data (CLONES below) is a volume of its own, shared as eng_clone (issue 27)
+VOLUMES.append(volume('vol_data_clone', 'f1e2d3c4-0003-4a5b-8c7d-000000000003', 'b0b0c0c0-0003-4a5b-8c7d-000000000003',
+                      500 * GIB, 180 * GIB, 0, 311296))
+VOLUMES[-1]['volume-id-attributes']['junction-path'] = '/vol_data_clone'
+VOLUMES[-1]['volume-clone-attributes'] = {'volume-clone-parent-attributes': {'name': 'vol_data', 'snapshot-name': 'hourly.0'}}
+VOLUMES[-1]['volume-mirror-attributes'] = {'is-data-protection-mirror': 'false'}
+VOLUMES[-1]['volume-security-attributes'] = {'style': 'ntfs'}
+
 
 def sizes(snap):
     """The block counts and percentages a snapshot record carries, from its total."""
@@ -295,7 +305,9 @@ CIFS_SERVERS = [{'cifs-server': 'SVM1', 'domain-workgroup': 'LAB', 'auth-style':
 SHARES = [{'share-name': 'eng', 'path': '/vol_data/eng', 'volume': 'vol_data', 'vserver': 'svm1', 'cifs-server': 'SVM1',
            'comment': 'engineering', 'share-properties': ['oplocks', 'browsable'], 'symlink-properties': ['enable']},
           {'share-name': 'logs$', 'path': '/vol_logs', 'volume': 'vol_logs', 'vserver': 'svm1', 'cifs-server': 'SVM1',
-           'comment': '', 'share-properties': ['browsable'], 'symlink-properties': ['enable']}]
+           'comment': '', 'share-properties': ['browsable'], 'symlink-properties': ['enable']},
+          {'share-name': 'eng_clone', 'path': '/vol_data_clone', 'volume': 'vol_data_clone', 'vserver': 'svm1',
+           'cifs-server': 'SVM1', 'comment': 'clone of vol_data', 'share-properties': ['browsable'], 'symlink-properties': ['enable']}]
 ACLS = [{'share': 'eng', 'user-or-group': 'Everyone', 'user-group-type': 'windows', 'permission': 'full_control', 'vserver': 'svm1'},
         {'share': 'logs$', 'user-or-group': 'LAB\\admins', 'user-group-type': 'windows', 'permission': 'read', 'vserver': 'svm1'}]
 FEATURES = [{'feature-name': 'snaprestore', 'status': 'on', 'notes': ''},

@@ -86,6 +86,19 @@ public class StandaloneTests : IDisposable
     }
 
     [Fact]
+    public void TheCloneBehindAShareIsEstimatedSplitAndFollowed()
+    {
+        object[] clone = { @"\\svm1\eng_clone" };
+        var estimate = new GetSdVolumeSplitEstimate { Path = clone }.Invoke().Cast<SplitEstimateResult>().Single();
+        Assert.Equal(0, estimate.Message.SDError);
+        Assert.Equal((180L << 30).ToString(), estimate.RequiredSpace); // the clone's shared blocks
+        Assert.Equal(0, new StartSdVolumeSplit { Path = clone }.Invoke().Cast<SplitStartResult>().Single().Message.SDError);
+        var status = new GetSdVolumeSplit { Path = clone }.Invoke().Cast<SplitStatusResult>().Single();
+        Assert.Equal("vol_data_clone", status.ResourceName);
+        Assert.InRange(status.PercentComplete, 0, 100);
+    }
+
+    [Fact]
     public void InfoAndTheStorageBehindAShare()
     {
         Assert.StartsWith("Version: ", new GetSdInfo().Invoke().Cast<object>().Single().ToString());
