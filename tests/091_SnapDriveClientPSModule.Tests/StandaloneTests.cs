@@ -14,20 +14,39 @@ using Xunit;
 /// process-wide: the proxied tests share the collection, so they do not run meanwhile.
 /// </summary>
 [Collection("USE_SDPS")]
-public class StandaloneTests : IDisposable
+public class StandaloneTests : IClassFixture<StandaloneTests.Controller>, IDisposable
 {
-    readonly Process cluster;
+    /// <summary>One cluster stand-in for the class, its connection setting saved once.</summary>
+    public class Controller : IDisposable
+    {
+        readonly Process cluster;
+        public readonly ushort Port;
+
+        public Controller()
+        {
+            cluster = StartCluster(out Port);
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pelnetia.Config"));
+            Environment.SetEnvironmentVariable("USE_SDPS", "TRUE");
+            var password = new SecureString();
+            foreach (char c in "secret") password.AppendChar(c);
+            new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = Port, Protocol = ConnectProtocol.Http,
+                Credential = new PSCredential("admin", password), Force = true }.Invoke();
+            Environment.SetEnvironmentVariable("USE_SDPS", null);
+        }
+
+        public void Dispose()
+        {
+            cluster.Kill();
+            cluster.WaitForExit();
+        }
+    }
+
     readonly ushort port;
 
-    public StandaloneTests()
+    public StandaloneTests(Controller controller)
     {
-        cluster = StartCluster(out port);
-        File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pelnetia.Config"));
+        port = controller.Port;
         Environment.SetEnvironmentVariable("USE_SDPS", "TRUE");
-        var password = new SecureString();
-        foreach (char c in "secret") password.AppendChar(c);
-        new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port, Protocol = ConnectProtocol.Http,
-            Credential = new PSCredential("admin", password), Force = true }.Invoke();
     }
 
     /// <summary>Starts the cluster stand-in on a free port of 127.0.0.1.</summary>
@@ -39,12 +58,7 @@ public class StandaloneTests : IDisposable
         return cluster;
     }
 
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("USE_SDPS", null);
-        cluster.Kill();
-        cluster.WaitForExit();
-    }
+    public void Dispose() => Environment.SetEnvironmentVariable("USE_SDPS", null);
 
     static string[] Snapshots() =>
         new GetSdSnapshot { Path = new object[] { @"\\svm1\eng" } }.Invoke().Cast<SDSnapshot>().Select(s => s.SnapshotName).ToArray();
@@ -96,6 +110,16 @@ public class StandaloneTests : IDisposable
         var status = new GetSdVolumeSplit { Path = clone }.Invoke().Cast<SplitStatusResult>().Single();
         Assert.Equal("vol_data_clone", status.ResourceName);
         Assert.InRange(status.PercentComplete, 0, 100);
+    }
+
+    [Fact]
+    public void TheMirrorOfAVolumeIsListedAndUpdated()
+    {
+        const string relationship = "svm1 : vol_data ==> svm2 : vol_data_dst";
+        Assert.Equal(relationship, new GetSdSnapMirror { StorageSystem = "svm1", Volume = new[] { "vol_data" } }.Invoke()
+            .Cast<SnapMirrorRelationshipStatus>().Single().SnapMirrorRelationship.ToString());
+        Assert.Equal(relationship, new InvokeSdSnapMirrorUpdate { Path = @"\\svm1\eng" }.Invoke()
+            .Cast<SnapMirrorRelationshipStatus>().Single().SnapMirrorRelationship.ToString());
     }
 
     [Fact]
