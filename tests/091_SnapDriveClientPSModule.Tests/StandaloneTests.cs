@@ -123,6 +123,18 @@ public class StandaloneTests : IClassFixture<StandaloneTests.Controller>, IDispo
     }
 
     [Fact]
+    public void AnSmbShareIsCreatedAndRemoved()
+    {
+        Func<object> create = () => new NewSdCIFSShare { Name = "docs", Path = "/vol_data/docs", CIFSServer = "SVM1" }.Invoke().Cast<object>().Single();
+        Assert.Equal(@"\\SVM1\docs", create().ToString());
+        Assert.Contains(":/vol/vol_data", new GetSdStorage { Path = new object[] { @"\\svm1\docs" } }.Invoke().Cast<object>().Single().ToString());
+        Assert.Throws<ActionPreferenceStopException>(create); // it exists
+        new RemoveSdCIFSShare { Path = new object[] { @"\\SVM1\docs" } }.Invoke();
+        Assert.Equal(@"\\SVM1\docs", create().ToString());
+        new RemoveSdCIFSShare { Path = new object[] { @"\\SVM1\docs" } }.Invoke();
+    }
+
+    [Fact]
     public void InfoAndTheStorageBehindAShare()
     {
         Assert.StartsWith("Version: ", new GetSdInfo().Invoke().Cast<object>().Single().ToString());
