@@ -77,6 +77,16 @@ public class StorageConnectionTests
             Assert.Contains("renamed", snapshots);
             Assert.DoesNotContain("first", snapshots);
             Assert.DoesNotContain("second", snapshots);
+
+            Assert.Equal("svm1 : vol_data ==> svm2 : vol_data_dst", new GetSdSnapMirror { Host = "127.0.0.1", StorageSystem = "svm1", Volume = new[] { "vol_data" } }
+                .Invoke().Cast<SnapMirrorRelationshipStatus>().Single().SnapMirrorRelationship.ToString());
+            Assert.Equal("svm1 : vol_data ==> svm2 : vol_data_dst", new InvokeSdSnapMirrorUpdate { Host = "127.0.0.1", Path = @"\\svm1\eng" }
+                .Invoke().Cast<SnapMirrorRelationshipStatus>().Single().SnapMirrorRelationship.ToString());
+            Assert.Equal((180L << 30).ToString(), new GetSdVolumeSplitEstimate { Host = "127.0.0.1", Path = new object[] { @"\\svm1\eng_clone" } }
+                .Invoke().Cast<SplitEstimateResult>().Single().RequiredSpace);
+            Assert.Equal(@"\\SVM1\docs", new NewSdCIFSShare { Host = "127.0.0.1", Name = "docs", Path = "/vol_data/docs", CIFSServer = "SVM1" }.Invoke().Cast<object>().Single().ToString());
+            new RemoveSdCIFSShare { Host = "127.0.0.1", Path = new object[] { @"\\SVM1\docs" } }.Invoke();
+            Assert.StartsWith("Version: ", new GetSdInfo { Host = "127.0.0.1" }.Invoke().Cast<object>().Single().ToString());
         }
         finally
         {
