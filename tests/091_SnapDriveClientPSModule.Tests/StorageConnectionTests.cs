@@ -84,6 +84,8 @@ public class StorageConnectionTests
                 .Invoke().Cast<SnapMirrorRelationshipStatus>().Single().SnapMirrorRelationship.ToString());
             Assert.Equal((180L << 30).ToString(), new GetSdVolumeSplitEstimate { Host = "127.0.0.1", Path = new object[] { @"\\svm1\eng_clone" } }
                 .Invoke().Cast<SplitEstimateResult>().Single().RequiredSpace);
+            Assert.Equal(0, new StartSdVolumeSplit { Host = "127.0.0.1", Path = new object[] { @"\\svm1\eng_clone" } }.Invoke().Cast<SplitStartResult>().Single().Message.SDError);
+            Assert.Equal("vol_data_clone", new GetSdVolumeSplit { Host = "127.0.0.1", Path = new object[] { @"\\svm1\eng_clone" } }.Invoke().Cast<SplitStatusResult>().Single().ResourceName);
             Assert.Equal(@"\\SVM1\docs", new NewSdCIFSShare { Host = "127.0.0.1", Name = "docs", Path = "/vol_data/docs", CIFSServer = "SVM1" }.Invoke().Cast<object>().Single().ToString());
             new RemoveSdCIFSShare { Host = "127.0.0.1", Path = new object[] { @"\\SVM1\docs" } }.Invoke();
             Assert.StartsWith("Version: ", new GetSdInfo { Host = "127.0.0.1" }.Invoke().Cast<object>().Single().ToString());
