@@ -88,6 +88,12 @@ public class StorageConnectionTests
             Assert.Equal("vol_data_clone", new GetSdVolumeSplit { Host = "127.0.0.1", Path = new object[] { @"\\svm1\eng_clone" } }.Invoke().Cast<SplitStatusResult>().Single().ResourceName);
             Assert.Equal(@"\\SVM1\docs", new NewSdCIFSShare { Host = "127.0.0.1", Name = "docs", Path = "/vol_data/docs", CIFSServer = "SVM1" }.Invoke().Cast<object>().Single().ToString());
             new RemoveSdCIFSShare { Host = "127.0.0.1", Path = new object[] { @"\\SVM1\docs" } }.Invoke();
+            var wrong = new SecureString();
+            foreach (char c in "wrong") wrong.AppendChar(c);
+            var refused = Setting("127.0.0.1", clusterPort);
+            refused.Credential = new PSCredential("admin", wrong);
+            refused.LegacyContext = true;
+            Assert.Throws<ActionPreferenceStopException>(() => refused.Invoke());
             Assert.StartsWith("Version: ", new GetSdInfo { Host = "127.0.0.1" }.Invoke().Cast<object>().Single().ToString());
         }
         finally
