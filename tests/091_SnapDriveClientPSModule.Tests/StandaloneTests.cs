@@ -14,20 +14,39 @@ using Xunit;
 /// process-wide: the proxied tests share the collection, so they do not run meanwhile.
 /// </summary>
 [Collection("USE_SDPS")]
-public class StandaloneTests : IDisposable
+public class StandaloneTests : IClassFixture<StandaloneTests.Controller>, IDisposable
 {
-    readonly Process cluster;
+    /// <summary>One cluster stand-in for the class, its connection setting saved once.</summary>
+    public class Controller : IDisposable
+    {
+        readonly Process cluster;
+        public readonly ushort Port;
+
+        public Controller()
+        {
+            cluster = StartCluster(out Port);
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pelnetia.Config"));
+            Environment.SetEnvironmentVariable("USE_SDPS", "TRUE");
+            var password = new SecureString();
+            foreach (char c in "secret") password.AppendChar(c);
+            new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = Port, Protocol = ConnectProtocol.Http,
+                Credential = new PSCredential("admin", password), Force = true }.Invoke();
+            Environment.SetEnvironmentVariable("USE_SDPS", null);
+        }
+
+        public void Dispose()
+        {
+            cluster.Kill();
+            cluster.WaitForExit();
+        }
+    }
+
     readonly ushort port;
 
-    public StandaloneTests()
+    public StandaloneTests(Controller controller)
     {
-        cluster = StartCluster(out port);
-        File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pelnetia.Config"));
+        port = controller.Port;
         Environment.SetEnvironmentVariable("USE_SDPS", "TRUE");
-        var password = new SecureString();
-        foreach (char c in "secret") password.AppendChar(c);
-        new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port, Protocol = ConnectProtocol.Http,
-            Credential = new PSCredential("admin", password), Force = true }.Invoke();
     }
 
     /// <summary>Starts the cluster stand-in on a free port of 127.0.0.1.</summary>
@@ -39,12 +58,7 @@ public class StandaloneTests : IDisposable
         return cluster;
     }
 
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("USE_SDPS", null);
-        cluster.Kill();
-        cluster.WaitForExit();
-    }
+    public void Dispose() => Environment.SetEnvironmentVariable("USE_SDPS", null);
 
     static string[] Snapshots() =>
         new GetSdSnapshot { Path = new object[] { @"\\svm1\eng" } }.Invoke().Cast<SDSnapshot>().Select(s => s.SnapshotName).ToArray();
@@ -70,6 +84,54 @@ public class StandaloneTests : IDisposable
         var error = Assert.Throws<ActionPreferenceStopException>(() =>
             new RenameSdSnapshot { Path = new object[] { @"\\svm1\eng" }, Snapshot = "nosuch", NewName = "x" }.Invoke());
         Assert.Contains("Snapshot \"nosuch\" of volume \"vol_data\" does not exist", error.Message);
+    }
+
+    [Fact]
+    public void AWrongControllerPasswordIsRefusedUnlessTheSettingGoesToTheLegacyStore()
+    {
+        var wrong = new SecureString();
+        foreach (char c in "wrong") wrong.AppendChar(c);
+        // A forwarded request (the default) that fails validation is saved for the legacy product, which is not installed.
+        new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port, Protocol = ConnectProtocol.Http,
+            Credential = new PSCredential("admin", wrong), Force = true }.Invoke();
+        Assert.Throws<ActionPreferenceStopException>(() => new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port,
+            Protocol = ConnectProtocol.Http, Credential = new PSCredential("admin", wrong), Force = true, LegacyContext = true }.Invoke());
+        Assert.Contains("daily.0", Snapshots());
+    }
+
+    [Fact]
+    public void TheCloneBehindAShareIsEstimatedSplitAndFollowed()
+    {
+        object[] clone = { @"\\svm1\eng_clone" };
+        var estimate = new GetSdVolumeSplitEstimate { Path = clone }.Invoke().Cast<SplitEstimateResult>().Single();
+        Assert.Equal(0, estimate.Message.SDError);
+        Assert.Equal((180L << 30).ToString(), estimate.RequiredSpace); // the clone's shared blocks
+        Assert.Equal(0, new StartSdVolumeSplit { Path = clone }.Invoke().Cast<SplitStartResult>().Single().Message.SDError);
+        var status = new GetSdVolumeSplit { Path = clone }.Invoke().Cast<SplitStatusResult>().Single();
+        Assert.Equal("vol_data_clone", status.ResourceName);
+        Assert.InRange(status.PercentComplete, 0, 100);
+    }
+
+    [Fact]
+    public void TheMirrorOfAVolumeIsListedAndUpdated()
+    {
+        const string relationship = "svm1 : vol_data ==> svm2 : vol_data_dst";
+        Assert.Equal(relationship, new GetSdSnapMirror { StorageSystem = "svm1", Volume = new[] { "vol_data" } }.Invoke()
+            .Cast<SnapMirrorRelationshipStatus>().Single().SnapMirrorRelationship.ToString());
+        Assert.Equal(relationship, new InvokeSdSnapMirrorUpdate { Path = @"\\svm1\eng" }.Invoke()
+            .Cast<SnapMirrorRelationshipStatus>().Single().SnapMirrorRelationship.ToString());
+    }
+
+    [Fact]
+    public void AnSmbShareIsCreatedAndRemoved()
+    {
+        Func<object> create = () => new NewSdCIFSShare { Name = "docs", Path = "/vol_data/docs", CIFSServer = "SVM1" }.Invoke().Cast<object>().Single();
+        Assert.Equal(@"\\SVM1\docs", create().ToString());
+        Assert.Contains(":/vol/vol_data", new GetSdStorage { Path = new object[] { @"\\svm1\docs" } }.Invoke().Cast<object>().Single().ToString());
+        Assert.Throws<ActionPreferenceStopException>(create); // it exists
+        new RemoveSdCIFSShare { Path = new object[] { @"\\SVM1\docs" } }.Invoke();
+        Assert.Equal(@"\\SVM1\docs", create().ToString());
+        new RemoveSdCIFSShare { Path = new object[] { @"\\SVM1\docs" } }.Invoke();
     }
 
     [Fact]
