@@ -169,7 +169,7 @@ namespace SDManagedInterfaces
             {                       
                 if (this.channel.State == CommunicationState.Opened)
                 {
-                    this.channel.Close();
+                    this.channel.Abort(); // Mono: Close of a duplex channel waits for its receive loop, which the infinite ReceiveTimeout never ends
       
                 }
             }
