@@ -169,7 +169,8 @@ namespace SDManagedInterfaces
             {                       
                 if (this.channel.State == CommunicationState.Opened)
                 {
-                    this.channel.Abort(); // Mono: Close of a duplex channel waits for its receive loop, which the infinite ReceiveTimeout never ends
+                    // Mono: Close of a duplex channel waits for its receive loop, which the infinite ReceiveTimeout never ends
+                    if (Type.GetType("Mono.Runtime") != null) this.channel.Abort(); else this.channel.Close();
       
                 }
             }
