@@ -5,10 +5,10 @@
 # relations, snapshots, and performance counters that grow with every call; and the calls of the
 # storage engine's toolkit cmdlets (stubs/DataONTAP): snapshots created, deleted, renamed and
 # restored, clones and their split, SnapMirror updates, vservers, CIFS shares and their ACLs,
-# feature licences and EMS messages (issue 26).
+# feature licences and EMS messages (issue 26); volumes created, modified and destroyed (issue 27).
 # Usage: python3 cluster.py [--port 0] [--user admin] [--password secret] [--page-size 20]
 #                           [--version 9.7.0]   (prints "listening on PORT" once it is ready)
-import argparse, base64, fnmatch, threading, time
+import argparse, base64, fnmatch, threading, time, uuid
 import xml.etree.ElementTree as ET
 from http.server import ThreadingHTTPServer, BaseHTTPRequestHandler
 
@@ -364,6 +364,24 @@ def clone_named(name):
     raise Failed(13040, 'Volume "%s" is not a clone.' % name)
 
 
+def create_volume(req):
+    """volume-create (issue 27): a new, empty volume of svm1 on the aggregate named."""
+    name, aggr, size = need(req, 'volume', 'containing-aggr-name', 'size')
+    if any(v['volume-id-attributes']['name'] == name for v in VOLUMES):
+        raise Failed(17159, 'Volume "%s" already exists.' % name)
+    if not any(a['aggregate-name'] == aggr for a in AGGRS):
+        raise Failed(14420, 'Aggregate "%s" does not exist.' % aggr)
+    units = {'k': 1024, 'm': 1024 ** 2, 'g': GIB, 't': 1024 * GIB}
+    size = int(size[:-1]) * units[size[-1].lower()] if size[-1].lower() in units else int(size)
+    VOLUMES.append(volume(name, str(uuid.uuid4()), str(uuid.uuid4()), size, 0, 0, 96))
+    v = VOLUMES[-1]
+    v['volume-id-attributes'].update({'containing-aggregate-name': aggr, 'junction-path': req.findtext('junction-path') or ''})
+    v['volume-state-attributes']['state'] = req.findtext('volume-state') or 'online'
+    v['volume-clone-attributes'] = {}
+    v['volume-mirror-attributes'] = {'is-data-protection-mirror': 'false'}
+    v['volume-security-attributes'] = {'style': req.findtext('volume-security-style') or 'ntfs'}
+
+
 def engine(api, req, results):
     with LOCK:
         if api == 'snapshot-multicreate':
@@ -471,6 +489,29 @@ def engine(api, req, results):
                              'user-group-type': req.findtext('user-group-type') or 'windows'})
             else:
                 entry['permission'] = perm
+        elif api == 'volume-create':  # issue 27
+            create_volume(req)
+        elif api == 'volume-modify-iter':  # issue 27: the attributes' leaves set on each volume the query matches
+            def merge(record, attributes):
+                for a in attributes:
+                    if len(a):
+                        merge(record.setdefault(a.tag, {}), a)
+                    elif a.text:
+                        record[a.tag] = a.text
+            done = [v for v in VOLUMES if matches(v, req.find('query/volume-attributes'))]
+            for v in done:
+                merge(v, [a for a in req.find('attributes/volume-attributes') if len(a)])
+            lst = ET.SubElement(results, 'success-list')
+            for v in done:
+                build(lst, 'volume-modify-iter-info', {'volume-key': {'volume-attributes': {'volume-id-attributes': {'name': v['volume-id-attributes']['name']}}}})
+            build(results, 'num-succeeded', str(len(done)))
+            build(results, 'num-failed', '0')
+        elif api == 'volume-unmount':  # issue 27
+            volume_named(need(req, 'volume-name')[0])['volume-id-attributes']['junction-path'] = ''
+        elif api in ('volume-offline', 'volume-online', 'volume-restrict'):  # issue 27
+            volume_named(need(req, 'name')[0])['volume-state-attributes']['state'] = {'volume-restrict': 'restricted'}.get(api, api[7:])
+        elif api == 'volume-destroy':  # issue 27
+            VOLUMES.remove(volume_named(need(req, 'name')[0]))
         elif api == 'feature-status-list-info':
             lst = ET.SubElement(results, 'managed-feature-status-info-list')
             for f in FEATURES:

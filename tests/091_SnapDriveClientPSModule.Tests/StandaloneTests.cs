@@ -135,6 +135,17 @@ public class StandaloneTests : IClassFixture<StandaloneTests.Controller>, IDispo
     }
 
     [Fact]
+    public void AVolumeIsCreatedAndRemoved()
+    {
+        Func<object> create = () => new NewSdVolume { Name = "vol_new", Aggregate = "aggr1", Size = "1g", JunctionPath = "/vol_new", StorageSystem = "svm1" }.Invoke().Cast<object>().Single();
+        Assert.Equal("svm1:/vol/vol_new", create().ToString());
+        Assert.Throws<ActionPreferenceStopException>(create); // it exists
+        new RemoveSdVolume { Volume = "vol_new", StorageSystem = "svm1" }.Invoke();
+        Assert.Equal("svm1:/vol/vol_new", create().ToString());
+        new RemoveSdVolume { Volume = "vol_new", StorageSystem = "svm1" }.Invoke();
+    }
+
+    [Fact]
     public void InfoAndTheStorageBehindAShare()
     {
         Assert.StartsWith("Version: ", new GetSdInfo().Invoke().Cast<object>().Single().ToString());

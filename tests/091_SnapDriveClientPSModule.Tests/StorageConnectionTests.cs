@@ -88,6 +88,10 @@ public class StorageConnectionTests
             Assert.Equal("vol_data_clone", new GetSdVolumeSplit { Host = "127.0.0.1", Path = new object[] { @"\\svm1\eng_clone" } }.Invoke().Cast<SplitStatusResult>().Single().ResourceName);
             Assert.Equal(@"\\SVM1\docs", new NewSdCIFSShare { Host = "127.0.0.1", Name = "docs", Path = "/vol_data/docs", CIFSServer = "SVM1" }.Invoke().Cast<object>().Single().ToString());
             new RemoveSdCIFSShare { Host = "127.0.0.1", Path = new object[] { @"\\SVM1\docs" } }.Invoke();
+            Func<object> volume = () => new NewSdVolume { Host = "127.0.0.1", Name = "vol_new", Aggregate = "aggr1", Size = "1g", JunctionPath = "/vol_new", StorageSystem = "svm1" }.Invoke().Cast<object>().Single();
+            Assert.Equal("svm1:/vol/vol_new", volume().ToString());
+            new RemoveSdVolume { Host = "127.0.0.1", Volume = "vol_new", StorageSystem = "svm1" }.Invoke();
+            Assert.Equal("svm1:/vol/vol_new", volume().ToString()); // removed, so it can be created again
             var wrong = new SecureString();
             foreach (char c in "wrong") wrong.AppendChar(c);
             var refused = Setting("127.0.0.1", clusterPort);
