@@ -1,5 +1,5 @@
 // Stand-in for the native storage service: the operations whose state (Hyper-V, MPIO paths, SnapVault, NTFS hole
-// punching, mount points, licences, notifications, space reservation monitoring, ...) this stand-in does not hold.
+// punching, mount points, setting licences, notifications, space reservation monitoring, ...) this stand-in does not hold.
 // Each fails as the service does for an operation it does not implement (E_NOTIMPL).
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -44,10 +44,6 @@ namespace SDStorageService
         {
             throw NotSupported("EnumeratePaths");
         }
-        public void GetNTAPDSMInfo(string hostName, out MPIOInfo info)
-        {
-            throw NotSupported("GetNTAPDSMInfo");
-        }
         public void RemovePaths(string hostName, out VDPathsParam pBuffer)
         {
             throw NotSupported("RemovePaths");
@@ -91,10 +87,6 @@ namespace SDStorageService
         public void GetFileList(string szFilerName, string szVolumeName, string szpath, out List<SDManagedInterfaces.FileInfo> pBuffer)
         {
             throw NotSupported("GetFileList");
-        }
-        public void GetLicenseInformation(out List<ModuleStatus> pBuffer)
-        {
-            throw NotSupported("GetLicenseInformation");
         }
         public void GetNTFSHolePunchProgress(out List<M_HolePunchDriveInfo> pBuffer)
         {
