@@ -88,10 +88,6 @@ namespace SDStorageService
         {
             throw NotSupported("GetFileList");
         }
-        public void GetNTFSHolePunchProgress(out List<M_HolePunchDriveInfo> pBuffer)
-        {
-            throw NotSupported("GetNTFSHolePunchProgress");
-        }
         public void GetNotificationInfo(out VDNotificationInfo pBuffer)
         {
             throw NotSupported("GetNotificationInfo");

@@ -1,5 +1,6 @@
 // Stand-in for the native storage service: the host queries answered as on a plain host where no licence was ever
-// installed (every module reports "not licensed": no key, no evaluation) and no multipath driver (DSM) is present.
+// installed (every module reports "not licensed": no key, no evaluation), no multipath driver (DSM) is present and no
+// space reclamation (NTFS hole punching) runs.
 // Licences are not set here.
 using System;
 using System.Collections.Generic;
@@ -19,6 +20,11 @@ namespace SDStorageService
         public void GetNTAPDSMInfo(string hostName, out MPIOInfo info)
         {
             info = new MPIOInfo { MPIOPresent = false };
+        }
+
+        public void GetNTFSHolePunchProgress(out List<M_HolePunchDriveInfo> pBuffer)
+        {
+            pBuffer = new List<M_HolePunchDriveInfo>();
         }
     }
 }
