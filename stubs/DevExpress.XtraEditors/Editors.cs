@@ -178,9 +178,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
         public CheckedListBoxControl() { CheckOnClick = true; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public new CheckedListBoxItemCollection Items { get { return items ?? (items = new CheckedListBoxItemCollection(this)); } }
         CheckedListBoxItemCollection items;
         public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
