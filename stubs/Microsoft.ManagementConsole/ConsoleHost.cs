@@ -2,7 +2,8 @@
 // in a tree, the selected node's form view in the middle and its actions on the right, in a WinForms window.
 // Start: Microsoft.ManagementConsole.exe <snap-in.dll> [node path, parts joined by '/', to select at start] [--list]
 // --trigger "name" runs that action of the selected node once the window shows (as a click on its button does).
-// --list prints the scope tree, the selected node's view and its actions to stdout and exits instead of showing the window.
+// --list prints the scope tree, the status bar, the selected node's view and its actions to stdout and exits instead of showing the window;
+// --wait TEXT first runs the window's events until the status bar shows TEXT (the node path may appear only then).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -29,13 +30,16 @@ namespace Microsoft.ManagementConsole
                 && t.GetCustomAttributes(typeof(SnapInSettingsAttribute), false).Length > 0);
             Application.EnableVisualStyles();
             Load((SnapInBase)Activator.CreateInstance(type));
-            if (args.Length > 1 && !args[1].StartsWith("--")) Select(args[1]);
+            int wait = Array.IndexOf(args, "--wait");
+            if (args.Length > 1 && !args[1].StartsWith("--")) SelectWhenThere(args[1], wait > 0);
+            if (wait > 0 && wait + 1 < args.Length) Pump(() => statusBar.Items[0].Text.Contains(args[wait + 1]));
             int trigger = Array.IndexOf(args, "--trigger");
             if (trigger > 0 && trigger + 1 < args.Length)
                 Window.Shown += (s, e) => Window.BeginInvoke(new MethodInvoker(() => Trigger(args[trigger + 1])));
             if (Array.IndexOf(args, "--list") > 0)
             {
                 Print(snapIn.RootNode, "");
+                System.Console.WriteLine("status: " + statusBar.Items[0].Text);
                 if (currentView != null)
                 {
                     System.Console.WriteLine("view: " + currentView.GetType().FullName + " control: " + currentView.Control.GetType().FullName);
@@ -93,6 +97,25 @@ namespace Microsoft.ManagementConsole
             Expand(node);
             Show(node);
             return node;
+        }
+
+        /// <summary>With --wait, a node still connecting has no children yet: selects again while the events run, for a minute at most.</summary>
+        static void SelectWhenThere(string path, bool wait)
+        {
+            DateTime end = DateTime.Now.AddMinutes(1);
+            while (true)
+            {
+                try { Select(path); return; }
+                catch (InvalidOperationException) { if (!wait || DateTime.Now > end) throw; }
+                Pump(() => true);
+            }
+        }
+
+        /// <summary>Runs the window's events until done says so, for a minute at most.</summary>
+        static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddMinutes(1);
+            do { Application.DoEvents(); System.Threading.Thread.Sleep(50); } while (!done() && DateTime.Now < end);
         }
 
         static void Print(ScopeNode node, string indent)

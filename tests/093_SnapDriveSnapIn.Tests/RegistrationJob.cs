@@ -5,6 +5,7 @@ using SDManagedInterfaces;
 using SnapDriveSnapIn;
 using Xunit;
 
+[Collection("registry")]
 public class RegistrationJob
 {
     [Fact]

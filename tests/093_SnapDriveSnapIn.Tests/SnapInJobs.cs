@@ -1,19 +1,24 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Microsoft.Win32;
+using SDManagedInterfaces;
 using Xunit;
 
+[Collection("registry")]
 public class SnapInJobs
 {
     /// <summary>Runs the console stand-in on the snap-in under a private Xvfb and returns what it printed.</summary>
-    static string RunConsole(string nodePath)
+    static string RunConsole(string arguments)
     {
         string dir = AppDomain.CurrentDomain.BaseDirectory;
         using (Process xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp -screen 0 1024x768x24") { UseShellExecute = false, RedirectStandardOutput = true }))
         {
             try
             {
-                var psi = new ProcessStartInfo("mono", "Microsoft.ManagementConsole.exe SnapDriveSnapIn.dll " + nodePath + " --list")
+                var psi = new ProcessStartInfo("mono", "Microsoft.ManagementConsole.exe SnapDriveSnapIn.dll " + arguments + " --list")
                 { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = dir };
                 psi.EnvironmentVariables["DISPLAY"] = ":" + xvfb.StandardOutput.ReadLine();
                 psi.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -41,5 +46,52 @@ public class SnapInJobs
         Assert.Equal("  SnapDrive", lines[1].TrimEnd());
         Assert.Equal("    Storage System Management", lines[2].TrimEnd());
         Assert.Contains("view: SnapDriveSnapIn.SnapDriveRootView control: SnapDriveSnapIn.SnapDriveRootCtrl", lines);
+    }
+
+    /// <summary>
+    /// The Disks view of a remote SnapDrive server (SDHOST1, the snap-in's server list) served by the factory host
+    /// (stubs/SDWCFServiceHost) on a free port, with the services' access check off.
+    /// </summary>
+    [Fact]
+    public void ListDisks_OfTheRemoteServerThroughTheFactoryHost()
+    {
+        if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "reg093-" + Guid.NewGuid().ToString("N")));
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+        listener.Stop();
+        using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConstants.REG_KEY_SWSVC_SERVICE_PARAMETERS))
+        {
+            key.SetValue(RegistryConstants.szWCFPortNo, port);
+            key.SetValue(RegistryConstants.REG_VALUE_DISABLE_ACCESS_CHECK, 1);
+            using (RegistryKey server = key.CreateSubKey(@"Computers\{" + Guid.NewGuid() + "}"))
+            {
+                server.SetValue("Name", "SDHOST1");
+                server.SetValue("PortNo", port);
+                server.SetValue("Position", 1);
+            }
+        }
+        string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/SDWCFServiceHost/bin/Debug/net48/SDWCFServiceHost.exe"));
+        using (Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port)
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true }))
+        {
+            try
+            {
+                Assert.Equal("listening " + port, host.StandardOutput.ReadLine());
+                string[] lines = RunConsole("SnapDrive/SDHOST1/Disks --wait \"Disk enumeration completed\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+
+                Assert.Contains("      Disks", lines);
+                Assert.Contains("status: Disk enumeration completed", lines);
+                Assert.Contains("view: SnapDriveSnapIn.SnapDriveDiskRootView control: SnapDriveSnapIn.SnapDriveDiskRootCtrl", lines);
+                Assert.Contains("action: Create Disk", lines);
+            }
+            finally
+            {
+                host.StandardInput.Close();
+                if (!host.WaitForExit(10000)) host.Kill();
+                Registry.LocalMachine.DeleteSubKeyTree(RegistryConstants.REG_KEY_SWSVC_SERVICE_PARAMETERS, false);
+            }
+        }
     }
 }
