@@ -2,7 +2,7 @@
 // in a tree, the selected node's form view in the middle and its actions on the right, in a WinForms window.
 // Start: Microsoft.ManagementConsole.exe <snap-in.dll> [node path, parts joined by '/', to select at start] [--list]
 // --trigger "name" runs that action of the selected node once the window shows (as a click on its button does).
-// --list prints the scope tree, the status bar, the selected node's view and its actions to stdout and exits instead of showing the window;
+// --list prints the scope tree, the status bar, the selected node's view (its labels and tree rows) and its actions to stdout and exits instead of showing the window;
 // --wait TEXT first runs the window's events until the status bar shows TEXT (the node path may appear only then).
 using System;
 using System.Linq;
@@ -43,6 +43,7 @@ namespace Microsoft.ManagementConsole
                 if (currentView != null)
                 {
                     System.Console.WriteLine("view: " + currentView.GetType().FullName + " control: " + currentView.Control.GetType().FullName);
+                    PrintTexts(currentView.Control);
                     foreach (Action action in currentView.ScopeNode.ActionsPaneItems.OfType<Action>())
                         System.Console.WriteLine("action: " + action.DisplayName + (action.Enabled ? "" : " (disabled)"));
                 }
@@ -116,6 +117,14 @@ namespace Microsoft.ManagementConsole
         {
             DateTime end = DateTime.Now.AddMinutes(1);
             do { Application.DoEvents(); System.Threading.Thread.Sleep(50); } while (!done() && DateTime.Now < end);
+        }
+
+        /// <summary>Prints the labels and tree rows of a view's controls.</summary>
+        static void PrintTexts(Control control)
+        {
+            if (control is Label && control.Text.Length > 0) System.Console.WriteLine("text: " + control.Text);
+            if (control is TreeView tree) foreach (TreeNode row in tree.Nodes) System.Console.WriteLine("row: " + row.Text);
+            foreach (Control child in control.Controls) PrintTexts(child);
         }
 
         static void Print(ScopeNode node, string indent)

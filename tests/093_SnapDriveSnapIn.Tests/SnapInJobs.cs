@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -79,12 +80,20 @@ public class SnapInJobs
             try
             {
                 Assert.Equal("listening " + port, host.StandardOutput.ReadLine());
+                var sdhost1 = new SnapDriveServer("SDHOST1", port);
+                SDResult.CheckSDResult(TransportProtocolClientFactory.CreateInstance(sdhost1).channel.AddProtocol(true,
+                    new List<TransportProtocol> { new TransportProtocol { szStorageName = "filer1", szUserName = "root", ulPort = 80, eType = M_EProtocolType.eProtocolType_HTTP } }));
+                VDInfo created;
+                LUNProvisioningClientFactory.CreateInstance(sdhost1).channel.CreateVirtualDisk(
+                    new VDCreateParam { filername = "filer1", filerpath = "/vol/vol1/lun1", szDrvLet = "E:", uiDskSize = 1UL << 30 }, out created);
                 string[] lines = RunConsole("SnapDrive/SDHOST1/Disks --wait \"Disk enumeration completed\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
                 Assert.Contains("      Disks", lines);
                 Assert.Contains("status: Disk enumeration completed", lines);
                 Assert.Contains("view: SnapDriveSnapIn.SnapDriveDiskRootView control: SnapDriveSnapIn.SnapDriveDiskRootCtrl", lines);
-                Assert.Contains("action: Create Disk", lines);
+                Assert.Contains("        LUN[0,0,0,0] (E:)", lines);
+                Assert.Contains(lines, l => l.StartsWith("action: Create Disk"));
+                Assert.Contains("text: Total LUNs: 1", lines);
             }
             finally
             {
