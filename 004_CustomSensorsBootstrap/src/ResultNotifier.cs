@@ -32,7 +32,7 @@ namespace CustomSensors.Bootstrap
         {
             if (invertOutput)
             {
-                Globals.HandleError(message, !keepRunning);
+                Globals.HandleError(message, keepRunning);
                 return;
             }
             new ReportWriter(context).WriteErrorReport(message);

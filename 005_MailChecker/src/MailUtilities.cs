@@ -17,7 +17,7 @@ namespace MailChecker
 		public static void cc(Exception error, MailLogger logger, bool keepRunning)
 		{
 			logger.bv(error.Message, false);
-			Globals.HandleError(error.Message, !keepRunning);
+			Globals.HandleError(error.Message, keepRunning);
 		}
 
 		/// <summary>

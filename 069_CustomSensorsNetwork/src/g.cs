@@ -19,7 +19,7 @@ namespace CustomSensors.Network
         internal static void dd(Exception exception, cg logger, bool keepRunning)
         {
             logger.re(exception.Message, false);
-            Globals.HandleError(exception.Message, !keepRunning);
+            Globals.HandleError(exception.Message, keepRunning);
         }
 
         /// <summary>Resolves a "passhash" argument.</summary>

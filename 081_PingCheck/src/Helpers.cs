@@ -21,7 +21,7 @@ namespace PingCheck
         public static void ca(string message, ProbeHost host, bool invertOutput, bool keepRunning)
         {
             host?.bw(message, false);
-            Globals.HandleError(message, !keepRunning);
+            Globals.HandleError(message, keepRunning);
         }
 
         /// <summary>The usage help: the Usage dialog, or an error line when run by the probe.</summary>

@@ -28,7 +28,7 @@ namespace App.Startup
         public static void ci(string message, ReportWriter report, bool invertOutput, bool keepRunning)
         {
             report?.cb(message, false);
-            Globals.HandleError(message, !keepRunning);
+            Globals.HandleError(message, keepRunning);
         }
 
         /// <summary>The usage help: the Usage dialog, or an error line when run by the probe.</summary>

@@ -44,9 +44,7 @@ public class SensorTests
     [Fact]
     public void MissingArguments_PrintUsageAndExitWithCustomError()
     {
-        var (code, output) = Run("PingJitter.exe");
-        Assert.Equal(9, code);
-        Assert.Contains("ip-address|hostname", output);
+        Assert.Equal((9, "Missing or invalid parameters. Usage: ip-address|hostname"), Run("PingJitter.exe"));
     }
 
     [Theory]

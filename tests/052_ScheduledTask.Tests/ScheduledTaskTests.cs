@@ -54,18 +54,11 @@ public class ScheduledTaskTests : IDisposable
     [InlineData("-t=Fresh", "Task Fresh has never run.")]
     [InlineData("-t=Backup -x=1", "Task 'Backup' has exitcode 0.")]
     [InlineData("-t=Backup -c=fileserver", "Remote Registry Service status: Stopped")]
-    public void FailedCheck_CustomError(string args, string message)
-    {
-        Assert.Equal((9, message), Run(args));
-    }
-
-    [Theory]
     [InlineData("-t=Missing", "Task Missing not found on host localhost.")]
     [InlineData("", "Task  not found on host localhost.")]
-    public void MissingOrEmptyTaskName_NotFound(string args, string message)
+    public void FailedCheck_CustomError(string args, string message)
     {
-        var (code, output) = Run(args);
-        Assert.Equal(9, code);
-        Assert.StartsWith(message, output);
+        // The whole output: a message printed more than once fails.
+        Assert.Equal((9, message), Run(args));
     }
 }

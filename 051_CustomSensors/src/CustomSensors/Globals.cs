@@ -42,10 +42,10 @@ namespace CustomSensors
         }
 
         /// <summary>
-        /// Prints the message and sets exit code 9 (custom error); ends the process only when
-        /// exitNow is set, else the caller goes on.
+        /// Prints the message and sets exit code 9 (custom error); ends the process unless
+        /// keepRunning is set (as 065 SensorHost.ExitWithError).
         /// </summary>
-        public static void HandleError(string message, bool exitNow)
+        public static void HandleError(string message, bool keepRunning)
         {
             bool service = RunByService();
             if (service)
@@ -62,7 +62,7 @@ namespace CustomSensors
                 Console.ReadKey();
             }
             Environment.ExitCode = 9;
-            if (exitNow)
+            if (!keepRunning)
             {
                 Environment.Exit(9);
             }
@@ -112,7 +112,7 @@ namespace CustomSensors
         {
             if (RunByService())
             {
-                HandleError(string.Format("Missing or invalid parameters. Usage: {0}", usage.Split('[')[0].Trim()), true);
+                HandleError(string.Format("Missing or invalid parameters. Usage: {0}", usage.Split('[')[0].Trim()), false);
                 return;
             }
             StringBuilder parameters = new StringBuilder();

@@ -82,7 +82,7 @@ namespace CustomSensors
         /// <summary>Prints the error and sets exit code 9; ends the program unless keepRunning.</summary>
         public void ReportError(string message, bool keepRunning)
         {
-            Globals.HandleError(message, !keepRunning);
+            Globals.HandleError(message, keepRunning);
         }
 
         /// <summary>

@@ -173,8 +173,7 @@ namespace CustomSensors
         public void WriteValues()
         {
             if (_rvList.Count == 0) {
-                // The second argument is passed as false; the writing below still runs afterwards,
-                // producing a telbeto element with no result entries.
+                // The second argument is passed as false: the program ends here with exit code 9.
                 Globals.HandleError("No channels in XML result", false);
             }
             using (XmlWriter writer = XmlWriter.Create(_sb, _settings))

@@ -20,7 +20,7 @@ namespace EmbeddedAssemblyLoader
         public static void CheckNagiosException(string message, HostContext host, bool invertOutput, bool keepRunning)
         {
             host?.DoLogging(message, false);
-            Globals.HandleError(message, !keepRunning);
+            Globals.HandleError(message, keepRunning);
         }
 
         /// <summary>The usage help: the Usage dialog, or an error line when run by the probe.</summary>
