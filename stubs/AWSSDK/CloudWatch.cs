@@ -57,8 +57,8 @@ namespace Amazon.CloudWatch
         {
             var p = new List<string> {
                 "Namespace", request.Namespace, "MetricName", request.MetricName, "Period", request.Period.ToString(CultureInfo.InvariantCulture),
-                "StartTime", request.StartTime.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture),
-                "EndTime", request.EndTime.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture) };
+                "StartTime", Utc(request.StartTime),
+                "EndTime", Utc(request.EndTime) };
             for (int i = 0; i < request.Dimensions.Count; i++)
             {
                 p.AddRange(new[] { "Dimensions.member." + (i + 1) + ".Name", request.Dimensions[i].Name, "Dimensions.member." + (i + 1) + ".Value", request.Dimensions[i].Value });
@@ -81,6 +81,9 @@ namespace Amazon.CloudWatch
             }
             return new GetMetricStatisticsResponse { GetMetricStatisticsResult = result };
         }
+
+        // a time of unspecified kind is sent as it is (the SDK does); only a local one is converted
+        static string Utc(DateTime t) => (t.Kind == DateTimeKind.Local ? t.ToUniversalTime() : t).ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture);
 
         static double Number(System.Xml.Linq.XElement e, string name)
         {

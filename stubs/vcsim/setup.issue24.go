@@ -13,6 +13,8 @@
 // Also with -lun, CancelWaitForUpdates cancels every outstanding WaitForUpdates of the
 // session, as on a host: the library keeps only the latest wait's cancel, so when a thread
 // waits on a task beside another one's wait, the cancel meant for the other is lost.
+// CreateSnapshot_Task goes to the library with the VM itself in the registry for its time: the
+// library's snapshot code looks the VM up there and panics on the wrapper.
 package main
 
 import (
@@ -121,6 +123,12 @@ func (vm *rdmVM) ReconfigVMTask(ctx *simulator.Context, req *types.ReconfigVM_Ta
 		return nil, nil
 	})
 	return &methods.ReconfigVM_TaskBody{Res: &types.ReconfigVM_TaskResponse{Returnval: task.Run()}}
+}
+
+func (vm *rdmVM) CreateSnapshotTask(req *types.CreateSnapshot_Task) soap.HasFault {
+	simulator.Map.Put(&vm.VirtualMachine)
+	defer simulator.Map.Put(vm)
+	return vm.VirtualMachine.CreateSnapshotTask(req)
 }
 
 type propertyCollector struct {

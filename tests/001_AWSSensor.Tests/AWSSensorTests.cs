@@ -22,7 +22,11 @@ public class AWSSensorTests : IClassFixture<AwsCloudFixture>
     [Fact]
     public void MetricModeReducesFiveMinutesOfDatapoints()
     {
-        string output = Run(AwsCloudFixture.Keys + " -re=eu-west-1 -id=EC2@i-0a1b2c3d4e5f60001 -frequency=300");
+        // the sensor's window is a UTC clock time of unspecified kind: a zone other than UTC must not move it
+        string output, tz = System.Environment.GetEnvironmentVariable("TZ");
+        System.Environment.SetEnvironmentVariable("TZ", "America/New_York");
+        try { output = Run(AwsCloudFixture.Keys + " -re=eu-west-1 -id=EC2@i-0a1b2c3d4e5f60001 -frequency=300"); }
+        finally { System.Environment.SetEnvironmentVariable("TZ", tz); }
         // CPU: mean of 20/40 alternating minutes; NetworkIn: 6000/12000 bytes a minute summed, per second
         Assert.Matches("<Channel>CPU Utilization</Channel>\\s*<Unit>CPU</Unit>[\\s\\S]*?<Value>(28|32)</Value>", output);
         Assert.Matches("<Channel>Network In</Channel>\\s*<Unit>SpeedNet</Unit>[\\s\\S]*?<Value>(140|160)</Value>", output);

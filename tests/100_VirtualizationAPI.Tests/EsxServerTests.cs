@@ -61,6 +61,12 @@ public sealed class EsxServerTests : IDisposable
         bool snapshots;
         Assert.Equal(VIR_API_STATUS.eSuccess, server.IsVMHavingSnapshots(out snapshots));
         Assert.False(snapshots);
+        // a snapshot made on the VM through the vim API: the check answers True
+        var vim = new VimApi.VimService { Url = "https://127.0.0.1:443/sdk", CookieContainer = new CookieContainer() };
+        vim.Login(vim.RetrieveServiceContent(new VimApi.ManagedObjectReference { type = "ServiceInstance", Value = "ServiceInstance" }).sessionManager, "root", "secret", null);
+        vim.CreateSnapshot_Task(new VimApi.ManagedObjectReference { type = "VirtualMachine", Value = "vm-9" }, "s1", null, false, false);
+        Assert.Equal(VIR_API_STATUS.eSuccess, server.IsVMHavingSnapshots(out snapshots));
+        Assert.True(snapshots);
 
         uint controller;
         Assert.Equal(VIR_API_STATUS.eSuccess, server.MapVirtualDisk(Lun, 0, null, "filer1", 1024 * 1024, false, null, false, EnumAdapterType.eISCSI, "iqn.1998-01.com.vmware:host", out controller));
