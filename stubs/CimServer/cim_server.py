@@ -5,7 +5,7 @@
 # two fans with their tach sensors, temperature and power sensors, two power supplies, a RAID controller
 # with one volume and two drives, two DIMMs, two CPUs and two Ethernet ports. Wrong credentials get 401,
 # an unknown class the CIM error 5 (CIM_ERR_INVALID_CLASS).
-# Usage: cim_server.py [--port 5989] [--user root] [--password secret] [--cert cert.pem --key key.pem]
+# Usage: cim_server.py [--host 127.0.0.1] [--port 5989] [--user root] [--password secret] [--cert cert.pem --key key.pem]
 # Prints "listening on PORT" (--port 0 picks a free port). TLS when --cert is given.
 import argparse, base64, http.server, ssl, sys
 import xml.etree.ElementTree as ET
@@ -146,13 +146,14 @@ class Handler(http.server.BaseHTTPRequestHandler):
 
 if __name__ == '__main__':
     p = argparse.ArgumentParser()
+    p.add_argument('--host', default='127.0.0.1')
     p.add_argument('--port', type=int, default=5989)
     p.add_argument('--user', default='root')
     p.add_argument('--password', default='secret')
     p.add_argument('--cert')
     p.add_argument('--key')
     ARGS = p.parse_args()
-    server = http.server.ThreadingHTTPServer(('127.0.0.1', ARGS.port), Handler)
+    server = http.server.ThreadingHTTPServer((ARGS.host, ARGS.port), Handler)
     if ARGS.cert:
         ctx = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
         ctx.load_cert_chain(ARGS.cert, ARGS.key)
