@@ -49,12 +49,16 @@ public class RestoreAgentTests : IClassFixture<LongLivedClones>
         Assert.Equal("disk-2", clone.VDiskBackupInfo.VDiskInfo.ID.Value);
         Assert.Equal("E:\\", MountedClone("backup-1", "disk-2").GuestAttachment.Mountpoint);
         Assert.Contains("DeviceID=\"E:\"", File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_LogicalDisk.xml")));
+        Assert.Contains(Serial(clone), File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_DiskDrive.xml")));
 
         _agent.Dismount(clone.ID);
         Assert.Null(MountedClone("backup-1", "disk-2"));
-        Assert.DoesNotContain(clone.ID.Value, File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_DiskDrive.xml")));
+        Assert.DoesNotContain(Serial(clone), File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_DiskDrive.xml")));
         Assert.DoesNotContain("\"E:\"", File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_LogicalDisk.xml")));
     }
+
+    /// <summary>The clone's disk in the guest's Win32_DiskDrive.xml: the guest store writes the clone's ID without its hyphen as the serial.</summary>
+    internal static string Serial(HyperVisorVisibleVDiskCloneInfo clone) => "SerialNumber=\"" + clone.ID.Value.Replace("-", "") + "\"";
 
     HyperVisorVisibleVDiskCloneInfo MountedClone(string backupId, string diskId)
     {
@@ -106,7 +110,7 @@ public class CloneExpirationTests : IClassFixture<ShortLivedClones>
         Assert.True(_processes.Expired.TryTake(out expired, TimeSpan.FromSeconds(60)));
         Assert.Equal(clone.ID.Value, expired.ID.Value);
         Assert.Equal("nightly_2026-12-12", expired.BackupClonedFrom.Name);
-        Assert.DoesNotContain(clone.ID.Value, File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_DiskDrive.xml")));
+        Assert.DoesNotContain(RestoreAgentTests.Serial(clone), File.ReadAllText(Path.Combine(_processes.WmiStore, "root", "cimv2", "Win32_DiskDrive.xml")));
         var fault = Assert.Throws<FaultException<RAFault>>(() => agent.Dismount(clone.ID));
         Assert.Equal("ERR_ATTACHED_DISK_NOT_FOUND", fault.Detail.ErrorId);
     }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Management.Automation;
 using System.Security;
 using SnapDrive.Client.PSModule;
+using SnapDrive.Pelnetia.Common.Configuration;
 using SnapDrive.Pelnetia.Interfaces;
 using Xunit;
 
@@ -94,8 +95,18 @@ public class StandaloneTests : IClassFixture<StandaloneTests.Controller>, IDispo
         // A forwarded request (the default) that fails validation is saved for the legacy product, which is not installed.
         new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port, Protocol = ConnectProtocol.Http,
             Credential = new PSCredential("admin", wrong), Force = true }.Invoke();
-        Assert.Throws<ActionPreferenceStopException>(() => new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port,
-            Protocol = ConnectProtocol.Http, Credential = new PSCredential("admin", wrong), Force = true, LegacyContext = true }.Invoke());
+        // From a store with no setting for the controller (the store is held in the process: it is set afresh), the same call
+        // is refused with the wrong password and accepted with the right one, which saves the setting again.
+        string store = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pelnetia.Config");
+        File.Delete(store);
+        new ConfigStoreAppCfg().SetFile(out _, store);
+        Assert.Empty(new GetSdStorageConnectionSetting().Invoke());
+        Func<SecureString, SetSdStorageConnectionSetting> legacy = password => new SetSdStorageConnectionSetting { StorageSystem = "127.0.0.1", Port = port,
+            Protocol = ConnectProtocol.Http, Credential = new PSCredential("admin", password), Force = true, LegacyContext = true };
+        Assert.Throws<ActionPreferenceStopException>(() => legacy(wrong).Invoke());
+        var right = new SecureString();
+        foreach (char c in "secret") right.AppendChar(c);
+        Assert.IsType<SDStorageConnectionSetting>(legacy(right).Invoke().Cast<object>().Single());
         Assert.Contains("daily.0", Snapshots());
     }
 

@@ -48,6 +48,7 @@ public class StorageConnectionTests
         string built = Path.Combine(Root(), "029_SnapDriveService", "bin", "Debug", "net48");
         Directory.CreateDirectory(Path.Combine(service, "wmi", "root", "default"));
         foreach (string file in Directory.GetFiles(built)) File.Copy(file, Path.Combine(service, Path.GetFileName(file)));
+        File.Delete(Path.Combine(service, "Pelnetia.Config")); // a run of the README's service leaves its settings there
         string config = Path.Combine(service, "SnapDrive.Service.exe.config");
         File.WriteAllText(config, File.ReadAllText(config).Replace(":808/", ":" + port + "/"));
         // the service host's registry (read through WMI for a host named by address): its port
@@ -64,7 +65,16 @@ public class StorageConnectionTests
             sharing.StandardOutput.ReadLine();
             for (int i = 0; i < 100 && !Listening("127.0.0.13", port); i++) System.Threading.Thread.Sleep(200);
 
-            Assert.IsType<SDStorageConnectionSetting>(Setting("127.0.0.1", clusterPort).Invoke().Cast<object>().Single());
+            // the service's store has no setting for the controller: with -LegacyContext the wrong password is refused, the right one accepted
+            var wrong = new SecureString();
+            foreach (char c in "wrong") wrong.AppendChar(c);
+            var refused = Setting("127.0.0.1", clusterPort);
+            refused.Credential = new PSCredential("admin", wrong);
+            refused.LegacyContext = true;
+            Assert.Throws<ActionPreferenceStopException>(() => refused.Invoke());
+            var accepted = Setting("127.0.0.1", clusterPort);
+            accepted.LegacyContext = true;
+            Assert.IsType<SDStorageConnectionSetting>(accepted.Invoke().Cast<object>().Single());
             Assert.Contains("connect_127.0.0.1", File.ReadAllText(Path.Combine(service, "Pelnetia.Config")));
             Assert.Equal(new[] { "127.0.0.1" }, SavedNames("127.0.0.1"));
 
@@ -92,12 +102,6 @@ public class StorageConnectionTests
             Assert.Equal("svm1:/vol/vol_new", volume().ToString());
             new RemoveSdVolume { Host = "127.0.0.1", Volume = "vol_new", StorageSystem = "svm1" }.Invoke();
             Assert.Equal("svm1:/vol/vol_new", volume().ToString()); // removed, so it can be created again
-            var wrong = new SecureString();
-            foreach (char c in "wrong") wrong.AppendChar(c);
-            var refused = Setting("127.0.0.1", clusterPort);
-            refused.Credential = new PSCredential("admin", wrong);
-            refused.LegacyContext = true;
-            Assert.Throws<ActionPreferenceStopException>(() => refused.Invoke());
             Assert.StartsWith("Version: ", new GetSdInfo { Host = "127.0.0.1" }.Invoke().Cast<object>().Single().ToString());
         }
         finally
