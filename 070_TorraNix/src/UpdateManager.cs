@@ -1331,7 +1331,7 @@ namespace TorraNix
                 if (File.Exists(patchItFileLocation))
                 {
                     String sha1Checksum;
-                    using (FileStream file = File.Open(patchItFileLocation, FileMode.Open, FileAccess.Read))
+                    using (FileStream file = File.Open(patchItFileLocation, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         downloadedSize = file.Length.ToString();
                         sha1Checksum = BitConverter.ToString(sha1.ComputeHash(file)).Replace("-", "");
@@ -1352,7 +1352,7 @@ namespace TorraNix
 
                     System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
                     String md5Checksum;
-                    using (FileStream file2 = File.Open(patchItFileLocation, FileMode.Open, FileAccess.Read))
+                    using (FileStream file2 = File.Open(patchItFileLocation, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         md5Checksum = BitConverter.ToString(md5.ComputeHash(file2)).Replace("-", "");
                     }

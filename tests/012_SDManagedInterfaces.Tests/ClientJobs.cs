@@ -18,7 +18,7 @@ public class ClientJobs
 {
     /// <summary>
     /// The factory host on the port, with the services' access check off (DisableAccessCheck 1): Mono's net.tcp
-    /// channels carry no Windows identity.
+    /// channels carry no Windows identity. Both values go to this assembly's own registry (PrivateRegistry).
     /// </summary>
     static Process StartHost(string port)
     {

@@ -15,7 +15,7 @@ namespace TorraNix.Tests
     public sealed class TorraNixServer : IDisposable
     {
         public const int Port = 15000;
-        public readonly string Www, Cache, Bin;
+        public readonly string Www, Cache, Bin, Downloads;
         public readonly int HttpPort;
         private readonly string _root;
         private readonly Process _http, _service;
@@ -26,6 +26,7 @@ namespace TorraNix.Tests
             _root = Path.Combine(Path.GetTempPath(), "tnx-" + Guid.NewGuid().ToString("N"));
             Www = Directory.CreateDirectory(Path.Combine(_root, "www")).FullName;
             Cache = Directory.CreateDirectory(Path.Combine(_root, "cache")).FullName;
+            Downloads = Directory.CreateDirectory(Path.Combine(_root, "downloads")).FullName + Path.DirectorySeparatorChar;
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             HttpPort = ((IPEndPoint)listener.LocalEndpoint).Port;

@@ -34,7 +34,7 @@ namespace TorraNix.Tests
             var ui = new EvvaVik.UpdateInfo(1, service.DownloadInfo(uuid1));
             Assert.True(ui.UpdatePresent);
             Assert.Equal("600000", ui.SizeInBytes);
-            string source = Path.Combine(_server.Www, "upd1.cab"), destination = Path.GetTempPath();
+            string source = Path.Combine(_server.Www, "upd1.cab"), destination = _server.Downloads;
             var status = service.Download(ui.Uuid, ui.CachedLocation, ui.Filename, long.Parse(ui.SizeInBytes), TorraNixServer.Hash(MD5.Create(), source), ref destination);
 
             Assert.Equal(DownloadStatus.Complete, status);
@@ -48,7 +48,7 @@ namespace TorraNix.Tests
         {
             var service = _server.Public();
             Assert.Equal("false", service.DownloadInfo("no-such-update")["isupdatepresent"]);
-            string destination = Path.GetTempPath();
+            string destination = _server.Downloads;
             Assert.Equal(DownloadStatus.InvalidCacheLocation, service.Download("no-such-update", "/etc/passwd", "stolen", 100, "", ref destination));
             Assert.False(File.Exists(destination));
         }
@@ -98,7 +98,7 @@ namespace TorraNix.Tests
             var service = _server.Public();
             TorraNixServer.Until(() => service.DownloadInfo(TorraNix.Identifiers.PatchIt)["isupdatepresent"] == "true");
             var info = service.DownloadInfo(TorraNix.Identifiers.PatchIt);
-            string destination = Path.GetTempPath();
+            string destination = _server.Downloads;
             Assert.Equal(DownloadStatus.FailedCheckSum, service.Download(info["uuid"], info["cachedLocation"], "patchit.exe", 3000, "bad", ref destination));
             Assert.False(File.Exists(destination));
         }
