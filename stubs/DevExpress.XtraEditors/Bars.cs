@@ -18,8 +18,10 @@ namespace DevExpress.XtraTab
         public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
     }
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public new XtraTabPageCollection TabPages { get { return pages ?? (pages = new XtraTabPageCollection(this)); } }
         XtraTabPageCollection pages;
         public XtraTabPage SelectedTabPage { get { return SelectedTab as XtraTabPage; } set { SelectedTab = value; } }

@@ -247,8 +247,10 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get { return Owner?.Text; } set { if (Owner != null) Owner.Text = value; } }
     }
 
-    public class RepositoryItemPictureEdit : RepositoryItem
+    public class RepositoryItemPictureEdit : RepositoryItem, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public bool ShowMenu { get; set; }
     }
 
@@ -263,8 +265,10 @@ namespace DevExpress.XtraEditors.Repository
         public Color EndColor { get; set; }
     }
 
-    public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar
+    public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public int MarqueeAnimationSpeed { get { return (Owner as ProgressBar)?.MarqueeAnimationSpeed ?? 0; } set { if (Owner is ProgressBar p) p.MarqueeAnimationSpeed = value; } }
     }
 

@@ -28,6 +28,7 @@ namespace DevExpress.XtraGrid
         public void RefreshDataSource() { Refresh(); }
         public new void BeginInit() { }
         public new void EndInit() { }
+        protected override void OnCurrentCellChanged(EventArgs e) { base.OnCurrentCellChanged(e); (mainView as ColumnView)?.OnFocusedRowChanged(); }
     }
 }
 
@@ -85,6 +86,13 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             get { return GridControl?.CurrentCell?.RowIndex ?? -1; }
             set { if (GridControl != null && value >= 0 && value < GridControl.Rows.Count) GridControl.CurrentCell = GridControl.Rows[value].Cells[0]; }
+        }
+        int focusedRow = -1;
+        /// <summary>The grid's current row moved (a click, the keys, FocusedRowHandle or a new data source).</summary>
+        internal void OnFocusedRowChanged()
+        {
+            int previous = focusedRow;
+            if ((focusedRow = FocusedRowHandle) != previous) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, focusedRow));
         }
         public GridColumn FocusedColumn
         {

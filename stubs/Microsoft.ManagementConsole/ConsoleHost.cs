@@ -2,7 +2,7 @@
 // in a tree, the selected node's form view in the middle and its actions on the right, in a WinForms window.
 // Start: Microsoft.ManagementConsole.exe <snap-in.dll> [node path, parts joined by '/', to select at start] [--list]
 // --trigger "name" runs that action of the selected node once the window shows (as a click on its button does).
-// --list prints the scope tree, the status bar, the selected node's view (its labels and tree rows) and its actions to stdout and exits instead of showing the window;
+// --list prints the scope tree, the status bar, the selected node's view (its labels, tree rows and grid rows) and its actions to stdout and exits instead of showing the window;
 // --wait TEXT first runs the window's events until the status bar shows TEXT (the node path may appear only then).
 using System;
 using System.Linq;
@@ -44,7 +44,7 @@ namespace Microsoft.ManagementConsole
                 {
                     System.Console.WriteLine("view: " + currentView.GetType().FullName + " control: " + currentView.Control.GetType().FullName);
                     PrintTexts(currentView.Control);
-                    foreach (Action action in currentView.ScopeNode.ActionsPaneItems.OfType<Action>())
+                    foreach (Action action in currentView.ScopeNode.ActionsPaneItems.Concat(currentView.ActionsPaneItems).Concat(currentView.SelectionData.ActionsPaneItems).OfType<Action>())
                         System.Console.WriteLine("action: " + action.DisplayName + (action.Enabled ? "" : " (disabled)"));
                 }
                 Environment.Exit(0);
@@ -86,13 +86,15 @@ namespace Microsoft.ManagementConsole
             Refresh();
         }
 
-        /// <summary>Selects the node found by display names joined by '/', below the root node.</summary>
+        /// <summary>Selects the node found by display names joined by '/', below the root node (a missing one throws after its parent's view is shown).</summary>
         public static ScopeNode Select(string path)
         {
             ScopeNode node = snapIn.RootNode;
             foreach (string name in path.Split('/'))
             {
                 Expand(node);
+                // Some children appear only once their parent's view has shown and enumerated (a Disks node's LUNs): show it, look again.
+                if (!node.Children.Any(c => c.DisplayName == name)) Show(node);
                 node = node.Children.First(c => c.DisplayName == name);
             }
             Expand(node);
@@ -100,7 +102,7 @@ namespace Microsoft.ManagementConsole
             return node;
         }
 
-        /// <summary>With --wait, a node still connecting has no children yet: selects again while the events run, for a minute at most.</summary>
+        /// <summary>With --wait, a node still connecting or enumerating has no children yet: selects again while the events run, for a minute at most.</summary>
         static void SelectWhenThere(string path, bool wait)
         {
             DateTime end = DateTime.Now.AddMinutes(1);
@@ -119,11 +121,14 @@ namespace Microsoft.ManagementConsole
             do { Application.DoEvents(); System.Threading.Thread.Sleep(50); } while (!done() && DateTime.Now < end);
         }
 
-        /// <summary>Prints the labels and tree rows of a view's controls.</summary>
+        /// <summary>Prints the labels, tree rows and grid rows of a view's controls.</summary>
         static void PrintTexts(Control control)
         {
             if (control is Label && control.Text.Length > 0) System.Console.WriteLine("text: " + control.Text);
             if (control is TreeView tree) foreach (TreeNode row in tree.Nodes) System.Console.WriteLine("row: " + row.Text);
+            if (control is DataGridView grid)
+                foreach (DataGridViewRow row in grid.Rows)
+                    if (!row.IsNewRow) System.Console.WriteLine("grid: " + string.Join(" | ", row.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
             foreach (Control child in control.Controls) PrintTexts(child);
         }
 

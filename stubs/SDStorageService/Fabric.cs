@@ -130,6 +130,12 @@ namespace SDStorageService
             }
         }
 
+        /// <summary>Igroups can be renamed on a storage system with a transport setting; on any other the answer is no.</summary>
+        public void CanRenameIGroup(string lpszFilerName, out bool pbCanRenameIGroup)
+        {
+            lock (this) pbCanRenameIGroup = protocols.Any(p => string.Equals(p.szStorageName, lpszFilerName, StringComparison.OrdinalIgnoreCase));
+        }
+
         public void RenameIGroup(string lpszFilerName, string lpszIGroupName, string lpszIGroupNewName)
         {
             lock (this)

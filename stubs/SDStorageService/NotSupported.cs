@@ -32,10 +32,6 @@ namespace SDStorageService
         {
             throw NotSupported("IsHyperVRoleEnabled");
         }
-        public void CanRenameIGroup(string lpszFilerName, out bool pbCanRenameIGroup)
-        {
-            throw NotSupported("CanRenameIGroup");
-        }
         public void AddPaths(string hostName, out VDPathsParam pBuffer)
         {
             throw NotSupported("AddPaths");
@@ -49,10 +45,6 @@ namespace SDStorageService
             throw NotSupported("RemovePaths");
         }
         public void DeleteSecondarySnapshot(string LUNIdentification, string SecondarySnapShotName) { throw NotSupported("DeleteSecondarySnapshot"); }
-        public void EnumSnapvaultSecondarySnapShot(string strVolPathName, out List<SnapSVCStat3> pSnapList, out ulong BlocksUsed, out ulong BlocksTotal, out ulong BlocksReserved)
-        {
-            throw NotSupported("EnumSnapvaultSecondarySnapShot");
-        }
         public void MountSnapShot(string strRemoteMachineName, string strVolPathName, string strSnapName, string strSnapVolPathName) { throw NotSupported("MountSnapShot"); }
         public void RenameSecondarySnapshot(string LUNIdentification, string SecondarySnapShotName, string SecondarySnapShotNewName) { throw NotSupported("RenameSecondarySnapshot"); }
         public void SnapVaultArchive(InputBackupSet pBackupSet, string SecondarySnapShotName, bool bForceSecondarySnapshot) { throw NotSupported("SnapVaultArchive"); }

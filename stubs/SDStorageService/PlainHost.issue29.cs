@@ -1,6 +1,6 @@
 // Stand-in for the native storage service: the host queries answered as on a plain host where no licence was ever
-// installed (every module reports "not licensed": no key, no evaluation), no multipath driver (DSM) is present and no
-// space reclamation (NTFS hole punching) runs.
+// installed (every module reports "not licensed": no key, no evaluation), no multipath driver (DSM) is present, no
+// space reclamation (NTFS hole punching) runs, and the one initiator is the host's iSCSI initiator (InitiatorName).
 // Licences are not set here.
 using System;
 using System.Collections.Generic;
@@ -20,6 +20,24 @@ namespace SDStorageService
         public void GetNTAPDSMInfo(string hostName, out MPIOInfo info)
         {
             info = new MPIOInfo { MPIOPresent = false };
+        }
+
+        /// <summary>The driver entry of the host's iSCSI initiator (GetVirtualDiskSystemInfo): one adapter, no portals.</summary>
+        VDDriverProp IscsiDriver()
+        {
+            return new VDDriverProp
+            {
+                driverType = M_EDriverType.eDriverType_ISCSI,
+                iscsi = new IscsiSpecDriverProp
+                {
+                    vendorType = M_EISCSIVendor.eISCSIVendor_EVTETO,
+                    msft = new IscsiMsftDriverProp
+                    {
+                        initiator = new VDIscsiInitiator { nodeName = InitiatorName, iscsiInitiatorType = M_EInitiatorSubType.eIscsiInitiatorTypeMS },
+                        adapters = new List<SDMsftIscsiAdapter> { new SDMsftIscsiAdapter { id = 1, name = "Microsoft iSCSI Initiator", description = "Microsoft iSCSI Initiator", portals = new List<IscsiPortal>() } }
+                    }
+                }
+            };
         }
 
         public void GetNTFSHolePunchProgress(out List<M_HolePunchDriveInfo> pBuffer)

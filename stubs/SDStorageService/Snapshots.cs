@@ -1,5 +1,6 @@
 // Stand-in for the native storage service: snapshots of the storage-system volumes that hold this host's disks.
-// A snapshot keeps the sizes of the volume's virtual disks, which a restore puts back.
+// A snapshot keeps the sizes of the volume's virtual disks, which a restore puts back. A disk is named by its drive
+// (mount point) or by its host volume name (VDInfo.szVolumeName, as the snap-in passes it).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,7 +22,7 @@ namespace SDStorageService
 
         List<Snapshot> SnapshotsOf(Disk disk)
         {
-            string key = disk.Info.szFilerName + ":" + disk.Info.szVolumeName;
+            string key = disk.Info.szFilerName + ":" + VolumeOf(disk.Info.szFilerDiskPath);
             List<Snapshot> list;
             if (!snapshots.TryGetValue(key, out list))
                 snapshots.Add(key, list = new List<Snapshot>());
@@ -30,15 +31,21 @@ namespace SDStorageService
 
         IEnumerable<Disk> VolumeDisks(Disk disk)
         {
-            return disks.Where(d => string.Equals(d.Info.szFilerName, disk.Info.szFilerName, StringComparison.OrdinalIgnoreCase) && d.Info.szVolumeName == disk.Info.szVolumeName);
+            return disks.Where(d => string.Equals(d.Info.szFilerName, disk.Info.szFilerName, StringComparison.OrdinalIgnoreCase) && VolumeOf(d.Info.szFilerDiskPath) == VolumeOf(disk.Info.szFilerDiskPath));
         }
 
         Snapshot FindSnapshot(Disk disk, string name)
         {
             Snapshot snapshot = SnapshotsOf(disk).FirstOrDefault(s => s.Name == name);
             if (snapshot == null)
-                throw Fail(E_NOTFOUND, "There is no snapshot " + name + " of " + disk.Info.szFilerName + ":" + disk.Info.szVolumeName);
+                throw Fail(E_NOTFOUND, "There is no snapshot " + name + " of " + disk.Info.szFilerName + ":" + VolumeOf(disk.Info.szFilerDiskPath));
             return snapshot;
+        }
+
+        /// <summary>The connected disk with this host volume name, else the one mounted there.</summary>
+        Disk FindConnected(string drive)
+        {
+            return disks.FirstOrDefault(d => d.Connected && string.Equals(d.Info.szVolumeName, drive, StringComparison.OrdinalIgnoreCase)) ?? FindMounted(drive);
         }
 
         /// <summary>One snapshot of the volume behind each drive given; every drive must hold a connected disk.</summary>
@@ -48,10 +55,10 @@ namespace SDStorageService
             {
                 if (string.IsNullOrEmpty(strSnapName))
                     throw Fail(E_INVALIDARG, "No snapshot name given");
-                List<Disk> targets = pDriveInfo.pDriveInfo.Select(d => FindMounted(d.wszVLD)).ToList();
+                List<Disk> targets = pDriveInfo.pDriveInfo.Select(d => FindConnected(d.wszVLD)).ToList();
                 foreach (Disk disk in targets)
                     if (SnapshotsOf(disk).Any(s => s.Name == strSnapName))
-                        throw Fail(E_INVALIDARG, "The snapshot " + strSnapName + " of " + disk.Info.szFilerName + ":" + disk.Info.szVolumeName + " exists");
+                        throw Fail(E_INVALIDARG, "The snapshot " + strSnapName + " of " + disk.Info.szFilerName + ":" + VolumeOf(disk.Info.szFilerDiskPath) + " exists");
                 foreach (Disk disk in targets.Distinct())
                 {
                     if (SnapshotsOf(disk).Any(s => s.Name == strSnapName))
@@ -72,13 +79,14 @@ namespace SDStorageService
         {
             lock (this)
             {
-                Disk disk = FindMounted(strVolPathName);
+                Disk disk = FindConnected(strVolPathName);
                 Buffer = SnapshotsOf(disk).Select(s =>
                 {
                     long time = s.Created.ToFileTime();
                     return new SnapSVCStat3
                     {
                         snapName = s.Name, strDateTime = s.Created.ToString("s"), eTypeOfSnapShot = M_ESnapShotType.eConsistentSnapShot,
+                        strPercentUsed = "0%", strPercentTotal = "0%",   // no block changes since (the stand-in keeps no data)
                         modTime = new M_OLD_LARGE_INTEGER { LowPart = (uint)time, HighPart = (int)(time >> 32) }
                     };
                 }).ToList();
@@ -88,11 +96,23 @@ namespace SDStorageService
             }
         }
 
+        /// <summary>
+        /// No vault here: the volume's own snapshots (the snap-in lists a disk's regular snapshots with this call). 033's
+        /// vault service asks this machine's service ("") whatever the server, so the host that holds the volume answers.
+        /// </summary>
+        public void EnumSnapvaultSecondarySnapShot(string strVolPathName, out List<SnapSVCStat3> pSnapList, out ulong BlocksUsed, out ulong BlocksTotal, out ulong BlocksReserved)
+        {
+            List<StorageService> hosts;
+            lock (services) hosts = services.Values.ToList();
+            StorageService holder = hosts.FirstOrDefault(h => { lock (h) return h.disks.Any(d => d.Connected && string.Equals(d.Info.szVolumeName, strVolPathName, StringComparison.OrdinalIgnoreCase)); });
+            (holder ?? this).EnumSnapShot2(strVolPathName, out pSnapList, out BlocksUsed, out BlocksTotal, out BlocksReserved);
+        }
+
         public void DeleteSnapShot(string strVolPathName, string strSnapName, out bool bIsQueued)
         {
             lock (this)
             {
-                Disk disk = FindMounted(strVolPathName);
+                Disk disk = FindConnected(strVolPathName);
                 SnapshotsOf(disk).Remove(FindSnapshot(disk, strSnapName));
                 bIsQueued = false;
             }
@@ -102,7 +122,7 @@ namespace SDStorageService
         {
             lock (this)
             {
-                Disk disk = FindMounted(strVolPathName);
+                Disk disk = FindConnected(strVolPathName);
                 Snapshot snapshot = FindSnapshot(disk, strOldSnapName);
                 if (SnapshotsOf(disk).Any(s => s.Name == strNewSnapName))
                     throw Fail(E_INVALIDARG, "The snapshot " + strNewSnapName + " exists");
@@ -115,7 +135,7 @@ namespace SDStorageService
         {
             lock (this)
             {
-                Disk disk = FindMounted(strVolPathName);
+                Disk disk = FindConnected(strVolPathName);
                 Snapshot snapshot = FindSnapshot(disk, strSnapName);
                 foreach (Disk d in VolumeDisks(disk))
                 {

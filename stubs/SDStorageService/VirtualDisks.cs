@@ -56,6 +56,7 @@ namespace SDStorageService
                 throw Fail(E_INVALIDARG, "The drive " + drive + " is in use");
             disk.Info.MountInfoBuffer = new List<MountInfo> { new MountInfo { szMountPoint = drive } };
             disk.Info.szMountPoints = drive;
+            disk.Info.szVolumeName = @"\\?\Volume{" + Guid.NewGuid() + @"}\";   // the host's volume name, one of its own
             disk.Connected = true;
             EnsureSession(disk.Info.szFilerName);
         }
@@ -117,7 +118,7 @@ namespace SDStorageService
                     Info = new VDInfo
                     {
                         eVirtualDiskType = M_EVirtualDiskType.eVirtualDiskType_LUN, szFilerName = pCreateParam.filername,
-                        szFilerDiskPath = pCreateParam.filerpath, szVolumeName = createInfo.szVolName,
+                        szFilerDiskPath = pCreateParam.filerpath,
                         szDiskSerialNum = Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant(),
                         uiDiskSize = pCreateParam.uiDskSize, bShared = pCreateParam.bShared, DiskID = nextDiskId++,
                         szLunDescription = pCreateParam.szLunDescription, bSpaceReservation = pCreateParam.bSpaceReservation,
@@ -136,7 +137,7 @@ namespace SDStorageService
             lock (this)
             {
                 Disk disk = FindDisk(filername, filerpath);
-                pConnectInfo = new VDConnectInfo { uiDskSize = disk.Info.uiDiskSize, szVolName = disk.Info.szVolumeName, bReserved = disk.Info.bSpaceReservation };
+                pConnectInfo = new VDConnectInfo { uiDskSize = disk.Info.uiDiskSize, szVolName = VolumeOf(disk.Info.szFilerDiskPath), bReserved = disk.Info.bSpaceReservation };
             }
         }
 
@@ -221,7 +222,7 @@ namespace SDStorageService
                 pBuffer = new VDSysInfoBuffer
                 {
                     ulNumNodes = 1, szHostName = HostName, szDomainName = "", szVersionString = ServiceVersion.ToString(),
-                    Buffer = new List<VDSysInfo> { new VDSysInfo { szNodeName = HostName, dwDrives = (uint)disks.Count(d => d.Connected), DriverPropBuffer = new List<VDDriverProp>() } },
+                    Buffer = new List<VDSysInfo> { new VDSysInfo { szNodeName = HostName, dwDrives = (uint)disks.Count(d => d.Connected), DriverPropBuffer = new List<VDDriverProp> { IscsiDriver() } } },
                     ClusterGroupInfoBuffer = new List<ClusterGroup>()
                 };
         }
