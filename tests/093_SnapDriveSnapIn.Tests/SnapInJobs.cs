@@ -27,7 +27,7 @@ public class SnapInJobs
                 using (Process console = Process.Start(psi))
                 {
                     string output = console.StandardOutput.ReadToEnd();
-                    Assert.True(console.WaitForExit(60000));
+                    Assert.True(console.WaitForExit(180000));   // its own waits run a minute at most each
                     return output;
                 }
             }

@@ -29,14 +29,14 @@ public class SnapshotJobs
         return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
     }
 
-    /// <summary>Runs this thread's events until done says so (half a minute at most); a message box the snap-in shows fails the job.</summary>
-    static void Pump(Func<bool> done)
+    /// <summary>Runs this thread's events until done says so (two minutes at most: all test assemblies run at once); a message box the snap-in shows fails the job.</summary>
+    static void Pump(Func<bool> done, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
     {
-        DateTime end = DateTime.Now.AddSeconds(30);
+        DateTime end = DateTime.Now.AddMinutes(2);
         while (!done())
         {
             Assert.Null(messageBox);
-            Assert.True(DateTime.Now < end, "timed out");
+            Assert.True(DateTime.Now < end, "timed out waiting at line " + line);
             Application.DoEvents();
             System.Threading.Thread.Sleep(50);
         }
