@@ -82,7 +82,7 @@ namespace Amazon.CloudWatch
             return new GetMetricStatisticsResponse { GetMetricStatisticsResult = result };
         }
 
-        // a time of unspecified kind is sent as it is (the SDK does); only a local one is converted
+        // a time of unspecified kind is sent as it is; only a local one is converted
         static string Utc(DateTime t) => (t.Kind == DateTimeKind.Local ? t.ToUniversalTime() : t).ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture);
 
         static double Number(System.Xml.Linq.XElement e, string name)

@@ -39,6 +39,37 @@ public class SnapInJobs
         }
     }
 
+    /// <summary>
+    /// Starts the factory host (stubs/SDWCFServiceHost) on a free port, with the services' access check off; a server
+    /// name given is put in the snap-in's server list at that port.
+    /// </summary>
+    internal static Process StartFactoryHost(string serverName, out string port)
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+        listener.Stop();
+        using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConstants.REG_KEY_SWSVC_SERVICE_PARAMETERS))
+        {
+            key.SetValue(RegistryConstants.szWCFPortNo, port);
+            key.SetValue(RegistryConstants.REG_VALUE_DISABLE_ACCESS_CHECK, 1);
+            if (serverName != null)
+                using (RegistryKey server = key.CreateSubKey(@"Computers\{" + Guid.NewGuid() + "}"))
+                {
+                    server.SetValue("Name", serverName);
+                    server.SetValue("PortNo", port);
+                    server.SetValue("Position", 1);
+                }
+        }
+        string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/SDWCFServiceHost/bin/Debug/net48/SDWCFServiceHost.exe"));
+        Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port)
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+        string first = host.StandardOutput.ReadLine();
+        if (first != "listening " + port) host.Kill();
+        Assert.Equal("listening " + port, first);
+        return host;
+    }
+
     [Fact]
     public void OpenSnapIn_PutsSnapDriveBelowThePrimaryNodeAndShowsItsView()
     {
@@ -59,28 +90,11 @@ public class SnapInJobs
     [Fact]
     public void ListDisks_OfTheRemoteServerThroughTheFactoryHost()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
-        listener.Stop();
-        using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConstants.REG_KEY_SWSVC_SERVICE_PARAMETERS))
-        {
-            key.SetValue(RegistryConstants.szWCFPortNo, port);
-            key.SetValue(RegistryConstants.REG_VALUE_DISABLE_ACCESS_CHECK, 1);
-            using (RegistryKey server = key.CreateSubKey(@"Computers\{" + Guid.NewGuid() + "}"))
-            {
-                server.SetValue("Name", "SDHOST1");
-                server.SetValue("PortNo", port);
-                server.SetValue("Position", 1);
-            }
-        }
-        string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/SDWCFServiceHost/bin/Debug/net48/SDWCFServiceHost.exe"));
-        using (Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port)
-            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true }))
+        string port;
+        using (Process host = StartFactoryHost("SDHOST1", out port))
         {
             try
             {
-                Assert.Equal("listening " + port, host.StandardOutput.ReadLine());
                 var sdhost1 = new SnapDriveServer("SDHOST1", port);
                 SDResult.CheckSDResult(TransportProtocolClientFactory.CreateInstance(sdhost1).channel.AddProtocol(true,
                     new List<TransportProtocol> { new TransportProtocol { szStorageName = "filer1", szUserName = "root", ulPort = 80, eType = M_EProtocolType.eProtocolType_HTTP } }));

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.ManagementConsole;
@@ -81,28 +78,11 @@ public class SnapshotJobs
     {
         WizardJobs.StartDisplay();
         Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SnapDrive").Dispose();   // the installer's key (the disk list registers its storage systems there)
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
-        listener.Stop();
-        using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConstants.REG_KEY_SWSVC_SERVICE_PARAMETERS))
-        {
-            key.SetValue(RegistryConstants.szWCFPortNo, port);
-            key.SetValue(RegistryConstants.REG_VALUE_DISABLE_ACCESS_CHECK, 1);
-            using (RegistryKey server = key.CreateSubKey(@"Computers\{" + Guid.NewGuid() + "}"))
-            {
-                server.SetValue("Name", "SDHOST2");
-                server.SetValue("PortNo", port);
-                server.SetValue("Position", 1);
-            }
-        }
-        string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/SDWCFServiceHost/bin/Debug/net48/SDWCFServiceHost.exe"));
-        using (Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port)
-            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true }))
+        string port;
+        using (Process host = SnapInJobs.StartFactoryHost("SDHOST2", out port))
         {
             try
             {
-                Assert.Equal("listening " + port, host.StandardOutput.ReadLine());
                 var sdhost2 = new SnapDriveServer("SDHOST2", port);
                 TransportProtocolClientFactory.CreateInstance(sdhost2).channel.AddProtocol(true,
                     new List<TransportProtocol> { new TransportProtocol { szStorageName = "filer7", szUserName = "root", ulPort = 80, eType = M_EProtocolType.eProtocolType_HTTP } });

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -43,18 +40,7 @@ public class WizardJobs
 
         public FactoryHost()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
-            listener.Stop();
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConstants.REG_KEY_SWSVC_SERVICE_PARAMETERS))
-            {
-                key.SetValue(RegistryConstants.szWCFPortNo, Port);
-                key.SetValue(RegistryConstants.REG_VALUE_DISABLE_ACCESS_CHECK, 1);
-            }
-            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/SDWCFServiceHost/bin/Debug/net48/SDWCFServiceHost.exe"));
-            host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
-            Assert.Equal("listening " + Port, host.StandardOutput.ReadLine());
+            host = SnapInJobs.StartFactoryHost(null, out Port);
             Server = new SnapDriveServer(Name, Port);
             foreach (string filer in new[] { "filer1", "filer2" })
                 SDResult.CheckSDResult(TransportProtocolClientFactory.CreateInstance(Server).channel.AddProtocol(true,
