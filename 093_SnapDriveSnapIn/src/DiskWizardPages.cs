@@ -294,8 +294,9 @@ namespace SnapDriveSnapIn
         public DiskWizDriveSizePage(WizardFormBase wiz) : base(wiz, "Select Disk Properties", "Choose a drive letter or mount point" + (wiz is CreateDiskWizard ? " and the disk size." : "."))
         {
             driveEdit = AddField("Drive letter or mount point", new TextEdit());
-            sizeEdit = AddField("Disk size (MB)", new TextEdit());
-            sizeEdit.Visible = wiz is CreateDiskWizard;
+            sizeEdit = new TextEdit();
+            if (wiz is CreateDiskWizard)
+                AddField("Disk size (MB)", sizeEdit);
             ValidateStep += DriveSizePage_ValidateStep;
         }
 

@@ -12,6 +12,6 @@ namespace SnapDriveSnapIn
     /// Jump sits beside the previous and next steps as a separate way of moving through the wizard.
     /// </summary>
     public enum StepDirection { InitialStep = 0, PreviousStep, NextStep, Jump }
-    public enum eSnapShotNodeType { e_RegularSnapShots = 0, e_PrimarySnapshots, e_SecondarySnapshots, e_GroupSnapshots, e_StorageSystemSnapshots, e_Undefined }
+    public enum eSnapShotNodeType { e_RegularSnapShots = 0, e_PrimarySnapshots, e_SecondarySnapshots }
     #endregion
 }

@@ -22,6 +22,7 @@ namespace SnapDriveSnapIn
                 btnOK.Text = "Yes";
                 btnCancel.Text = "No";
                 btnCancel.DialogResult = DialogResult.No;
+                btnOK.Click += delegate { DialogResult = DialogResult.Yes; };
             }
             ClientSize = new Size(420, 130);
         }

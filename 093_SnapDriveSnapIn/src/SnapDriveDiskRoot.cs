@@ -248,9 +248,9 @@ private void AddSnapShotActionItems(eSnapShotNodeType data)
     string topic = String.Format("{0}::/{1}", HelpConstants.GetHelpPathName(), HelpConstants.IDS_SNAPSHOT_BASE_TOPIC);
     ((Microsoft.ManagementConsole.View)parentview).SelectionData.HelpTopic = topic;
 
-    // Create is offered only for primary snapshots or the eNSNone type; other snapshot type nodes
+    // Create is offered only for primary or regular snapshots; other snapshot type nodes
     // get refresh only.
-    if (data == eSnapShotNodeType.e_PrimarySnapshots || data == eSnapShotNodeType.e_Undefined)
+    if (data == eSnapShotNodeType.e_PrimarySnapshots || data == eSnapShotNodeType.e_RegularSnapShots)
     {
         DiskBarManager.Items.Clear();
         DiskPopUpMenu.ClearLinks();
@@ -313,7 +313,7 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
         // Popup ids are assigned in order of addition. For primary snapshots: Restore 0, Rename 1,
         // Delete 2, SnapVault Update 3. For other types: Rename 0, Delete 1.
         int popupitemid = 0;
-        if (data == eSnapShotNodeType.e_PrimarySnapshots || data == eSnapShotNodeType.e_Undefined)
+        if (data == eSnapShotNodeType.e_PrimarySnapshots || data == eSnapShotNodeType.e_RegularSnapShots)
         {
             // Restore disk
             Microsoft.ManagementConsole.Action action = new Microsoft.ManagementConsole.Action("Restore Disk...", "Restore Disk...");
@@ -360,7 +360,7 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
         barButtonItem3.Enabled = (scopeNode.IsBusy()) ? false : true;
         DiskPopUpMenu.AddItem(barButtonItem3);
 
-        // SnapVault Update is offered for primary snapshots only, not for eNSNone.
+        // SnapVault Update is offered for primary snapshots only, not for regular ones.
         if (data == eSnapShotNodeType.e_PrimarySnapshots)
         {
             // Update SV Backups

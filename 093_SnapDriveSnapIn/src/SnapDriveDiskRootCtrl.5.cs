@@ -121,7 +121,7 @@ namespace SnapDriveSnapIn
             {
                 str = "Primary Snapshots";
             }
-            else if (snapNodeType == eSnapShotNodeType.e_StorageSystemSnapshots)
+            else if (snapNodeType == eSnapShotNodeType.e_RegularSnapShots)
             {
                 str = "Snapshot Copies";
             }

@@ -1023,10 +1023,10 @@ namespace SnapDriveSnapIn
 
             if (restoreenableflag)
             {
-                // Restore is offered only for primary or undefined snapshot nodes. Vault update,
+                // Restore is offered only for primary or regular snapshot nodes. Vault update,
                 // further down, is offered only for primary ones.
                 if (this.scopeNode.SnapShotNodeType == eSnapShotNodeType.e_PrimarySnapshots
-                    || this.scopeNode.SnapShotNodeType == eSnapShotNodeType.e_Undefined)
+                    || this.scopeNode.SnapShotNodeType == eSnapShotNodeType.e_RegularSnapShots)
                 {
                     Action actionRestoreSnapShot = new Action("Restore Disk...", "Restore Disk...");
                     // These ImageIndex values point into the console's own image list, not into

@@ -298,9 +298,9 @@ namespace SnapDriveSnapIn
                 UInt64 pMaxSpace = 0;
 
 
-                // Group and primary nodes query the snapshot service; every other node type is
+                // Regular and primary nodes query the snapshot service; every other node type is
                 // treated as a vault secondary.
-                if (type == eSnapShotNodeType.e_GroupSnapshots ||
+                if (type == eSnapShotNodeType.e_RegularSnapShots ||
                     type == eSnapShotNodeType.e_PrimarySnapshots)
                 {
                     SDResult.CheckSDResult(((SDManagedInterfaces.ISnapShotManagementService)

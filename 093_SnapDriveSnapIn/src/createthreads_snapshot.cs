@@ -130,7 +130,7 @@ namespace SnapDriveSnapIn
                     UInt64 pSpaceUntilAutoDelete = 0;
                     UInt64 pMaxSpace = 0;
 
-                    if (snapOperation.snapShotNodeType == eSnapShotNodeType.e_GroupSnapshots ||
+                    if (snapOperation.snapShotNodeType == eSnapShotNodeType.e_RegularSnapShots ||
                         snapOperation.snapShotNodeType == eSnapShotNodeType.e_PrimarySnapshots)
                     {
                         SDResult.CheckSDResult(((SDManagedInterfaces.ISnapShotManagementService)
@@ -210,7 +210,7 @@ namespace SnapDriveSnapIn
                 UInt64 pMaxSpace1 = 0;
 
 
-                if (snapOperation.snapShotNodeType == eSnapShotNodeType.e_GroupSnapshots ||
+                if (snapOperation.snapShotNodeType == eSnapShotNodeType.e_RegularSnapShots ||
                     snapOperation.snapShotNodeType == eSnapShotNodeType.e_PrimarySnapshots)
                 {
                     SDResult.CheckSDResult(((SDManagedInterfaces.ISnapShotManagementService)

@@ -68,7 +68,7 @@ namespace Microsoft.ManagementConsole
             Window.Controls.Add(actionPanel);
             Window.Controls.Add(tree);
             Window.Controls.Add(statusBar);
-            Window.CreateControl();
+            IntPtr handle = Window.Handle;   // its handle now (CreateControl makes none for a hidden form under Mono): workers' Report calls then go to this thread
             tree.BeforeExpand += (s, e) => Expand((ScopeNode)e.Node.Tag);
             tree.AfterSelect += (s, e) => Show((ScopeNode)e.Node.Tag);
             snapIn.OnInitialize();

@@ -117,7 +117,9 @@ namespace Microsoft.ManagementConsole
         public string DisplayName { get; set; }
         public string Description { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public bool Enabled { get; set; }
+        /// <summary>The pane shows a state set later too.</summary>
+        public bool Enabled { get { return enabled; } set { enabled = value; ActionsPaneItemCollection.ShowLater(); } }
+        bool enabled;
         public bool Checked { get; set; }
         public event ActionEventHandler Triggered;
         /// <summary>What the console does when the user picks the action.</summary>
@@ -135,6 +137,17 @@ namespace Microsoft.ManagementConsole
 
     public class ActionsPaneItemCollection : List<ActionsPaneItem>
     {
+        public new void Add(ActionsPaneItem item) { base.Add(item); ShowLater(); }
+        static int redrawing;
+        /// <summary>
+        /// Redraws the actions pane once the snap-in's current handler is done (it adds an action, then sets its state and
+        /// handler); one redraw at a time is asked for.
+        /// </summary>
+        internal static void ShowLater()
+        {
+            if (ConsoleHost.Window == null || !ConsoleHost.Window.IsHandleCreated || System.Threading.Interlocked.Exchange(ref redrawing, 1) == 1) return;
+            ConsoleHost.Window.BeginInvoke(new MethodInvoker(() => { redrawing = 0; ConsoleHost.Refresh(); }));
+        }
         public void AddRange(ActionsPaneItem[] actions) { base.AddRange(actions); }
     }
 

@@ -1,5 +1,5 @@
 // Stand-in for the native storage service: the operations whose state (Hyper-V, MPIO paths, SnapVault, NTFS hole
-// punching, mount points, setting licences, notifications, space reservation monitoring, ...) this stand-in does not hold.
+// punching, setting licences, notifications, space reservation monitoring, ...) this stand-in does not hold.
 // Each fails as the service does for an operation it does not implement (E_NOTIMPL).
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -51,7 +51,6 @@ namespace SDStorageService
         public void UnMountSnapShot(string strVolPathName, string strSnapName) { throw NotSupported("UnMountSnapShot"); }
         public void UpdateSnapMirror(string strVolPathName) { throw NotSupported("UpdateSnapMirror"); }
         public void VerifyProtocol(TransportProtocol pProtocol) { throw NotSupported("VerifyProtocol"); }
-        public void AddVolumeMountPoint(string szVolumeName, string szNewMountPoint, bool bCreateFolder) { throw NotSupported("AddVolumeMountPoint"); }
         public void CanCreateVolumeMountPoint(string szNewMountPoint, M_EVolumeCreateParameter pVolumeCreateType, string szVolumeName, out string szClusterGroupName)
         {
             throw NotSupported("CanCreateVolumeMountPoint");
@@ -108,7 +107,6 @@ namespace SDStorageService
         {
             throw NotSupported("PerformDependancyManagement");
         }
-        public void RemoveVolumeMountPoint(string szVolumeName, string szVolumeMountPoint) { throw NotSupported("RemoveVolumeMountPoint"); }
         public void SetLicenseInformation(ModuleStatus pLicenseInfo) { throw NotSupported("SetLicenseInformation"); }
         public void SetNotificationInfo(VDNotificationInfo pBuffer, bool bTest) { throw NotSupported("SetNotificationInfo"); }
         public void ShrinkVirtualDisk(VDShrinkParam pShrinkParam, out VDInfo info)

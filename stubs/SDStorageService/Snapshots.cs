@@ -96,16 +96,11 @@ namespace SDStorageService
             }
         }
 
-        /// <summary>
-        /// No vault here: the volume's own snapshots (the snap-in lists a disk's regular snapshots with this call). 033's
-        /// vault service asks this machine's service ("") whatever the server, so the host that holds the volume answers.
-        /// </summary>
+        /// <summary>No vault here: no volume holds SnapVault secondary snapshots, so the list is empty.</summary>
         public void EnumSnapvaultSecondarySnapShot(string strVolPathName, out List<SnapSVCStat3> pSnapList, out ulong BlocksUsed, out ulong BlocksTotal, out ulong BlocksReserved)
         {
-            List<StorageService> hosts;
-            lock (services) hosts = services.Values.ToList();
-            StorageService holder = hosts.FirstOrDefault(h => { lock (h) return h.disks.Any(d => d.Connected && string.Equals(d.Info.szVolumeName, strVolPathName, StringComparison.OrdinalIgnoreCase)); });
-            (holder ?? this).EnumSnapShot2(strVolPathName, out pSnapList, out BlocksUsed, out BlocksTotal, out BlocksReserved);
+            pSnapList = new List<SnapSVCStat3>();
+            BlocksUsed = BlocksTotal = BlocksReserved = 0;
         }
 
         public void DeleteSnapShot(string strVolPathName, string strSnapName, out bool bIsQueued)

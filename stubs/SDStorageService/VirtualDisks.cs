@@ -1,5 +1,6 @@
 // Stand-in for the native storage service: virtual disks (LUNs on the storage systems, connected to this host as
-// drives), their igroup mappings and the iSCSI sessions connecting them.
+// drives and mount points), their igroup mappings and the iSCSI sessions connecting them. Each storage-system volume
+// holds VolumeSize bytes; its free space is what its disks leave.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,19 +42,29 @@ namespace SDStorageService
 
         Disk FindMounted(string mountPoint)
         {
-            string mount = (mountPoint ?? "").TrimEnd('\\', ':').ToUpperInvariant();
-            Disk disk = disks.FirstOrDefault(d => d.Connected && d.Info.MountInfoBuffer.Any(m => m.szMountPoint.TrimEnd('\\', ':').ToUpperInvariant() == mount));
+            Disk disk = disks.FirstOrDefault(d => d.Connected && d.Info.MountInfoBuffer.Any(m => MountKey(m.szMountPoint) == MountKey(mountPoint)));
             if (disk == null)
                 throw Fail(E_NOTFOUND, "No virtual disk is connected at " + mountPoint);
             return disk;
+        }
+
+        /// <summary>"E", "E:" and "e:\" name one drive.</summary>
+        static string MountKey(string mountPoint)
+        {
+            return (mountPoint ?? "").TrimEnd('\\', ':').ToUpperInvariant();
+        }
+
+        void RequireFree(string drive)
+        {
+            if (disks.Any(d => d.Connected && d.Info.MountInfoBuffer.Any(m => MountKey(m.szMountPoint) == MountKey(drive))))
+                throw Fail(E_INVALIDARG, "The drive " + drive + " is in use");
         }
 
         void Mount(Disk disk, string drive)
         {
             if (string.IsNullOrEmpty(drive))
                 throw Fail(E_INVALIDARG, "No drive letter or mount point given");
-            if (disks.Any(d => d.Connected && d.Info.MountInfoBuffer.Any(m => string.Equals(m.szMountPoint, drive, StringComparison.OrdinalIgnoreCase))))
-                throw Fail(E_INVALIDARG, "The drive " + drive + " is in use");
+            RequireFree(drive);
             disk.Info.MountInfoBuffer = new List<MountInfo> { new MountInfo { szMountPoint = drive } };
             disk.Info.szMountPoints = drive;
             disk.Info.szVolumeName = @"\\?\Volume{" + Guid.NewGuid() + @"}\";   // the host's volume name, one of its own
@@ -99,11 +110,19 @@ namespace SDStorageService
                 string volume = VolumeOf(filerpath);
                 if (disks.Any(d => string.Equals(d.Info.szFilerName, filername, StringComparison.OrdinalIgnoreCase) && d.Info.szFilerDiskPath == filerpath))
                     throw Fail(E_INVALIDARG, "The virtual disk " + filername + ":" + filerpath + " exists");
-                pCreateInfo = new VDCreateInfo { szVolName = volume, uiMinDiskSize = MinDiskSize, bIsGPTPartitionSupported = true, bSpaceReserved = true };
+                ulong free = FreeSpace(filername, volume);
+                pCreateInfo = new VDCreateInfo { szVolName = volume, uiMinDiskSize = MinDiskSize, uiMaxSnapDiskSize = free, uiMaxNoSnapDiskSize = free, bIsGPTPartitionSupported = true, bSpaceReserved = true };
             }
         }
 
         const ulong MinDiskSize = 32UL << 20;
+        const ulong VolumeSize = 64UL << 30;
+
+        /// <summary>What the disks in a storage-system volume leave of its VolumeSize bytes.</summary>
+        ulong FreeSpace(string filername, string volume)
+        {
+            return VolumeSize - (ulong)disks.Where(d => string.Equals(d.Info.szFilerName, filername, StringComparison.OrdinalIgnoreCase) && VolumeOf(d.Info.szFilerDiskPath) == volume).Sum(d => (decimal)d.Info.uiDiskSize);
+        }
 
         public void CreateVirtualDisk(VDCreateParam pCreateParam, out VDInfo vdInfo)
         {
@@ -113,6 +132,8 @@ namespace SDStorageService
                 CanCreateVirtualDiskUsingFilerNameAndPath(pCreateParam.filername, pCreateParam.filerpath, ref createInfo);
                 if (pCreateParam.uiDskSize < MinDiskSize)
                     throw Fail(E_INVALIDARG, "A virtual disk needs at least " + MinDiskSize + " bytes");
+                if (pCreateParam.uiDskSize > createInfo.uiMaxNoSnapDiskSize)
+                    throw Fail(E_INVALIDARG, "The volume " + createInfo.szVolName + " has " + createInfo.uiMaxNoSnapDiskSize + " bytes free");
                 Disk disk = new Disk
                 {
                     Info = new VDInfo
@@ -137,6 +158,8 @@ namespace SDStorageService
             lock (this)
             {
                 Disk disk = FindDisk(filername, filerpath);
+                if (disk.Connected)
+                    throw Fail(E_INVALIDARG, "The virtual disk " + filername + ":" + filerpath + " is connected");
                 pConnectInfo = new VDConnectInfo { uiDskSize = disk.Info.uiDiskSize, szVolName = VolumeOf(disk.Info.szFilerDiskPath), bReserved = disk.Info.bSpaceReservation };
             }
         }
@@ -187,11 +210,14 @@ namespace SDStorageService
             lock (this)
             {
                 Disk disk = FindDisk(filername, filerpath);
-                pExpandInfo = new VDExpandInfo { uiDiskSize = disk.Info.uiDiskSize, bShared = disk.Info.bShared, bSpaceReserved = disk.Info.bSpaceReservation, uiMinExpSize = 1 };
+                ulong free = FreeSpace(filername, VolumeOf(filerpath));
+                pExpandInfo = new VDExpandInfo { uiDiskSize = disk.Info.uiDiskSize, bShared = disk.Info.bShared, bSpaceReserved = disk.Info.bSpaceReservation, uiMinExpSize = MinExpandSize, uiMaxSnapExpSize = free, uiMaxNoSnapExpSize = free };
             }
         }
 
-        /// <summary>Grows a connected disk by uiDskExpSize bytes.</summary>
+        const ulong MinExpandSize = 1UL << 20;
+
+        /// <summary>Grows a connected disk by uiDskExpSize bytes, at most its volume's free space.</summary>
         public void ExpandVirtualDisk(VDExpandParam pExpandParam, out VDInfo pVDInfo)
         {
             lock (this)
@@ -201,8 +227,40 @@ namespace SDStorageService
                     throw Fail(E_INVALIDARG, "The virtual disk " + pExpandParam.filername + ":" + pExpandParam.filerpath + " is not connected");
                 if (pExpandParam.uiDskExpSize == 0)
                     throw Fail(E_INVALIDARG, "The expansion size is 0");
+                ulong free = FreeSpace(pExpandParam.filername, VolumeOf(pExpandParam.filerpath));
+                if (pExpandParam.uiDskExpSize > free)
+                    throw Fail(E_INVALIDARG, "The volume " + VolumeOf(pExpandParam.filerpath) + " has " + free + " bytes free");
                 disk.Info.uiDiskSize += pExpandParam.uiDskExpSize;
                 pVDInfo = disk.Info;
+            }
+        }
+
+        /// <summary>
+        /// Gives a connected disk (by its host volume name) a mount point: a drive letter replaces the volume's drive
+        /// letter (a volume has one; it comes first), a folder path is added. A drive or path that a disk holds is in use.
+        /// </summary>
+        public void AddVolumeMountPoint(string szVolumeName, string szNewMountPoint, bool bCreateFolder)
+        {
+            lock (this)
+            {
+                Disk disk = FindConnected(szVolumeName);
+                if (string.IsNullOrEmpty(szNewMountPoint))
+                    throw Fail(E_INVALIDARG, "No drive letter or mount point given");
+                RequireFree(szNewMountPoint);
+                bool letter = MountKey(szNewMountPoint).Length == 1;
+                List<MountInfo> mounts = disk.Info.MountInfoBuffer;
+                mounts.RemoveAll(m => letter && MountKey(m.szMountPoint).Length == 1);
+                mounts.Insert(letter ? 0 : mounts.Count, new MountInfo { szMountPoint = szNewMountPoint });
+            }
+        }
+
+        public void RemoveVolumeMountPoint(string szVolumeName, string szVolumeMountPoint)
+        {
+            lock (this)
+            {
+                Disk disk = FindConnected(szVolumeName);
+                if (disk.Info.MountInfoBuffer.RemoveAll(m => MountKey(m.szMountPoint) == MountKey(szVolumeMountPoint)) == 0)
+                    throw Fail(E_NOTFOUND, szVolumeMountPoint + " is no mount point of " + szVolumeName);
             }
         }
 

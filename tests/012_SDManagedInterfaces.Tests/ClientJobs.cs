@@ -11,8 +11,7 @@ using Xunit;
 
 /// <summary>
 /// The legacy SAN jobs through 012's client factories, against the factory host (stubs/SDWCFServiceHost). Faults (a
-/// refused call, an unknown disk) are checked in process in tests/033_SDWCFService.Tests: Mono's net.tcp clients cannot
-/// read them.
+/// refused call, an unknown disk) are checked in process in tests/033_SDWCFService.Tests.
 /// </summary>
 public class ClientJobs
 {

@@ -29,7 +29,7 @@ public class WizardJobs
     /// The factory host serving a SnapDrive server of a name of its own (012 keeps one client a server name for the
     /// process), with the storage systems filer1 and filer2 given a transport setting.
     /// </summary>
-    sealed class FactoryHost : IDisposable
+    internal sealed class FactoryHost : IDisposable
     {
         readonly Process host;
         public readonly string Port;
@@ -82,7 +82,7 @@ public class WizardJobs
     /// Runs the forms of every test on one thread (Mono's WinForms keeps a message queue a thread: a timer set on one is not
     /// run in another's modal loop).
     /// </summary>
-    static void OnUiThread(Action action)
+    internal static void OnUiThread(Action action)
     {
         StartDisplay();
         lock (uiWork)
@@ -100,19 +100,19 @@ public class WizardJobs
         error?.Throw();
     }
 
-    static IEnumerable<Control> AllControls(Control parent)
+    internal static IEnumerable<Control> AllControls(Control parent)
     {
         return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
     }
 
     /// <summary>The control of that type on show (a wizard holds only its current page).</summary>
-    static T Find<T>(Control parent) where T : Control
+    internal static T Find<T>(Control parent) where T : Control
     {
         return AllControls(parent).OfType<T>().First();
     }
 
     /// <summary>Presses a button; a message box it opens is answered and its text returned (null when none opened).</summary>
-    static string Press(Button button, DialogResult answer = DialogResult.OK)
+    internal static string Press(Button button, DialogResult answer = DialogResult.OK)
     {
         string text = null;
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -223,6 +223,7 @@ public class WizardJobs
                     Assert.Null(Press(wizard.btnNext));   // unicode settings
                     Assert.Null(Press(wizard.btnNext));   // dedicated
                     Find<DiskWizDriveSizePage>(wizard).DriveOrMountPoint = "G";
+                    Assert.DoesNotContain(AllControls(wizard), c => c.Text == "Disk size (MB)" && c.Visible);   // no size when connecting
                     Assert.Null(Press(wizard.btnNext));
                     Assert.True(Find<DiskInitiatorsOneNodePage>(wizard).SelectInitiator(host.Initiator));
                     Assert.Null(Press(wizard.btnNext));
@@ -235,6 +236,33 @@ public class WizardJobs
             });
 
             Assert.Equal("filer1:/vol/vol1/lun3 G", host.Disks().Select(d => d.szFilerName + ":" + d.szFilerDiskPath + " " + d.MountInfoBuffer.Single().szMountPoint).Single());
+        }
+    }
+
+    /// <summary>The service refuses a connected LUN in the path page's check, whose error the page shows (a fault that returns).</summary>
+    [Fact]
+    public void ConnectDiskWizard_WithAConnectedLun_StaysOnThePathPageWithTheServicesError()
+    {
+        using (var host = new FactoryHost())
+        {
+            VDInfo info;
+            LUNProvisioningClientFactory.CreateInstance(host.Server).channel.CreateVirtualDisk(new VDCreateParam { filername = "filer2", filerpath = "/vol/vol2/lun4", szDrvLet = "J", uiDskSize = 256UL << 20 }, out info);
+
+            OnUiThread(() =>
+            {
+                using (var wizard = new ConnectDiskWizard(host.Server))
+                {
+                    wizard.Show();
+                    Press(wizard.btnNext);
+                    DiskWizPathPage pathPage = Find<DiskWizPathPage>(wizard);
+                    pathPage.StorageSystemName = "filer2";
+                    pathPage.LunPath = "/vol/vol2/lun4";
+
+                    Assert.Equal("The virtual disk filer2:/vol/vol2/lun4 is connected", Press(wizard.btnNext));
+                    Assert.Equal(ConnectDiskWizard.szConnectDiskWizPathPage, wizard.CurrentStepName);
+                }
+            });
+            Assert.Equal("filer2:/vol/vol2/lun4 J", host.Disks().Select(d => d.szFilerName + ":" + d.szFilerDiskPath + " " + d.MountInfoBuffer.Single().szMountPoint).Single());
         }
     }
 
@@ -284,9 +312,9 @@ public class WizardJobs
                 server.SetValue("PortNo", host.Port);
                 server.SetValue("Position", 1);
             }
-            string[] lines = SnapInJobs.RunConsole("SnapDrive/" + host.Name + " --wait \"Connection Established\"").Split('\n');
+            string[] lines = SnapInJobs.RunConsole("SnapDrive/" + host.Name + "/Disks --wait \"Disk enumeration completed\"").Split('\n');   // "Connection Established" shows before the nodes are added
 
-            Assert.Contains("status: Connection Established", lines);
+            Assert.Contains("status: Disk enumeration completed", lines);
             string[] below = lines.SkipWhile(l => l.TrimEnd() != "    " + host.Name).Skip(1).TakeWhile(l => l.StartsWith("      ")).Select(l => l.Trim()).ToArray();
             Assert.Equal(new[] { "Disks" }, below);
         }

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using SDManagedInterfaces;
+using SnapDriveSnapIn;
+using Xunit;
+
+/// <summary>
+/// Expand Disk and Change Drive Letter and Paths on a LUN against the factory host: the snap-in's dialogs run in this
+/// process on the wizard tests' Xvfb, answered as a user does, and the calls their delegators make follow with the
+/// dialogs' settings.
+/// </summary>
+[Collection("registry")]
+public class DiskJobs
+{
+    static VDInfo CreateDisk(WizardJobs.FactoryHost host, string path, string drive)
+    {
+        VDInfo info;
+        LUNProvisioningClientFactory.CreateInstance(host.Server).channel.CreateVirtualDisk(new VDCreateParam { filername = "filer1", filerpath = path, szDrvLet = drive, uiDskSize = 1UL << 30 }, out info);
+        return info;
+    }
+
+    /// <summary>Types the text into the dialog's editable box and presses OK; returns the message box it opened (null when none).</summary>
+    static string Answer(Form dialog, string text)
+    {
+        WizardJobs.AllControls(dialog).OfType<TextBox>().Last(t => !t.ReadOnly).Text = text;
+        return WizardJobs.Press((Button)dialog.AcceptButton);
+    }
+
+    /// <summary>The limits are the volume's free space (64 GB, less the 1 GB disk).</summary>
+    [Fact]
+    public void ExpandDisk_WithinTheVolumesFreeSpaceGrowsTheDisk_BeyondItShowsTheFormsMessage()
+    {
+        using (var host = new WizardJobs.FactoryHost())
+        {
+            CreateDisk(host, "/vol/vol1/lun5", "K");
+            VDExpandInfo limits;   // as DiskExpandDelegator.Start asks
+            LUNProvisioningClientFactory.CreateInstance(host.Server).channel.CanExpandVirtualDiskUsingFilerNameAndPath("filer1", "/vol/vol1/lun5", out limits);
+
+            WizardJobs.OnUiThread(() =>
+            {
+                using (var form = new ExpandDiskForm(host.Server, limits))
+                {
+                    form.Show();
+                    Assert.Equal("The expansion size must be between 1 MB and 64512 MB.", Answer(form, "70000"));
+                    Assert.Null(Answer(form, "512"));
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    VDInfo expanded;   // the call DiskExpandDelegator.Run makes with the form's size
+                    LUNProvisioningClientFactory.CreateInstance(host.Server).channel.ExpandVirtualDisk(new VDExpandParam { filername = "filer1", filerpath = "/vol/vol1/lun5", uiDskExpSize = form.uiExpandSize }, out expanded);
+                }
+            });
+            Assert.Equal(1536UL << 20, host.Disks().Single().uiDiskSize);
+        }
+    }
+
+    /// <summary>The letter in use is refused with the service's error, which comes back to the caller (a fault that returns).</summary>
+    [Fact]
+    public void ChangeDriveLetter_ToAFreeLetterMovesTheDisk_ToALetterInUseGetsTheServicesError()
+    {
+        using (var host = new WizardJobs.FactoryHost())
+        {
+            CreateDisk(host, "/vol/vol1/lun6", "L");
+            VDInfo disk = CreateDisk(host, "/vol/vol1/lun7", "M");
+            VDSysInfoBuffer sysInfo;
+            LUNProvisioningClientFactory.CreateInstance(host.Server).channel.GetVirtualDiskSystemInfo(false, out sysInfo);
+            string error = null;
+
+            WizardJobs.OnUiThread(() =>
+            {
+                foreach (string letter in new[] { "N", "L" })
+                {
+                    List<string> paths = disk.VolumePathNames;
+                    using (var form = new ChangeDriveLetterPathForm(host.Server, sysInfo, ref paths, disk.szVolumeName, disk.bShared))
+                    {
+                        form.Show();
+                        WizardJobs.Find<ComboBox>(form).SelectedIndex = 1;   // Change
+                        Assert.Null(Answer(form, letter));
+                        Assert.Equal(ChangeDriveLetterUserActionType.ChangeOperation, form.UserActionType);
+                        try { LUNProvisioningClientFactory.CreateInstance(host.Server).channel.AddVolumeMountPoint(form.pVolumeName, form.strNewMount, true); }   // as ChangeDriveLetterDelegator.Run
+                        catch (Exception e) { error = new SDExceptionHandler(e).sdResult._message; }
+                    }
+                }
+            });
+            Assert.Equal("The drive L is in use", error);
+            Assert.Equal(new[] { "L", "N" }, host.Disks().Select(d => d.MountInfoBuffer.Single().szMountPoint));
+        }
+    }
+}
