@@ -177,6 +177,17 @@ public class WizardJobs
         }
     }
 
+    /// <summary>Shows the wizard, goes to its path page, fills it in and presses Next; returns the message box it opened.</summary>
+    static string NextOnPathPage(WizardFormBase wizard, string filer, string path)
+    {
+        wizard.Show();
+        Press(wizard.btnNext);
+        DiskWizPathPage pathPage = Find<DiskWizPathPage>(wizard);
+        pathPage.StorageSystemName = filer;
+        pathPage.LunPath = path;
+        return Press(wizard.btnNext);
+    }
+
     [Fact]
     public void CreateDiskWizard_WithAnEmptyLunName_StaysOnThePathPageWithItsOwnMessage()
     {
@@ -186,13 +197,7 @@ public class WizardJobs
             {
                 using (var wizard = new CreateDiskWizard(host.Server))
                 {
-                    wizard.Show();
-                    Press(wizard.btnNext);
-                    DiskWizPathPage pathPage = Find<DiskWizPathPage>(wizard);
-                    pathPage.StorageSystemName = "filer1";
-                    pathPage.LunPath = "/vol/vol1/";
-
-                    Assert.Equal(SDResourceAccessor.GetString(MessageConstants.IDS_LUN_NAME_NOT_VALID), Press(wizard.btnNext));
+                    Assert.Equal(SDResourceAccessor.GetString(MessageConstants.IDS_LUN_NAME_NOT_VALID), NextOnPathPage(wizard, "filer1", "/vol/vol1/"));
                     Assert.Equal(CreateDiskWizard.szCreateDiskWizPathPage, wizard.CurrentStepName);
                 }
             });
@@ -252,13 +257,7 @@ public class WizardJobs
             {
                 using (var wizard = new ConnectDiskWizard(host.Server))
                 {
-                    wizard.Show();
-                    Press(wizard.btnNext);
-                    DiskWizPathPage pathPage = Find<DiskWizPathPage>(wizard);
-                    pathPage.StorageSystemName = "filer2";
-                    pathPage.LunPath = "/vol/vol2/lun4";
-
-                    Assert.Equal("The virtual disk filer2:/vol/vol2/lun4 is connected", Press(wizard.btnNext));
+                    Assert.Equal("The virtual disk filer2:/vol/vol2/lun4 is connected", NextOnPathPage(wizard, "filer2", "/vol/vol2/lun4"));
                     Assert.Equal(ConnectDiskWizard.szConnectDiskWizPathPage, wizard.CurrentStepName);
                 }
             });
