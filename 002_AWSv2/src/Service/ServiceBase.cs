@@ -163,7 +163,7 @@ namespace AWSv2.Service
 
             if (new[] { StandardUnit.Bits, StandardUnit.BitsSecond }.Contains(unit))
             {
-                factor = 0;
+                factor = 1d / 8;
             }
             else if (new[] { 
                 StandardUnit.Kilobits, 
@@ -229,7 +229,7 @@ namespace AWSv2.Service
             }
             else if (new[] { StandardUnit.Microseconds }.Contains(unit))
             {
-                factor = 0;
+                factor = 1d / 1000;
             }
             else if (new[] { 
                 StandardUnit.Bytes,
