@@ -54,7 +54,7 @@ namespace DicomUtils
 
             // Nested calls also log, so an aggregate produces one line per inner exception plus
             // its own.
-            log?.Error(message + ": " + e.Message, e);
+            log?.Error((message + ": " + e.Message).Replace("{", "{{").Replace("}", "}}"), e);
             return message;
         }
         
