@@ -108,6 +108,16 @@ namespace CustomSensors.Bootstrap
         }
 
         /// <summary>
+        /// Valor de un parámetro: en la forma larga (-pop3user=valor) el texto tras el primer '=';
+        /// en la corta (popvalor) el texto tras el prefijo.
+        /// </summary>
+        private static string ArgumentValue(string argument, int prefixLength)
+        {
+            int equals = argument.IndexOf('=');
+            return argument.StartsWith("-") && equals >= 0 ? argument.Substring(equals + 1) : argument.Substring(prefixLength);
+        }
+
+        /// <summary>
         /// Asignación de variables de entrada.
         /// </summary>
         private static void ReadArguments()
@@ -134,47 +144,47 @@ namespace CustomSensors.Bootstrap
                 if (argument.Length > 4)
                 {
                     string prefix4 = argument.Substring(0, 4).ToLower();
-                    if (prefix4 == "from" || prefix4 == "-frm")
+                    if (prefix4 == "from" || argument.ToLower().StartsWith("-from"))
                     {
-                        fromAddress = argument.Substring(4);
+                        fromAddress = ArgumentValue(argument, 4).TrimStart('=');
                     }
                     else if (prefix4 == "-to=" || prefix4 == "/to=")
                     {
                         toAddress = argument.Substring(4);
                     }
-                    else if (prefix4 == "subj" || prefix4 == "-subj")
+                    else if (prefix4 == "subj" || argument.ToLower().StartsWith("-subj"))
                     {
-                        subjectFilter = argument.Substring(4);
+                        subjectFilter = ArgumentValue(argument, 4);
                     }
                 }
                 if (argument.Length > 3)
                 {
                     string prefix3 = argument.Substring(0, 3).ToLower();
-                    if (prefix3 == "pop" || prefix3 == "-pop3user")
+                    if (prefix3 == "pop" || argument.ToLower().StartsWith("-pop3user"))
                     {
-                        popUser = argument.Substring(3);
+                        popUser = ArgumentValue(argument, 3);
                     }
-                    else if (prefix3 == "pas" || prefix3 == "-pop3pass")
+                    else if (prefix3 == "pas" || argument.ToLower().StartsWith("-pop3pass"))
                     {
-                        popPassword = argument.Substring(3);
+                        popPassword = ArgumentValue(argument, 3);
                     }
-                    else if (prefix3 == "hos" || prefix3 == "-pop3host")
+                    else if (prefix3 == "hos" || argument.ToLower().StartsWith("-pop3host"))
                     {
-                        popHost = argument.Substring(3);
+                        popHost = ArgumentValue(argument, 3);
                     }
-                    else if (prefix3 == "por" || prefix3 == "-pop3port")
+                    else if (prefix3 == "por" || argument.ToLower().StartsWith("-pop3port"))
                     {
-                        popPort = argument.Substring(3);
+                        popPort = ArgumentValue(argument, 3);
                     }
-                    else if (prefix3 == "tim" || prefix3 == "-max")
+                    else if (prefix3 == "tim" || argument.ToLower().StartsWith("-max"))
                     {
                         // A non-numeric timeout leaves seconds at 0, which keeps the 10000 ms
                         // default.
-                        int.TryParse(argument.Substring(3), out seconds);
+                        int.TryParse(ArgumentValue(argument, 3), out seconds);
                     }
-                    else if (prefix3 == "fil" || prefix3 == "-filter")
+                    else if (prefix3 == "fil" || argument.ToLower().StartsWith("-filter"))
                     {
-                        popFilter = argument.Substring(3);
+                        popFilter = ArgumentValue(argument, 3);
                     }
                     string flag = argument;
                     // The SSL switch must match "-pop3ssltls" exactly, including case.
