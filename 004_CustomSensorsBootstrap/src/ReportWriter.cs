@@ -475,9 +475,9 @@ namespace CustomSensors.Bootstrap
                         writer.WriteValue(((int)entry.Divisor).ToString());
                         writer.WriteEndElement();
                     }
-                    // speedsize is written only when Rounding is exactly SpeedFactor.One, so every
-                    // other value writes no element.
-                    if (entry.Rounding == SpeedFactor.One)
+                    // speedsize is written whenever Rounding is set, so only SpeedFactor.None
+                    // writes no element.
+                    if (entry.Rounding != SpeedFactor.None)
                     {
                         writer.WriteStartElement("speedsize");
                         writer.WriteValue(((int)entry.Rounding).ToString());
