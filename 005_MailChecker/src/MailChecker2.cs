@@ -482,6 +482,7 @@ namespace MailChecker
             if ((DateTime.Now - lastActivity).TotalMilliseconds > ((MailMan)a).ConnectTimeout)
             {
                 e.Abort = true;
+                cancelled = true;
             }
         }
     }
