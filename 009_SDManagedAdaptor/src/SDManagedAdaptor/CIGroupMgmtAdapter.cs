@@ -32,5 +32,13 @@ namespace SDManagedAdaptor
 			this._conn = new CIGroupMgmtConnection("");
 			return;
 		}
+
+		~CIGroupMgmtAdapter()
+		{
+			if (this._conn != null)
+			{
+				this._conn.Dispose();
+			}
+		}
 	}
 }

@@ -32,5 +32,13 @@ namespace SDManagedAdaptor
 			this._conn = new CPathManagementConnection("");
 			return;
 		}
+
+		~CPathManagementAdapter()
+		{
+			if (this._conn != null)
+			{
+				this._conn.Dispose();
+			}
+		}
 	}
 }

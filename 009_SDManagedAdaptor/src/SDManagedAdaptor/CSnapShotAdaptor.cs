@@ -115,6 +115,14 @@ namespace SDManagedAdaptor
 			return;
 		}
 
+		~CSnapShotAdaptor()
+		{
+			if (this._conn != null)
+			{
+				this._conn.Dispose();
+			}
+		}
+
 		/// <summary>
 		/// The out value is always left at its default; only the string conversion runs before the
 		/// native strings are freed.

@@ -24,5 +24,13 @@ namespace SDManagedAdaptor
 			this._conn = new CTransportProtocolConnection(this.szRemoteServerName);
 			return;
 		}
+
+		~CTransportProtocolAdaptor()
+		{
+			if (this._conn != null)
+			{
+				this._conn.Dispose();
+			}
+		}
 	}
 }

@@ -88,6 +88,14 @@ namespace SDManagedAdaptor
 			return;
 		}
 
+		~CVirtualDiskAdaptor()
+		{
+			if (this._conn != null)
+			{
+				this._conn.Dispose();
+			}
+		}
+
 		/// <summary>
 		/// pBuffer is always returned at its default. Each failure is logged with its message
 		/// before being wrapped in the result.

@@ -712,7 +712,7 @@ namespace SDManagedAdaptor
 
         /// <summary>
         /// Opens the FCP connection in the constructor, so a failure to connect surfaces here. The
-        /// connection is never disposed by this class.
+        /// connection is disposed when this object is finalized.
         /// </summary>
         public FCPFabric(string serverName)
         {
@@ -720,6 +720,14 @@ namespace SDManagedAdaptor
 
             SDManagedInterfaces.LogUtility.WriteLog("FCPFabric Adaptor  For server : " + serverName); 
             this._conn = new CFCPFabricConnection(serverName);
+        }
+
+        ~FCPFabric()
+        {
+            if (this._conn != null)
+            {
+                this._conn.Dispose();
+            }
         }
 
         private FCPFabric()
@@ -736,8 +744,8 @@ namespace SDManagedAdaptor
         System.String szRemoteServerName;
 
         /// <summary>
-        /// Opens the Hyper-V connection in the constructor. The connection is never disposed by
-        /// this class.
+        /// Opens the Hyper-V connection in the constructor. The connection is disposed when this
+        /// object is finalized.
         /// </summary>
         public CHyperVManagementAdaptor(string serverName)
         {
@@ -745,6 +753,14 @@ namespace SDManagedAdaptor
             SDManagedInterfaces.LogUtility.WriteLog("CHyperVManagementAdaptor  For server : " + serverName); 
 
             this._conn = new CHyperVManagementConnection(szRemoteServerName);
+        }
+
+        ~CHyperVManagementAdaptor()
+        {
+            if (this._conn != null)
+            {
+                this._conn.Dispose();
+            }
         }
     }
 
@@ -755,8 +771,8 @@ namespace SDManagedAdaptor
         System.String szRemoteServerName;
 
         /// <summary>
-        /// Opens the pass-through disk connection in the constructor. The connection is never
-        /// disposed by this class.
+        /// Opens the pass-through disk connection in the constructor. The connection is
+        /// disposed when this object is finalized.
         /// </summary>
         public CHyperVManagement2Adaptor(string serverName)
         {
@@ -764,6 +780,14 @@ namespace SDManagedAdaptor
             SDManagedInterfaces.LogUtility.WriteLog("CHyperVManagement2Adaptor  For server : " + serverName); 
 
             this._conn = new CHyperVManagement2Connection(szRemoteServerName);
+        }
+
+        ~CHyperVManagement2Adaptor()
+        {
+            if (this._conn != null)
+            {
+                this._conn.Dispose();
+            }
         }
     }
     public partial class iSCSIFabric
@@ -780,6 +804,14 @@ namespace SDManagedAdaptor
             this.szRemoteServerName = serverName;
             SDManagedInterfaces.LogUtility.WriteLog("iSCSIFabric Adaptor  For server : " + serverName); 
             this._conn = new CiSCSIFabricConnection(serverName);
+        }
+
+        ~iSCSIFabric()
+        {
+            if (this._conn != null)
+            {
+                this._conn.Dispose();
+            }
         }
 
         private iSCSIFabric()

@@ -36,5 +36,13 @@ namespace SDManagedAdaptor
 			this._conn = new CSpaceReservationConnection(this.szRemoteServerName);
 			return;
 		}
+
+		~SpaceReservation()
+		{
+			if (this._conn != null)
+			{
+				this._conn.Dispose();
+			}
+		}
 	}
 }
