@@ -108,5 +108,10 @@ namespace SDManagedAdaptor
             ICustomMarshaler pmarshaler = marshaler;
             return marshaler;
         }
+
+        public static ICustomMarshaler GetInstance(string cookie)
+        {
+            return GetInstance();
+        }
     }
 }
