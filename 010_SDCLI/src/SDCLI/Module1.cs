@@ -166,7 +166,7 @@ namespace SDCLI
         unsafe public static extern sbyte* inet_ntoa(in_addr p0);
         [DllImport("MSVCR100.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
         unsafe public static extern int atol(sbyte* p0);
-        [DllImport("KERNEL32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+        [DllImport("MSVCR100.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
         unsafe public static extern uint wcscspn(ushort* p0, ushort* p1);
         [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
         unsafe public static extern int IsEqual(ushort* p0, ushort* p1);
@@ -176,7 +176,7 @@ namespace SDCLI
         /// </summary>
         [DllImport("OLEAUT32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         unsafe public static extern void SysFreeString(ushort* p0);
-        [DllImport("KERNEL32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+        [DllImport("OLE32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         unsafe public static extern void* CoTaskMemAlloc(uint p0);
         /// <summary>
         /// Gives the length in bytes, without the terminator. SysStringLen further down gives
@@ -184,7 +184,7 @@ namespace SDCLI
         /// </summary>
         [DllImport("OLEAUT32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         unsafe public static extern uint SysStringByteLen(ushort* p0);
-        [DllImport("KERNEL32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+        [DllImport("MSVCR100.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         unsafe public static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
         [DllImport("WS2_32.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         unsafe public static extern uint inet_addr(sbyte* p0);
@@ -200,7 +200,7 @@ namespace SDCLI
         unsafe public static extern int GetCanCreateSnapshot(ushort* p0);
         [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
         unsafe public static extern int IsFilerOrVolumeNameCorrect(ushort* p0);
-        [DllImport("KERNEL32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+        [DllImport("OLE32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         unsafe public static extern void CoTaskMemFree(void* p0);
         [DllImport("MSVCR100.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
         unsafe public static extern GaldaLor.I18N.ResourceLoader* dqe();
@@ -416,7 +416,7 @@ namespace SDCLI
         /// If this fails it returns null and the original block stays valid. Keep the old pointer
         /// until the result has been checked.
         /// </summary>
-        [DllImport("KERNEL32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+        [DllImport("OLE32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         unsafe public static extern void* CoTaskMemRealloc(void* p0, uint p1);
         [DllImport("KERNEL32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         unsafe public static extern int InterlockedIncrement(int* p0);
@@ -794,9 +794,9 @@ namespace SDCLI
         /// Pointers stored with _encode_pointer must be read back through _decode_pointer. Reading
         /// the raw stored value does not give the original pointer.
         /// </summary>
-        [DllImport("KERNEL32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+        [DllImport("MSVCR100.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
         unsafe public static extern void* _encode_pointer(void* p0);
-        [DllImport("KERNEL32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+        [DllImport("MSVCR100.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
         unsafe public static extern void* _decode_pointer(void* p0);
         [DllImport("MSVCR100.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
         unsafe public static extern void* _encoded_null();
