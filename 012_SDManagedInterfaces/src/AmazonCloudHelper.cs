@@ -40,7 +40,14 @@ namespace SDManagedInterfaces
                 // Successfully retrieved instance properties from AWS call
                 // return the raw json of the instance properties as response
                 if (_aws != null)
-                    return _aws.ToString();
+                {
+                    DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(SDManagedInterfaces.AWSInstanceResponse));
+                    using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+                    {
+                        ser.WriteObject(ms, _aws);
+                        return Encoding.UTF8.GetString(ms.ToArray());
+                    }
+                }
 
                 return null;
             } 
