@@ -79,8 +79,10 @@ namespace SDManagedInterfaces
 
             try
             {
-                // The check here and the AddClient below are separate lock sections, so a
-                // concurrent first call for the same server can make Add throw.
+                // The check and the AddClient below run under one lock, so concurrent calls for the
+                // same server create a single client.
+                lock (objMutex)
+                {
                 client = ContainsKey(svr.ServerName);
                 if (client == null)
                 {
@@ -104,6 +106,7 @@ namespace SDManagedInterfaces
                         client = new ConfigManagementServiceClient(svr);
                         AddClient(svr.ServerName, client);
                     }
+                }
                 }
             }
             catch (Exception ex)

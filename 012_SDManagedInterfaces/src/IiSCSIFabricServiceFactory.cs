@@ -33,8 +33,7 @@ namespace SDManagedInterfaces
         {
             lock(objMutex)
             {
-                // Throws on an existing key, so a lost race between two first callers surfaces as
-                // an exception.
+                // Throws on an existing key.
                 clientList.Add(serverName, client);
             }
         }
@@ -56,7 +55,9 @@ namespace SDManagedInterfaces
 			
 			try
 			{
-                // The check and the add each lock on their own, so the pair is not atomic.
+                // The check, the add and the replacement run under one lock, so they are atomic.
+                lock(objMutex)
+                {
                 client = ContainsKey(svr.ServerName);
 				if(client == null)
 				{
@@ -80,6 +81,7 @@ namespace SDManagedInterfaces
 				        AddClient(svr.ServerName, client);
 					}
 				}
+                }
 			}
 			catch(Exception ex)
 			{

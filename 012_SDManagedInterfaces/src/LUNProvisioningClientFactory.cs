@@ -62,8 +62,10 @@ namespace SDManagedInterfaces
 			
 			try
 			{
-                // The lookup and the later AddClient take the lock separately, so the
-                // check-then-add sequence is not atomic across threads.
+                // The lookup and the later AddClient run under one lock, so the
+                // check-then-add sequence is atomic across threads.
+                lock(objMutex)
+                {
                 client = ContainsKey(svr.ServerName);
 				if(client == null)
 				{
@@ -91,6 +93,7 @@ namespace SDManagedInterfaces
                         	AddClient(svr.ServerName, client);
 					}
 				}
+                }
 			}
 			catch(Exception ex)
 			{

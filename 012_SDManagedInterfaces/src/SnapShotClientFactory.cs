@@ -55,8 +55,10 @@ namespace SDManagedInterfaces
 
             try
             {
-                // Lookup and AddClient are not performed under one lock, so concurrent first
-                // requests can race.
+                // Lookup and AddClient are performed under one lock, so concurrent requests
+                // create a single client.
+                lock (objMutex)
+                {
                 client = ContainsKey(svr.ServerName);
                 if (client == null)
                 {
@@ -79,6 +81,7 @@ namespace SDManagedInterfaces
                         client = new SnapShotServiceClient(svr);
                         AddClient(svr.ServerName, client);
                     }
+                }
                 }
             }
             catch (Exception ex)
