@@ -121,7 +121,7 @@ namespace SDManagedInterfaces
                 return;
             }
 
-            passWord = System.Runtime.InteropServices.Marshal.PtrToStringUni(credential.credentialBlob);
+            passWord = System.Runtime.InteropServices.Marshal.PtrToStringUni(credential.credentialBlob, (int)(credential.credentialBlobSize / 2)).TrimEnd('\0');
 
             CREDWRAPPER.CredFree(pCredential);
         }
