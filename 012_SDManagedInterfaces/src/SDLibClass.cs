@@ -283,7 +283,7 @@ namespace SDManagedInterfaces
         
         /// <summary>
         /// Built from MountInfoBuffer on every read unless bMountPointModified is set.
-        /// MountInfoBuffer must then be non-null. A bare drive letter gets ":\" appended and
+        /// A null MountInfoBuffer gives "". A bare drive letter gets ":\" appended and
         /// entries are joined with "; ". For example, "C" and "D:\mnt" give "C:\; D:\mnt". An empty
         /// buffer gives "".
         /// </summary>
@@ -295,7 +295,7 @@ namespace SDManagedInterfaces
                 if (!bMountPointModified)
                 {
                     szMountPoints = "";
-                    for (int i = 0; i < MountInfoBuffer.Count; i++)
+                    for (int i = 0; MountInfoBuffer != null && i < MountInfoBuffer.Count; i++)
                     {
                         szMountPoints += MountInfoBuffer[i].szMountPoint;
                         if (MountInfoBuffer[i].szMountPoint.Length == 1)
@@ -330,7 +330,7 @@ namespace SDManagedInterfaces
                         volume_path_names = new List<string>();
 
                     volume_path_names.Clear();
-                    for (int i = 0; i < MountInfoBuffer.Count; i++)
+                    for (int i = 0; MountInfoBuffer != null && i < MountInfoBuffer.Count; i++)
                         volume_path_names.Add(MountInfoBuffer[i].szMountPoint);
                     }
                 return volume_path_names;
