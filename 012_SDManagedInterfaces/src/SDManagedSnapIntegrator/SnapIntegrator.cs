@@ -109,6 +109,7 @@ namespace SDManagedSnapIntegrator
                {
                    LogUtility.WriteLog(ex.InnerException.ToString() );
                }
+               throw;
             }
         }
         #endregion
