@@ -21,7 +21,7 @@ namespace SDManagedInterfaces
         {
             bool success = true;
 
-            if (sd._message != "")
+            if (!string.IsNullOrEmpty(sd._message))
             {
                 success = false;
             }
