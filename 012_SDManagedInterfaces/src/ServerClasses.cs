@@ -179,7 +179,7 @@ namespace SDManagedInterfaces
                         break;
 
                     CredentialsDialog cd = new CredentialsDialog(szServer);
-                    if (CREDWRAPPER.HasCredentials(szServer) && !bProceed)
+                    if (CREDWRAPPER.HasCredentials(szServer) && !bProceed && i == 0)
                     {
 
                         string szUser = null;
@@ -225,6 +225,7 @@ namespace SDManagedInterfaces
                     catch (Exception)
                     {
                         cd.Confirm(false);
+                        bProceed = false;
                         continue;
                     }
 
