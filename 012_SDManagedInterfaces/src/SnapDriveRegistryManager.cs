@@ -368,7 +368,7 @@ namespace SDManagedInterfaces
                 // Delete and Create 
 
                 RegistryKey key = Registry.LocalMachine.OpenSubKey(RegistryConstants.REG_KEY_SWSVC_SERVICE_PARAMETERS, true);
-                if (key != null)
+                if (key != null && key.OpenSubKey(RegistryConstants.REG_KEY_SWSVC_SERVICE_COMPUTER_LIST) != null)
                 {
                     key.DeleteSubKeyTree(RegistryConstants.REG_KEY_SWSVC_SERVICE_COMPUTER_LIST);
                 }
