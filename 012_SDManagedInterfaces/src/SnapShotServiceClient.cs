@@ -241,7 +241,9 @@ namespace SDManagedInterfaces
 					channelspaceReservation.OperationTimeout = WCFClientChannelBase.NoOperationTimeout;
 					((ICommunicationObject)channelspaceReservation).Open();
 
-					server.proxyServer.IsSCAndNoDotNet();
+					if (server.proxyServer.IsSCAndNoDotNet()) {
+						channelspaceReservation.SetRemoteServer(server.ServerName);
+					}
 				}
 			}
 			catch (System.ServiceModel.Security.MessageSecurityException e)
