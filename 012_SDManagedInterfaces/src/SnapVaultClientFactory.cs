@@ -56,15 +56,16 @@ namespace SDManagedInterfaces
 
             try
             {
-                // Separate locks on lookup and insert leave a window where two threads can both
-                // miss and both try to add.
-                client = ContainsKey(svr.ServerName);
-                if (client == null)
+                // Lookup, insert and replacement run under one lock so only one thread creates the client.
+                lock (objMutex)
                 {
-                    LogUtility.WriteLog("SnapVaultServiceClient client channel creation first time");
-                    client = new SnapVaultServiceClient(svr);
-                    AddClient(svr.ServerName, client);
-                }
+                    client = ContainsKey(svr.ServerName);
+                    if (client == null)
+                    {
+                        LogUtility.WriteLog("SnapVaultServiceClient client channel creation first time");
+                        client = new SnapVaultServiceClient(svr);
+                        AddClient(svr.ServerName, client);
+                    }
 
                 if (client != null)
                 {
@@ -79,6 +80,7 @@ namespace SDManagedInterfaces
                         client = new SnapVaultServiceClient(svr);
                         AddClient(svr.ServerName, client);
                     }
+                }
                 }
             }
             catch (Exception ex)
