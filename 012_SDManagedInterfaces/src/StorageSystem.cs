@@ -137,6 +137,8 @@ namespace SDManagedInterfaces
             
             //Getting the StorageSystems List Class singleton.
             StorageSystemManager manager = GetUniqueInstance();
+            lock (objMutex)
+            {
             foreach (DictionaryEntry d in manager.storageSystemList)
             {
                 temp = (StorageSystem)d.Value;
@@ -150,6 +152,7 @@ namespace SDManagedInterfaces
                 }
 
 
+            }
             }
             if (Found)
             {
