@@ -34,8 +34,8 @@ namespace SDManagedInterfaces
         {
             lock (objMutex)
             {
-                // Dictionary.Add throws on a repeated key; this is the failure path when two
-                // threads create the first client at once.
+                // Dictionary.Add throws on a repeated key; CreateInstance holds objMutex across
+                // its first-time check and add.
                 clientList.Add(serverName, client);
             }
         }
@@ -59,13 +59,15 @@ namespace SDManagedInterfaces
             {
                 // Unlike most sibling factories, this method writes no state log, so a replacement
                 // here is visible only through the message below.
-                client = ContainsKey(svr.ServerName);
-                if (client == null)
+                lock (objMutex)
                 {
-                    LogUtility.WriteLog("TransportProtocolServiceClient client channel creation first time");
-                    client = new TransportProtocolServiceClient(svr);
-                    AddClient(svr.ServerName, client);
-                }
+                    client = ContainsKey(svr.ServerName);
+                    if (client == null)
+                    {
+                        LogUtility.WriteLog("TransportProtocolServiceClient client channel creation first time");
+                        client = new TransportProtocolServiceClient(svr);
+                        AddClient(svr.ServerName, client);
+                    }
 
                 if (client != null)
                 {
@@ -83,6 +85,7 @@ namespace SDManagedInterfaces
                         client = new TransportProtocolServiceClient(svr);
                         AddClient(svr.ServerName, client);
                     }
+                }
                 }
             }
             catch (Exception ex)
