@@ -258,10 +258,7 @@ namespace SDManagedInterfaces
                 }
                 else
                 {
-                    if (credential.Show() == DialogResult.Cancel)
-                    {
-                        throw new Exception("user did not provide the credentials");
-                    }
+                    throw new Exception("user did not provide the credentials");
                 }
             }
             catch (Exception ex)
