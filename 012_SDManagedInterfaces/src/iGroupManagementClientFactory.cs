@@ -57,15 +57,17 @@ namespace SDManagedInterfaces
 			
 			try
 			{
-				// Lookup and insertion lock separately, so concurrent first calls for the same
-				// server can both create a client.
-				client = ContainsKey(svr.ServerName);
-				if(client == null)
+				// Lookup, insertion and replacement share one lock, so concurrent calls for the same
+				// server create a single client.
+				lock(objMutex)
 				{
-					LogUtility.WriteLog("iGroupManagementServiceClient client channel creation first time");
-					client = new iGroupManagementServiceClient(svr);
-					AddClient(svr.ServerName, client);
-				}
+					client = ContainsKey(svr.ServerName);
+					if(client == null)
+					{
+						LogUtility.WriteLog("iGroupManagementServiceClient client channel creation first time");
+						client = new iGroupManagementServiceClient(svr);
+						AddClient(svr.ServerName, client);
+					}
 			    LogUtility.WriteLog("the iGroupManagement client state = " + client.channel.State);
 
 				if(client != null)
@@ -82,6 +84,7 @@ namespace SDManagedInterfaces
 					    client = new iGroupManagementServiceClient(svr);
                         AddClient(svr.ServerName, client);
 					}
+				}
 				}
 			}
 			catch(Exception ex)
