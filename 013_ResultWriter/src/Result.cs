@@ -120,8 +120,8 @@ namespace ResultWriter
 
             var flt = root.OwnerDocument.CreateElement("float");
             r.AppendChild(flt);
-            // Counter is not Float, so a counter reports "0" here and its value is never filled in
-            // below.
+            // Counter is not Float, so a counter reports "0" here and its value is filled in as an
+            // integer below.
             flt.InnerText = this.Type == ResultType.Float ? "1" : "0";
 
             var mode = root.OwnerDocument.CreateElement("mode");
@@ -137,15 +137,15 @@ namespace ResultWriter
                 chng.InnerText = "true";
             }
 
-            // Integer returns early; ToString uses the current culture, which does not matter for
-            // whole numbers without group separators.
-            if (this.Type == ResultType.Integer)
+            // Integer and Counter return early; ToString uses the current culture, which does not
+            // matter for whole numbers without group separators.
+            if (this.Type == ResultType.Integer || this.Type == ResultType.Counter)
             {
                 val.InnerText = ValueI.ToString();
                 return;
             }
 
-            // Counter matches neither branch, so its Value element stays empty.
+            // Float values use the fixed culture so the separator is always a period.
             if (this.Type == ResultType.Float)
             {
             	val.InnerText = ValueF.ToString(cult);

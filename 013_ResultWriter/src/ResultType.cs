@@ -5,8 +5,7 @@ namespace ResultWriter
     /// </summary>
     public enum ResultType {
         /// <summary>
-        /// Counter is reported in difference mode and is neither integer nor float for value
-        /// output.
+        /// Counter is reported in difference mode, and its value is written as an integer.
         /// </summary>
         Integer = 0, Float = 1, Counter = 2
     }

@@ -75,7 +75,7 @@ public class ResultXmlTests
         var root = XDocument.Parse(CaptureStdout(set.print)).Root;
         var results = root.Elements("result").ToArray();
         Assert.Equal(new[] { "Load", "1", "1.5", "1", "Absolute", "true" }, results[0].Elements().Select(e => e.Value).ToArray());
-        Assert.Equal(new[] { "2", "", "0", "Difference" }, results[1].Elements().Select(e => e.Value).ToArray());
+        Assert.Equal(new[] { "2", "9", "0", "Difference" }, results[1].Elements().Select(e => e.Value).ToArray());
         Assert.Equal("Ok", root.Element("text").Value);
     }
 
