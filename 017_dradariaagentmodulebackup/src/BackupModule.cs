@@ -228,7 +228,7 @@ namespace dradaria.agent.module.backup
                     int lastBackupStartTimeUnix = 0;
                     int lastBackupEndTimeUnix = 0;
                     // This read isn't wrapped on its own. If it fails, the general catch below
-                    // logs it and leaves LastBackup unset.
+                    // logs it and the scan ends with code 205.
                     lastBackupStartTimeUnix = int.Parse(ReflectionHelper.InvokeMember(lastBackup, "start_time", BindingFlags.GetField).ToString());
                     // A start time that isn't positive means the set has never run. The else
                     // branch marks LastBackup with "--", and the later check turns that into a 205
@@ -410,6 +410,7 @@ namespace dradaria.agent.module.backup
                     {
                         this.Logger.Error("BackupModule: Error: " + scanException.ToString());
                     }
+                    throw;
                 }
                 finally
                 {
