@@ -40,25 +40,25 @@ namespace SnapDrive.Pelnetia.Interfaces
             StringBuilder sb = new StringBuilder();
             if (!string.IsNullOrEmpty(StorageVolume))
             {
-                // The value is concatenated into the format string, so any brace in a path or name
-                // makes AppendFormat throw FormatException.
-                sb.AppendFormat("-Volume " + StorageVolume);
+                // The value is appended as-is, so any brace in a path or name
+                // is kept literally.
+                sb.Append("-Volume " + StorageVolume);
             }
             if (!string.IsNullOrEmpty(SourceDirectory))
             {
-                sb.AppendFormat(" -SourcePath " + SourceDirectory);
+                sb.Append(" -SourcePath " + SourceDirectory);
             }
             if (!string.IsNullOrEmpty(DestinationDirectory))
             {
-                sb.AppendFormat(" -DestinationPath " + DestinationDirectory);
+                sb.Append(" -DestinationPath " + DestinationDirectory);
             }
             if (!string.IsNullOrEmpty(StorageSystem))
             {
-                sb.AppendFormat(" -StorageSystem " + StorageSystem);
+                sb.Append(" -StorageSystem " + StorageSystem);
             }
             if (!string.IsNullOrEmpty(Snapshot))
             {
-                sb.AppendFormat(" -Snapshot " + Snapshot);
+                sb.Append(" -Snapshot " + Snapshot);
             }
             // Both branches end with a trailing space, e.g. "-Volume v1 -WithContent true ".
             if(WithContent)

@@ -30,17 +30,16 @@ namespace SnapDrive.Pelnetia.Interfaces
             StringBuilder sb = new StringBuilder();
             if (!string.IsNullOrEmpty(StorageVolume))
             {
-                // Values are concatenated into the format string, so a brace in them makes
-                // AppendFormat throw.
-                sb.AppendFormat(" Volume: " + StorageVolume);
+                // Values are appended as-is, so a brace in them is kept as plain text.
+                sb.Append(" Volume: " + StorageVolume);
             }
             if (!string.IsNullOrEmpty(SourceDirectory))
             {
-                sb.AppendFormat(", SourceDirectory: " + SourceDirectory);
+                sb.Append(", SourceDirectory: " + SourceDirectory);
             }
             if (!string.IsNullOrEmpty(DestinationDirectory))
             {
-                sb.AppendFormat(", DestinationDirectory: " + DestinationDirectory);
+                sb.Append(", DestinationDirectory: " + DestinationDirectory);
             }
             return sb.ToString();
         }

@@ -39,25 +39,24 @@ namespace SnapDrive.Pelnetia.Interfaces
             StringBuilder sb = new StringBuilder();
             if (!string.IsNullOrEmpty(StorageVolume))
             {
-                // A brace inside any value makes AppendFormat throw, since values become part of
-                // the format string.
-                sb.AppendFormat(" -Volume " + StorageVolume);
+                // Values are appended as-is, so a brace inside any value is kept literally.
+                sb.Append(" -Volume " + StorageVolume);
             }
             if (!string.IsNullOrEmpty(SourcePath))
             {
-                sb.AppendFormat(" -SourcePath " + SourcePath);
+                sb.Append(" -SourcePath " + SourcePath);
             }
             if (!string.IsNullOrEmpty(DestinationPath))
             {
-                sb.AppendFormat(" -DestinationPath " + DestinationPath);
+                sb.Append(" -DestinationPath " + DestinationPath);
             }
             if (!string.IsNullOrEmpty(Snapshot))
             {
-                sb.AppendFormat(" -Snapshot " + Snapshot);
+                sb.Append(" -Snapshot " + Snapshot);
             }
             if (!string.IsNullOrEmpty(StorageSystem))
             {
-                sb.AppendFormat(" -StorageSystem " + StorageSystem);
+                sb.Append(" -StorageSystem " + StorageSystem);
             }
             return sb.ToString();
         }

@@ -35,13 +35,12 @@ namespace SnapDrive.Pelnetia.Interfaces
                 requestString.AppendFormat(" -Volume");
                 foreach (String volume in StorageVolumes)
                 {
-                    // Volume names go through format parsing here as well.
-                    requestString.AppendFormat(" " + volume + ",");
+                    requestString.Append(" " + volume + ",");
                 }
             }
             if (!string.IsNullOrEmpty(this.Snapshot))
             {
-                requestString.AppendFormat(" -Snapshot " + Snapshot);
+                requestString.Append(" -Snapshot " + Snapshot);
             }
             return requestString.ToString();
         }

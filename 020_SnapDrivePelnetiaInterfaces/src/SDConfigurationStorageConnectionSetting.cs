@@ -143,9 +143,7 @@ namespace SnapDrive.Pelnetia.Interfaces
             }
             else if (!string.IsNullOrEmpty(this.Name))
             {
-                // Name is passed as a format string, so a name containing braces can make
-                // AppendFormat throw a FormatException.
-                s.AppendFormat(this.Name);
+                s.Append(this.Name);
             }
             else
             {
