@@ -40,13 +40,12 @@ namespace SnapDrive.Pelnetia.Interfaces
             
             if (CloneResult != null)
             {
-                // The inner string goes through AppendFormat a second time, so braces in the clone
-                // paths raise FormatException.
-                sb.AppendFormat(string.Format("Clone Directory Result on {0}\r\n", CloneResult.ToString()));
+                // Formatted once, so braces in the clone paths are kept as plain text.
+                sb.Append(string.Format("Clone Directory Result on {0}\r\n", CloneResult.ToString()));
             }
             if (Result != null)
             {
-                sb.AppendFormat(string.Format("Details: ID={0}, LogLevel={1}, SDError={2}, Message={3}\r\n", Result.ID.ToString(), Result.LogLevel.ToString(), Result.SDError.ToString(), Result.Message));
+                sb.AppendFormat("Details: ID={0}, LogLevel={1}, SDError={2}, Message={3}\r\n", Result.ID.ToString(), Result.LogLevel.ToString(), Result.SDError.ToString(), Result.Message);
             }
             return sb.ToString();
         }
