@@ -38,12 +38,12 @@ namespace SnapDrive.Pelnetia.Interfaces
             
             if (CloneResult != null)
             {
-                // Formatted twice, so braces in clone values make the outer AppendFormat throw.
-                sb.AppendFormat(string.Format("Clone Result on {0}\r\n", CloneResult.ToString()));
+                // Formatted once, so braces in clone values are kept as plain text.
+                sb.Append(string.Format("Clone Result on {0}\r\n", CloneResult.ToString()));
             }
             if (Result != null)
             {
-                sb.AppendFormat(string.Format("Details: ID={0}, LogLevel={1}, SDError={2}, Message={3}\r\n", Result.ID.ToString(), Result.LogLevel.ToString(),Result.SDError.ToString(), Result.Message));
+                sb.Append(string.Format("Details: ID={0}, LogLevel={1}, SDError={2}, Message={3}\r\n", Result.ID.ToString(), Result.LogLevel.ToString(),Result.SDError.ToString(), Result.Message));
             }
             return sb.ToString();
         }
