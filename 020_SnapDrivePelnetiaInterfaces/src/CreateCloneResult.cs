@@ -32,21 +32,21 @@ namespace SnapDrive.Pelnetia.Interfaces
             StringBuilder sb = new StringBuilder();
             if (!string.IsNullOrEmpty(StorageVolume))
             {
-                // Concatenating values into the format string means a brace in them raises
-                // FormatException.
-                sb.AppendFormat(" Volume: " + StorageVolume);
+                // Values are passed as format arguments, so a brace in them is kept as
+                // plain text.
+                sb.AppendFormat(" Volume: {0}", StorageVolume);
             }
             if (!string.IsNullOrEmpty(SourcePath))
             {
-                sb.AppendFormat(", SourcePath: " + SourcePath);
+                sb.AppendFormat(", SourcePath: {0}", SourcePath);
             }
             if (!string.IsNullOrEmpty(DestinationPath))
             {
-                sb.AppendFormat(", DestinationPath: " + DestinationPath);
+                sb.AppendFormat(", DestinationPath: {0}", DestinationPath);
             }
             if (!string.IsNullOrEmpty(Snapshot))
             {
-                sb.AppendFormat(", Snapshot: " + Snapshot);
+                sb.AppendFormat(", Snapshot: {0}", Snapshot);
             }
             return sb.ToString();
         } 

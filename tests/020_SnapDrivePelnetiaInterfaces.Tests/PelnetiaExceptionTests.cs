@@ -16,4 +16,12 @@ public class PelnetiaExceptionTests
         Assert.Equal(100, coded.SDError);
         Assert.Contains("no rights", coded.Message);
     }
+
+    [Fact]
+    public void CloneResponseWithBracesInAPathPrintsThePath()
+    {
+        var clone = new CreateCloneResult("vol1", @"\\?\Volume{4c1b}\a.txt", @"\\?\Volume{4c1b}\b.txt", "s1");
+        string text = new CreateCloneResponse(clone, new SDMessage()).ToString();
+        Assert.Contains(@"SourcePath: \\?\Volume{4c1b}\a.txt", text);
+    }
 }
