@@ -25,9 +25,8 @@ namespace SnapDrive.Pelnetia.Interfaces
 
 			set
 			{
-				// Any sequence that is not a List, such as an array, becomes null here, and the
-				// data is dropped.
-				results = value as List<ShadowCopyEmsInfo>;
+				// Any sequence that is not a List, such as an array, is copied into a new List.
+				results = value as List<ShadowCopyEmsInfo> ?? (value == null ? null : new List<ShadowCopyEmsInfo>(value));
 			}
 		}
 
@@ -76,8 +75,7 @@ namespace SnapDrive.Pelnetia.Interfaces
 		public override String ToString()
 		{
 			StringBuilder sb = new StringBuilder();
-			// Count() walks the sequence; the null check covers a property set to something that
-			// was not a List.
+			// Count() walks the sequence; the null check covers a property set to null.
 			if (ShadowCopyEmsInfoList != null && ShadowCopyEmsInfoList.Count() > 0)
 			{
 				foreach (ShadowCopyEmsInfo info in ShadowCopyEmsInfoList)
