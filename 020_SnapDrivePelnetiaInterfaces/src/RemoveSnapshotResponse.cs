@@ -30,19 +30,19 @@ namespace SnapDrive.Pelnetia.Interfaces
             StringBuilder requestString = new StringBuilder();
             if (!string.IsNullOrEmpty(this.StorageVolume))
             {
-                requestString.AppendFormat(" Volume: " + this.StorageVolume);
+                requestString.Append(" Volume: " + this.StorageVolume);
             }
             if (!string.IsNullOrEmpty(Snapshot))
             {
-                requestString.AppendFormat(", Snapshot: " + Snapshot);
+                requestString.Append(", Snapshot: " + Snapshot);
             }
             if (!String.IsNullOrEmpty(StorageSystem))
             {
-                requestString.AppendFormat(", StorageSystem: " + StorageSystem);
+                requestString.Append(", StorageSystem: " + StorageSystem);
             }
             if (!String.IsNullOrEmpty(this.Message))
             {
-                requestString.AppendFormat(", Result: " + this.Message);
+                requestString.Append(", Result: " + this.Message);
             }
             return requestString.ToString();
         }
@@ -83,15 +83,14 @@ namespace SnapDrive.Pelnetia.Interfaces
             {
                 foreach (RemoveSnapshotResult result in SnapshotResults)
                 {
-                    // The line is formatted once and then reparsed as a format string, so braces
-                    // in names are interpreted again.
-                    response.AppendFormat(String.Format("Remove Snapshot Result on {0}\r\n", result.ToString()));
+                    // The line is formatted once; braces in names are kept as they are.
+                    response.AppendFormat("Remove Snapshot Result on {0}\r\n", result.ToString());
                 }
             }
 
             if (Result != null)
             {
-                response.AppendFormat(String.Format("Details: ID={0}, LogLevel={1}, SDError={2}, Message={3}\r\n", Result.ID.ToString(), Result.LogLevel.ToString(), Result.SDError.ToString(), Result.Message));
+                response.AppendFormat("Details: ID={0}, LogLevel={1}, SDError={2}, Message={3}\r\n", Result.ID.ToString(), Result.LogLevel.ToString(), Result.SDError.ToString(), Result.Message);
             }
 
             return response.ToString();
