@@ -41,7 +41,7 @@ namespace SnapDrive.Pelnetia.Interfaces
             {
                 if (!string.IsNullOrEmpty(this.Path))
                 {
-                    requestString.AppendFormat(" -Path " + Path);
+                    requestString.Append(" -Path " + Path);
                 }
 
                 if (this.NoRecursiveRestore)
@@ -52,12 +52,12 @@ namespace SnapDrive.Pelnetia.Interfaces
 
             else if (!string.IsNullOrEmpty(this.StorageVolume))
             {
-                requestString.AppendFormat(" -Volume " + this.StorageVolume);
+                requestString.Append(" -Volume " + this.StorageVolume);
             }
 
             if (!string.IsNullOrEmpty(this.Snapshot))
             {
-                requestString.AppendFormat(" -Snapshot " + Snapshot);
+                requestString.Append(" -Snapshot " + Snapshot);
             }
 
             return requestString.ToString();
