@@ -29,17 +29,16 @@ namespace SnapDrive.Pelnetia.Interfaces
             StringBuilder requestString = new StringBuilder();
             if (!string.IsNullOrEmpty(this.StorageVolume))
             {
-                // The concatenated text is used as a format string, so any braces in a name are
-                // parsed as format items.
-                requestString.AppendFormat(" Volume: " + this.StorageVolume);
+                // The text is appended as-is, so any braces in a name are kept literally.
+                requestString.Append(" Volume: " + this.StorageVolume);
             }
             if (!string.IsNullOrEmpty(Snapshot))
             {
-                requestString.AppendFormat(", Snapshot: " + Snapshot);
+                requestString.Append(", Snapshot: " + Snapshot);
             }
             if (!String.IsNullOrEmpty(StorageSystem))
             {
-                requestString.AppendFormat(", StorageSystem: " + StorageSystem);
+                requestString.Append(", StorageSystem: " + StorageSystem);
             }
             return requestString.ToString();
         }
@@ -82,15 +81,14 @@ namespace SnapDrive.Pelnetia.Interfaces
             {
                 foreach (RestoreSnapshotResult result in SnapshotResults)
                 {
-                    // The line is formatted once, then passed again as a format string to
-                    // AppendFormat, so braces in names are parsed a second time.
-                    response.AppendFormat(String.Format("Restore Snapshot Result on {0}\r\n", result.ToString()));
+                    // The line is formatted once; braces in names are kept as they are.
+                    response.Append(String.Format("Restore Snapshot Result on {0}\r\n", result.ToString()));
                 }
             }
 
             if (Result != null)
             {
-                response.AppendFormat(String.Format("Details: ID={0}, LogLevel={1}, SDError={2}, Message={3}\r\n", Result.ID.ToString(), Result.LogLevel.ToString(), Result.SDError.ToString(), Result.Message));
+                response.Append(String.Format("Details: ID={0}, LogLevel={1}, SDError={2}, Message={3}\r\n", Result.ID.ToString(), Result.LogLevel.ToString(), Result.SDError.ToString(), Result.Message));
             }
 
             return response.ToString();
