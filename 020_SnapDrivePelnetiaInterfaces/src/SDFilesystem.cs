@@ -172,6 +172,10 @@ namespace SnapDrive.Pelnetia.Interfaces
             Shared = storageResource.Shared;
             VolumeHasMountPoints = storageResource.VolumeHasMountPoints;
             HasNTFS = storageResource.HasNTFS;
+            IsVMDKBased = storageResource.IsVMDKBased;
+            ClusterResourceName = storageResource.ClusterResourceName;
+            ClusterResourceOwnerGroup = storageResource.ClusterResourceOwnerGroup;
+            ClusterResourceOwnerNode = storageResource.ClusterResourceOwnerNode;
 
         }
 
