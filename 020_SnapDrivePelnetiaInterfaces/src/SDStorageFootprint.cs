@@ -28,7 +28,7 @@ namespace SnapDrive.Pelnetia.Interfaces
         }
 
         /// <summary>
-        /// Leaves both ends null, so Equals on such an edge throws NullReferenceException.
+        /// Leaves both ends null, so Equals on such an edge returns false.
         /// </summary>
         public SDStorageFootprint()
         {
@@ -64,6 +64,11 @@ namespace SnapDrive.Pelnetia.Interfaces
         public bool Equals(SDStorageFootprint storageFootprint)
         {
             if (null == storageFootprint)
+            {
+                return false;
+            }
+
+            if (null == this.StorageSystemResource || null == storageFootprint.StorageSystemResource)
             {
                 return false;
             }
