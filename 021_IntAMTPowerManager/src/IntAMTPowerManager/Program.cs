@@ -176,7 +176,7 @@ using IntAMTPowerManager.util;
                         return 36;
                     }
                     retryNum++;
-                    if (retryNum >= retryCount) break;
+                    if (doRetry && retryNum >= retryCount) return 236;
                 } while (doRetry);
             }
             else
