@@ -88,10 +88,10 @@ namespace IntAMTPowerManager
                // once per URL to avoid a duplicate-key exception on repeated setup.
                if (!AuthenticationManager.CustomTargetNameDictionary.ContainsKey(service.Url))
                {
-                  String spn = "HTTP/" + hostname + ":16993";
+                  String spn = "HTTP/" + hostname + ":16992";
                   if (service.Url.StartsWith("https", StringComparison.CurrentCultureIgnoreCase))
                   {
-                     spn = "HTTP/" + hostname + ":16992";
+                     spn = "HTTP/" + hostname + ":16993";
                   }
                   AuthenticationManager.CustomTargetNameDictionary.Add(service.Url, spn);
                }
@@ -115,10 +115,10 @@ namespace IntAMTPowerManager
             {
                if (!AuthenticationManager.CustomTargetNameDictionary.ContainsKey(service.Url))
                {
-                  String spn = "HTTP/" + hostname + ":16993";
+                  String spn = "HTTP/" + hostname + ":16992";
                   if (service.Url.StartsWith("https", StringComparison.CurrentCultureIgnoreCase))
                   {
-                     spn = "HTTP/" + hostname + ":16992";
+                     spn = "HTTP/" + hostname + ":16993";
                   }
                   AuthenticationManager.CustomTargetNameDictionary.Add(service.Url, spn);
                }
