@@ -55,6 +55,16 @@ public class PowerTests
         Assert.Equal(238, WithFirmware(0, () => Run("-u admin -p wrong -c STATUS")));
     }
 
+    [Fact]
+    public void PlainConfigFileGivesTheCredentials()
+    {
+        string conf = System.IO.Path.GetFullPath("wsp.exe.config");
+        System.IO.File.WriteAllText(conf, "<configuration><CredentialConfig><encryptedData>&lt;XmlSerializerSection&gt;&lt;CredentialConfig&gt;"
+            + "&lt;AMTUserName&gt;admin&lt;/AMTUserName&gt;&lt;AMTPassword&gt;P@ss1&lt;/AMTPassword&gt;&lt;/CredentialConfig&gt;&lt;/XmlSerializerSection&gt;</encryptedData></CredentialConfig></configuration>");
+        try { Assert.Equal(245, WithFirmware(5, () => Run("-c STATUS"))); }
+        finally { System.IO.File.Delete(conf); }
+    }
+
     private static int RunProcess(string args)
     {
         using (var p = Mono("IntAMTPowerManager.exe -h 127.0.0.1 -t 1 " + args, false))

@@ -158,9 +158,8 @@ namespace IntAMTPowerManager.util
             }
             string plaintext = null;
 
-            // A key set to "false" is also non-empty, so it is used as a hash key and Base64
-            // decoding it would throw. Only a missing key takes the plaintext branch.
-            if (!String.IsNullOrEmpty(appSettings["CredEnc"]))
+            // A missing key or a key set to "false" takes the plaintext branch.
+            if (!String.IsNullOrEmpty(appSettings["CredEnc"]) && appSettings["CredEnc"] != "false")
             {
                // The HMAC is taken over the Base64 text itself, encoded with the system default
                // code page, and compared with the stored Base64 signature.
@@ -188,9 +187,9 @@ namespace IntAMTPowerManager.util
                }
                catch (Exception ex)
                {
-                  // A decryption failure leaves plaintext null, so the credential object is
-                  // returned without being re-parsed.
+                  // A decryption failure returns null.
                   Console.WriteLine(ex.Message); plaintext = null;
+                  return null;
                }
                finally
                {
