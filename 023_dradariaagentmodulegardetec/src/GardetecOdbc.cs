@@ -347,10 +347,10 @@ namespace dradaria.agent.module.gardetec
             queryBuilder.Append("where JobID =@JobID");
             // IsJobActive = 0 leaves out runs still in progress. They have no final status yet and
             // are picked up by a later scan once they end.
-            queryBuilder.Append(" and IsJobActive =0 and EndTime >=");
-            // Style 120 is the yyyy-mm-dd hh:mi:ss form, so the value parses the same way whatever
+            queryBuilder.Append(" and IsJobActive =0 and EndTime >");
+            // Style 121 is the yyyy-mm-dd hh:mi:ss.mmm form, so the value parses the same way whatever
             // the server's language setting.
-            queryBuilder.Append("convert(datetime ,'" + odbcParam.LastScanTime.ToString("yyyy-MM-dd HH:mm:ss") + "',120)");
+            queryBuilder.Append("convert(datetime ,'" + odbcParam.LastScanTime.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',121)");
             queryBuilder.Append(" order by EndTime ASC");
 
             if (Logger.IsDebugEnabled)
@@ -378,6 +378,7 @@ namespace dradaria.agent.module.gardetec
 
                     scanDetail.JobName = odbcParam.JobName; 
                     scanDetail.JobGUID = odbcParam.JobGUID; 
+                    DateTime lastEndTime = DateTime.MinValue;
                     
 
                     while (dr.Read())
@@ -397,6 +398,7 @@ namespace dradaria.agent.module.gardetec
                         scanDetail.StartTime = converted.ToString("yyyy-MM-dd HH:mm:ss");
                        
                         dtInDB = (DateTime)dr["EndTime"];
+                        lastEndTime = dtInDB;
                         converted = dtInDB.ToLocalTime();
                         scanDetail.EndTime = converted.ToString("yyyy-MM-dd HH:mm:ss");
                                                
@@ -439,9 +441,9 @@ namespace dradaria.agent.module.gardetec
                         T_Data[] t_result = new T_Data[al.Count];
                         al.CopyTo(t_result);
                         result = new DTOResponse(t_result);
-                        // The next query starts from this moment in UTC, so runs that ended
-                        // earlier are not fetched again.
-                        odbcParam.LastScanTime = DateTime.Now.ToUniversalTime();
+                        // The next query starts after the last reported run's end time in UTC, so
+                        // runs that ended earlier are not fetched again.
+                        odbcParam.LastScanTime = DateTime.SpecifyKind(lastEndTime, DateTimeKind.Utc);
                         // Stored in the local yyyy-MM-dd HH:mm:ss form that CheckJobTimedOut
                         // parses.
                         t["LastSuccessScan"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
