@@ -89,6 +89,11 @@ namespace dradaria.agent.module.gardetec
             {
                 oConnectionString.DataSource = sTargetURI + "\\" + sDBInstanceName;
             }
+            String sDBPort = (String)param[Keys.GARDETEC_ODBC_DatabasePort];
+            if (!String.IsNullOrEmpty(sDBPort))
+            {
+                oConnectionString.DataSource = oConnectionString.DataSource + "," + sDBPort;
+            }
             oConnectionString.InitialCatalog = sDBName;
             oConnectionString.UserID = sUID;
             oConnectionString.Password = sPWD;

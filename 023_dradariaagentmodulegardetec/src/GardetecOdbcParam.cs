@@ -224,6 +224,11 @@ namespace dradaria.agent.module.gardetec
                 builder.DataSource = this.TargetURI + "\\" + this.DbInstance;
             }
 
+            if (!string.IsNullOrEmpty(this.DBPort))
+            {
+                builder.DataSource = builder.DataSource + "," + this.DBPort;
+            }
+
             builder.InitialCatalog = this.DbName;
             builder.UserID = this.Username;
             builder.Password = this.Password;            
