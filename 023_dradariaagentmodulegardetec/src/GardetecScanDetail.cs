@@ -3,6 +3,7 @@ using System.Collections;
 using System.Text;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Globalization;
 using dradaria.agent.framework.serverproxy;
 using dradaria.agent.framework;
 using System.Collections.Generic;
@@ -63,7 +64,7 @@ namespace dradaria.agent.module.gardetec
 
             try
             {
-                inFile     = new FileStream(file.FullName, FileMode.Open);
+                inFile     = new FileStream(file.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 reader     = new StreamReader(inFile);
 
                 // Version "9" means the XML log; any other version value means the text log.
@@ -190,10 +191,10 @@ namespace dradaria.agent.module.gardetec
                 }
                 else if (line.StartsWith("Processed"))
                 {
-                    // Only the first "Processed" line after a "Backed up" line counts toward the
-                    // total, and the flag is cleared after it. A second "Processed" line with no
+                    // Only the first "Processed ... of data" line after a "Backed up" line counts
+                    // toward the total, and the flag is cleared after it. A second such line with no
                     // new "Backed up" line in between is ignored.
-                    if (extractNextBackedUpData)
+                    if (extractNextBackedUpData && line.Contains(" of data"))
                     {
                        string fiveToEnd = line.Substring("Processed".Length + 1);
                        if (null != fiveToEnd)
@@ -201,11 +202,11 @@ namespace dradaria.agent.module.gardetec
                           string [] splits = fiveToEnd.Trim().Split(' ');
                           if (null != splits && splits.Length > 0)
                           {
-                             // The value is parsed as a whole number after removing thousands
-                             // separators, so a decimal figure such as "954.34" makes ulong.Parse
-                             // throw. The result is a sum of the first number on each counted
+                             // The value is parsed after removing thousands separators, and a
+                             // decimal figure such as "954.34" is truncated to a whole number. The
+                             // result is a sum of the first number on each counted
                              // "Processed" line, whatever unit follows it.
-                             mBytesBackedUp += ulong.Parse(splits[0].Replace(",",""));
+                             mBytesBackedUp += (ulong)decimal.Parse(splits[0].Replace(",",""), CultureInfo.InvariantCulture);
                           }
                        }
 
