@@ -200,10 +200,9 @@ namespace dradaria.agent.framework.localAssetScanner
                     // If the name has no dash, offset is -1 and Substring(0, -1) throws; the loop
                     // has no catch around it.
                     int offset = logDisplayName.IndexOf("-");
-                    // This offset is taken relative to the substring that starts at the first
-                    // dash, so it is not an index into the full name.
+                    // This offset is the index of the second dash in the full name.
                     if ((dispSplit.Length > 3) && (offset < 7))
-                        offset = logDisplayName.Substring(offset).IndexOf("-");
+                        offset = logDisplayName.IndexOf("-", offset + 1);
                     group = toTitleCase(logDisplayName.Substring(0, offset));
                     group2 = toTitleCase(logDisplayName.Substring(offset + 1));
                     // With offset 0 (name starts with a dash) no nodes are built, and
