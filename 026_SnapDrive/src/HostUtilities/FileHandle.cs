@@ -168,24 +168,27 @@ namespace SnapDrive.HostUtilities
 	}
 
 	/// <summary>
-	/// Offsets are hard-coded for 32-bit pointers: Internal takes 4 bytes at 0, and Pointer
-	/// overlays Offset and OffsetHigh at 8. With 8-byte pointers the fields would overlap.
+	/// Sequential layout lets the offsets follow the pointer size: Pointer
+	/// overlays Offset and OffsetHigh in the nested union, which follows InternalHigh.
 	/// </summary>
-	[StructLayout(LayoutKind.Explicit)]
+	[StructLayout(LayoutKind.Sequential)]
 	public struct OVERLAPPED
 	{
-		[FieldOffset(0)]
 		private unsafe uint* Internal;
-		[FieldOffset(4)]
 		private unsafe uint* InternalHigh;
-		[FieldOffset(8)]
-		private uint Offset;
-		[FieldOffset(12)]
-		private uint OffsetHigh;
-		[FieldOffset(8)]
-		private IntPtr Pointer;
-		[FieldOffset(16)]
+		private OffsetUnion Union;
 		private IntPtr hEvent;
+
+		[StructLayout(LayoutKind.Explicit)]
+		private struct OffsetUnion
+		{
+			[FieldOffset(0)]
+			private uint Offset;
+			[FieldOffset(4)]
+			private uint OffsetHigh;
+			[FieldOffset(0)]
+			private IntPtr Pointer;
+		}
 	}
 
 	public enum PARTITION_STYLE
