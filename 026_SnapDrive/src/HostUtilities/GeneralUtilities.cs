@@ -256,9 +256,8 @@ namespace SnapDrive.HostUtilities
         }
 
         /// <summary>
-        /// When the folder has subfolders, only files inside those subfolders are checked, not
-        /// files lying directly in the folder itself; with no subfolders the folder's own files are
-        /// checked.
+        /// Files lying directly in the folder and files inside its subfolders are checked; with no
+        /// subfolders the folder's own files are checked.
         /// </summary>
         public static bool IsAnyFileLockedOnNTFSFolder(string folder)
         {
@@ -273,6 +272,13 @@ namespace SnapDrive.HostUtilities
                 }
                 else
                 {
+                    foreach (FileInfo rootFile in root.GetFiles())
+                    {
+                        if (!rootFile.Name.Equals("ClusterHBFile") && IsFileLocked(rootFile.FullName))
+                        {
+                            return true;
+                        }
+                    }
                     foreach (FileSystemInfo fis in fsysInfos)
                     {
                         DirectoryInfo curDirInfo = (DirectoryInfo)fis;
