@@ -288,6 +288,12 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
                                 errCode = (int)SDAPIErrors.SDCONSTS_SD_FAIL_OBJ_NAME_NOT_FOUND;
                                 errMessage = string.Format(SDResources.DOES_NOT_EXIST, dirPath);
                             }
+                            else
+                            {
+                                PelnetiaLogger.LogTrace(string.Format("{0} is not an existing directory.", dirPath), null, null);
+                                errCode = (int)SDAPIErrors.SDCONSTS_SD_FAIL_OBJ_NAME_NOT_FOUND;
+                                errMessage = string.Format(SDResources.DOES_NOT_EXIST, dirPath);
+                            }
                         }
                         catch (UnauthorizedAccessException ex)
                         {
@@ -304,8 +310,8 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
                         }
 
                         // If Exists is false but the attributes are valid, for example when the
-                        // path is a file, errCode keeps its earlier value. On the first pass that
-                        // is 0 (success), yet the loop keeps retrying.
+                        // path is a file, the directory is reported as not found, and the loop
+                        // keeps retrying.
                         PelnetiaLogger.LogTrace(string.Format(" {0} sec - {1}", trial, dirPath), null, null);
                         Thread.Sleep(retryInterval);
                     }
