@@ -72,7 +72,7 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
                     {
                         // Extra types let XmlSerializer write derived or polymorphic members of T
                         // that it cannot discover from typeof(T) alone.
-                        serializer = new XmlSerializer(typeof(T), types.ToArray());
+                        serializer = GetCachedSerializer(typeof(T), types.ToArray());
                     }
                     serializer.Serialize(stream, obj);
                 }
@@ -183,7 +183,7 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
                     }
                     else
                     {
-                        serializer = new XmlSerializer(typeof(T), types.ToArray());
+                        serializer = GetCachedSerializer(typeof(T), types.ToArray());
                     }
                     retValue = (T)serializer.Deserialize(stream);
                     return retValue;
@@ -284,9 +284,9 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
             try
             {
                 PelnetiaLogger.LogBeginFunction();
-                // OpenOrCreate creates an empty file when none exists; ReadObject then fails on
-                // the empty stream and the call throws, leaving the empty file behind.
-                using (FileStream stream = new FileStream(strPath, FileMode.OpenOrCreate))
+                // Opened read-only, so a missing file throws and is reported as a deserialization
+                // error instead of creating the file.
+                using (FileStream stream = new FileStream(strPath, FileMode.Open, FileAccess.Read))
                 {
                     DataContractSerializer serializer = new DataContractSerializer(typeof(T));
                     return (T)serializer.ReadObject(stream);
@@ -329,7 +329,7 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
                 else
                 {
                     PelnetiaLogger.LogTrace("serializer with additional types..");
-                    serializer = new XmlSerializer(typeof(T), types.ToArray());
+                    serializer = GetCachedSerializer(typeof(T), types.ToArray());
                 }
                 using (StringWriter sw = new StringWriter())
                 {
@@ -373,7 +373,7 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
                 else
                 {
                     PelnetiaLogger.LogTrace("serializer with additional types..");
-                    serializer = new XmlSerializer(typeof(T), types.ToArray());
+                    serializer = GetCachedSerializer(typeof(T), types.ToArray());
                 }
 
                 T obj;
@@ -396,6 +396,27 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
             }
         }
         #endregion
+
+        private static readonly Dictionary<string, XmlSerializer> s_serializerCache = new Dictionary<string, XmlSerializer>();
+
+        private static XmlSerializer GetCachedSerializer(Type type, Type[] extraTypes)
+        {
+            string key = type.AssemblyQualifiedName;
+            foreach (Type t in extraTypes)
+            {
+                key += "|" + t.AssemblyQualifiedName;
+            }
+            lock (s_serializerCache)
+            {
+                XmlSerializer serializer;
+                if (!s_serializerCache.TryGetValue(key, out serializer))
+                {
+                    serializer = new XmlSerializer(type, extraTypes);
+                    s_serializerCache[key] = serializer;
+                }
+                return serializer;
+            }
+        }
 
         /// <summary>
         /// Escapes XML special characters by letting XmlDocument encode the text of a throwaway
