@@ -86,4 +86,13 @@ public class InfrastructureTests
         using (var h = pool.GetResource("filer1")) Assert.NotSame(first, h.Instance);
         Assert.Equal(2, made);
     }
+
+    [Fact]
+    public void CloneFilePathOfAShareWithASpaceIsInsideTheSnapshot()
+    {
+        string src = @"\\filer1\eng docs\q3\a.txt", dst = null;
+        CifsShareUtils.GetCloneFilePath(new SDStorageVolume(), "/", "s1", ref src, ref dst, null);
+        Assert.Equal("/.snapshot/s1/q3/a.txt", src);
+        Assert.Equal("/q3/a.txt", dst);
+    }
 }

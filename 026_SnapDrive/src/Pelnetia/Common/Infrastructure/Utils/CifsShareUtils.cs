@@ -23,7 +23,7 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure.Utils
         /// the text after. For \\srv\sh\a\b.txt that is "", \\srv\sh, \a\b.txt, "", so index 2
         /// holds the path inside the share.
         /// </summary>
-        private static readonly Regex cifsFileNamePattern = new Regex(@"(^\\\\[\w-\.]+\\[\w-!@#$%&'~(){}\.]+)(\\.*)");
+        private static readonly Regex cifsFileNamePattern = new Regex(@"(^\\\\[\w-\.]+\\[\w-!@#$%&'~(){}\. ]+)(\\.*)");
 
         /// <summary>
         /// Returns null, never throws, for any path that fails to parse or is not UNC. The thrown
@@ -200,13 +200,13 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure.Utils
                 // Only the parent folder is checked, because the file itself is the one being
                 // restored.
                 sourcePath = Path.GetDirectoryName(sourcePath);
-                string[] srcResourceArray = cifsFileNamePattern.Split(sourcePath);
+                string[] srcResourceArray = cifsFileNamePattern.Split(sourcePath.TrimEnd('\\') + "\\");
                 if (srcResourceArray.Length < 3)
                 {
                     PelnetiaLogger.LogError(string.Format("Input error: {0} is not accepted the UNC path.", sourcePath), null, null);
                     throw new PelnetiaException(String.Format(SDResources.CIFSSHAR_INVALIDCIF_210, sourcePath));
                 }
-                string srcDirPath = srcResourceArray[2];
+                string srcDirPath = srcResourceArray[2].TrimEnd('\\');
                 PelnetiaLogger.LogTrace(String.Format("Directory Path: {0}", srcDirPath), null, null);
 
                 char[] subDelimiters = { '\\' };
