@@ -73,13 +73,13 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
         public const string WqlResourceAllocationSettingDataForVM = "SELECT * FROM Msvm_ResourceAllocationSettingData " +
             "WHERE ResourceSubType = '{0}' and InstanceID like '%{1}%'";
         /// <summary>
-        /// WQL gives AND precedence over OR, so the InstanceID filter applies only to the second
-        /// ResourceSubType; rows of the first subtype match for every VM.
+        /// WQL gives AND precedence over OR, so the ResourceSubType alternatives are grouped and
+        /// the InstanceID filter applies to both subtypes.
         /// </summary>
         public const string WqlResourceAllocationSettingDataForVMPassThru = "SELECT * FROM Msvm_ResourceAllocationSettingData " +
-            "WHERE ResourceSubType = '{0}' OR ResourceSubType = '{1}' and InstanceID like '%{2}%'";
+            "WHERE (ResourceSubType = '{0}' OR ResourceSubType = '{1}') and InstanceID like '%{2}%'";
         public const string WqlStorageAllocationSettingDataForVMPassThru = "SELECT * FROM Msvm_StorageAllocationSettingData " +
-            "WHERE ResourceSubType = '{0}' OR ResourceSubType = '{1}' and InstanceID like '%{2}%'";
+            "WHERE (ResourceSubType = '{0}' OR ResourceSubType = '{1}') and InstanceID like '%{2}%'";
         public const string WqlFilterResourceAllocationSettingDataForVM =
             "SELECT InstanceID, Connection FROM Msvm_ResourceAllocationSettingData " +
             "WHERE ResourceSubType = '{0}' and InstanceID like '%{1}%'";
