@@ -605,7 +605,7 @@ namespace IxdeLix
                 frmDetail.dfObjeknr.Text = lvVms.FocusedItem.SubItems[5].Text;
 
             }
-            if ((frmDetail.dfSycronisierung.Text == "No Data for Timesycronization available") | (frmDetail.dfSycronisierung.Text == "Keine Zeitsyncronisierung")) {
+            if ((frmDetail.dfSycronisierung.Text == "No Data for Timesycronization available") | (frmDetail.dfSycronisierung.Text == "Keine Zeitsyncronisierung") | (frmDetail.dfSycronisierung.Text == "Time syncronization is disabled")) {
                 frmDetail.rbNoSync.Checked = true;
                 frmDetail.rbSync.Checked = false;
             } else {
@@ -666,6 +666,8 @@ namespace IxdeLix
 		{
 			lvVms.Items.Clear();
 			Client.Disconnect();
+			bConnect = false;
+			pbRefresh.Enabled = false;
 			StatuslabelConnect.Text = "Disconnected";
 			EvteToLoginToolStripMenuItem.Enabled = true;
 			EvteToLogoutToolStripMenuItem.Enabled = false;
