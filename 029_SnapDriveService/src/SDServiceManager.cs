@@ -42,8 +42,8 @@ namespace SnapDrive.Service
 
         /// <summary>
         /// Opens the hosts in a fixed order inside a single try. If any constructor or Open throws,
-        /// the hosts after it are skipped and stay null. The error is logged and not rethrown, so
-        /// the caller cannot tell that start-up was partial.
+        /// the hosts after it are skipped and stay null. The error is logged and rethrown, so
+        /// the caller can tell that start-up was partial.
         /// </summary>
         public void InitializeServiceEndpoints()
         {
@@ -117,6 +117,7 @@ namespace SnapDrive.Service
             {
                 // Hosts opened before the failure stay open.
                 PelnetiaLogger.LogError("An error occured while initializing SnapDrive webservice endpoints", exception);
+                throw;
             }
             finally
             {
@@ -235,14 +236,14 @@ namespace SnapDrive.Service
                 // finished.
                 ThreadPool.QueueUserWorkItem(new WaitCallback(this.InitializeCache));
                 this.InitializeServiceEndpoints();
-                // Endpoint failures are handled inside InitializeServiceEndpoints, so this
-                // information event is written even when some hosts did not open.
+                // Endpoint failures are rethrown by InitializeServiceEndpoints, so this
+                // information event is written only when every host opened.
                 PelnetiaLogger.LogEvent(EventLogEntryType.Information, 1L, 100L, "1.0");
             }
             catch (Exception exception)
             {
                 PelnetiaLogger.LogError("An error occured while initializing SnapDrive service", exception);
-                // Only failures outside endpoint setup get here, such as a failure to queue the
+                // Failures in endpoint setup get here, as do others such as a failure to queue the
                 // cache work item.
                 PelnetiaLogger.LogEvent(EventLogEntryType.Error, 1L, 3221487629L, "-1", exception.Message);
             }
