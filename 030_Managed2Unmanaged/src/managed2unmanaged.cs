@@ -200,6 +200,7 @@ namespace Managed2Unmanaged
         unsafe private void Cleanup()
         {
             StringMarshaler.CleanUpNativeComString(wszString);
+            wszString = null;
 
             LogUtility.WriteVerbose("~AutoManagedNativeString() called");
         }

@@ -422,6 +422,7 @@ namespace SDManagedAdaptor
         {
             //release native string
             StringMarshaler.CleanUpNativeComString(wszString);
+            wszString = null;
         }
 
         /// <summary>
@@ -444,8 +445,7 @@ namespace SDManagedAdaptor
         /// </summary>
         public void Dispose()
         {
-            // Frees the native string. Calling Dispose twice would hand the same pointer to
-            // CleanUpNativeComString twice.
+            // Frees the native string.
             Dispose(true);
             GC.SuppressFinalize(this);
         }
