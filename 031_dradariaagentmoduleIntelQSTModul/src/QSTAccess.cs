@@ -993,6 +993,9 @@ namespace dradaria.agent.module.IntelQSTModule
                 // command failed, so callers must check the returned code and the response Status
                 // before trusting any field.
                 pvRspBuf = (T)Common.Utilities.MarshalToStruct(pvRspBuffer, outType);
+
+                Marshal.FreeHGlobal(pvCmdBuffer);
+                Marshal.FreeHGlobal(pvRspBuffer);
             }
 
             return (CMDStatus);
