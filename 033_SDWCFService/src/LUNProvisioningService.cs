@@ -22,7 +22,7 @@ namespace SDWCFService
         /// To tell if the Subscribe events are being already triggered, 
         /// or is it first time and we need to open a seesion
         /// </summary>
-        static Boolean bInitialized = false;
+        Boolean bInitialized = false;
 
         /// <summary>
         /// list of Subscribers who wants to receive call backs for various adaptor events
@@ -155,9 +155,8 @@ namespace SDWCFService
         /// </summary>
         private LUNProvisioningService()
         {
-            // Resetting the static flag lets the next Subscribe on any instance attach the adaptor
-            // events again. Handlers already attached to a shared adaptor stay attached, so the
-            // same adaptor can gain a second handler.
+            // The flag belongs to this instance, so the first Subscribe on this instance attaches
+            // its own handlers to the adaptor.
             bInitialized = false;
             szRemoteServerName = "";
             Guid guid = Guid.NewGuid();
@@ -219,7 +218,7 @@ namespace SDWCFService
             lock (objMutex)
             {
                 LogUtility.WriteLog("LUNProvisioningService removing" + virtualDiskAdaptorList.Count);
-                if (virtualDiskAdaptorList.Remove(GetServerID()))
+                if (!szRemoteServerName.Equals("") && virtualDiskAdaptorList.Remove(GetServerID()))
                 {
                     LogUtility.WriteLog("LUNProvisioningService Removed :" + GetServerID() + " from list Count " + virtualDiskAdaptorList.Count);
                 }
@@ -324,8 +323,8 @@ namespace SDWCFService
         private void Cleanup()
         {
             LogUtility.WriteLog("~LUNProvisioningService() called " + strID);
-            RemoveFromList();
             UnSubscribeAdaptorEvents();
+            RemoveFromList();
         }
         /// <summary>
         /// Clients can unsubscribe
@@ -2026,9 +2025,8 @@ namespace SDWCFService
             }
         }
         /// <summary>
-        /// Dispose runs Cleanup, which removes this key's adaptor from the static dictionary and
-        /// detaches the handlers. Any other instance sharing the same key loses its dictionary
-        /// entry too, and gets a fresh adaptor on its next call.
+        /// Dispose runs Cleanup, which detaches the handlers and removes this instance's own
+        /// remote adaptor from the static dictionary. The shared local adaptor stays in place.
         /// </summary>
         public void Dispose()
         {
