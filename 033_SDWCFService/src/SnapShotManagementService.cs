@@ -53,10 +53,10 @@ namespace SDWCFService
         static object objMutex = new object();
         static Mutex mutex = new Mutex(false);
         /// <summary>
-        /// It is static, so adaptor events are hooked only by the first SubscribeAdaptorEvents call
-        /// in the process, whichever instance makes it.
+        /// It is per instance, so each service object hooks its own handler on its first
+        /// SubscribeAdaptorEvents call.
         /// </summary>
-        static bool bInitialized = false;
+        bool bInitialized = false;
         private SnapShotManagementService()
         {
             szRemoteServerName = "";
@@ -100,6 +100,36 @@ namespace SDWCFService
             }
         }
 
+
+        private CSnapShotAdaptor GetSnapShotAdaptor()
+        {
+            lock (objMutex)
+            {
+                string szID = GetServerID();
+                CSnapShotAdaptor objAdaptor;
+                if (snapShotAdapterList.TryGetValue(szID, out objAdaptor) == false)
+                {
+                    objAdaptor = new CSnapShotAdaptor(szRemoteServerName);
+                    snapShotAdapterList.Add(szID, objAdaptor);
+                }
+                return objAdaptor;
+            }
+        }
+
+        private SpaceReservation GetSpaceReservationAdaptor()
+        {
+            lock (objMutex)
+            {
+                string szID = GetServerID();
+                SpaceReservation objAdaptor;
+                if (SpaceReservationAdapterList.TryGetValue(szID, out objAdaptor) == false)
+                {
+                    objAdaptor = new SpaceReservation(szRemoteServerName);
+                    SpaceReservationAdapterList.Add(szID, objAdaptor);
+                }
+                return objAdaptor;
+            }
+        }
 
         private void RemoveFromList()
         {
@@ -366,15 +396,9 @@ namespace SDWCFService
                 // exists for the current key, then call it. Errors, including authorization
                 // failures, are turned into a returned SDResult, not a fault.
                 ApplicationRole.CheckUserValidity();
-                // This is a quick check without the lock. AddToList checks again under the lock,
-                // so two callers racing here still add only one adaptor.
-                if (snapShotAdapterList.ContainsKey(GetServerID()) == false)
-                {
-                    AddToList();
-                }
-                // The key is recomputed here. If another call changes szRemoteServerName between
-                // this line and AddToList, the lookup uses the new key.
-                objSDResult = snapShotAdapterList[GetServerID()].CreateSnapShot(pDriveInfo, strSnapName, bInitiateSnapMirrorUpdate);
+                // GetSnapShotAdaptor computes the key once and finds or adds the adaptor under the
+                // lock, so two callers racing here still add only one adaptor.
+                objSDResult = GetSnapShotAdaptor().CreateSnapShot(pDriveInfo, strSnapName, bInitiateSnapMirrorUpdate);
             }
             catch (COMException objCOMException)
             {  
@@ -406,11 +430,7 @@ namespace SDWCFService
             try
             {
                 ApplicationRole.CheckUserValidity();
-                if (snapShotAdapterList.ContainsKey(GetServerID()) == false)
-                {
-                    AddToList();
-                }
-                objSDResult = snapShotAdapterList[GetServerID()].UpdateSnapMirror(strVolPathName);
+                objSDResult = GetSnapShotAdaptor().UpdateSnapMirror(strVolPathName);
             }
             catch (COMException objCOMException)
             {  
@@ -439,11 +459,7 @@ namespace SDWCFService
             {
                 LogUtility.WriteLog("RestoreSnapShot called");
                 ApplicationRole.CheckUserValidity();
-                if (snapShotAdapterList.ContainsKey(GetServerID()) == false)
-                {
-                    AddToList();
-                }
-                objSDResult = snapShotAdapterList[GetServerID()].RestoreSnapShot(strVolPathName, strSnapName, eRestoreType);
+                objSDResult = GetSnapShotAdaptor().RestoreSnapShot(strVolPathName, strSnapName, eRestoreType);
             }
             catch (COMException objCOMException)
             {  
@@ -477,11 +493,7 @@ namespace SDWCFService
             try
             {
                 ApplicationRole.CheckUserValidity();
-                if (snapShotAdapterList.ContainsKey(GetServerID()) == false)
-                {
-                    AddToList();
-                }
-                objSDResult = snapShotAdapterList[GetServerID()].DeleteSnapShot(strVolPathName, strSnapName, out bIsQueued);
+                objSDResult = GetSnapShotAdaptor().DeleteSnapShot(strVolPathName, strSnapName, out bIsQueued);
             }
             catch (COMException objCOMException)
             {  
@@ -516,11 +528,7 @@ namespace SDWCFService
             {
                 ApplicationRole.CheckUserValidity();
                 
-                if (snapShotAdapterList.ContainsKey(GetServerID()) == false)
-                {
-                    AddToList();
-                }
-                objSDResult = snapShotAdapterList[GetServerID()].RenameSnapShot(strVolPathName, strOldSnapName, strNewSnapName);
+                objSDResult = GetSnapShotAdaptor().RenameSnapShot(strVolPathName, strOldSnapName, strNewSnapName);
             }
             catch (COMException objCOMException)
             {  
@@ -555,11 +563,7 @@ namespace SDWCFService
                 ApplicationRole.CheckUserValidity();
                 // The monitor-settings calls use the SpaceReservation dictionary, not the snapshot
                 // adaptor dictionary, but keyed the same way.
-                if (SpaceReservationAdapterList.ContainsKey(GetServerID()) == false)
-                {
-                    AddToSRList();
-                }
-                objSDResult = SpaceReservationAdapterList[GetServerID()].GetSpaceReservationMonitorSettings(out pBuffer);
+                objSDResult = GetSpaceReservationAdaptor().GetSpaceReservationMonitorSettings(out pBuffer);
             }
             catch (COMException objCOMException)
             {  
@@ -595,11 +599,7 @@ namespace SDWCFService
             try
             {
                 ApplicationRole.CheckUserValidity();
-                if (snapShotAdapterList.ContainsKey(GetServerID()) == false)
-                {
-                    AddToList();
-                }
-                objSDResult = snapShotAdapterList[GetServerID()].EnumSnapShot2(strVolPathName, out Buffer, out BlocksUsed, out BlocksTotal, out BlocksReserved);
+                objSDResult = GetSnapShotAdaptor().EnumSnapShot2(strVolPathName, out Buffer, out BlocksUsed, out BlocksTotal, out BlocksReserved);
             }
             catch (COMException objCOMException)
             {  
@@ -629,11 +629,7 @@ namespace SDWCFService
             try
             {
                 ApplicationRole.CheckUserValidity();
-                if (SpaceReservationAdapterList.ContainsKey(GetServerID()) == false)
-                {
-                    AddToSRList();
-                }
-                objSDResult = SpaceReservationAdapterList[GetServerID()].SetSpaceReservationMonitorSettings(pBuffer);
+                objSDResult = GetSpaceReservationAdaptor().SetSpaceReservationMonitorSettings(pBuffer);
             }
             catch (COMException objCOMException)
             {  
@@ -738,11 +734,7 @@ namespace SDWCFService
             try
             {
                 ApplicationRole.CheckUserValidity();
-                if (snapShotAdapterList.ContainsKey(GetServerID()) == false)
-                {
-                    AddToList();
-                }
-                objSDResult = snapShotAdapterList[GetServerID()].MountSnapShot(strRemoteMachineName, strVolPathName, strSnapName, strSnapVolPathName);
+                objSDResult = GetSnapShotAdaptor().MountSnapShot(strRemoteMachineName, strVolPathName, strSnapName, strSnapVolPathName);
             }
             catch (COMException objCOMException)
             {  
@@ -772,11 +764,7 @@ namespace SDWCFService
             try
             {
                 ApplicationRole.CheckUserValidity();
-                if (snapShotAdapterList.ContainsKey(GetServerID()) == false)
-                {
-                    AddToList();
-                }
-                objSDResult = snapShotAdapterList[GetServerID()].UnMountSnapShot(strVolPathName, strSnapName);
+                objSDResult = GetSnapShotAdaptor().UnMountSnapShot(strVolPathName, strSnapName);
             }
             catch (COMException objCOMException)
             {  
