@@ -154,6 +154,7 @@ namespace SDWCFService
             LogUtility.WriteLog("ConfigManagementService SetRemoteServer  called : " + strID);
             // Later calls build their key from this name. An adaptor already stored under the
             // previous key stays there.
+            ApplicationRole.CheckUserValidity();
             szRemoteServerName = remoteServer;
 
             return result;            

@@ -96,6 +96,7 @@ namespace SDWCFService
 
             sdresult = new SDResult();
             LogUtility.WriteLog("SetRemoteServer  called : " + strID);
+            ApplicationRole.CheckUserValidity();
             szRemoteServerName = remoteServer;
             return (sdresult);
         }

@@ -102,6 +102,7 @@ namespace SDWCFService
             LogUtility.WriteLog("SetRemoteServer  called : " + strID);
             // The adapter for the earlier server stays in the list. The next call looks up or
             // creates an adapter under the new key.
+            ApplicationRole.CheckUserValidity();
             szRemoteServerName = remoteServer;
             return sdResult;
         }

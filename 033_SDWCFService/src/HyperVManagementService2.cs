@@ -124,6 +124,7 @@ namespace SDWCFService
 			LogUtility.WriteLog("HyperVManagementService2.SetRemoteServer  called : " + strID);
 			// Any later call on this instance uses the adapter keyed by this name, and a new one
 			// is created on first use.
+			ApplicationRole.CheckUserValidity();
 			szRemoteServerName = remoteServer;
 
 			return sdRes;

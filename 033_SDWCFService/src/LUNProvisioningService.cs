@@ -198,6 +198,7 @@ namespace SDWCFService
             // This changes the dictionary key that GetServerID returns. The next adaptor call
             // looks up, or creates, the adaptor for the new key. An adaptor already created under
             // the old key, and any event handlers attached to it, stay under the old key.
+            ApplicationRole.CheckUserValidity();
             szRemoteServerName = remoteServer;
             return oSDResult;
         }

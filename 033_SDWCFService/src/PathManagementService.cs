@@ -151,6 +151,7 @@ namespace SDWCFService
 
             LogUtility.WriteLog("SetRemoteServer  called : " + strID);
 
+            ApplicationRole.CheckUserValidity();
             szRemoteServerName = remoteServer;
 
             return (result);

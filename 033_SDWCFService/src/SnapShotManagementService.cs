@@ -182,8 +182,9 @@ namespace SDWCFService
             objSDResult = new SDResult();
 
             LogUtility.WriteLog("SetRemoteServer  called : " + strID);
-            // Nothing is validated here. The value only changes the key that later operations use,
+            // The value is not validated here. It only changes the key that later operations use,
             // so the next call creates or reuses the adaptor for that key.
+            ApplicationRole.CheckUserValidity();
             szRemoteServerName = remoteServer;
             //Return the output of method
             return objSDResult;

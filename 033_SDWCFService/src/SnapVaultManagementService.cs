@@ -99,6 +99,7 @@ namespace SDWCFService
             // This changes the key GetServerID returns. An entry added under the old name is no
             // longer found by RemoveFromList. With a single shared instance, the new name applies
             // to all callers.
+            ApplicationRole.CheckUserValidity();
             szRemoteServerName = remoteServer;
             return pSDResult;
         }

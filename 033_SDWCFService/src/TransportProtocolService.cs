@@ -92,6 +92,7 @@ namespace SDWCFService
             LogUtility.WriteLog("SetRemoteServer  called : " + strID);
             // This changes the key GetServerID returns, so the next call uses, or creates, a
             // different table entry.
+            ApplicationRole.CheckUserValidity();
             szRemoteServerName = remoteServer;
             return sdResult;
         }

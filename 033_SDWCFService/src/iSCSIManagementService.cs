@@ -108,8 +108,9 @@ namespace SDWCFService
 
             sdresult = new SDResult();
             LogUtility.WriteLog("SetRemoteServer  called : " + strID);
-            // Nothing is checked here. A null value would make GetServerID throw on the next call,
+            // The value is not checked here. A null value would make GetServerID throw on the next call,
             // which then comes back as a fault.
+            ApplicationRole.CheckUserValidity();
             szRemoteServerName = remoteServer;
             return (sdresult);
         }
