@@ -375,6 +375,7 @@ namespace SnapDrive.Pelnetia.Core.Hypervisor.HyperV
             {
                 PelnetiaLogger.LogError(string.Format("GetVirtualMachines: exception caught for host '{0}'", host), wmiException);
                 PelnetiaLogger.LogEvent(EventLogEntryType.Error, (int)EventLogCategory.Exceptions, (long)(PelnetiaStatusCode.OperationInvalid), wmiException.Message);
+                throw new PelnetiaException(wmiException);
             }
             finally
             {
@@ -894,16 +895,16 @@ namespace SnapDrive.Pelnetia.Core.Hypervisor.HyperV
                 String scopeCluster = WmiHelper.ScopeCluster(null);
 
                 String query = null;
-                // Without getAllVMs, only the resource whose VmID equals the first listed VM's
-                // GUID is queried.
+                // Without getAllVMs, only the resources whose VmID equals one of the listed VMs'
+                // GUIDs are queried.
                 if (getAllVMs)
                 {
                     query = string.Format(@"Select Name, State, PrivateProperties.VmID, PrivateProperties.ShutdownAction from MSCluster_Resource where type = '{0}'", VmResourceType);
                 }
                 else
                 {
-                    VirtualMachine firstVM = vmList[0];
-                    query = string.Format(@"Select Name, State, PrivateProperties.VmID, PrivateProperties.ShutdownAction from MSCluster_Resource where Type = 'Virtual Machine' and PrivateProperties.VmID = '{0}'", firstVM.Guid);
+                    string vmIdFilter = string.Join(" or ", vmList.Select(v => string.Format("PrivateProperties.VmID = '{0}'", v.Guid)).Distinct());
+                    query = string.Format(@"Select Name, State, PrivateProperties.VmID, PrivateProperties.ShutdownAction from MSCluster_Resource where Type = 'Virtual Machine' and ({0})", vmIdFilter);
                 }
                 PelnetiaLogger.LogTrace(string.Format("ApplyClusterAttributes: query = '{0}'", query));
 
@@ -1304,7 +1305,7 @@ namespace SnapDrive.Pelnetia.Core.Hypervisor.HyperV
                 foreach (String location in locations)
                 {
                     // Any location that cannot be turned into a resource throws. The catch at the
-                    // bottom then returns the map as built so far.
+                    // bottom then rethrows it.
                     SDStorageResource cifsShareResource = PathUtils.GetStorageResourceFromPath(location);
                     if (cifsShareResource != null)
                     {
@@ -1366,6 +1367,7 @@ namespace SnapDrive.Pelnetia.Core.Hypervisor.HyperV
             {
                 PelnetiaLogger.LogError(string.Format("GetStorageFootPrints: exception caught"), e);
                 PelnetiaLogger.LogEvent(EventLogEntryType.Error, (int)EventLogCategory.Exceptions, (long)(PelnetiaStatusCode.OperationInvalid), e.Message);
+                throw new PelnetiaException(e);
             }
             finally
             {
@@ -1469,6 +1471,11 @@ namespace SnapDrive.Pelnetia.Core.Hypervisor.HyperV
                         {
                             isPassthru = true;
                             disk = diskIdDictionary[diskId];
+                        }
+                        else
+                        {
+                            PelnetiaLogger.LogTrace(string.Format("GetStorageFootPrintsForSANFromVdinfo: No vdinfo for location '{0}', skipping this...", location));
+                            continue;
                         }
                     }
                     else
