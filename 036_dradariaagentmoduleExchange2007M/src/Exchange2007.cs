@@ -99,6 +99,7 @@ namespace dradaria.agent.module.Exchange2007Module {
 
                 Int64? nullableRPC_REQUESTS = null;
                 try {
+                    if (counter != null) { counter.Dispose(); counter = null; }
                     if (agentDeployType == ApplianceConfig.AgentDeployType.Standalone) {
                         counter = new PerformanceCounter("MSExchangeIS", "RPC Requests", "");
                     }
@@ -116,6 +117,7 @@ namespace dradaria.agent.module.Exchange2007Module {
 
                 CounterSample counterSampleDELIVERY_RATE = CounterSample.Empty;
                 try {
+                    if (counter != null) { counter.Dispose(); counter = null; }
                     if (agentDeployType == ApplianceConfig.AgentDeployType.Standalone) {
                         counter = new PerformanceCounter("MSExchangeIS Mailbox", "Local Delivery Rate", "_Total");
                     }
@@ -136,6 +138,7 @@ namespace dradaria.agent.module.Exchange2007Module {
 
                 Int64? nullableACTIVE_QUEUE_LEN = null;
                 try {
+                    if (counter != null) { counter.Dispose(); counter = null; }
                     if (agentDeployType == ApplianceConfig.AgentDeployType.Standalone) {
                         counter = new PerformanceCounter("MSExchangeTransport Queues", "Active Remote Delivery Queue Length", "_Total");
                     }
@@ -153,6 +156,7 @@ namespace dradaria.agent.module.Exchange2007Module {
 
                 Int64? nullableRETRY_QUEUE_LEN = null;
                 try {
+                    if (counter != null) { counter.Dispose(); counter = null; }
                     if (agentDeployType == ApplianceConfig.AgentDeployType.Standalone) {
                         counter = new PerformanceCounter("MSExchangeTransport Queues", "Retry Remote Delivery Queue Length", "_Total");
                     }
@@ -170,6 +174,7 @@ namespace dradaria.agent.module.Exchange2007Module {
 
                 CounterSample counterSampleMSG_RECV_PERSEC = CounterSample.Empty;
                 try {
+                    if (counter != null) { counter.Dispose(); counter = null; }
                     if (agentDeployType == ApplianceConfig.AgentDeployType.Standalone) {
                         counter = new PerformanceCounter("MSExchangeTransport SmtpReceive", "Messages Received/sec", "_Total");
                     }
@@ -187,6 +192,7 @@ namespace dradaria.agent.module.Exchange2007Module {
 
                 CounterSample counterSampleMSG_SEND_PERSEC = CounterSample.Empty;
                 try {
+                    if (counter != null) { counter.Dispose(); counter = null; }
                     if (agentDeployType == ApplianceConfig.AgentDeployType.Standalone) {
                         counter = new PerformanceCounter("MSExchangeTransport SmtpSend", "Messages Sent/sec", "_Total");
                     }
@@ -376,8 +382,8 @@ namespace dradaria.agent.module.Exchange2007Module {
 
             #region ************ Housekeeping ***********
 
-            // Only the last counter created is still referenced here. Any counter that failed to
-            // construct left the previous one in place.
+            // Only the last counter created is still referenced here. Earlier counters were
+            // disposed before the next one was created.
             if (counter != null) {
                 counter.Dispose();
             }
