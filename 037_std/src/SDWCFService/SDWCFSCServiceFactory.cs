@@ -824,6 +824,12 @@ namespace SDWCFService
                     iSCSIServiceHost.Close();
                     LogUtility.WriteLog("SDWCFSCServiceFactory::ReleaseInstance Closing iSCSIServiceHost Done");
                 }
+                if ((FCPServiceHost != null) && (FCPServiceHost.State == CommunicationState.Opened))
+                {
+                    LogUtility.WriteLog("SDWCFSCServiceFactory::ReleaseInstance Closing FCPServiceHost ");
+                    FCPServiceHost.Close();
+                    LogUtility.WriteLog("SDWCFSCServiceFactory::ReleaseInstance Closing FCPServiceHost Done");
+                }
                 if ((snapvaultserviceHost != null) && (snapvaultserviceHost.State == CommunicationState.Opened))
                 {
                     LogUtility.WriteLog("SDWCFSCServiceFactory::ReleaseInstance Closing snapvaultserviceHost ");
