@@ -224,6 +224,25 @@ namespace SnapDrive.Proxy
             return channel.Proxy;
         }
 
+        public override void CloseServiceChannel()
+        {
+            base.CloseServiceChannel();
+
+            if (channelFactory != null)
+            {
+                try
+                {
+                    channelFactory.Close();
+                }
+                catch
+                {
+                    channelFactory.Abort();
+                }
+
+                channelFactory = null;
+            }
+        }
+
         private void CreateTcpChannel()
         {
             var spnIdentity = string.Empty;
