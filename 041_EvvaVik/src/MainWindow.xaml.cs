@@ -966,6 +966,10 @@ namespace EvvaVik
 		private void OnSubmitRecache(object sender, RoutedEventArgs e)
 		{
 			var si = (SubmitInfo)submitListView.SelectedItem;
+			if (si == null)
+			{
+				return;
+			}
 			si.Recache = !si.Recache;
 			submitListView.Items.Refresh();
 		}
