@@ -84,9 +84,8 @@ namespace Lordalix {
           Unit = UnitType.Count
         });
         ret.Results.Add(new Result("Bytes Free", Utils.Convert<ulong>(result["size-available"], "byte free")) {
-          Unit = UnitType.BytesBandwidth,
+          Unit = UnitType.BytesDisk,
           VolumeSize = SizeType.GigaBytes,
-          Mode = ModeType.Difference,
           DecimalMode = DecimalModeType.One
         });
         ret.Results.Add(new Result("Disks #", Utils.Convert<ulong>(result["disk-count"], "disk-count")) {
