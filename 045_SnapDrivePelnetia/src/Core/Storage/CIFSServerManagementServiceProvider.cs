@@ -158,7 +158,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                     Command getCifsShareCommand = new Command("Get-NcCifsShare");
                     getCifsShareCommand.Parameters.Add("Controller", connection.StorageSystem);
                     if (!string.IsNullOrEmpty(shares)) {
-                        getCifsShareCommand.Parameters.Add("Name", shares);
+                        getCifsShareCommand.Parameters.Add("Name", shares.Split(','));
                     }
 
                     IEnumerable<DataONTAP.C.Types.Cifs.CifsShare> getCifsShareOutput = connection.PSInvoker.RunCommand<DataONTAP.C.Types.Cifs.CifsShare>(getCifsShareCommand, null);

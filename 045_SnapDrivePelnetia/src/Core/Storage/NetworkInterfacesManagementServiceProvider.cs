@@ -52,11 +52,11 @@ namespace SnapDrive.Pelnetia.Core.Storage
                     // asks for every interface on the controller.
                     if (request.InterfaceNames != null && request.InterfaceNames.Count() != 0)
                     {
-                        // Several names are joined into one comma-separated value, e.g.
-                        // {"lif1","lif2"} becomes "lif1,lif2". Aggregate would throw on an empty
-                        // sequence, which the Count check above prevents.
+                        // The names are passed as an array; the traced text joins them with
+                        // commas, e.g. {"lif1","lif2"} is traced as "lif1,lif2". Aggregate would
+                        // throw on an empty sequence, which the Count check above prevents.
                         string multipleInterfaceNames = request.InterfaceNames.Aggregate((name, nameappend) => name + "," + nameappend);
-                        psCommand.Parameters.Add("Name", multipleInterfaceNames);
+                        psCommand.Parameters.Add("Name", request.InterfaceNames.ToArray());
                         output.Append(" -Name " + multipleInterfaceNames);
                     }
 
