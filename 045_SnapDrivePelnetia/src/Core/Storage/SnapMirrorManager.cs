@@ -820,11 +820,11 @@ namespace SnapDrive.Pelnetia.Core.Storage
                             }
                         }
 
-                        // Each of these switches is added whenever the flag has a value, even when
-                        // that value is false. Any value other than null turns the switch on.
+                        // Each of these switches is added only when the flag is set to true. A null
+                        // or false value leaves the switch off.
                         if (request.UnlimitedTries.HasValue)
                         {
-                            if (request.UnlimitedTries.HasValue)
+                            if (request.UnlimitedTries.Value)
                             {
                                 PelnetiaLogger.LogTrace(string.Format("UnlimitedTries: {0}",
                                     request.UnlimitedTries.Value));
@@ -834,7 +834,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
 
                         if (request.DisableStorageEfficiency.HasValue)
                         {
-                            if (request.DisableStorageEfficiency.HasValue)
+                            if (request.DisableStorageEfficiency.Value)
                             {
                                 PelnetiaLogger.LogTrace(string.Format("DisableStorageEfficiency: {0}",
                                     request.DisableStorageEfficiency.Value));
@@ -844,7 +844,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
 
                         if (request.CleanUpFailure.HasValue)
                         {
-                            if (request.CleanUpFailure.HasValue)
+                            if (request.CleanUpFailure.Value)
                             {
                                 PelnetiaLogger.LogTrace(string.Format("CleanUpFailure: {0}",
                                     request.CleanUpFailure.Value));
@@ -857,7 +857,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                         // job start result.
                         if (request.Passthru.HasValue)
                         {
-                            if (request.Passthru.HasValue)
+                            if (request.Passthru.Value)
                             {
                                 PelnetiaLogger.LogTrace(string.Format("Passthru: {0}",
                                     request.Passthru.Value));
@@ -876,7 +876,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
 
                         if (request.CreateCheckSnapshot.HasValue)
                         {
-                            if (request.CreateCheckSnapshot.HasValue)
+                            if (request.CreateCheckSnapshot.Value)
                             {
                                 PelnetiaLogger.LogTrace(string.Format("CreateCheckSnapshot: {0}",
                                     request.CreateCheckSnapshot.Value));
