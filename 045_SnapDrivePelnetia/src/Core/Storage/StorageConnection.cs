@@ -86,8 +86,8 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 StorageSystemId = storageSystemId;
 
                 PelnetiaLogger.LogTrace("Creating PS helper");
-                // The helper is owned by this connection and disposed in DisposeManaged. It is
-                // assigned before invoking, so a failed connect still leaves it for disposal.
+                // The helper is owned by this connection and disposed in DisposeManaged. If
+                // Initialize fails, the helper is released before the exception leaves it.
                 PSInvoker = new DataOntapPSTHelper();
 
                 PelnetiaLogger.LogTrace(String.Format("Connecting to StorageSystem: {0}", storageSystemId.Identity));
@@ -126,8 +126,8 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 PelnetiaLogger.LogTrace("invoking cmdlet");
 
                 // Every object the cmdlet writes is examined. Any object that is not an
-                // NcController throws. If the pipeline writes nothing, the method returns without
-                // error and StorageSystem stays unset.
+                // NcController throws. If the pipeline writes nothing, a connect failure is
+                // thrown after the loop.
                 foreach (PSObject psObject in pipeLine.Invoke())
                 {
                     if (psObject.BaseObject is NcController)
@@ -179,12 +179,20 @@ namespace SnapDrive.Pelnetia.Core.Storage
                         throw ex;
                     }
                 }
+
+                if (StorageSystem == null)
+                {
+                    PelnetiaException ex = new PelnetiaException(String.Format(SDResources.STORAGEC_FAILEDTOCO_276, storageSystemId.Identity), SDResources.STORAGEC_PLEASECHEC_277);
+                    PelnetiaLogger.LogError(ex.ToString());
+                    throw ex;
+                }
             }
             catch (PelnetiaException ex)
             {
                 // PelnetiaExceptions raised above, such as an invalid id, an unexpected result or a
                 // version that is too old, are rethrown here. This keeps the generic handler below
                 // from wrapping them in a second connect-failure message.
+                ReleasePSInvoker();
                 throw ex;
             }
             catch (Exception ex)
@@ -201,6 +209,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 PelnetiaLogger.LogError(fMessage, ex);
 
                 PelnetiaException pelnetiaEx = new PelnetiaException(fMessage, ex);
+                ReleasePSInvoker();
                 throw pelnetiaEx;
             }
             finally
@@ -217,6 +226,15 @@ namespace SnapDrive.Pelnetia.Core.Storage
             if (PSInvoker != null)
             {
                 PSInvoker.Dispose();
+            }
+        }
+
+        private void ReleasePSInvoker()
+        {
+            if (PSInvoker != null)
+            {
+                PSInvoker.Dispose();
+                PSInvoker = null;
             }
         }
         #endregion
