@@ -63,10 +63,9 @@ namespace SnapDrive.Pelnetia.Core.Storage
         /// </value>
         public static IEnumerable<SDStorageSystemId> StorageSystems
         {
-            // Returns the live key collection rather than a copy, so callers enumerating it while
-            // a change event adds or removes entries can see the collection change
-            // mid-enumeration.
-            get { return storageSystemIdCache.Keys; }
+            // Returns a copy of the keys taken under cacheLock, so callers enumerating it are not
+            // affected by a change event that adds or removes entries.
+            get { lock (cacheLock) { return storageSystemIdCache.Keys.ToList(); } }
         }
 
         /// <summary>
@@ -369,6 +368,10 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 if (null == storageConnectionSetting)
                 {
                     throw new ArgumentNullException(SDResources.STORAGES_STORAGESYS_223);
+                }
+                if (!isCacheInitialized)
+                {
+                    Initialize();
                 }
                 // cacheLock is re-entered by the nested GetStorageSystemId, which is permitted
                 // because Monitor locks are reentrant. The cached instance is mutated in place, so
