@@ -140,6 +140,7 @@ namespace DataONTAP.C.Types.Volume
         public long? BlocksScanned { get; set; }
         public long? BlocksUpdated { get; set; }
         public long? BytesScanned { get; set; }
+        public long? BytesUpdated { get; set; }
         public long? InodePercentageComplete { get; set; }
         public long? InodesProcessed { get; set; }
         public long? InodesTotal { get; set; }

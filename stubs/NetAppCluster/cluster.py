@@ -445,7 +445,7 @@ def engine(api, req, results):
                     blocks = int(c['shared']) // 4096
                     build(details, 'clone-split-detail-info', {
                         'name': c['volume'], 'blocks-scanned': str(blocks * done // 100), 'blocks-updated': str(blocks * done // 200),
-                        'bytes-scanned': str(int(c['shared']) * done // 100), 'inode-percentage-complete': str(done),
+                        'bytes-scanned': str(int(c['shared']) * done // 100), 'bytes-updated': str(int(c['shared']) * done // 200), 'inode-percentage-complete': str(done),
                         'inodes-processed': str(1000 * done), 'inodes-total': '100000'})
         elif api == 'volume-clone-split-stop':
             c = clone_named(need(req, 'volume')[0])

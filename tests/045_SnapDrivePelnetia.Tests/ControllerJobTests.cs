@@ -25,6 +25,8 @@ public class ControllerJobTests
         long first = provider.VolumeSplitStatus(Request<VolumeSplitStatusRequest>("vol_data_clone")).BlocksScanned.Value;
         long second = provider.VolumeSplitStatus(Request<VolumeSplitStatusRequest>("vol_data_clone")).BlocksScanned.Value;
         Assert.True(second > first);
+        VolumeSplitStatusResponse status = provider.VolumeSplitStatus(Request<VolumeSplitStatusRequest>("vol_data_clone"));
+        Assert.Equal(status.BytesScanned / 2, status.BytesUpdated);
 
         Assert.Equal(0, provider.StopVolumeSplit(Request<VolumeSplitStopRequest>("vol_data_clone")).Result.SDError);
         Assert.Equal(808, provider.StopVolumeSplit(Request<VolumeSplitStopRequest>("vol_data_clone")).Result.SDError);

@@ -157,7 +157,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 // Each missing counter is reported as 0 rather than left out.
                 response.BlocksScanned = psResult1.BlocksScanned != null ? long.Parse(psResult1.BlocksScanned.ToString()) : 0;
                 response.BlocksUpdated = psResult1.BlocksUpdated != null ? long.Parse(psResult1.BlocksUpdated.ToString()) : 0;
-                response.BytesUpdated = psResult1.BytesScanned != null ? long.Parse(psResult1.BytesScanned.ToString()) : 0;
+                response.BytesUpdated = psResult1.BytesUpdated != null ? long.Parse(psResult1.BytesUpdated.ToString()) : 0;
                 response.BytesScanned = psResult1.BytesScanned != null ? long.Parse(psResult1.BytesScanned.ToString()) : 0;
                 response.InodePercentageComplete = psResult1.InodePercentageComplete != null ? long.Parse(psResult1.InodePercentageComplete.ToString()) : 0;
                 response.InodesProcessed = psResult1.InodesProcessed != null ? long.Parse(psResult1.InodesProcessed.ToString()) : 0;
