@@ -91,7 +91,7 @@ namespace SnapDrive.Pelnetia.Interfaces
                         // case-sensitive, so "Vol1" in the request does not match "vol1" in the
                         // output.
                         IEnumerable<SnapshotInfo> snapInfos = output.Select(snap => snap)
-                            .Where(snap => snap.Volume is string && string.Compare(snap.Volume as string, volume) == 0);
+                            .Where(snap => snap != null && snap.Volume is string && string.Compare(snap.Volume as string, volume) == 0);
 
                         if (snapInfos == null || snapInfos.Count() <= 0)
                         {
