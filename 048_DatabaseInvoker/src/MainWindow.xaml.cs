@@ -133,8 +133,8 @@ namespace DatabaseInvoker
                                                                         Password.Text, DataSource.Text,
                                                                         Connection_timeout.Text);
                 var message = "";
-                // When Connect fails, the query block is skipped and Connect's message reaches
-                // only the trace below.
+                // When Connect fails, the query block is skipped and Connect's message is traced
+                // and shown in the result box.
                 if (databaseHandle.Connect(connString, out message))
                 {
                     ts.TraceEvent(TraceEventType.Information, 0, "Query [{0}]", Query.Text);
@@ -185,6 +185,12 @@ namespace DatabaseInvoker
                         // LoadingRow once per row.
                         Datatable_Grid.ItemsSource = result.AsDataView();
                     }
+                }
+                else
+                {
+                    ts.TraceEvent(TraceEventType.Information, 0, "message [{0}]", message);
+                    TestResult.Text = message;
+                    return;
                 }
                 ts.TraceEvent(TraceEventType.Information, 0, "message [{0}]", message);
                 TestResult.Text = "Query Successful";
@@ -249,6 +255,12 @@ namespace DatabaseInvoker
                         }
                         Datatable_Grid.ItemsSource = result.AsDataView();
                     }
+                }
+                else
+                {
+                    ts.TraceEvent(TraceEventType.Information, 0, "message [{0}]", message);
+                    TestResult.Text = message;
+                    return;
                 }
                 ts.TraceEvent(TraceEventType.Information, 0, "message [{0}]", message);
                 TestResult.Text = "Query Successful";
@@ -334,6 +346,12 @@ namespace DatabaseInvoker
                         return;
                     }
                 }
+                else
+                {
+                    ts.TraceEvent(TraceEventType.Information, 0, "message [{0}]", message);
+                    TestResult.Text = message;
+                    return;
+                }
                 ts.TraceEvent(TraceEventType.Information, 0, "message [{0}]", message);
                 TestResult.Text = "Query Successful";
             }
@@ -369,6 +387,12 @@ namespace DatabaseInvoker
                         TestResult.Text = returnMessage;
                         return;
                     }
+                }
+                else
+                {
+                    ts.TraceEvent(TraceEventType.Information, 0, "message [{0}]", message);
+                    TestResult.Text = message;
+                    return;
                 }
                 ts.TraceEvent(TraceEventType.Information, 0, "message [{0}]", message);
                 TestResult.Text = "Query Successful";
