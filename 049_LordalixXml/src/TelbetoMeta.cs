@@ -109,7 +109,7 @@ namespace Lordalix.Xml
       MemoryStream ms = new MemoryStream();
       // ToArray still works after Print closes the MemoryStream.
       Print(ms);
-      return System.Text.Encoding.UTF8.GetString(ms.ToArray());
+      return System.Text.Encoding.UTF8.GetString(ms.ToArray()).TrimStart('\uFEFF');
     }
 
     #endregion Methods (Public)
