@@ -242,12 +242,12 @@ namespace CustomSensors
                     // Exponent notation such as "1.5E3" is rewritten through decimal as "1500",
                     // turning the number into plain digits. The check only looks for an upper-case
                     // E.
-                    if (rv.value.Contains("E") && double.TryParse(rv.value, NumberStyles.Any, null, out dbValue))
+                    if (rv.value.Contains("E") && double.TryParse(rv.value, NumberStyles.Any, CultureInfo.InvariantCulture, out dbValue))
                     {
                         // A double outside the decimal range makes this cast throw
                         // OverflowException.
                         dValue = (decimal)dbValue;
-                        rv.value = dValue.ToString();
+                        rv.value = dValue.ToString(CultureInfo.InvariantCulture);
                     }
                     writer.WriteValue(rv.value);
                     writer.WriteEndElement();
