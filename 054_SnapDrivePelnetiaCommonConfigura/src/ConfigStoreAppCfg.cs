@@ -189,6 +189,11 @@ namespace SnapDrive.Pelnetia.Common.Configuration
                 PelnetiaLogger.LogEndFunction();
             }
 
+            if (null == appConfig)
+            {
+                Monitor.Exit(lockConfig);
+            }
+
             return appConfig;
 
         }
