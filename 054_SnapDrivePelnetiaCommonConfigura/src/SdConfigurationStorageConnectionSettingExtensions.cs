@@ -220,7 +220,12 @@ namespace SnapDrive.Pelnetia.Common.Configuration
 
                     // The last failed setting wins; earlier failures stay only in their own
                     // entries.
-                    overallResultStatus = resultStatus;
+                    overallResultStatus = new SDMessage
+                    {
+                        SDError = resultStatus.SDError,
+                        Message = resultStatus.Message,
+                        Source = resultStatus.Source
+                    };
                 }
                 else
                 {
