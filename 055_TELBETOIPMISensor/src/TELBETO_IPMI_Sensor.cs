@@ -265,8 +265,7 @@ namespace TELBETO_IPMI_Sensor
                     }
 
                     // The Result and Channel elements are appended before the value is checked, so
-                    // a row whose reading is not numeric leaves a Result that holds only a
-                    // Channel.
+                    // a row whose reading is not numeric has its Result removed again.
                     XmlNode result = doc.CreateElement("Result");
                     root.AppendChild(result);
 
@@ -300,6 +299,7 @@ namespace TELBETO_IPMI_Sensor
                         }
                         else
                         {
+                            root.RemoveChild(result);
                             continue;
                         }
 
@@ -530,26 +530,25 @@ namespace TELBETO_IPMI_Sensor
                 {
                     foreach (string arg in args1)
                     {
-                         // The option name runs up to and including the last '='. A value that
-                         // contains '=' therefore breaks the name, and the help text is shown
-                         // instead.
-                         optionName = arg.Substring(0, arg.LastIndexOf("=") + 1);
+                         // The option name runs up to and including the first '=', so a value
+                         // may itself contain '='.
+                         optionName = arg.Substring(0, arg.IndexOf("=") + 1);
                         switch (optionName)
                         {
                             case "-ip=":
-                                ip = arg.Substring(arg.LastIndexOf("=") + 1);
+                                ip = arg.Substring(arg.IndexOf("=") + 1);
                                 break;
                             case "-user=":
-                                user = arg.Substring(arg.LastIndexOf("=") + 1);
+                                user = arg.Substring(arg.IndexOf("=") + 1);
                                 break;
                             case "-pw=":
-                                pw = arg.Substring(arg.LastIndexOf("=") + 1);
+                                pw = arg.Substring(arg.IndexOf("=") + 1);
                                 break;
                             case "-group=":
-                                group = arg.Substring(arg.LastIndexOf("=") + 1);
+                                group = arg.Substring(arg.IndexOf("=") + 1);
                                 break;
                             case "-limits=":
-                             limits = (arg.Substring(arg.LastIndexOf("=") + 1).Trim().ToLower() == "true");
+                             limits = (arg.Substring(arg.IndexOf("=") + 1).Trim().ToLower() == "true");
                              break;
                             default:
                                 showHelp();
