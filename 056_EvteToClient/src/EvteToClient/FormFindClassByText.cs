@@ -56,13 +56,15 @@ namespace EvteToClient
             // so leading or trailing spaces must match too.
             Boolean enb = tb.Text.Trim().Length > 0;
 
-            buttonStart.Enabled = enb;
+            buttonStart.Enabled = enb && (searchThread == null || !searchThread.IsAlive);
         }
         
         private void buttonStart_Click(Object sender, EventArgs e) 
         {
             progressBarTreeReading.Value = 0;
             textBoxSearchResults.Text = "";
+            caseSensitive = checkBoxMatchCase.Checked;
+            searchText = textBoxSearchText.Text;
             searchThread = new Thread(new ThreadStart(TreeSearchingThread));
             searchThread.Start();            
         }
@@ -76,8 +78,6 @@ namespace EvteToClient
             }
 
             EnableStartButtonThread(false);
-            caseSensitive = checkBoxMatchCase.Checked;
-            searchText = textBoxSearchText.Text;
             // Results accumulate off the UI thread and are shown in one Invoke at the end.
             results = "";
 
