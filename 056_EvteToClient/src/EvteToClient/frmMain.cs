@@ -180,8 +180,8 @@ namespace EvteToClient
                 IDataCenter[] dcs = inst.GetDataCenters();
 
                 // Only the first data center is shown, and all hosts of the service instance are
-                // hung under it. With no data centers the index throws into the empty catch,
-                // leaving only the root node and an empty weboutput.
+                // hung under it. With no data centers the index throws into the catch, which
+                // reports it, leaving only the root node and an empty weboutput.
                 TreeNode dctn = this.tvHierarchy.AddNode(dcs[0], "DataCenter", tn);
 
                 IDataStore[] dss = dcs[0].GetDataStores();
@@ -258,8 +258,11 @@ namespace EvteToClient
                     this.tvHierarchy.AddNode(vm, "VirtualMachine", tn);
                 }
             }
-            catch 
+            catch (Exception ex)
             {
+                this.richTxtMessages.AppendText("======================================\n");
+                this.richTxtMessages.AppendText("Exception: " + ex.Message + "\n");
+                this.richTxtMessages.Show();
             }
             finally
             {
