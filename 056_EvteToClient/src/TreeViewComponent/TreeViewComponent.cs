@@ -28,7 +28,11 @@ namespace TreeViewComponent
 
         private void AfterCheckHandler(object sender, TreeViewEventArgs e)
         {
-            SetChildren(e.Node, 2);
+            // Filled only once; clearing would also drop the nodes AddNode hung under it.
+            if (e.Node.Nodes.Count == 0)
+            {
+                SetChildren(e.Node, 2);
+            }
         }
         private void tvHierarchy_BeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
