@@ -594,17 +594,17 @@ namespace XenServerRRDSensor
                 }
 
             }
-            else if (name.ToLower().StartsWith("io_throughput_"))
+            else if (name.ToLower().Contains("io_throughput_"))
             {
                 unit = "Count";
                 // The device is the text after the last '_'.
                 var device = name.Substring(name.LastIndexOf('_') + 1);
 
-                if (name.ToLower().StartsWith("io_throughput_read_"))
+                if (name.ToLower().Contains("io_throughput_read_"))
                     name = String.Format("IO Throughput Read {0}", device);
-                if (name.ToLower().StartsWith("io_throughput_write_"))
+                if (name.ToLower().Contains("io_throughput_write_"))
                     name = String.Format("IO Throughput Write {0}", device);
-                if (name.ToLower().StartsWith("io_throughput_total_"))
+                if (name.ToLower().Contains("io_throughput_total_"))
                     name = String.Format("IO Throughput Total {0}", device);
             }
             else if (name.Contains("sr_") && name.Contains("cache_"))
