@@ -5,8 +5,8 @@ using System.Linq;
 namespace HL7Sensor
 {
     /// <summary>
-    /// Splits a pipe-delimited message into segments keyed by segment name, so each segment type
-    /// can appear only once.
+    /// Splits a pipe-delimited message into segments keyed by segment name; a repeated segment
+    /// is keyed by its name and position.
     /// </summary>
     class HL7Message
     {
@@ -101,8 +101,10 @@ namespace HL7Sensor
             foreach (string s in segs)
             {
                 List<string> segment = s.Split('|').ToList();
-                // A repeated segment name such as a second OBX throws ArgumentException from Add.
-                body.Add(segment.First(), segment);
+                // A repeated segment name such as a second OBX gets a numbered key, so it is kept
+                // and sent; lookups by name find the first occurrence.
+                string key = segment.First();
+                body.Add(body.ContainsKey(key) ? key + body.Count : key, segment);
             }
         }
         /// <summary>

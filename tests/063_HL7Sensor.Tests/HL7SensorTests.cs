@@ -59,6 +59,14 @@ public class HL7SensorTests : IClassFixture<Receiver>
         Assert.Contains("<channelid>0</channelid>", output);
     }
 
+    [Fact]
+    public void MessageWithRepeatedSegmentsIsSent()
+    {
+        var output = Run(_receiver.Port, "MSH|^~\\&|LAB|NORTH|EHR|SOUTH|202401011200||ORU^R01|MSG0004|P|2.5\rOBX|1|NM|HR||72\rOBX|2|NM|BP||120\r");
+        Assert.Contains(Channel(1, 0), output);
+        Assert.Contains(Channel(2, 1), output);
+    }
+
     [Theory]
     [InlineData("2.5", "<text>AE:101 Required field missing</text>")]
     [InlineData("2.3", "<text>AE:101 Required field missing. MSH-9 missing</text>")]
