@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Net.Sockets;
 using System.IO;
+using System.Threading.Tasks;
 using Lordalix.Xml;
 using Lordalix.Config;
 using Lordalix.Logging;
@@ -61,7 +62,13 @@ namespace HL7Sensor
             // Start time is stored as a binary DateTime and restored after the call, so the
             // measured span includes connect, send and wait for the acknowledgment.
             long requestStopWatch = System.DateTime.Now.ToBinary();
-            var resultMessage = new SimpleMLLPClient(hostname, port, Encoding.Default).SendHL7Message(parsedMessage);
+            int timeout = (int)_config["timeout"];
+            var sendTask = Task.Run(() => new SimpleMLLPClient(hostname, port, Encoding.Default).SendHL7Message(parsedMessage));
+            if (Task.WhenAny(sendTask, Task.Delay(TimeSpan.FromSeconds(timeout))).Result != sendTask)
+            {
+                throw new Exception("No acknowledgment received within " + timeout + " seconds");
+            }
+            var resultMessage = sendTask.GetAwaiter().GetResult();
             TimeSpan responseTime = System.DateTime.Now.Subtract(DateTime.FromBinary(requestStopWatch));
             _logger.Debug($"Received respone within {(long)responseTime.TotalMilliseconds} ms");
             
