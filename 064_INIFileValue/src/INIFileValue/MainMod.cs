@@ -114,6 +114,10 @@ namespace INIFileValue
                 {
                     IsInSection = true;
                 }
+                else if (line.Trim().StartsWith("["))
+                {
+                    IsInSection = false;
+                }
 
                 // A field matches only at the very start of a line, with its name directly
                 // followed by "="; "port = 80" does not match "port". The first match wins.
