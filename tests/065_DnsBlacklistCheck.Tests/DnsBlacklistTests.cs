@@ -6,10 +6,9 @@ using Xunit;
 // through dnsbl-run.sh in a private namespace so that the system resolver asks dnsmasq.
 public class DnsBlacklistTests
 {
-    [Fact]
-    public void Address_IsCheckedInEachZone_ThenResultLineStopsAtHiddenString()
+    static string Run(string arguments)
     {
-        var info = new ProcessStartInfo("unshare", "-mn bash dnsbl-run.sh zones.conf DnsBlacklistCheck.exe -IP:192.0.2.11 -BL:bl1.test,bl2.test")
+        var info = new ProcessStartInfo("unshare", "-mn bash dnsbl-run.sh zones.conf DnsBlacklistCheck.exe " + arguments)
         {
             WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
             UseShellExecute = false,
@@ -20,10 +19,23 @@ public class DnsBlacklistTests
         {
             string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
             Assert.True(p.WaitForExit(30000));
-            Assert.Matches(@"Checking bl1\.test\.\.\.Done: YES \([\d.]+ms\)", output);
-            Assert.Matches(@"Checking bl2\.test\.\.\.Done: NO \([\d.]+ms\)", output);
-            // The "value:message" line and the exit code (= hits) need the hidden format string.
-            Assert.Contains("at DnsBlacklistCheck.SensorHost.UsesReportOutput", output);
+            return output;
         }
+    }
+
+    [Fact]
+    public void Address_IsCheckedInEachZone_ThenResultLineStopsAtHiddenString()
+    {
+        string output = Run("-IP:192.0.2.11 -BL:bl1.test,bl2.test");
+        Assert.Matches(@"Checking bl1\.test\.\.\.Done: YES \([\d.]+ms\)", output);
+        Assert.Matches(@"Checking bl2\.test\.\.\.Done: NO \([\d.]+ms\)", output);
+        // The "value:message" line and the exit code (= hits) need the hidden format string.
+        Assert.Contains("at DnsBlacklistCheck.SensorHost.UsesReportOutput", output);
+    }
+
+    [Fact]
+    public void LowerCaseAndShortOptions_AreRead()
+    {
+        Assert.Matches(@"Checking bl1\.test\.\.\.Done: YES \([\d.]+ms\)", Run("-ip:192.0.2.11 -b:bl1.test"));
     }
 }

@@ -43,17 +43,17 @@ namespace DnsBlacklistCheck
                 // "-BL:" with no value is ignored.
                 if (a.Length > 4)
                 {
-                    switch (a.Substring(0, 4))
+                    switch (a.Substring(0, a.IndexOf(':') + 1).ToUpperInvariant())
                     {
                         case "-IP:":
-                        case "-i:":
-                            Host = a.Substring(4);
+                        case "-I:":
+                            Host = a.Substring(a.IndexOf(':') + 1);
                             break;
                         case "-BL:":
-                        case "-b:":
+                        case "-B:":
                             // A later list option replaces the earlier lists rather than adding to
                             // them; without one, the default single list is used.
-                            BLs = a.Substring(4).Split(',');
+                            BLs = a.Substring(a.IndexOf(':') + 1).Split(',');
                             break;
                     }
                 }
@@ -195,6 +195,16 @@ namespace DnsBlacklistCheck
 
         private static string Reverse(string o)
         {
+            IPAddress v6;
+            if (o.Contains(":") && IPAddress.TryParse(o, out v6))
+            {
+                string nib = string.Empty;
+                foreach (byte b in v6.GetAddressBytes())
+                {
+                    nib = (b & 0xF).ToString("x") + "." + (b >> 4).ToString("x") + "." + nib;
+                }
+                return nib.Substring(0, nib.Length - 1);
+            }
             string[] arr = o.Split('.');
             string sOut = string.Empty;
             foreach (string i in arr)
