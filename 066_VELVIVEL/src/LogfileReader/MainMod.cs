@@ -171,7 +171,7 @@ namespace LogfileReader
             }
             // The text before the first colon is the sensor value, so colons in the matched text
             // become semicolons to keep that first colon the only separator.
-            string message = matchText.Replace(":", ";");
+            string message = matchText.Replace(":", ";").Replace("{", "{{").Replace("}", "}}");
             // matchLine is 1-based and _lastFound is -1 when no state was saved, so any match
             // after a reset or on a first run counts as new.
             if (matchLine > -1 && matchLine > MainMod._lastFound)
