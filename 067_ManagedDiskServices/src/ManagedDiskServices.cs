@@ -325,7 +325,7 @@ namespace ManagedDiskServices
             String range = volumeGuid.Substring(volumeGuid.IndexOf("Volume"));
 
            // Query for volume from Guid
-            string query = string.Format("select * from Win32_Volume where DeviceID Like \"%{0}%\"", range);
+            string query = string.Format("select * from Win32_Volume where DeviceID Like \"%{0}%\"", range.Replace("\\", "\\\\"));
             Trace.WriteLine("query " + query);
             ObjectQuery VolumeQuery = new ObjectQuery(query);
 
