@@ -1619,8 +1619,11 @@ namespace GaltaVio
         this.lvSnapshots.Items.Clear();
         // Only the first entry of rootSnapshotList is walked. Any further root trees are not
         // listed.
-        tree4 = info8.rootSnapshotList[0];
-        this.FillListView(tree4, "root");
+        if (info8 != null && info8.rootSnapshotList != null && info8.rootSnapshotList.Length > 0)
+        {
+            tree4 = info8.rootSnapshotList[0];
+            this.FillListView(tree4, "root");
+        }
         this.dfNumberSnapshots.Text = Conversions.ToString(this.lvSnapshots.Items.Count);
         this.dfVMName.Text = VMname;
         this.dfGuestOS.Text = FromVim.guestFullName.ToString();
@@ -1630,10 +1633,17 @@ namespace GaltaVio
         object hostValue = RuntimeHelpers.GetObjectValue(this.VimClient.getProperties(info6.host, new string[] { "name" }));
         object[] objArray22 = new object[] { 0 };
         this.dfHost.Text = Conversions.ToString(NewLateBinding.LateIndexGet(hostValue, objArray22, null));
-        // Count - 1 is never negative here, because FillListView always adds a row for the root it
-        // is given. The "last" row is the last node reached by its depth-first walk.
-        text = this.lvSnapshots.Items[this.lvSnapshots.Items.Count - 1].SubItems[3].Text;
-        this.dfAge.Text = this.lvSnapshots.Items[this.lvSnapshots.Items.Count - 1].SubItems[4].Text;
+        // The last row is read only when the VM has snapshots, since FillListView then adds a row
+        // for the root it is given. The "last" row is the last node reached by its depth-first walk.
+        if (this.lvSnapshots.Items.Count > 0)
+        {
+            text = this.lvSnapshots.Items[this.lvSnapshots.Items.Count - 1].SubItems[3].Text;
+            this.dfAge.Text = this.lvSnapshots.Items[this.lvSnapshots.Items.Count - 1].SubItems[4].Text;
+        }
+        else
+        {
+            this.dfAge.Text = "";
+        }
         double num2 = 0.0;
         int num3 = 0;
         int num4 = this.lvSnapshots.Items.Count - 1;
@@ -1651,7 +1661,7 @@ namespace GaltaVio
         // Total use is the snapshot sum plus the current disks, e.g. 1.25 + 3.5 = 4.75 GB. The
         // text box is parsed with the same culture that wrote it.
         this.dfUsedDiskspace.Text = Conversions.ToString(Math.Round((double)(num2 + Conversions.ToDouble(this.dfCurrentDiskspace.Text)), 2));
-        this.dfLastSnapDate.Text = this.lvSnapshots.Items[this.lvSnapshots.Items.Count - 1].SubItems[3].Text;
+        this.dfLastSnapDate.Text = (this.lvSnapshots.Items.Count > 0) ? this.lvSnapshots.Items[this.lvSnapshots.Items.Count - 1].SubItems[3].Text : "";
         VirtualMachineConfigInfoDatastoreUrlPair[] datastoreUrl = FromVim.datastoreUrl;
         this.lvDatastores.Items.Clear();
         DatastoreSummary summary3 = new DatastoreSummary();
