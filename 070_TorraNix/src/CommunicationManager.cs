@@ -62,9 +62,12 @@ namespace TorraNix
             IDictionary providerProperties = new Hashtable();
             providerProperties["portName"] = "NUSAdmin";
 
-            var everyone = new System.Security.Principal.SecurityIdentifier(System.Security.Principal.WellKnownSidType.WorldSid, null);
+            var administrators = new System.Security.Principal.SecurityIdentifier(System.Security.Principal.WellKnownSidType.BuiltinAdministratorsSid, null);
             var dacl = new System.Security.AccessControl.DiscretionaryAcl(false, false, 1);
-            dacl.AddAccess(System.Security.AccessControl.AccessControlType.Allow, everyone, -1, System.Security.AccessControl.InheritanceFlags.None, System.Security.AccessControl.PropagationFlags.None);
+            dacl.AddAccess(System.Security.AccessControl.AccessControlType.Allow, administrators, -1, System.Security.AccessControl.InheritanceFlags.None, System.Security.AccessControl.PropagationFlags.None);
+            // The admin window's read-only mode (041, started without "admin") reads the settings
+            // over this channel too, so users logged on at the machine keep access; network logons don't.
+            dacl.AddAccess(System.Security.AccessControl.AccessControlType.Allow, new System.Security.Principal.SecurityIdentifier(System.Security.Principal.WellKnownSidType.InteractiveSid, null), -1, System.Security.AccessControl.InheritanceFlags.None, System.Security.AccessControl.PropagationFlags.None);
             var securityDescriptor = new System.Security.AccessControl.CommonSecurityDescriptor(false, false, System.Security.AccessControl.ControlFlags.OwnerDefaulted | System.Security.AccessControl.ControlFlags.GroupDefaulted | System.Security.AccessControl.ControlFlags.DiscretionaryAclPresent, null, null, null, dacl);
 
             System.Runtime.Remoting.Channels.Ipc.IpcChannel channel;
