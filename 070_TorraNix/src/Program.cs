@@ -17,8 +17,9 @@ namespace TorraNix
             Console.CancelKeyPress += (sender, e) =>
             {
                 Console.WriteLine("Ctrl-C signal received. Stopping and exiting");
-                // The handler does not set e.Cancel, so the runtime ends the process after it
-                // returns, and the Stop below may not run.
+                // The handler sets e.Cancel, so the runtime keeps the process alive after it
+                // returns, and the Stop below runs.
+                e.Cancel = true;
                 stop = true;
             };
 
