@@ -8,7 +8,7 @@ namespace TorraNix
 	public class ThreadSafeSlimHashSet<T>
 	{
 		/// <summary>
-		/// Add, Remove and Clear take the lock; Contains does not.
+		/// Add, Remove, Contains and Clear take the lock.
 		/// </summary>
 		private HashSet<T> hashSet;
 		private Object mutex = new Object();
@@ -46,11 +46,13 @@ namespace TorraNix
 
 		public bool Contains(T item)
 		{
-			// Contains reads the set without the lock, so a call that runs during a concurrent Add
-			// or Remove is not guarded by the mutex.
+			// Contains reads the set under the lock, so it is guarded against a concurrent Add
+			// or Remove by the mutex.
 			bool result;
-			//no lock for thread safety so it will be way faster
-			result = hashSet.Contains(item);
+			lock (mutex)
+			{
+				result = hashSet.Contains(item);
+			}
 			return result;
 		}
 
