@@ -130,13 +130,14 @@ namespace TorraNix
                 bool isRepaired;
 
                 CacheMetaData.RepairCacheMetaData(AdministrationManager.Instance().GetCacheLocation(), true, _log, out isRepaired);
-                if (isRepaired)
+
+                EnableCaching();
+
+                if (isRepaired && _metaData != null)
                 {
                     // Recover via copying possible missing meta data from log to temp/original meta data
                     _metaData.RecoverCacheMetaData();
                 }
-                
-                EnableCaching();
             }
         }
 
@@ -1908,21 +1909,11 @@ namespace TorraNix
                     }
                     catch (WebException e)
                     {
-                        //Check for unexpected EOF and load patchIt through HTTP if URI was HTTPS
+                        //Check for unexpected EOF and record it as the download error
                         if (e.InnerException != null && e.InnerException.Message.Contains("Received an unexpected EOF"))
                         {
                             _log.ErrorFormat("Download Task({0}) Download received an unexpected EOF url:{1}", Task.CurrentId, di.URL);
-                            if (di.URL.StartsWith("https"))
-                            {
-                                string newUri = di.URL.Replace("https://", "http://");
-                                _log.ErrorFormat("Download Task({0}) Changing [{1}] to [{2}] and retrying download.",
-                                    Task.CurrentId,
-                                    di.URL,
-                                    newUri);
-
-                                di = new DownloadInfo(di.UUID, newUri, di.SizeNeededInBytes, di.KBs);
-                                i -= 1;
-                            }
+                            downloadErrorMessage = e.Message;
                         }
                         continue;
                     }
