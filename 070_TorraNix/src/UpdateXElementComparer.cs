@@ -37,7 +37,8 @@ namespace TorraNix
                 return false;
 
             //Check whether the Uuid attributes are equal.
-            if (x.Element("Uuid").Value == y.Element("Uuid").Value)
+            XElement xUuid = x.Element("Uuid"), yUuid = y.Element("Uuid");
+            if (xUuid != null && yUuid != null && xUuid.Value == yUuid.Value)
             {
                 // Two elements match when their Uuid child values match; all other content is
                 // ignored, so Distinct keeps the first of each Uuid.
@@ -58,8 +59,8 @@ namespace TorraNix
             //Check whether the object is null
             if (Object.ReferenceEquals(x, null)) return 0;
 
-            // A missing Uuid hashes to 0 here, but Equals reads the Uuid value without that check
-            // and throws when a distinct non-null element lacks it.
+            // A missing Uuid hashes to 0 here; Equals treats an element without a Uuid as distinct
+            // from any other element.
             int hashUuid = x.Element("Uuid") == null ? 0 : x.Element("Uuid").Value.GetHashCode();
 
             // The hash uses only the Uuid value, which keeps equal elements in the same bucket as
