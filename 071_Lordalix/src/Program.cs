@@ -149,14 +149,14 @@ namespace Lordalix
                         {
                             resultLordalix.Results.Add(new Result("Ops latency", 0L) { Unit = UnitType.TimeResponse, DecimalMode = DecimalModeType.Yes});
                         }
-                        else
+                        else if (latency_ms >= oldLatency && latency_ops > oldOpsLatency)
                         {
                             // The cached sums are cumulative, so the deltas give the latency
                             // accrued and operations done since the last run. Example: latency
                             // 5,000,000 → 5,600,000 and transfers 1,000 → 1,300 gives 600,000 /
                             // 300 = 2,000 per operation. Both subtractions are unsigned, so if a
-                            // counter goes backwards the delta wraps to a huge value instead of
-                            // going negative.
+                            // counter goes backwards no latency channel is reported for this run
+                            // and the new values become the baseline.
                             ulong ops = (latency_ms - oldLatency) / (latency_ops - oldOpsLatency);
                             // The per-operation value is integer-divided by 1000 before the double
                             // conversion, so the fraction is dropped: 2,000 gives 2, and 1,999
