@@ -450,7 +450,7 @@ namespace NetAppOntapAPI
             temp_1.AddNewChild("cumulative-total", "<cumulative-total>");
             temp_1.AddNewChild("dependency", "<dependency>");
             temp_1.AddNewChild("is-7-mode-snapshot", "<is-7-mode-snapshot>");
-            temp_1.AddNewChild("name", uuid);
+            temp_1.AddNewChild("name", "<name>");
             temp_1.AddNewChild("percentage-of-total-blocks", "<percentage-of-total-blocks>");
             temp_1.AddNewChild("percentage-of-used-blocks", "<percentage-of-used-blocks>");
             temp_1.AddNewChild("snapmirror-label", "<snapmirror-label>");
@@ -466,6 +466,11 @@ namespace NetAppOntapAPI
             temp_1.AddNewChild("volume", "<volume>");
             temp_1.AddNewChild("volume-provenance-uuid", "<volume-provenance-uuid>");
             temp_1.AddNewChild("vserver", "<vserver>");
+            NaElement temp_4 = new NaElement("query");
+            xi.AddChildElement(temp_4);
+            NaElement temp_5 = new NaElement("snapshot-info");
+            temp_4.AddChildElement(temp_5);
+            temp_5.AddNewChild("name", uuid);
             return xi;
         }
 
@@ -584,8 +589,8 @@ namespace NetAppOntapAPI
         /// </summary>
         public static NaElement GetNicInfo(string uuid="*")
         {
-            // The id must contain at least three ':'-separated parts, or ids[2] throws
-            // IndexOutOfRangeException. Only the first part (node) and the third part (port) are
+            // The id should contain three ':'-separated parts; with fewer, every port of the
+            // node is matched. Only the first part (node) and the third part (port) are
             // used. For example, "n1:x:e0a" queries node n1, port e0a.
             string[] ids = uuid.Split(':');
             NaElement xi;
@@ -598,7 +603,7 @@ namespace NetAppOntapAPI
             temp_3 = new NaElement("net-port-info");
             temp_1.AddChildElement(temp_3);
             temp_3.AddNewChild("node", ids[0]);
-            temp_3.AddNewChild("port", ids[2]);
+            temp_3.AddNewChild("port", ids.Length > 2 ? ids[2] : "*");
             return xi;
         }
 
