@@ -261,6 +261,10 @@ namespace NetAppOntapAPI
                 {
                     SnapMirrors.Add(src + "::" + dest + "::" + getRelationshipShort(type), value);
                 }
+                else if (SnapMirrors.ContainsKey(src + "::" + getRelationshipShort(type)))
+                {
+                    SnapMirrors[src + "::" + dest + "::" + getRelationshipShort(type)] = value;
+                }
                 else
                 {
                     SnapMirrors.Add(src + "::" + getRelationshipShort(type), value);
@@ -341,7 +345,7 @@ namespace NetAppOntapAPI
 
         private void Init()
         {
-            while (_runner <= 3 && !_connected)
+            while (_runner <= 1 && !_connected)
             {
                 try
                 {
@@ -361,11 +365,11 @@ namespace NetAppOntapAPI
                 {
                     if (_logging) Log.Debug("Failed to setup connection: " + e.Message);
                     _runner++;
-                    if (_logging && _runner <= 3) Log.Debug("Changing TLS version to " + _tls[_runner]);
+                    if (_logging && _runner <= 1) Log.Debug("Changing TLS version to " + _tls[_runner]);
                 }
                 finally
                 {
-                    if (_runner > 3)
+                    if (_runner > 1)
                     {
                         throw new Exception("Failed opening connection to Filer, check TLS settings");
                     }
@@ -382,7 +386,7 @@ namespace NetAppOntapAPI
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
                     break;
                 case "Tls11":
-                    System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls11;
+                    System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12 | System.Net.SecurityProtocolType.Tls11;
                     break;
                 case "Tls":
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls;
