@@ -141,9 +141,8 @@ namespace dradaria.agent.module.odbc
 						{
 							StringBuilder builder = new StringBuilder();
 							detail.IncrementRowCount();
-							// Only the last configured column that has a value decides the match.
-							// Each column overwrites the result, so an earlier match can be undone
-							// by a later miss.
+							// Every configured column that has a value must match. The first miss
+							// stops checking the row with match left false.
 							bool match = false;
 							
 							foreach (String index in columnList.Keys)
@@ -169,6 +168,8 @@ namespace dradaria.agent.module.odbc
 									{
 										match = (strVal.IndexOf(regex, 0, StringComparison.CurrentCultureIgnoreCase) >= 0);
 									}
+									if (!match)
+										break;
 								}
 							}
 						
@@ -354,7 +355,7 @@ namespace dradaria.agent.module.odbc
                                             readerColumn = reader.GetOrdinal(colName);
                                             if (Logger.IsDebugEnabled) Logger.DebugFormat(" column index is [{0}] For column [{1}]  ", readerColumn, colName);
                                             object val = reader[colName];
-                                            if (null != val)
+                                            if (null != val && !(val is DBNull))
                                             {
                                                 if (Logger.IsDebugEnabled) Logger.DebugFormat(" Index [{0}] with Column Name [{1}] has value  = [{2}]", index, colName, val.ToString());
                                                 match = true;

@@ -57,6 +57,14 @@ namespace dradaria.agent.module.Tests
         }
 
         [Fact]
+        public void RowMatchesOnlyWhenEveryColumnMatches()
+        {
+            string jobs = Odbc("ODBC_DatabaseName=postgres", "ODBC_DatabaseQuery=select * from (values ('alpha','ok'),('beta','failed')) as t(name, state)",
+                "ODBC_Column.1.ODBC_ColumnName=name", "ODBC_Column.1.ODBC_ColumnRegex=alpha", "ODBC_Column.2.ODBC_ColumnName=state", "ODBC_Column.2.ODBC_ColumnRegex=fail");
+            Assert.Contains("GENODBC_MATCHROWS=0", jobs);
+        }
+
+        [Fact]
         public void MissingParameterAndUnknownDatabaseAreErrors()
         {
             Assert.Contains("error: 101  AG_ERR_ODBC_004", Odbc("ODBC_DatabaseQuery=select 1"));
