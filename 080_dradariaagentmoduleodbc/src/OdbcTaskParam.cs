@@ -107,21 +107,21 @@ namespace dradaria.agent.module.odbc
         {
             // The result looks like "DRIVER={d};SERVER=host//inst,port;UID=u;PWD=p;DATABASE=db;".
             // The instance part is added only when one is set.
-            StringBuilder buffer = new StringBuilder("DRIVER={").Append(DbDriver).Append("};");
+            StringBuilder buffer = new StringBuilder("DRIVER={").Append(null == DbDriver ? DbDriver : DbDriver.Replace("}", "}}")).Append("};");
             try
             {
-                buffer.Append("SERVER=").Append(TargetURI);
-                if (null != m_dbInstnace && m_dbInstnace.Length > 0) buffer.Append("//").Append(m_dbInstnace);
-                buffer.Append(",").Append(DBPort).Append(";");
-                buffer.Append("UID=").Append(Username).Append(";");
+                string server = TargetURI;
+                if (null != m_dbInstnace && m_dbInstnace.Length > 0) server += "//" + m_dbInstnace;
+                buffer.Append("SERVER=").Append(QuoteValue(server + "," + DBPort)).Append(";");
+                buffer.Append("UID=").Append(QuoteValue(Username)).Append(";");
                 // The getter returns the decoded value, so assigning "" here runs it through the
                 // decoding setter. This assumes that decoding "" gives "".
                 if (null == Password)
                 {
                     Password = "";
                 }
-                buffer.Append("PWD=").Append(Password).Append(";");
-                buffer.Append("DATABASE=").Append(DbName).Append(";");
+                buffer.Append("PWD=").Append(QuoteValue(Password)).Append(";");
+                buffer.Append("DATABASE=").Append(QuoteValue(DbName)).Append(";");
             }
             catch (Exception e)
             {
@@ -129,6 +129,13 @@ namespace dradaria.agent.module.odbc
                 throw e;
             }
             return buffer.ToString();
+        }
+
+        // Wraps a connection string value in braces when it holds ';', '{' or '}'.
+        private static string QuoteValue(string value)
+        {
+            if (null == value || value.IndexOfAny(new char[] { ';', '{', '}' }) < 0) return value;
+            return "{" + value.Replace("}", "}}") + "}";
         }
 
 		/// <summary>
