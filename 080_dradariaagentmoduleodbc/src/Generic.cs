@@ -359,8 +359,10 @@ namespace dradaria.agent.module.odbc
                                             {
                                                 if (Logger.IsDebugEnabled) Logger.DebugFormat(" Index [{0}] with Column Name [{1}] has value  = [{2}]", index, colName, val.ToString());
                                                 match = true;
+                                                // The numeric column ("0") is stored in en-US/invariant
+                                                // form, the form makeResponseOracle parses.
                                                 if (!colValues.ContainsKey(index))
-                                                    colValues.Add(index, val.ToString());
+                                                    colValues.Add(index, index == "0" ? Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture) : val.ToString());
                                             }
                                             else
                                             {

@@ -260,10 +260,9 @@ namespace dradaria.agent.module.odbc
                         try
                         {
                             logger.DebugFormat("string Value is [{0}]", genericResults[i.ToString()]);
-                            // Parsing uses the agent's current culture, but output uses en-US, so
-                            // "1234,5" read as 12345 under en-US becomes "12345" while a decimal
-                            // point is always sent as ".".
-                            double d = double.Parse(genericResults[i.ToString()]);
+                            // Parsing and output both use en-US, so a decimal point is read and
+                            // always sent as ".".
+                            double d = double.Parse(genericResults[i.ToString()], culture);
                             logger.DebugFormat("Numeric Value is [{0}]", d);
                             tempCooked.ScanDetail = cookedMap["GENORACLE_NUMERICRESULT"];
                             tempCooked.CookedData = d.ToString(culture);
