@@ -32,7 +32,7 @@ namespace dradaria.agent.module.RemediationModule
                         using (ScpClient scpClient = new ScpClient(targetHost, username, password))
                         {
                             scpClient.Connect();
-                            scpClient.Upload(new DirectoryInfo(agentInstallerFilePath), "/tmp/tmp.tar.gz");
+                            scpClient.Upload(new FileInfo(agentInstallerFilePath), "/tmp/tmp.tar.gz");
                             log.InfoFormat("InstallMacAgent.Installation: put {0} to device as /tmp/tmp.tar.gz", agentInstallerFilePath);
                             scpClient.Disconnect();
                         }
