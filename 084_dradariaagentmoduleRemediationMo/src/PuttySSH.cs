@@ -13,7 +13,7 @@ namespace dradaria.agent.module.RemediationModule
         private string tool;
         private string args;
         private AgentLog log;
-        private object objLock;
+        private object objLock = new object();
         private bool keepReading;
         List<string> output = new List<string>();
         string sshExecPath = Utility.GetCacheFolder();
@@ -71,25 +71,31 @@ namespace dradaria.agent.module.RemediationModule
             streamWriter.WriteLine("exit");
 
             process.WaitForExit();
-            return output;
+            lock (objLock) return new List<string>(output);
         }
 
 
         public bool IsExists(string m)
         {
-            foreach (string s in output)
+            lock (objLock)
             {
-                if (s.Contains(m))
-                    return true;
+                foreach (string s in output)
+                {
+                    if (s.Contains(m))
+                        return true;
+                }
             }
             return false;
         }
         public string GetMatch(string m)
         {
-            foreach (string s in output)
+            lock (objLock)
             {
-                if (s.Contains(m))
-                    return s;
+                foreach (string s in output)
+                {
+                    if (s.Contains(m))
+                        return s;
+                }
             }
             return string.Empty;
         }
