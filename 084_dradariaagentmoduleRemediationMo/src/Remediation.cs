@@ -552,6 +552,7 @@ namespace dradaria.agent.module.RemediationModule
             string frameworkDownloadURI     = DEFAULT_FRAMEWORK4_URI;
 
             string downloadURI              = null;
+            string frameworkChecksum        = string.Empty;
 
             string framework4x64DefaultUri  = DEFAULT_FRAMEWORK4_X64_URI;
             string framework4x86DefaultUri  = DEFAULT_FRAMEWORK4_X86_URI;
@@ -681,19 +682,23 @@ namespace dradaria.agent.module.RemediationModule
                                 // Windows Hyper V Svr         : 29
                                 tempFileName = framework4x64SCFileName;
                                 defaultDownloadURI = framework4x64SCDefaultUri;
+                                frameworkChecksum = framework4x64SCChecksum;
                             }
                             else
                             {
                                 tempFileName = framework4x64FileName;
                                 defaultDownloadURI = framework4x64DefaultUri;
+                                frameworkChecksum = framework4x64Checksum;
                             }
                             systemSubDir = KEY_SYSWOW64;
+                            installTimeout = frameworkInstallTimeout * 1000;
                         }
                         else
                         {
                             // 32 bits machine
                             tempFileName = framework4x86FileName;
                             defaultDownloadURI = framework4x86DefaultUri;
+                            frameworkChecksum = framework4x86Checksum;
                             systemSubDir = KEY_SYSTEM32;
                             installTimeout = frameworkInstallTimeout * 1000;
                         }
@@ -746,6 +751,12 @@ namespace dradaria.agent.module.RemediationModule
                                 if (Logger.IsErrorEnabled) Logger.Error(LogSignature + " Unable to retrieve .Net4 Framework installer from: " + defaultDownloadURI);
                                 throw new GenericException(LogSignature + " Unable to retrieve .Net Framework installer or invalid file");
                             }
+                        }
+                        if (!ValidateFile(frameworkFileName, frameworkChecksum, -1))
+                        {
+                            if (Logger.IsErrorEnabled) Logger.Error(LogSignature + " .Net4 Framework installer is invalid: " + frameworkFileName);
+                            DeleteInstaller(frameworkFileName);
+                            throw new GenericException(LogSignature + " Unable to retrieve .Net Framework installer or invalid file");
                         }
                     } // lock (downloadLock)
                     var info = new FileInfo(frameworkFileName);
@@ -1042,7 +1053,7 @@ namespace dradaria.agent.module.RemediationModule
                         logOptions += " ";
                     }
                     escapedOptions += string.Format("{0}={1}", pair.Key, EscapeChars(pair.Value));
-                    if (pair.Key == "AMT_PASSWORD")
+                    if (pair.Key == "AMT_PASSWORD" || pair.Key == "AGENTPROXYBASE64")
                     {
                         logOptions += string.Format("{0}=********", pair.Key);
                     }
@@ -1404,6 +1415,7 @@ namespace dradaria.agent.module.RemediationModule
                 {
 
                     if (Logger.IsWarnEnabled) Logger.WarnFormat("Uninstall: Start. TargetIP = {0}", targetIP);
+                    uninstallInitiated = true;
 
                     string adminSharePath = "";
                     if ( Utility.IsLocalHost(targetIP) )
