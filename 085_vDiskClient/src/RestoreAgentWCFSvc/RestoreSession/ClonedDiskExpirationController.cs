@@ -36,9 +36,9 @@ namespace RestoreAgentWCFSvc.RestoreSession
     {
       if (disposing)
       {
-        // This waits only 100 ms for the monitoring thread. A pass that is still unmounting may
-        // outlive this call.
-        StopDiskExpirationMonitoring(waitForExitInMilliseconds: 100);
+        // This waits for the monitoring thread to exit, so a pass that is still unmounting
+        // finishes before the exit event is disposed.
+        StopDiskExpirationMonitoring(waitForExitInMilliseconds: Timeout.Infinite);
         m_MonitoringExitEvent.Dispose();
       }
     }
