@@ -80,7 +80,12 @@ namespace RestoreAgentWCFSvc.RestoreSession
             var backups = GetBackups(out exFromHyperVisor);
             // A null list from either call is replaced by an empty array below, so the hierarchy
             // is still built, possibly empty.
-            var attachedDisks = GetDiscoveredClonedDisks(out exFromHyperVisor);
+            Exception exFromClones;
+            var attachedDisks = GetDiscoveredClonedDisks(out exFromClones);
+            if (null == exFromHyperVisor)
+            {
+                exFromHyperVisor = exFromClones;
+            }
             if (null == backups)
             {
                 backups = new Backup[0];
@@ -111,7 +116,12 @@ namespace RestoreAgentWCFSvc.RestoreSession
             LogUtility.WriteLog("SourceVMInfo::GetDiskRootedHierarchy() Called");
             exFromHyperVisor = null;
             var backups = GetBackups(out exFromHyperVisor);
-            var attachedDisks = GetDiscoveredClonedDisks(out exFromHyperVisor);
+            Exception exFromClones;
+            var attachedDisks = GetDiscoveredClonedDisks(out exFromClones);
+            if (null == exFromHyperVisor)
+            {
+                exFromHyperVisor = exFromClones;
+            }
             if (null == backups)
             {
                 backups = new Backup[0];
@@ -143,7 +153,12 @@ namespace RestoreAgentWCFSvc.RestoreSession
             ManagedDiskServices.ManagedDiskServices.BusRescan();
 
             var backups = GetBackups(out exFromHyperVisor);
-            var attachedDisks = GetDiscoveredClonedDisks(out exFromHyperVisor);
+            Exception exFromClones;
+            var attachedDisks = GetDiscoveredClonedDisks(out exFromClones);
+            if (null == exFromHyperVisor)
+            {
+                exFromHyperVisor = exFromClones;
+            }
             if (null == backups)
             {
                 backups = new Backup[0];
