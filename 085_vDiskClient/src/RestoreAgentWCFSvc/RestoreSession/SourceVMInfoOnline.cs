@@ -21,6 +21,12 @@ namespace RestoreAgentWCFSvc.RestoreSession
          /// </summary>
          private VDiskExecutor m_wcfExecutor;
 
+         /// <summary>
+         /// Shared serializer for the backup listing log output.
+         /// </summary>
+         private static readonly XmlSerializer s_iterationResultSerializer =
+             new XmlSerializer(typeof(vDiskClient.IterationResult), new Type[] { typeof(vDiskClient.Backup) });
+
          public SourceVMInfoOnline(
              vDiskClient.HyperVisorVisibleGuestInfo vmInfo,
              VDiskExecutor wcfExecutor,
@@ -61,7 +67,7 @@ namespace RestoreAgentWCFSvc.RestoreSession
                  });
 
                  // Serialize response to the verbose log
-                 XmlSerializer serializer = new XmlSerializer(typeof(vDiskClient.IterationResult), new Type[] { typeof(vDiskClient.Backup) });
+                 XmlSerializer serializer = s_iterationResultSerializer;
                  using (StringWriter writer = new StringWriter())
                  {
                      // Only RAException leads to the fallback below. An exception from this
