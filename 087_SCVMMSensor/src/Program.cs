@@ -141,7 +141,7 @@ namespace SCVMMSensor
         /// </summary>
         internal static string parseVMList(string[] psResult)
         {
-            string strOutput = "echo <?xml version=\"1.0\" encoding=\"Windows-1252\" ?>" + Environment.NewLine;
+            string strOutput = "<?xml version=\"1.0\" encoding=\"Windows-1252\" ?>" + Environment.NewLine;
             strOutput += "<telbeto>";
 
             // Example: 17 lines gives (17 - 5) / 6 = 2 records. Integer division drops a partial

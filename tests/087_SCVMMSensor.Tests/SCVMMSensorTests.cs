@@ -23,6 +23,12 @@ public class SCVMMSensorTests : IClassFixture<RemoteHost>
     }
 
     [Fact]
+    public void ListVMsStartsWithTheXmlDeclaration()
+    {
+        Assert.StartsWith("<?xmlversion=", Run("-act=ListVMs"));
+    }
+
+    [Fact]
     public void ListHostsGivesIdNameAndState()
     {
         var output = Run("-act=ListHosts");
