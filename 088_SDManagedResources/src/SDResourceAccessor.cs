@@ -54,10 +54,9 @@ namespace SDManagedResources
         private VendorResourceAccessor(String sVendorName)
         {
             this.sVendorName = sVendorName;
-            // LoadFrom resolves the file name against the current working directory, not the
-            // application base. A process started elsewhere throws FileNotFoundException here, and
-            // the instance is then never stored.
-            System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom("SDManagedResources.dll");
+            // The resources are read from this assembly itself, so neither the current working
+            // directory nor the host's application base (e.g. a snap-in host) matters.
+            System.Reflection.Assembly assembly = typeof(VendorResourceAccessor).Assembly;
             // The ResourceManager is lazy: a wrong vendor name does not fail here but on the first
             // GetString or GetObject, with MissingManifestResourceException.
             resmgr = new ResourceManager("SDManagedResources." + sVendorName, assembly);
@@ -271,9 +270,8 @@ namespace SDManagedResources
         private SDResourceAccessor(String sResourceBaseName)
         {
             this.sResourceBaseName = sResourceBaseName;
-            // Load by display name uses the normal probing rules, unlike the LoadFrom path used by
-            // VendorResourceAccessor. A load failure throws and leaves uniqueInstance null, so the
-            // next call tries again.
+            // Load by display name uses the normal probing rules. A load failure throws and leaves
+            // uniqueInstance null, so the next call tries again.
             System.Reflection.Assembly assembly = System.Reflection.Assembly.Load("SDManagedResources");
            // The base name must be the full manifest name, namespace included, for example
            // "SDManagedResources.SnapDriveResource". A mismatch surfaces only on the first lookup.
