@@ -63,27 +63,24 @@ namespace SipOptionsPingSensor
                 // twice (cseq 1 and 2), room for one challenge and one authenticated request.
                 while (lastStatus != 200 && cseq++ <= Retrys+1)
                 {
+                    string rInstance = Guid.NewGuid().ToString();
                     string temp_auth_string = "";
                     if (!string.IsNullOrEmpty(lastCommand))
                     {
                         string methode = lastCommand.Substring(0, lastCommand.IndexOf(' '));
-                        // Skips the space and the four characters of "sip:" so the URI matches the
-                        // digest uri without the scheme.
-                        string URL = lastCommand.Substring(lastCommand.IndexOf(' ') + 5);
-                        URL = URL.Substring(0, URL.IndexOf(' '));
+                        // The digest uri is the Request-URI of the request about to be sent.
+                        string URL = string.Format("sip:{0}@{1}:{2};rinstance={3}", Username, Host, Port, rInstance);
 
                         switch (lastStatus)
                         {
                             case 401:
                             case 407:
                                 // The challenge is answered from the previous request's method and
-                                // URI, but the new request gets a fresh rinstance, so its URI
-                                // differs from the one hashed.
+                                // the new request's URI.
                                 temp_auth_string = getAuthString(lastResponse, URL, methode);
                                 break;
                         }
                     }
-                    string rInstance = Guid.NewGuid().ToString();
                     string fromTag = Guid.NewGuid().ToString();
                     lastCommand = string.Format("OPTIONS sip:{0}@{1}:{2};rinstance={3} SIP/2.0\r\n", Username, Host, Port, rInstance)
                         + string.Format("Via: SIP/2.0/UDP {0}:{1};branch={2};rport\r\n", local_IP, local_port, Guid.NewGuid())
@@ -222,6 +219,7 @@ namespace SipOptionsPingSensor
             string realm = "";
             string nonce = "";
             string opaque = "";
+            string qop = "";
 
             string key = "";
             foreach (string line in response.Split('\n'))
@@ -251,6 +249,10 @@ namespace SipOptionsPingSensor
                             opaque = paras.Substring(paras.IndexOf('=') + 2).Trim();
                             opaque = opaque.Substring(0, opaque.Length - 1);
                         }
+                        else if (lowpara.Contains("qop"))
+                        {
+                            qop = "auth";
+                        }
                     }
                 }
             }
@@ -259,8 +261,16 @@ namespace SipOptionsPingSensor
             // Digest response without qop: MD5(HA1:nonce:HA2), with HA1 = MD5(user:realm:password)
             // and HA2 = MD5(method:uri).
             string hash3 = MD5Util.getMd5Hash(string.Format("{0}:{1}:{2}", hash1, nonce, hash2));
-            return string.Format("{0}: Digest username=\"{1}\",realm=\"{2}\",nonce=\"{3}\",uri=\"{4}\",response=\"{5}\",algorithm=MD5,opaque=\"{6}\"\r\n",
-                dict[key], Username, realm, nonce, URI, hash3, opaque);
+            string qopParams = "";
+            if (qop != "")
+            {
+                // With qop=auth: MD5(HA1:nonce:nc:cnonce:qop:HA2).
+                string cnonce = Guid.NewGuid().ToString().Replace("-", "");
+                hash3 = MD5Util.getMd5Hash(string.Format("{0}:{1}:00000001:{2}:auth:{3}", hash1, nonce, cnonce, hash2));
+                qopParams = string.Format(",qop=auth,nc=00000001,cnonce=\"{0}\"", cnonce);
+            }
+            return string.Format("{0}: Digest username=\"{1}\",realm=\"{2}\",nonce=\"{3}\",uri=\"{4}\",response=\"{5}\",algorithm=MD5,opaque=\"{6}\"{7}\r\n",
+                dict[key], Username, realm, nonce, URI, hash3, opaque, qopParams);
         }
         private int getStatus(string response)
         {
