@@ -160,9 +160,9 @@ namespace SnapDrive.Pelnetia.Core
 
                 foreach (System.Threading.Tasks.Task<SDSnapshotCreateResponse> backupTask in backupTaskList)
                 {
-                    // Reading Result rethrows a faulted task's exception as AggregateException, so
-                    // the checks below only ever see completed tasks.
-                    SDSnapshotCreateResponse taskResponse = backupTask.Result;
+                    // Result is read only from a task that ran to completion; an unfinished,
+                    // faulted or cancelled task gives a null reply and is reported as timed out.
+                    SDSnapshotCreateResponse taskResponse = backupTask.Status == System.Threading.Tasks.TaskStatus.RanToCompletion ? backupTask.Result : null;
                     if (!backupTask.IsCompleted || taskResponse == null || taskResponse.Message == null)
                     {
                         response.Message.SDError = (int)SDErrorCodes.E_TIMED_OUT;

@@ -268,10 +268,9 @@ namespace SnapDrive.Pelnetia.Core
                 List<SnapMirrorRelationshipStatus> resultStatus = new List<SnapMirrorRelationshipStatus>();
                 foreach (var task in updateMirrorTaskList)
                 {
-                    // Result blocks until the task ends and throws AggregateException for a
-                    // faulted task, so the IsCompleted check below only guards against other
-                    // cases.
-                    var updateResult = task.Result;
+                    // Result is read only from a task that ran to completion; an unfinished,
+                    // faulted or cancelled task gives a null result and is reported as failed.
+                    var updateResult = task.Status == TaskStatus.RanToCompletion ? task.Result : null;
 
                     if (!task.IsCompleted || updateResult == null || updateResult.Result == null)
                     {
