@@ -103,6 +103,7 @@ namespace SnapDrive.Pelnetia.Core
 			{
 				PelnetiaLogger.LogError("Failed to add files to shadow copy", e);
 				response.Result.Message = String.Format(SDResources.CIFSSHAD_FAILEDTOAD_357, e.Message);
+				response.Result.SDError = (int)SDErrorTypes.PELNETIA_E_CIFS_ERROR;
 			}
 			finally
 			{
@@ -143,6 +144,7 @@ namespace SnapDrive.Pelnetia.Core
 			{
 				PelnetiaLogger.LogError("Failed to save shadow copy snapshot", e);
 				response.Result.Message = String.Format(SDResources.CIFSSHAD_FAILEDTOSA_359, e.Message);
+				response.Result.SDError = (int)SDErrorTypes.PELNETIA_E_CIFS_ERROR;
 			}
 			finally
 			{
@@ -186,6 +188,7 @@ namespace SnapDrive.Pelnetia.Core
 			{
 				PelnetiaLogger.LogError("GetCifsShadowCopyEmsMessage() - Failed to get shadow copy EMS message", e);
 				response.Result.Message = SDResources.CIFSSHAD_EMSFAIL_286 + Environment.NewLine + e.Message;
+				response.Result.SDError = (int)SDErrorTypes.PELNETIA_E_CIFS_ERROR;
 			}
 			finally
 			{
