@@ -35,9 +35,8 @@ namespace SnapDrive.Pelnetia.Core
             this.CloneVolume = storageResource.Volume.Name + this.Suffix;
             this.CloneVolumeJunctionPath = storageResource.Volume.JunctionPath + this.Suffix;
             this.CloneVserver = ((SDNetworkResourceId)storageResource.StorageSystemId).Identity;
-            // snapLocator is dereferenced before the null check below, so a null locator throws
-            // here.
-            this.Snapshot = snapLocator.SnapshotName;
+            // A null snapLocator leaves Snapshot null.
+            this.Snapshot = (snapLocator != null) ? snapLocator.SnapshotName : null;
 
             // When the locator names a storage system and volume, the clone is made from that
             // volume, mounted at "/" + suffix. For example, "/SiClone1a2b_..." instead of the
