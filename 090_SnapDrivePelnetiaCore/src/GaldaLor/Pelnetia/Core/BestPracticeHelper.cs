@@ -237,13 +237,12 @@ namespace GaldaLor.Pelnetia.Core
                     result.Problem = string.Format(SDResources.BESTPRAC_STORCONN_PROB, responseValidate.Result.Message);
                     result.Impact = SDResources.BESTPRAC_STORCONN_IMPACT;
                     result.Resolution = SDResources.BESTPRAC_STORCONN_RES;
-                    // Only settings with a nonzero SDError are named. If none are, Aggregate
-                    // throws on the empty sequence, and the catch keeps the warning with the
-                    // success message unchanged.
+                    // Only settings with a nonzero SDError are named. If none are, the error
+                    // message is still set, with an empty name list.
                     IEnumerable<String> invalidStorageConnectionList = (from setting in responseValidate.SettingsValidated where (setting.Result.SDError != 0) select setting.StorageConnectionSetting.Name);
                     // Unlike the share checks, this join keeps the original order: A, B gives
                     // "A,B".
-                    var shareData = invalidStorageConnectionList.Aggregate((setting, nextSetting) => setting + "," + nextSetting);
+                    var shareData = string.Join(",", invalidStorageConnectionList);
                     result.Message = string.Format(SDResources.BESTPRAC_STORCONN_ERROR, shareData);
 
                     foreach (var setting in responseValidate.SettingsValidated)
@@ -330,16 +329,15 @@ namespace GaldaLor.Pelnetia.Core
             {
                 foreach (Task<BestPracticeResult> task in enumerationTaskList)
                 {
-                    // Only completed tasks contribute results. A faulted or cancelled task also
-                    // counts as completed, so reading its Result throws here and is rethrown as
-                    // PelnetiaException.
-                    if (task.IsCompleted)
+                    // Only tasks that ran to completion contribute results. A faulted or cancelled
+                    // task is handled like a still-running one.
+                    if (task.Status == TaskStatus.RanToCompletion)
                     {
                         response.BestPracticeResultList.Add(task.Result);
                     }
                     else
                     {
-                        // Any still-running task marks the whole response with error 102. Results
+                        // Any still-running, faulted or cancelled task marks the whole response with error 102. Results
                         // from the completed tasks are still kept.
                         response.Result.SDError = 102;
                         response.Result.Message = SDResources.BESTPRAC_DEBUG_FAILED;
