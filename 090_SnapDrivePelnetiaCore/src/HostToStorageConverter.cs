@@ -128,8 +128,7 @@ namespace SnapDrive.Pelnetia.Core
                 }
 
                 // An empty but non-null hostResources passes every check above, and this call then
-                // dereferences FirstOrDefault() on null; the catch below reports the failure as an
-                // PelnetiaException.
+                // returns no converter, so null is returned.
                 IHostToStorageConverter converter = HostToStorageConverterFactory.GetConverter(hostResources);
                 
                 if (converter == null)

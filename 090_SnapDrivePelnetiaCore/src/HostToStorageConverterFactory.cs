@@ -23,7 +23,7 @@ namespace SnapDrive.Pelnetia.Core
         /// <returns></returns>
         internal static IHostToStorageConverter GetConverter(IEnumerable<SDStorageResource> hostResources)
         {
-            if (hostResources == null)
+            if (hostResources == null || !hostResources.Any())
             {
                 return null;
             }
