@@ -142,7 +142,7 @@ namespace SnapDrive.Pelnetia.Core
                     // relationship.
                     destSnapMirrorRelationList = destSnapMirrorRelationList.GetSnapMirrorInfo(request.StorageSystem,
                                                                                               request.Name,
-                                                                                              true,
+                                                                                              false,
                                                                                               GetMirrorRelationShipScope.GET_WRT_DESTINATION);
                 }
 
