@@ -150,11 +150,23 @@ namespace SnapDrive.Pelnetia.Core
 
                 foreach (var removeTask in removeTaskList)
                 {
-                    // Result blocks until the task ends and rethrows a faulted task's exception
-                    // wrapped in an AggregateException, so by the IsCompleted check below a task
-                    // is always completed; a task that faulted never reaches it, and a null
-                    // deleteResults array from a task throws here.
-                    var delResponses = removeTask.Result;
+                    // Result blocks until the task ends; a faulted task gives one failure result
+                    // with the generic removal error. A null deleteResults array from a task
+                    // throws here.
+                    SDSnapshotsDeleteResponse delResponses;
+                    try
+                    {
+                        delResponses = removeTask.Result;
+                    }
+                    catch (AggregateException)
+                    {
+                        var failed = new SnapshotDeleteResult();
+                        failed.Message = new SDMessage();
+                        failed.Message.SDError = (int)SDError.ERRNSF_FAILURE;
+                        failed.Message.Message = SDResources.REMOVEBA_ERRORREMOV_399 + Environment.NewLine;
+                        deleteResults.Add(failed);
+                        continue;
+                    }
                     foreach (var delRes in delResponses.deleteResults)
                     {
                         var result = new SnapshotDeleteResult();
@@ -223,9 +235,9 @@ namespace SnapDrive.Pelnetia.Core
                 IEnumerable<RemoveSnapshotResult> removeSnapResults = GetSnapRemoveResultforVolumes(taskData.Volumes,
                                                                                             removeSnapResponse);
                 // GetSnapRemoveResultforVolumes returns null when the response or its
-                // SnapshotResults is null, and enumerating null throws here, so the response must
-                // carry SnapshotResults.
-                foreach (var delRes in removeSnapResults)
+                // SnapshotResults is null; a single null entry is then enumerated so one failure
+                // result is produced.
+                foreach (var delRes in removeSnapResults ?? new RemoveSnapshotResult[] { null })
                 {
                     var result = new SnapshotDeleteResult();
                     result.Message = new SDMessage();
