@@ -32,8 +32,8 @@ namespace SnapDrive.Pelnetia.Core
         /// <summary>
         /// Entry point for a delete request. A response is always returned: any exception is turned
         /// into an error response, and a start event plus either a complete or a failed event is
-        /// written. The request must hold at least one inParam, because its first SnapshotName
-        /// labels every event.
+        /// written. The first inParam's SnapshotName labels every event (empty when there is
+        /// none).
         /// </summary>
         public static SDSnapshotsDeleteResponse Remove(SDSnapshotsDeleteRequest request)
         {
@@ -151,15 +151,18 @@ namespace SnapDrive.Pelnetia.Core
                 errorMessage = errorMessage.TrimEnd(trimArray);
                 // success stays true when deleteResults is empty, so a request with no results is
                 // logged as complete.
+                string eventSnapshotName = (request != null && request.inParams != null && request.inParams.Any() &&
+                                            request.inParams[0] != null && request.inParams[0].SnapshotLocator != null)
+                                           ? request.inParams[0].SnapshotLocator.SnapshotName : string.Empty;
                 if (success)
                 {
                     PelnetiaLogger.LogEvent(EventLogEntryType.Information, RemoveSnapshotEventCategory,
-                        RemoveSnapshotCompleteEventId, request.inParams[0].SnapshotLocator.SnapshotName);
+                        RemoveSnapshotCompleteEventId, eventSnapshotName);
                 }
                 else
                 {
                     PelnetiaLogger.LogEvent(EventLogEntryType.Error, RemoveSnapshotEventCategory,
-                        RemoveSnapshotFailedEventId, request.inParams[0].SnapshotLocator.SnapshotName,
+                        RemoveSnapshotFailedEventId, eventSnapshotName,
                         errorMessage, errorCode, errorEventMessage);
                 }
 
