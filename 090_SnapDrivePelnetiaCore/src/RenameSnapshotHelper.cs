@@ -62,9 +62,19 @@ namespace SnapDrive.Pelnetia.Core
                 // The outcome is rebuilt from the response rather than from whether an exception
                 // occurred, so a partial failure returned by the helpers is still logged as an
                 // error event. If the request was null or empty, the error response has no
-                // results, so success stays true, but reading inParams[0] below then throws from
-                // inside finally.
+                // results, so the outcome is marked as failed and the event names are left empty.
                 bool success = true;
+                string oldSnapshotName = string.Empty;
+                string newSnapshotName = string.Empty;
+                if ((request != null) && (request.inParams != null) && (request.inParams.Count() > 0))
+                {
+                    oldSnapshotName = request.inParams[0].OldSnapshot.SnapshotName;
+                    newSnapshotName = request.inParams[0].NewSnapshotName;
+                }
+                else
+                {
+                    success = false;
+                }
                 string resourceName = string.Empty;
                 string strResultBrief = string.Empty;
                 string strResultLong = string.Empty;
@@ -117,13 +127,13 @@ namespace SnapDrive.Pelnetia.Core
 
                 if (success)
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, 5L, 109L, new String[] { request.inParams[0].OldSnapshot.SnapshotName, request.inParams[0].NewSnapshotName });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, 5L, 109L, new String[] { oldSnapshotName, newSnapshotName });
                 }
                 else
                 {
                     // The error event also carries the comma-joined resources and both error
                     // strings built above.
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 5L, 3221487636L, new String[] { request.inParams[0].OldSnapshot.SnapshotName, request.inParams[0].NewSnapshotName, resourceName, strResultBrief, strResultLong });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 5L, 3221487636L, new String[] { oldSnapshotName, newSnapshotName, resourceName, strResultBrief, strResultLong });
                 }
                 
                 PelnetiaLogger.LogEndFunction();
@@ -219,7 +229,7 @@ namespace SnapDrive.Pelnetia.Core
 
                 SDSnapshotsRenameResponse response = new SDSnapshotsRenameResponse();
                 List<SnapshotRenameResult> results = new List<SnapshotRenameResult>();
-                foreach (SnapshotRenameParams spec in request.inParams)
+                foreach (SnapshotRenameParams spec in ((request != null) && (request.inParams != null)) ? request.inParams : new SnapshotRenameParams[0])
                 {
                     SnapshotRenameResult result = new SnapshotRenameResult();
                     result.Snapshot = spec.OldSnapshot;
