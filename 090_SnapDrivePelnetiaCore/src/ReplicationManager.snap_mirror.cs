@@ -211,17 +211,18 @@ namespace SnapDrive.Pelnetia.Core
             {
                 // A failed validation also reaches here, so request may be null. Message.Message
                 // is read without a null check on the error path.
+                string sourceSnapshotName = request != null ? request.SourceSnapshotName : string.Empty;
                 if (response1.Message.SDError == 0)
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, 8L, 113L, new string[] { request.SourceSnapshotName, destinationSnapshotName });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, 8L, 113L, new string[] { sourceSnapshotName, destinationSnapshotName });
                 }
                 else if (response1.Message.Message.ToLower().Contains("another transfer is in progress"))
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Warning, 8L, 3221487638L, new string[] { request.SourceSnapshotName, storageSystemName, storageVolumeName, response1.Message.SDError.ToString(), response1.Message.Message });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Warning, 8L, 3221487638L, new string[] { sourceSnapshotName, storageSystemName, storageVolumeName, response1.Message.SDError.ToString(), response1.Message.Message });
                 }
                 else
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 8L, 3221487638L, new string[] { request.SourceSnapshotName, storageSystemName, storageVolumeName, response1.Message.SDError.ToString(), response1.Message.Message });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 8L, 3221487638L, new string[] { sourceSnapshotName, storageSystemName, storageVolumeName, response1.Message.SDError.ToString(), response1.Message.Message });
                 }
                 PelnetiaLogger.LogEndFunction();
             }
