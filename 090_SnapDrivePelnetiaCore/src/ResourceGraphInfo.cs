@@ -161,10 +161,10 @@ namespace SnapDrive.Pelnetia.Core
                             select graph.GetStorageSystemDirectories();
 
                 // Only the first resource whose name matches (ignoring case) counts, even if it
-                // yields null. With no match, First() throws InvalidOperationException, which is
-                // not caught here, so the caller gets the exception, not null. A resource with a
+                // yields null. With no match, FirstOrDefault() returns null, like the other
+                // not-found cases. A resource with a
                 // null graph is skipped and a later match can be used.
-                return query.First();
+                return query.FirstOrDefault();
             }
             finally
             {
