@@ -202,6 +202,7 @@ namespace SnapDrive.Pelnetia.Core
                         PelnetiaException ex = new PelnetiaException(SDResources.RESTOREB_ERRORINVAL_434,
                             SDResources.BACKUPHE_PLEASECHEC_339);
                         PelnetiaLogger.LogError(ex.ToString());
+                        throw ex;
                     }
                 }
 
@@ -491,7 +492,7 @@ namespace SnapDrive.Pelnetia.Core
                     {
                         foreach (CreateCloneResult result in cloneResult)
                         {
-                            if (result != null || result.SDError != (int)SDErrorCodes.SD_ERR_SUCCESS)
+                            if (result != null && result.SDError != (int)SDErrorCodes.SD_ERR_SUCCESS)
                             {
                                 response.Message.SDError = result.SDError;
                                 if (!string.IsNullOrEmpty(result.Message))
@@ -549,7 +550,7 @@ namespace SnapDrive.Pelnetia.Core
                     {
                         foreach (CreateCloneDirectoryResult result in cloneResult)
                         {
-                            if (result != null || result.SDError != (int)SDErrorCodes.SD_ERR_SUCCESS)
+                            if (result != null && result.SDError != (int)SDErrorCodes.SD_ERR_SUCCESS)
                             {
                                 response.Message.SDError = result.SDError;
                                 if (!string.IsNullOrEmpty(result.Message))
@@ -808,7 +809,7 @@ namespace SnapDrive.Pelnetia.Core
                             // broader entry. The match is case-insensitive substring containment,
                             // not a path-prefix test.
                             List<SDStorageResource> toRemove = restoreDirList.FindAll(sdResource =>
-                                sdResource.ResourceName.ToLower().Contains(dirPath.ToLower()));
+                                sdResource.ResourceName.ToLower().Contains(dirPath.ToLower() + "\\"));
 
                             if (toRemove != null && toRemove.Count() > 0)
                             {
@@ -1473,7 +1474,7 @@ namespace SnapDrive.Pelnetia.Core
                     response.Message.Message = SDResources.SNAPSHOTCONNECT_SECONDARY_FAILED;
                 }
 
-                if (snapshotConnectResponse.Message.SDError != (int)SDErrorCodes.SD_ERR_SUCCESS ||
+                else if (snapshotConnectResponse.Message.SDError != (int)SDErrorCodes.SD_ERR_SUCCESS ||
                     snapshotConnectResponse.ConnectedResources.Count() == 0)
                 {
                     PelnetiaLogger.LogError("Error returred from mounting snapshot from SnapVault secondary.");
@@ -1517,7 +1518,7 @@ namespace SnapDrive.Pelnetia.Core
                     response.Message.Message = SDResources.SNAPSHOTDISCONNECT_SECONDARY_FAILED;
                 }
 
-                if (snapshotDisconnectResponse.Message.SDError != (int)SDErrorCodes.SD_ERR_SUCCESS)
+                else if (snapshotDisconnectResponse.Message.SDError != (int)SDErrorCodes.SD_ERR_SUCCESS)
                 {
                     PelnetiaLogger.LogError("Error returned from dismounting snapshot from SnapVault secondary.");
                     response.Message.SDError = snapshotDisconnectResponse.Message.SDError;
