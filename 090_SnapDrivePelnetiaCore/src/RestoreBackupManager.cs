@@ -61,9 +61,9 @@ namespace SnapDrive.Pelnetia.Core
                 }
                 else
                 {
-                    // A null response or message here throws from inside finally and hides the
-                    // original result.
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 5, 0xC0040015, new[] { request.SnapshotRestoreParams[0].Snapshots[0].SnapshotName, response.Message.SDError.ToString(), response.Message.Message });
+                    // A null response or message here is logged with empty details so the
+                    // original result is kept.
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 5, 0xC0040015, new[] { request.SnapshotRestoreParams[0].Snapshots[0].SnapshotName, response != null && response.Message != null ? response.Message.SDError.ToString() : string.Empty, response != null && response.Message != null ? response.Message.Message : string.Empty });
                 }
 
                 PelnetiaLogger.LogEndFunction();
@@ -85,8 +85,8 @@ namespace SnapDrive.Pelnetia.Core
 
                 bool isRestoreFromSnapVaultSecondary = SortResourcesPerRestoreTypeAndCheckLicense(request, true, out snapRestoreResourceDict, out snapVaultRestoreResourceDict, out snapMirrorNoStageContunuityLocatorFileListDict);
                 // The secondary path is taken only when at least one secondary dictionary holds
-                // entries; after it, resources restored from primary in the same request are not
-                // processed, because this branch always returns.
+                // entries; after it, resources restored from primary in the same request are
+                // processed below.
                 if (isRestoreFromSnapVaultSecondary &&
                         ((snapVaultRestoreResourceDict != null && snapVaultRestoreResourceDict.Count() > 0)
                         || (snapMirrorNoStageContunuityLocatorFileListDict != null && snapMirrorNoStageContunuityLocatorFileListDict.Count() > 0)))
@@ -97,13 +97,19 @@ namespace SnapDrive.Pelnetia.Core
                         return response;
                     }
 
-                    // After the secondary restore, every requested resource is checked in place;
+                    // After the secondary restore, every requested resource not left for the
+                    // primary restore is checked in place;
                     // for a wildcard only its parent directory is checked, and a wildcard with no
                     // directory part is skipped.
                     foreach (SnapshotRestoreParam1 inParm in request.SnapshotRestoreParams)
                     {
                         foreach (SDStorageResource primaryResource in inParm.StorageResources)
                         {
+                            if (snapRestoreResourceDict != null && snapRestoreResourceDict.Keys.Any(key => PathUtils.IsSameNtfsPath(key.ResourceName, primaryResource.ResourceName)))
+                            {
+                                continue;
+                            }
+
                             bool verifyDestinationResourceFailed = false;
                             if (primaryResource.ResourceName.EndsWith("*"))
                             {
@@ -141,7 +147,10 @@ namespace SnapDrive.Pelnetia.Core
                     }
 
 
-                    return response;
+                    if (snapRestoreResourceDict == null || snapRestoreResourceDict.Count() <= 0)
+                    {
+                        return response;
+                    }
                 }
 
 
@@ -150,8 +159,7 @@ namespace SnapDrive.Pelnetia.Core
                 //List of SDStorageResource in the sortedResourceGraph
                 List<SDStorageResource> sdStorageResourceList;
 
-                // If no resource is left for primary restore, response stays null here and the
-                // caller's finally block would dereference it.
+                // If no resource is left for primary restore, response stays null here.
                 if (snapRestoreResourceDict != null && snapRestoreResourceDict.Count() > 0)
                 {
                     // Get the restore resources from request and create SDStorageSystemResource-SDStorageObjectType mapping
@@ -166,7 +174,15 @@ namespace SnapDrive.Pelnetia.Core
                     // Construct the resource graph by namespaces (by file system: by storage system)
                     StorageSystemResourceGraphInfo storageSystemResourceGraphInfo = ResourceGraphHelper.GetResourceGraphInfoPerStorageSystem(storageResourceList.ToArray());
 
-                    response = RestoreResource(request, storageSystemResourceGraphInfo);
+                    SDSnapshotRestoreResponse1 primaryResponse = RestoreResource(request, storageSystemResourceGraphInfo);
+                    if (response == null)
+                    {
+                        response = primaryResponse;
+                    }
+                    else
+                    {
+                        RestoreBackupHelper.GenerateRestoreResponse(response, primaryResponse);
+                    }
                 }
 
                 return response;
@@ -795,8 +811,8 @@ namespace SnapDrive.Pelnetia.Core
                     return response;
                 }
                 SDSnapshotRestoreResponse1 localResp = null;
-                // The two dictionaries are handled one after the other; when both are filled, the
-                // second result overwrites the message and error of the first.
+                // The two dictionaries are handled one after the other; when both are filled, a
+                // failure of the first is kept over a later success of the second.
                 if (snapVaultRestoreResourceDict.Count() > 0)
                 {
                     localResp = RestoreBackupStrategyManager.GetRestoreBackupFromSecondaryStrategy(snapVaultRestoreResourceDict).RestoreFromSnapVaultSecondary(bSMB, snapVaultRestoreResourceDict, snapLocatorFileListDict);
@@ -823,7 +839,7 @@ namespace SnapDrive.Pelnetia.Core
                         response.Message.SDError = (int)SnapDriveError.RestoreFromSnapVaultFailed;
                         response.Message.Message = SDResources.SNAPSHOTCONNECT_SECONDARY_FAILED;
                     }
-                    else
+                    else if (response.Message.SDError == (int)SnapDriveError.NoError)
                     {
                         response.Message.SDError = localResp.Message.SDError;
                         response.Message.Message = localResp.Message.Message;
