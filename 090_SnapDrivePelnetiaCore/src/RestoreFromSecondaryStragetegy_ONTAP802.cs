@@ -75,9 +75,9 @@ namespace SnapDrive.Pelnetia.Core
                     string sharePath = CifsShareUtils.GetCifsShareFromPath(snapInfo.Value.AccessPoint.ResourceName).ToLower();
 
                     var query = from snapLocator in snapLocatorUniqueShareList
-                                where snapLocator.AccessPoint.ResourceName.StartsWith(sharePath, true, null)
+                                where CifsShareUtils.GetCifsShareFromPath(snapLocator.AccessPoint.ResourceName).Equals(sharePath, StringComparison.OrdinalIgnoreCase)
                                 select snapLocator;
-                    // Only the first locator whose share matches a prefix already in the list is
+                    // Only the first locator whose share is already in the list is
                     // mounted; later ones reuse that mount.
                     if (query == null || query.Count() <= 0)
                     {
