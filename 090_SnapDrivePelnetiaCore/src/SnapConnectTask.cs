@@ -346,7 +346,8 @@ namespace SnapDrive.Pelnetia.Core
                                 failedResource += cloneResourceMap.Value.Result.Message;
                              
                                 if (cloneResourceMap.Value.Result.Message.ToLower().Contains("aggregate")
-                                    && cloneResourceMap.Value.Result.Message.ToLower().Contains("does not exist"))
+                                    && cloneResourceMap.Value.Result.Message.ToLower().Contains("does not exist")
+                                    && cloneResourceMap.Value.StorageSystemDirectory != null)
                                 {
                                     // This extra hint applies only to directory resources, since
                                     // StorageSystemDirectory is set only for them.
