@@ -47,7 +47,7 @@ namespace SnapDrive.Pelnetia.Core
                         }
                         // Lazy projection. It runs only when a share check enumerates it, and it
                         // stays null when no storage systems are known.
-                        sDStorageResources = sDStorageObjectGraphs.Select(storageObjectGraph => storageObjectGraph.HostResource);
+                        sDStorageResources = sDStorageObjectGraphs?.Select(storageObjectGraph => storageObjectGraph.HostResource);
                     }
                 }
 
