@@ -486,6 +486,7 @@ namespace SnapDrive.Pelnetia.Core
 
                 // Get all the rules for all the saved policies of the relationships.
                 IEnumerable<RetentionPolicyRule> rules = relationshipResponse.RelationshipRetentionPolicyRuleInfo.SelectMany(ruleInfo =>
+                    ruleInfo.RetentionPolicyRules == null ? Enumerable.Empty<RetentionPolicyRule>() :
                     ruleInfo.RetentionPolicyRules.Select(policyRule => policyRule));
 
                 return rules;
