@@ -194,11 +194,11 @@ namespace SnapDrive.Pelnetia.Core
                     foreach (SnapMirrorRelationship relation in relationList)
                     {
                         SetRetentionPolicyRuleResult result = new SetRetentionPolicyRuleResult();
-                        // result.Result is the same SDMessage object as response.Message, not a
-                        // copy, so every relationship's result reflects whatever error any
-                        // destination wrote last, including destinations that finish after this
-                        // result is added.
-                        result.Result = response.Message;
+                        // result.Result holds the outcome reported by this relationship's own
+                        // destination, independent of other destinations.
+                        result.Result = (null == ruleResponse || null == ruleResponse.Result)
+                            ? new SDMessage { SDError = (int)Constants.SDErrorCodes.SD_SNAPMIRROR_POLICY_ERROR, Message = SDResources.FAILED_SET_SNAPMIRRORPOLICYRULE }
+                            : ruleResponse.Result;
                         result.SnapMirrorRelationship = relation;
 
                         lock (results)
@@ -337,10 +337,11 @@ namespace SnapDrive.Pelnetia.Core
                     foreach (SnapMirrorRelationship relation in relationList)
                     {
                         RemoveRetentionPolicyRuleResult result = new RemoveRetentionPolicyRuleResult();
-                        // The result shares the response.Message object, so a later failure on
-                        // another destination shows up in results already recorded for
-                        // destinations that succeeded.
-                        result.Result = response.Message;
+                        // The result holds the outcome reported by this relationship's own
+                        // destination, independent of other destinations.
+                        result.Result = (null == ruleResponse || null == ruleResponse.Result)
+                            ? new SDMessage { SDError = (int)Constants.SDErrorCodes.SD_SNAPMIRROR_POLICY_ERROR, Message = SDResources.FAILED_REMOVE_SNAPMIRRORPOLICYRULE }
+                            : ruleResponse.Result;
                         result.SnapMirrorRelationship = relation;
 
                         lock (results)
