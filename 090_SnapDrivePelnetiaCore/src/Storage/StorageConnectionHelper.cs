@@ -51,7 +51,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                     anchorSetting = processedSetting;
                     // If some entry already carries an error of this exception type, nothing more
                     // is changed.
-                    if (processedSetting.LastError.GetType() == ex.GetType()) return;
+                    if (processedSetting.LastError != null && processedSetting.LastError.GetType() == ex.GetType()) return;
                 }
                 // Otherwise the last entry in the list takes the exception, overwriting its
                 // previous error.
@@ -209,7 +209,10 @@ namespace SnapDrive.Pelnetia.Core.Storage
                         resultStatus = setting.LastError.ToSDMessage();
                     }
                     //since the primary setting failed mark the overall success as false
-                    overallResultStatus = resultStatus;
+                    overallResultStatus = new SDMessage();
+                    overallResultStatus.SDError = resultStatus.SDError;
+                    overallResultStatus.Message = resultStatus.Message;
+                    overallResultStatus.Source = resultStatus.Source;
                 }
                 else
                 {
