@@ -505,16 +505,16 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 commandProcess = new Process();
                 commandProcess.StartInfo = startInfo;
                 commandProcess.Start();
-                // Reads all output before waiting, so the child cannot block on a full stdout
-                // pipe. This call returns only when the stream closes, so the 30 second wait below
-                // applies only after that.
-                result = commandProcess.StandardOutput.ReadToEnd();
+                // Wait 30 seconds
+                const int WAIT_TIME_MS = 30 * 1000;
+                // Reads output in the background so the child cannot block on a full stdout
+                // pipe. The read is bounded by the 30 second wait, as is the exit below.
+                var outputTask = commandProcess.StandardOutput.ReadToEndAsync();
+                result = outputTask.Wait(WAIT_TIME_MS) ? outputTask.Result : null;
                 if (result == null)
                 {
                     result = string.Empty;
                 }
-                // Wait 30 seconds
-                const int WAIT_TIME_MS = 30 * 1000;
                 if (!commandProcess.HasExited)
                 {
                     commandProcess.WaitForExit(WAIT_TIME_MS);
@@ -553,8 +553,12 @@ namespace SnapDrive.Pelnetia.Core.Storage
         private static string QuoteArgument(string value)
         {
             // Values with no space, tab or quote go out unchanged. Null or empty comes back as
-            // given, so an empty password adds nothing to the command line.
-            if (string.IsNullOrEmpty(value) || value.IndexOfAny(new[] { ' ', '\t', '"' }) < 0)
+            // an empty quoted pair, so the switch still gets a value.
+            if (string.IsNullOrEmpty(value))
+            {
+                return "\"\"";
+            }
+            if (value.IndexOfAny(new[] { ' ', '\t', '"' }) < 0)
             {
                 return value;
             }
