@@ -246,9 +246,10 @@ namespace SnapDrive.Pelnetia.Core
         public SDCloneSplitStartResponse SDCloneSplitStart(SDCloneSplitStartRequest request)
         {
 
-            // This reads request.StorageResources[0] before the null check below. A null request
-            // or an empty list makes it throw, and that happens outside the try.
-            PelnetiaLogger.LogEvent(System.Diagnostics.EventLogEntryType.Information, 20, 126 /*CloneSplitStartMessage*/, new string[] { request.StorageResources[0].ResourceName });
+            // The start event is logged only when the request carries at least one resource; the
+            // validation below reports anything else.
+            if (request != null && request.StorageResources != null && request.StorageResources.Any())
+                PelnetiaLogger.LogEvent(System.Diagnostics.EventLogEntryType.Information, 20, 126 /*CloneSplitStartMessage*/, new string[] { request.StorageResources[0].ResourceName });
 
 
             SDCloneSplitStartResponse response = new SDCloneSplitStartResponse();
@@ -341,8 +342,9 @@ namespace SnapDrive.Pelnetia.Core
         /// </summary>
         public SDCloneSplitStopResponse SDCloneSplitStop(SDCloneSplitStopRequest request)
         {
-            // This has the same index [0] access before validation as the start method.
-            PelnetiaLogger.LogEvent(System.Diagnostics.EventLogEntryType.Information, 20, 127 /*CloneSplitStopMessage*/, new string[] { request.StorageResources[0].ResourceName });
+            // As in the start method, the event is logged only when the request has a resource.
+            if (request != null && request.StorageResources != null && request.StorageResources.Any())
+                PelnetiaLogger.LogEvent(System.Diagnostics.EventLogEntryType.Information, 20, 127 /*CloneSplitStopMessage*/, new string[] { request.StorageResources[0].ResourceName });
 
             SDCloneSplitStopResponse response = new SDCloneSplitStopResponse();
             response.SplitStopResults = new SplitStopResult[1];
