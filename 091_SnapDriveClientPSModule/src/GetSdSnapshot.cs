@@ -265,10 +265,14 @@ namespace SnapDrive.Client.PSModule
                     {
                         foreach (SDStorageSnapshot storageSnap in listSnapResponse.Snapshots)
                         {
-                            // Unlike the single-path branch, there is no wrapping here. A snapshot
-                            // that is not an SDSnapshot gives null, and reading AccessPoint then
-                            // throws into the terminating catch.
+                            // As in the single-path branch, a snapshot that is not already an
+                            // SDSnapshot is wrapped, and its unique id is copied across.
                             SDSnapshot snap = storageSnap.Snapshot as SDSnapshot;
+                            if (snap == null && storageSnap.Snapshot != null)
+                            {
+                                snap = new SDSnapshot(storageSnap.Snapshot);
+                                snap.SnapshotInstanceUuid = storageSnap.SnapshotUniqueId;
+                            }
                             string path=string.Empty;
                             if (snap.AccessPoint != null)
                             {
