@@ -205,9 +205,8 @@ namespace SnapDrive.Client.PSModule
 
             foreach (SDGetStorageResult result in response.GetStorageResults)
             {
-                // A failed result that still carries a graph is written out. It is skipped only
-                // when both the error code is set and the graph is null.
-                if ((SDAPIErrors)result.SDError != SDAPIErrors.SUCCESS && result.StorageObjectGraph == null)
+                // A result is skipped when either the error code is set or the graph is null.
+                if ((SDAPIErrors)result.SDError != SDAPIErrors.SUCCESS || result.StorageObjectGraph == null)
                 {
                     this.WriteError(new ErrorRecord(new PelnetiaException(string.Format(SDResources.GETSDSTO_FAILEDTOGE_15, result.HostResource.ResourceName)), SDResources.GETSDSTO_FAILEDTOGE_16, ErrorCategory.ObjectNotFound, result.HostResource));
                     continue;
