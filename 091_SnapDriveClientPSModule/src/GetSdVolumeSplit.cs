@@ -64,6 +64,10 @@ namespace SnapDrive.Client.PSModule
                 }
                 base.ProcessRecord();
             }
+            catch (PipelineStoppedException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 // Terminating errors raised inside the try block are also caught here and raised

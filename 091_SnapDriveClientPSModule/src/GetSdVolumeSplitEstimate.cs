@@ -67,9 +67,13 @@ namespace SnapDrive.Client.PSModule
                     WriteObject(sdSplitEstimateResult);
                 }
             }
+            catch (PipelineStoppedException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
-                // Any exception, including terminating errors thrown above in the try block, is
+                // Any other exception, including terminating errors thrown above in the try block, is
                 // raised again with the VOLUMESPLIT_FAILED id and only the original message.
                 bOperationSuccess = false;
                 ThrowTerminatingError(new ErrorRecord(new Exception(ex.Message),
