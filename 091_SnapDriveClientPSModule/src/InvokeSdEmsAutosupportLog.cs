@@ -40,7 +40,7 @@ namespace SnapDrive.Client.PSModule
         [Parameter(ParameterSetName = "StorageSystem",
             Position = 1, Mandatory = true, ValueFromPipelineByPropertyName = true,
            HelpMessage = "ID of event. A user defined event-id, range [0..2^32-2].")]
-        [ValidateRange(0, 4294967294u)]
+        [ValidateRange(0u, 4294967294u)]
         public int EventId { get; set; }
 
         /// <summary>Name of the application invoking the cmdlet.</summary>
