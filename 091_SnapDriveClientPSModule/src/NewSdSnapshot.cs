@@ -64,6 +64,12 @@ namespace SnapDrive.Client.PSModule
 
         protected override void ProcessRecord()
         {
+            ShouldProcessReason reason;
+            string target = String.Join(", ", Path);
+            if (!ShouldProcess(target, target + SDResources.REMOVESD_DOYOUWANTT_56, MyCmdletName, out reason))
+            {
+                return;
+            }
             try
             {
                 WriteDebug("new-sdsnapshot processrecord");
