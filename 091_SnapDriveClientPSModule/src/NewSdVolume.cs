@@ -425,6 +425,11 @@ namespace SnapDrive.Client.PSModule
         /// </summary>
         protected override void ProcessRecord()
         {
+            ShouldProcessReason reason;
+            if (!ShouldProcess(Name, Name + SDResources.REMOVESD_DOYOUWANTT_56, MyCmdletName, out reason))
+            {
+                return;
+            }
             try
             {
                 // A new request is built for every pipeline record, so values from one piped
