@@ -216,7 +216,7 @@ namespace SnapDrive.Client.PSModule
                             // The failure message and error target cast the access point to
                             // SDStorageResource; a result located only by storage system and
                             // volume carries no access point.
-                            string errMsg = string.Format(SDResources.RENAMESD_RENAMEOPER_65, ((SDStorageResource)snapResponse.Snapshot.AccessPoint).ToString(), snapResponse.Message.Message);
+                            string errMsg = string.Format(SDResources.RENAMESD_RENAMEOPER_65, Convert.ToString((SDStorageResource)snapResponse.Snapshot.AccessPoint), snapResponse.Message.Message);
                             WriteError(new ErrorRecord(new Exception(errMsg), errMsg, ErrorCategory.InvalidResult, ((SDStorageResource)snapResponse.Snapshot.AccessPoint)));
                         }
                     }

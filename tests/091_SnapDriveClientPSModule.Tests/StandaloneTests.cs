@@ -88,6 +88,14 @@ public class StandaloneTests : IClassFixture<StandaloneTests.Controller>, IDispo
     }
 
     [Fact]
+    public void AnUnknownSnapshotNameOfAVolumeEndsWithTheControllersReason()
+    {
+        var error = Assert.Throws<ActionPreferenceStopException>(() =>
+            new RenameSdSnapshot { StorageSystem = "svm1", VolumeName = "vol_data", Snapshot = "nosuch", NewName = "x" }.Invoke());
+        Assert.Contains("Snapshot \"nosuch\" of volume \"vol_data\" does not exist", error.Message);
+    }
+
+    [Fact]
     public void AWrongControllerPasswordIsRefusedUnlessTheSettingGoesToTheLegacyStore()
     {
         var wrong = new SecureString();
