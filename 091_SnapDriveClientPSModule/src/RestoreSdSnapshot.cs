@@ -164,8 +164,8 @@ namespace SnapDrive.Client.PSModule
                     foreach (object o in Path)
                     {
                         //Validate the path whether it is root or not
-                        Uri pathUri = new Uri(o as string);
-                        if (pathUri.IsUnc)
+                        Uri pathUri;
+                        if (Uri.TryCreate(Convert.ToString(o), UriKind.Absolute, out pathUri) && pathUri.IsUnc)
                         {
                             if (pathUri.Segments != null)
                             {
