@@ -47,6 +47,11 @@ namespace SnapDrive.Client.PSModule
         private Nullable<UInt16> port = null;
 
         /// <summary>
+        /// Port bound on the command line, which applies to every record.
+        /// </summary>
+        private Nullable<UInt16> boundPort = null;
+
+        /// <summary>
         /// Time out connection.
         /// </summary>
         private Int32 timeout = 60000;
@@ -272,6 +277,12 @@ namespace SnapDrive.Client.PSModule
         {
             get { return this.invokedBySnapDriveLegacy; }
             set { this.invokedBySnapDriveLegacy = (bool)value; }
+        }
+
+        protected override void BeginProcessing()
+        {
+            this.boundPort = this.port;
+            base.BeginProcessing();
         }
 
         /// <summary>
@@ -811,6 +822,7 @@ namespace SnapDrive.Client.PSModule
             // the named parameter sets.
             this.StorageSystem = null;
             this.DefaultSetting = false;
+            this.port = this.boundPort;
             this.cmdletSettingsToSave = new List<SDConfigurationStorageConnectionSetting>();
         }
 
