@@ -93,6 +93,12 @@ namespace SnapDrive.Client.PSModule
       /// <summary>ProcessRecord Method</summary>
       protected override void ProcessRecord()
       {
+        string target = ParameterSetName == PARAMETER_SET_PATH ? Convert.ToString(Path) : SourceStorageSystem + ":" + SourceVolumeName;
+        ShouldProcessReason reason;
+        if (!ShouldProcess(target, target + SDResources.REMOVESD_DOYOUWANTT_56, MyCmdletName, out reason))
+        {
+          return;
+        }
         try
         {
         WriteDebug(String.Format("{0} processrecord", MyCmdletName));

@@ -194,6 +194,11 @@ namespace SnapDrive.Client.PSModule
 
         protected override void ProcessRecord()
         {
+            ShouldProcessReason reason;
+            if (!ShouldProcess(Name, Name + SDResources.REMOVESD_DOYOUWANTT_56, MyCmdletName, out reason))
+            {
+                return;
+            }
 			try
 			{				
 				// One request is built per pipeline record. Every bound parameter is copied even

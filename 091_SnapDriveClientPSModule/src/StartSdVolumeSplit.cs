@@ -38,6 +38,12 @@ namespace SnapDrive.Client.PSModule
                 // Verbose output lists every requested resource name joined by commas, for example
                 // "e:\,f:\".
                 WriteVerbose(String.Format(SDResources.VOLUMESPLIT_START, String.Join(",", splitStartRequest.StorageResources.Select(SDStorageResource => SDStorageResource.ResourceName).ToArray())));
+                string target = String.Join(",", splitStartRequest.StorageResources.Select(SDStorageResource => SDStorageResource.ResourceName).ToArray());
+                ShouldProcessReason reason;
+                if (!ShouldProcess(target, target + SDResources.REMOVESD_DOYOUWANTT_56, MyCmdletName, out reason))
+                {
+                    return;
+                }
 
                 SDCloneSplitStartResponse splitStartResponse = null;
                 if (SdCmdlet.IsStandaloneMode())
@@ -57,13 +63,16 @@ namespace SnapDrive.Client.PSModule
                         splitStartResponse = proxy.SDCloneSplitStart(splitStartRequest);
                     }
                 }
-                // Only the first result's error is reported, and only as a non-terminating error,
+                // Every failed result's error is reported, and only as a non-terminating error,
                 // so the loop below still writes every result. An empty or null result list skips
                 // this check entirely.
-                if (splitStartResponse.SplitStartResults != null && splitStartResponse.SplitStartResults.Count() > 0 && splitStartResponse.SplitStartResults[0].Message.SDError != 0)
+                if (splitStartResponse.SplitStartResults != null)
                 {
-                    this.bOperationSuccess = false;
-                    this.WriteError(new ErrorRecord(new Exception(splitStartResponse.SplitStartResults[0].Message.Message), ((splitStartResponse.SplitStartResults[0].Message).ToString()), ErrorCategory.InvalidResult, this));
+                    foreach (var failedResult in splitStartResponse.SplitStartResults.Where(r => r.Message.SDError != 0))
+                    {
+                        this.bOperationSuccess = false;
+                        this.WriteError(new ErrorRecord(new Exception(failedResult.Message.Message), ((failedResult.Message).ToString()), ErrorCategory.InvalidResult, this));
+                    }
                 }
                 // A null SplitStartResults passes the check above but throws here, which the catch
                 // turns into a terminating VOLUMESPLIT_FAILED error.
@@ -76,9 +85,13 @@ namespace SnapDrive.Client.PSModule
                 }
                 base.ProcessRecord();
             }
+            catch (PipelineStoppedException)
+            {
+                throw;
+            }
             catch (Exception e)
             {
-                // Any exception, including a null response, ends the command with
+                // Any other exception, including a null response, ends the command with
                 // VOLUMESPLIT_FAILED and keeps only the original message.
                 this.bOperationSuccess = false;
                 ThrowTerminatingError(new ErrorRecord(new Exception(e.Message), SDResources.VOLUMESPLIT_FAILED, ErrorCategory.InvalidResult, this));

@@ -36,6 +36,12 @@ namespace SnapDrive.Client.PSModule
                 ValidatePath(paths);
                 splitStopRequest.StorageResources = paths.ToArray();
                 WriteVerbose(String.Format(SDResources.VOLUMESPLIT_STOP, String.Join(",", splitStopRequest.StorageResources.Select(SDStorageResource => SDStorageResource.ResourceName).ToArray())));
+                string target = String.Join(",", splitStopRequest.StorageResources.Select(SDStorageResource => SDStorageResource.ResourceName).ToArray());
+                ShouldProcessReason reason;
+                if (!ShouldProcess(target, target + SDResources.REMOVESD_DOYOUWANTT_56, MyCmdletName, out reason))
+                {
+                    return;
+                }
 
                 SDCloneSplitStopResponse splitStopResponse = null;
                 if (SdCmdlet.IsStandaloneMode())
@@ -70,6 +76,10 @@ namespace SnapDrive.Client.PSModule
                 WriteObject(splitStopResponse);
                 base.ProcessRecord();
 
+            }
+            catch (PipelineStoppedException)
+            {
+                throw;
             }
             catch (Exception e)
             {
