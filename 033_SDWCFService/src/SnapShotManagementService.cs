@@ -65,42 +65,6 @@ namespace SDWCFService
             strID = ID.ToString();
             LogUtility.WriteLog("SnapShotManagementService Constructor called : " + strID);
         }
-        private void AddToList()
-        {
-            // AddToList and the operation methods can run for different clients at the same time.
-            // The check and the Add both happen under the lock, so a second caller for the same
-            // key returns instead of hitting a duplicate-key exception.
-            lock (objMutex)
-            {
-                LogUtility.WriteLog("SnapShotManagementService Adding" + GetServerID() + " in list");
-                if (snapShotAdapterList.ContainsKey(GetServerID()))
-                {
-                    return;
-                }
-
-                // The adaptor is bound to the remote server name in effect at creation. A later
-                // SetRemoteServer changes the key, not this adaptor.
-                snapShotAdapterList.Add(GetServerID(), new CSnapShotAdaptor(szRemoteServerName));
-                LogUtility.WriteLog("SnapShotManagementService Added :" + GetServerID() + " in list, Count " + snapShotAdapterList.Count);
-            }
-        }
-
-        private void AddToSRList()
-        {
-            lock (objMutex)
-            {
-                LogUtility.WriteLog("SpaceReservationAdapterList Adding" + GetServerID() + " in list");
-                if (SpaceReservationAdapterList.ContainsKey(GetServerID()))
-                {
-                    return;
-                }
-
-                SpaceReservationAdapterList.Add(GetServerID(), new SpaceReservation(szRemoteServerName));
-                LogUtility.WriteLog("SpaceReservationAdapterList Added :" + GetServerID() + " in list, Count " + SpaceReservationAdapterList.Count);
-            }
-        }
-
-
         private CSnapShotAdaptor GetSnapShotAdaptor()
         {
             lock (objMutex)
@@ -111,6 +75,7 @@ namespace SDWCFService
                 {
                     objAdaptor = new CSnapShotAdaptor(szRemoteServerName);
                     snapShotAdapterList.Add(szID, objAdaptor);
+                    LogUtility.WriteLog("SnapShotManagementService Added :" + szID + " in list, Count " + snapShotAdapterList.Count);
                 }
                 return objAdaptor;
             }
@@ -126,6 +91,7 @@ namespace SDWCFService
                 {
                     objAdaptor = new SpaceReservation(szRemoteServerName);
                     SpaceReservationAdapterList.Add(szID, objAdaptor);
+                    LogUtility.WriteLog("SpaceReservationAdapterList Added :" + szID + " in list, Count " + SpaceReservationAdapterList.Count);
                 }
                 return objAdaptor;
             }

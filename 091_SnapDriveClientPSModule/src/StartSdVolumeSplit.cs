@@ -37,8 +37,8 @@ namespace SnapDrive.Client.PSModule
                 splitStartRequest.StorageResources = paths.ToArray();
                 // Verbose output lists every requested resource name joined by commas, for example
                 // "e:\,f:\".
-                WriteVerbose(String.Format(SDResources.VOLUMESPLIT_START, String.Join(",", splitStartRequest.StorageResources.Select(SDStorageResource => SDStorageResource.ResourceName).ToArray())));
                 string target = String.Join(",", splitStartRequest.StorageResources.Select(SDStorageResource => SDStorageResource.ResourceName).ToArray());
+                WriteVerbose(String.Format(SDResources.VOLUMESPLIT_START, target));
                 ShouldProcessReason reason;
                 if (!ShouldProcess(target, target + SDResources.REMOVESD_DOYOUWANTT_56, MyCmdletName, out reason))
                 {

@@ -35,8 +35,8 @@ namespace SnapDrive.Client.PSModule
                 // invalid path.
                 ValidatePath(paths);
                 splitStopRequest.StorageResources = paths.ToArray();
-                WriteVerbose(String.Format(SDResources.VOLUMESPLIT_STOP, String.Join(",", splitStopRequest.StorageResources.Select(SDStorageResource => SDStorageResource.ResourceName).ToArray())));
                 string target = String.Join(",", splitStopRequest.StorageResources.Select(SDStorageResource => SDStorageResource.ResourceName).ToArray());
+                WriteVerbose(String.Format(SDResources.VOLUMESPLIT_STOP, target));
                 ShouldProcessReason reason;
                 if (!ShouldProcess(target, target + SDResources.REMOVESD_DOYOUWANTT_56, MyCmdletName, out reason))
                 {
