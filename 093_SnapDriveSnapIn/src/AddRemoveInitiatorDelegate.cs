@@ -263,7 +263,7 @@ namespace SnapDriveSnapIn
                                 SDOperationStatus.OperationProgress));
                 // If a failure happens before the first path step, PathNodeParam may never have
                 // been set for this run.
-                Fire_CallbackMessage(operation, operation.PathNodeParam.szNodeName,"Operation Failed");
+                Fire_CallbackMessage(operation, operation.PathNodeParam != null ? operation.PathNodeParam.szNodeName : svr.HostName, "Operation Failed");
                 string strMessage = MessageConstructor.ConstructErrorString(MessageConstants.IDS_GENERIC_ERROR, e.Message);
                 snapDriveInstanceNode.ShowMessageBox(strMessage, GlobalConstants.InitiatorsCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
