@@ -44,6 +44,7 @@ namespace SnapDriveSnapIn
         private static String Volume = "Volume";
         private bool              bDisableMonitorSpaceReservation;
         private bool bInitialized;
+        private bool bSaveFailed;
 
         private System.Data.DataTable data;
 
@@ -239,14 +240,11 @@ namespace SnapDriveSnapIn
 
         /// <summary>
         /// CellValueChanging fires on every keystroke with the editor's current value. The buffer
-        /// is therefore updated while the user types, and CellValueChanged repeats the update on
-        /// commit. The null check covers events raised before settings were loaded.
+        /// is not updated while the user types; CellValueChanged updates it once the value is
+        /// committed.
         /// </summary>
         void SpaceReservationGridView_CellValueChanging(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            if (spaceReservationBuffer == null)
-                return;
-            FindChangedSpaceReservationEntry(e);
         }
         /// <summary>
         /// Only a real change to a valid value marks the preferred IP list as modified. A cell that
@@ -329,7 +327,6 @@ namespace SnapDriveSnapIn
                     continue;
                 if ((sPreferedIP.Length == 0) || (IsPreferredIPValid(sPreferedIP) == false))
                 {
-                    preferredIPAddressesView.PopulateColumns(data);
                     GridColumn NameColumn = preferredIPAddressesView.Columns[StorageSystemName];
                     preferredIPAddressesView.FocusedRowHandle = index;
                     preferredIPAddressesView.FocusedColumn = NameColumn;
@@ -1139,7 +1136,7 @@ namespace SnapDriveSnapIn
             // 
             // GoButton
             // 
-            this.GoButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.GoButton.DialogResult = System.Windows.Forms.DialogResult.None;
             this.GoButton.Location = new System.Drawing.Point(307, 3);
             this.GoButton.Name = "GoButton";
             this.GoButton.Size = new System.Drawing.Size(75, 25);
@@ -1486,6 +1483,7 @@ namespace SnapDriveSnapIn
             Cursor currentCursor = System.Windows.Forms.Cursor.Current;
             try
             {
+                bSaveFailed = false;
                 Cursor.Current = Cursors.WaitCursor;
                 if (bSpaceReservationModified == true)
                 {
@@ -1561,19 +1559,19 @@ namespace SnapDriveSnapIn
             }
             catch (System.Exception e)
             {
+                bSaveFailed = true;
                 SDExceptionHandler sdHandler = new SDExceptionHandler(e);
                 XtraMessageBox.Show(e.Message, GlobalConstants.SnapDriveCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
-                // The flags and Apply are cleared even when sending failed. After an error, the
-                // same edits are sent again only if the user changes something.
-                if (bSpaceReservationModified == true)
+                // After an error the flags and Apply stay set, so the same edits are sent again.
+                if (!bSaveFailed && bSpaceReservationModified == true)
                 {
                     bSpaceReservationModified = false;
                     ApplyBtn.Enabled = false;
                 }
-                if (bPreferredIPModified == true)
+                if (!bSaveFailed && bPreferredIPModified == true)
                 {
                     bPreferredIPModified = false;
                     ApplyBtn.Enabled = false;
@@ -1657,6 +1655,8 @@ namespace SnapDriveSnapIn
         /// </summary>
         private void MonitoringtextBox_Validated(object sender, EventArgs e)
         {
+            if (String.IsNullOrEmpty(MonitoringtextBox.Text))
+                return;
             int currenntValue = Convert.ToInt32(MonitoringtextBox.Text);
 
             if (currenntValue != spaceReservationBuffer.polling_period_in_minutes)
@@ -1696,6 +1696,8 @@ namespace SnapDriveSnapIn
         private void GoButton_Click(object sender, System.EventArgs e)
         {
             SaveData();
+            if (!bSaveFailed)
+                DialogResult = DialogResult.OK;
         }
 
        
