@@ -56,7 +56,7 @@ namespace SnapDriveSnapIn
 
         /// <summary>
         /// Returns true only when each selected initiator appears in at least one checked group.
-        /// The comparison here is case-sensitive. It stops at the first initiator that is not
+        /// The comparison here is case-insensitive. It stops at the first initiator that is not
         /// found. An empty selection returns false.
         /// </summary>
         public static Boolean IGroupsHaveAllSelectedInitiators(List<String> selectedInitiatorsList,
@@ -73,7 +73,7 @@ namespace SnapDriveSnapIn
                     {
                         for (Int32 iIGInitiatorCntr = 0; iIGInitiatorCntr < IGroupListItemsList[iIGroupCntr].iGroupInfo.initiatorsArr.Count; iIGInitiatorCntr++)
                         {
-                            if (string.Compare(selectedInitiatorsList[iInitiatorCntr], IGroupListItemsList[iIGroupCntr].iGroupInfo.initiatorsArr[iIGInitiatorCntr].szName) == 0)
+                            if (string.Compare(selectedInitiatorsList[iInitiatorCntr], IGroupListItemsList[iIGroupCntr].iGroupInfo.initiatorsArr[iIGInitiatorCntr].szName, true) == 0)
                             {
                                 bHaveAll = true;
                                 break;
