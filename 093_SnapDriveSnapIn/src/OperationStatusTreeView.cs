@@ -461,8 +461,7 @@ namespace SnapDriveSnapIn
         delegate TreeListNode AddTargetNodeDelegate(String message, TreeListNode nodeparent, int iImage, int iTag);
         /// <summary>
         /// Appends a node under nodeparent, or at the root if it is null. Called off the UI thread,
-        /// it marshals itself and returns null, so callers that keep the result (the dictionary
-        /// entries) get null in that case.
+        /// it marshals itself and returns the node created on the UI thread.
         /// </summary>
         private TreeListNode AddTargetNode(String message, TreeListNode nodeparent, int iImage, int iTag)
         {
@@ -471,8 +470,7 @@ namespace SnapDriveSnapIn
             {
                 if(this.InvokeRequired)
                 {
-                    this.Invoke(new AddTargetNodeDelegate(AddTargetNode), new object[] { message, nodeparent, iImage, iTag});
-                    return null;
+                    return (TreeListNode)this.Invoke(new AddTargetNodeDelegate(AddTargetNode), new object[] { message, nodeparent, iImage, iTag});
                 }
 
                 if (nodeparent != null)
