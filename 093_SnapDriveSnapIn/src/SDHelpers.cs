@@ -61,8 +61,8 @@ namespace SnapDriveSnapIn
 						if(operation is SpaceReclaimOperation && operation.OperationType == SDOperationType.SpaceReclaimer)
 						{
 							SpaceReclaimOperation operation1 = (SpaceReclaimOperation)operation;
-							SpaceReclaimOperation operation2 = (SpaceReclaimOperation)op.sdoperation;
-							if(operation1.VirtualDiskInfo.szDiskSerialNum != operation2.VirtualDiskInfo.szDiskSerialNum)
+							SpaceReclaimOperation operation2 = op.sdoperation as SpaceReclaimOperation;
+							if(operation2 == null || operation1.VirtualDiskInfo.szDiskSerialNum != operation2.VirtualDiskInfo.szDiskSerialNum)
 								continue;
 
 							itemfound = true;
@@ -114,8 +114,8 @@ namespace SnapDriveSnapIn
 						if(operation is SpaceReclaimOperation)
 						{
 							SpaceReclaimOperation operation1 = (SpaceReclaimOperation)operation;
-							SpaceReclaimOperation operation2 = (SpaceReclaimOperation)op.sdoperation;
-							if(operation1.VirtualDiskInfo.szDiskSerialNum != operation2.VirtualDiskInfo.szDiskSerialNum)
+							SpaceReclaimOperation operation2 = op.sdoperation as SpaceReclaimOperation;
+							if(operation2 == null || operation1.VirtualDiskInfo.szDiskSerialNum != operation2.VirtualDiskInfo.szDiskSerialNum)
 								continue;
 							itemfound = true;
 							targetOperationProgress = op;
@@ -305,10 +305,9 @@ namespace SnapDriveSnapIn
 								op = operationprogress;
 								return snapoperation;
 							}
-							// This branch reads info.snapName without a null check, so a null info
-							// reaching a SnapRestore entry throws NullReferenceException.
+							// A null info likewise matches the first SnapRestore entry on the host.
 							if(snapoperation.OperationType == SDOperationType.SnapRestore
-								&& (snapoperation.SnapName == info.snapName) )
+								&& (info == null || snapoperation.SnapName == info.snapName) )
 							{
 								//store the sdoperationprogress also here
 								op = operationprogress;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SDManagedInterfaces;
 using SnapDriveSnapIn;
@@ -85,5 +86,56 @@ public class DiskJobs
             Assert.Equal("The drive L is in use", error);
             Assert.Equal(new[] { "L", "N" }, host.Disks().Select(d => d.MountInfoBuffer.Single().szMountPoint));
         }
+    }
+
+    /// <summary>A space reclaim's progress on a host whose disk create is still listed gets an entry of its own.</summary>
+    [Fact]
+    public void SpaceReclaimProgress_BesideADiskCreateOnTheSameHost_IsListedOnItsOwn()
+    {
+        SDOperationProgressHolder holder = SDOperationProgressHolder.GetUniqueInstance();
+        try
+        {
+            holder.AddOperationProgressMessage("RECLAIMHOST", new DiskCreateOperation("RECLAIMHOST"), "RECLAIMHOST", new SDOperationData("Creating disk", SDOperationStatus.OperationProgress));
+            new SpaceReclaimOperation(SDOperationStatus.OperationProgress, new VDInfo { szDiskSerialNum = "P3xTl4Fz" }, "RECLAIMHOST", 40, false);   // as a hole-punch progress notice makes it
+            Assert.Equal(new[] { SDOperationType.DiskCreate, SDOperationType.SpaceReclaimer },
+                holder.operationProgressList.Where(p => p.sHostName == "RECLAIMHOST").Select(p => p.sdoperation.OperationType).ToArray());
+        }
+        finally
+        {
+            holder.operationProgressList.RemoveAll(p => p.sHostName == "RECLAIMHOST");
+        }
+    }
+
+    /// <summary>The path steps of Add/Remove Initiators report from their worker thread: each line goes under the one node of its machine.</summary>
+    [Fact]
+    public void OperationStatus_LinesFromTheWorkerThreadGoUnderOneNodeOfTheirMachine()
+    {
+        WizardJobs.OnUiThread(() =>
+        {
+            using (var form = new Form())
+            {
+                var status = new OperationStatusControl();
+                status.SetParent(form);
+                form.Show();
+                var operation = new PathManagementOperation(new VDInfo(), "PATHHOST");
+                status.InitializeTreeView(operation, null, "DiskNode");
+                Exception error = null;
+                var worker = new Thread(() =>
+                {
+                    try
+                    {
+                        status.CallbackMessage(operation, "NODE1", "Removing path for Initiator = iqn.1991-05.com.microsoft:node1");
+                        status.CallbackMessage(operation, "NODE1", "Removing path done for Initiator= iqn.1991-05.com.microsoft:node1");
+                    }
+                    catch (Exception e) { error = e; }
+                });
+                worker.Start();
+                while (worker.IsAlive) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.Null(error);
+                OperationStatusTreeView tree = WizardJobs.Find<OperationStatusTreeView>(form);
+                Assert.Equal(1, tree.Nodes.Count);
+                Assert.Equal(2, tree.Nodes[0].Nodes.Count);
+            }
+        });
     }
 }
