@@ -695,9 +695,10 @@ namespace SnapDriveSnapIn
                 imageindex = 53;
             }
 
-            foreach (Microsoft.ManagementConsole.Action action in parentview.SelectionData.ActionsPaneItems)
+            foreach (object item in parentview.SelectionData.ActionsPaneItems)
             {
-                if (action.DisplayName.Contains("Space Reclaimer"))
+                Microsoft.ManagementConsole.Action action = item as Microsoft.ManagementConsole.Action;
+                if (action != null && action.DisplayName.Contains("Space Reclaimer"))
                 {
                     action.DisplayName = name;
                     action.Tag = name;
