@@ -592,9 +592,8 @@ namespace SnapDriveSnapIn
             foreach (DevExpress.XtraTreeList.Nodes.TreeListNode diskNode in DiskTreeList.Nodes)
             {
                 SDManagedInterfaces.VDInfo VDInfo = (SDManagedInterfaces.VDInfo)diskNode.Tag;
-                // Unlike GetDummyDiskNode, this loop reads bInitialized without checking the tag
-                // for null first.
-                if (!VDInfo.bInitialized)
+                // As in GetDummyDiskNode, nodes with a null tag are skipped.
+                if (VDInfo != null && !VDInfo.bInitialized)
                 {
                     foundNode = diskNode;
                     break;
