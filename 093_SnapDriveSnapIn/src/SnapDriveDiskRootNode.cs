@@ -702,10 +702,18 @@ namespace SnapDriveSnapIn
                 {
 
                     SnapDriveDiskNode diskNode = null;
+                    if (operation.OperationType == SDOperationType.DiskRefresh)
+                    {
+                        Fire_SetOperationStatus(operation);
+                        DiskStatus.Complete("Disk Enumeration failed to complete", true);
+                    }
+                    else
+                    {
                     diskNode = FindVirtualDiskNode(operation);
                     Fire_SetOperationStatus(operation);
                     if (diskNode != null)
                         diskNode.SetOperationStatus(operation);
+                    }
                     
 
                 }
