@@ -115,13 +115,24 @@ namespace SnapDriveSnapIn
             dlgAdd.Dispose();
         }
 
+        private bool HasSnapDriveNode(string sNodeName)
+        {
+            foreach (ScopeNode node in Children)
+            {
+                SnapDriveInstanceNode instanceNode = node as SnapDriveInstanceNode;
+                if (instanceNode != null && string.Compare(instanceNode.server.ServerName, sNodeName, true) == 0)
+                    return true;
+            }
+            return false;
+        }
+
         //Add the SnapDrive server node
         public void AddSnapDriveNode(string sNodeName, string sPort)
         {
 
             // A node whose name is already among the children is skipped, so a repeated add
             // changes nothing.
-            if (Children.Contains(sNodeName) == false)
+            if (HasSnapDriveNode(sNodeName) == false)
             {
                 SnapDriveServerManager manager = SnapDriveServerManager.GetUniqueInstance();
                 SnapDriveServer server = new SnapDriveServer(sNodeName, sPort);

@@ -211,7 +211,7 @@ namespace Microsoft.ManagementConsole
         /// <summary>The console's status line: progress and the end of an operation.</summary>
         internal static void Report(Status status)
         {
-            if (Window == null) return;
+            if (Window == null || Window.IsDisposed) return;   // none yet, or closed
             if (Window.InvokeRequired) { Window.BeginInvoke(new Action<Status>(Report), status); return; }
             statusBar.Items[0].Text = status.Text;
         }

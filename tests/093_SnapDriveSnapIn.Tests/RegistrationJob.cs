@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Microsoft.Win32;
 using SDManagedInterfaces;
 using SnapDriveSnapIn;
@@ -23,5 +24,20 @@ public class RegistrationJob
         Assert.Single(node.Children, c => c.DisplayName == "filer5");
         using (RegistryKey list = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\SnapDrive\" + RegistryConstants.REG_KEY_SNAPDRIVE_CLIENT_STORAGE_SYSTEM_LIST))
             Assert.NotNull(list);
+    }
+
+    /// <summary>The same SnapDrive server added twice (its name as typed, which the server keeps in capitals) gets one node.</summary>
+    [Fact]
+    public void AddSnapDriveServer_TwiceGivesOneNode()
+    {
+        Registry.LocalMachine.CreateSubKey(RegistryConstants.REG_KEY_SWSVC_SERVICE_PARAMETERS).Dispose();   // the service's key, made by its installer
+        new SnapDriveExtensionSnapIn();
+        var root = new SnapDriveRootNode();
+
+        root.AddSnapDriveNode("reghost1", "1");
+        root.AddSnapDriveNode("reghost1", "1");
+        Registry.LocalMachine.DeleteSubKeyTree(RegistryConstants.REG_KEY_SWSVC_SERVICE_PARAMETERS, false);
+
+        Assert.Single(root.Children.OfType<SnapDriveInstanceNode>());
     }
 }
