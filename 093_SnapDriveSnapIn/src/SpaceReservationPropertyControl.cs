@@ -73,11 +73,11 @@ namespace SnapDriveSnapIn
         private void editRateOfChange_Validating(object sender, CancelEventArgs e)
         {
             DevExpress.XtraEditors.TextEdit textEdit = sender as DevExpress.XtraEditors.TextEdit;
-            Int32 rateOfChange = 0;
+            Int64 rateOfChange = 0;
 
             try
             {
-                rateOfChange = Convert.ToInt32(textEdit.EditValue);
+                rateOfChange = Convert.ToInt64(textEdit.EditValue);
             }
             catch (Exception)
             {
@@ -325,7 +325,15 @@ namespace SnapDriveSnapIn
         private void MonitoringtextBox_Validating(object sender, CancelEventArgs e)
         {
             int monitoringInterval = 0;
-            monitoringInterval = Convert.ToInt32(MonitoringtextBox.Text);
+            try
+            {
+                monitoringInterval = Convert.ToInt32(MonitoringtextBox.Text);
+            }
+            catch (Exception)
+            {
+                // Empty or non-numeric text is reported by CanApplyChanges.
+                return;
+            }
 
             if (monitoringInterval < 0 || monitoringInterval > 10080)
             {
