@@ -55,9 +55,12 @@ namespace SnapDriveSnapIn
 
             // Only display strings go into the list boxes. The buttons below move those strings,
             // not dictionary entries.
+            listBoxMain.Items.Clear();
             foreach (KeyValuePair<VDInitiator, InitiatorStateInfo> kvp in InitiatorInfo)
             {
-                listBoxMain.Items.Add(VDInitiatorStringify.stringify(kvp.Key));
+                string s = VDInitiatorStringify.stringify(kvp.Key);
+                if (!listBoxLatest.Items.Contains(s))
+                    listBoxMain.Items.Add(s);
             }
         }
 
