@@ -255,11 +255,12 @@ namespace SnapDriveSnapIn
 		
 
 		/// <summary>
-		/// Any key pressed on the page runs the same validate-then-advance path as the Next button.
+		/// Enter pressed on the page runs the same validate-then-advance path as the Next button.
 		/// </summary>
 		private void WizardPageBase_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			Wizard_OnNextClicked(sender, new System.EventArgs());
+			if (Wizard != null && e.KeyCode == System.Windows.Forms.Keys.Enter)
+				Wizard_OnNextClicked(sender, new System.EventArgs());
 		}
 	}//End of class
 

@@ -205,6 +205,22 @@ public class WizardJobs
         }
     }
 
+    /// <summary>A key other than Enter pressed on a step leaves the wizard on that step (Next moves it on).</summary>
+    [Fact]
+    public void CreateDiskWizard_AKeyOtherThanEnterOnAStep_StaysOnTheStep()
+    {
+        using (var host = new FactoryHost())
+            OnUiThread(() =>
+            {
+                using (var wizard = new CreateDiskWizard(host.Server))
+                {
+                    wizard.Show();
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<WizardPageBase>(wizard), new object[] { new KeyEventArgs(Keys.A) });
+                    Assert.Equal(CreateDiskWizard.szCreateDiskWizWelcomePage, wizard.CurrentStepName);
+                }
+            });
+    }
+
     [Fact]
     public void ConnectDiskWizard_ConnectsAnExistingLun()
     {
