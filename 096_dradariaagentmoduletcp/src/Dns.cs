@@ -71,7 +71,7 @@ namespace dradaria.agent.module.tcp
                 if (Logger.IsErrorEnabled) Logger.Error(ex);
                 if (tcpDto == null)
                 {
-                    tcpDto = new TcpDto(taskId);
+                    tcpDto = new TcpDto(int.TryParse(taskId, out _) ? taskId : "0");
                 }
 
                 tcpDto.errorString = "201 " + ex.Message;
@@ -148,7 +148,7 @@ namespace dradaria.agent.module.tcp
                         else
                         {
                             // Failed response.
-                            if (Logger.IsWarnEnabled) Logger.Warn("Failing DNS service, query reurned: " + dto.errorString);
+                            if (Logger.IsWarnEnabled) Logger.Warn("Failing DNS service, query reurned: " + getDnsResponseStatus(returnCode));
                             dto.setAvailability("0");
                         }
                     }
