@@ -123,6 +123,7 @@ namespace dradaria.agent.module.tcp
                             {
                                 string statusCode = null;
                                 string statusDesc = null;
+                                bRetry = false;
 
                                 if (Logger.IsDebugEnabled) Logger.DebugFormat("Sending HTTP Request to:{0}", fullURI);
                                 // The inner loop follows Location headers one by one, since
@@ -144,10 +145,11 @@ namespace dradaria.agent.module.tcp
                                         }
 
                                         string domain = string.Empty;
+                                        string user = userName;
                                         if (userName.Contains("\\"))
                                         {
                                             domain = userName.Substring(0, userName.IndexOf('\\'));
-                                            userName = userName.Substring(userName.IndexOf('\\') + 1);
+                                            user = userName.Substring(userName.IndexOf('\\') + 1);
                                         }
 
                                         CredentialCache myCredentialCache = new CredentialCache();
@@ -156,12 +158,12 @@ namespace dradaria.agent.module.tcp
                                             Logger.DebugFormat("http: adding userName:{0}, pw, domain:{1} to creds", userName, domain);
                                             // Credentials are bound to the current URI, so they
                                             // are rebuilt for each hop.
-                                            myCredentialCache.Add(new Uri(fullURI), authType, new NetworkCredential(userName, password, domain));
+                                            myCredentialCache.Add(new Uri(fullURI), authType, new NetworkCredential(user, password, domain));
                                         }
                                         else
                                         {
                                             Logger.DebugFormat("http: adding userName:{0}, pw", userName);
-                                            myCredentialCache.Add(new Uri(fullURI), authType, new NetworkCredential(userName, password));
+                                            myCredentialCache.Add(new Uri(fullURI), authType, new NetworkCredential(user, password));
                                         }
 
                                         httpRequest.Credentials = myCredentialCache;
@@ -289,6 +291,10 @@ namespace dradaria.agent.module.tcp
                                         // 5xx codes, so its status code is reported below; with no
                                         // response the status stays empty.
                                         httpResponse = (HttpWebResponse)webEx.Response;
+                                        if (httpResponse != null)
+                                        {
+                                            httpWebResponses.Add(httpResponse);
+                                        }
                                         if (Logger.IsDebugEnabled) Logger.Debug(webEx.Message);
 
                                         // A failed name lookup reports a time of 0, since no
@@ -436,7 +442,7 @@ namespace dradaria.agent.module.tcp
                 if (Logger.IsErrorEnabled) Logger.ErrorFormat("http: exception caught2:{0}", ex);
                 if (tcpDto == null)
                 {
-                    tcpDto = new TcpDto(taskId);
+                    tcpDto = new TcpDto(int.TryParse(taskId, out _) ? taskId : "0");
                 }
 
                 tcpDto.errorString = "201 " + ex.Message;
