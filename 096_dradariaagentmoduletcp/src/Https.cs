@@ -52,6 +52,7 @@ namespace dradaria.agent.module.tcp
             if (!isValid)
             {
                 bool valid = false;
+                bool otherError = false;
                 x509Chain.ChainPolicy.RevocationMode = X509RevocationMode.Online;
 
                 // Certificate was not valid, let's see if it's because of a self-signed certificate issue
@@ -83,7 +84,7 @@ namespace dradaria.agent.module.tcp
                         Logger.DebugFormat("Number of element extensions: {0}{1}", element.Certificate.Extensions.Count, Environment.NewLine);
                     }
 
-                    if (x509Chain.ChainStatus.Length > 1)
+                    if (x509Chain.ChainStatus.Length > 0)
                     {
                         for (int index = 0; index < element.ChainElementStatus.Length; index++)
                         {
@@ -107,12 +108,16 @@ namespace dradaria.agent.module.tcp
                                 Logger.DebugFormat("ignoring chain revocation reason:{0}", element.ChainElementStatus[index].StatusInformation);
                                 valid = true;
                             }
+                            else
+                            {
+                                otherError = true;
+                            }
                         }
                     }
                 }
 
                 // Override the validation
-                isValid = valid;
+                isValid = valid && !otherError;
             }
 
             return isValid;
@@ -440,6 +445,10 @@ namespace dradaria.agent.module.tcp
                                     catch (WebException we)
                                     {
                                         res = (HttpWebResponse)we.Response;
+                                        if (res != null)
+                                        {
+                                            responseList.Add(res);
+                                        }
 
                                         if (Logger.IsDebugEnabled)
                                         {
@@ -645,7 +654,7 @@ namespace dradaria.agent.module.tcp
                 }
                 if (dto == null)
                 {
-                    dto = new TcpDto(taskId);
+                    dto = new TcpDto(int.TryParse(taskId, out _) ? taskId : "0");
                 }
                 dto.errorString = "201 " + ex.Message;
             }
