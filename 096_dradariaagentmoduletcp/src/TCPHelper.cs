@@ -415,7 +415,7 @@ namespace dradaria.agent.module.tcp
         /// <returns>true if url is a full-fledged url (e.g. http://foo.bar)</returns>
         public static bool isFullUrl(string url)
         {
-            return Regex.IsMatch(url, @"^(https?://)([\w]+([-]?[\w]+)*)+([.]([\w]+([-]?[\w]+)*)+)+[.][\w]+(:[\d]+)?(/([\w?]+[-.,'""/\\@+&%$#_=]*)*)*$",
+            return Regex.IsMatch(url, @"^(https?://)([\w]+([-][\w]+)*)([.][\w]+([-][\w]+)*)+[.][\w]+(:[\d]+)?(/+([\w?][-.,'""/\\@+&%$#_=\w?]*)?)?$",
                 RegexOptions.IgnoreCase);
         }
 
