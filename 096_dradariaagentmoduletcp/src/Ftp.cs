@@ -57,7 +57,7 @@ namespace dradaria.agent.module.tcp
                 if (Logger.IsErrorEnabled) Logger.Error(ex);
                 if (tcpDto == null)
                 {
-                    tcpDto = new TcpDto(taskId);
+                    tcpDto = new TcpDto(int.TryParse(taskId, out _) ? taskId : "0");
                 }
 
                 tcpDto.errorString = "201 " + ex.Message;

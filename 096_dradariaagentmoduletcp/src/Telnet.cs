@@ -50,11 +50,17 @@ namespace dradaria.agent.module.tcp
                     Logger.Error(e);
                 }
 
-                // When the task id itself could not be parsed, this second constructor throws as
-                // well, outside any catch.
+                // When the task id itself could not be parsed, the default task id is used instead.
                 if (dto == null) 
                 {
-                    dto = new TcpDto(taskIdStr);
+                    try
+                    {
+                        dto = new TcpDto(taskIdStr);
+                    }
+                    catch (Exception)
+                    {
+                        dto = new TcpDto("0");
+                    }
                 }
 				// The "201 " error string means MakeServerResponse sends no scan details.
 				dto.errorString = "201 " + e.Message;
