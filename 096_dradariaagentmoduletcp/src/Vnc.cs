@@ -56,7 +56,14 @@ namespace dradaria.agent.module.tcp
                 }
                 if (dto == null) 
                 {
-                    dto = new TcpDto(taskIdStr);
+                    try
+                    {
+                        dto = new TcpDto(taskIdStr);
+                    }
+                    catch (Exception)
+                    {
+                        dto = new TcpDto("0");
+                    }
                 }
 				dto.errorString = "201 " + e.Message;
 			}

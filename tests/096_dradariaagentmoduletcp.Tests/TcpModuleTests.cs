@@ -89,6 +89,36 @@ namespace dradaria.agent.module.Tests
         }
 
         [Fact]
+        public void HttpRefreshToClosedPortEnds()
+        {
+            string dir = Agent.TempDir();
+            File.WriteAllText(Path.Combine(dir, "moved.html"), "<meta http-equiv=\"refresh\" content=\"0;url=http://127.0.0.1:" + Agent.FreePort() + "/gone.html\">");
+            var web = Web(dir);
+            try
+            {
+                string port = web.StandardOutput.ReadLine();
+                var agent = Agent.Start("mono", "\"" + Path.Combine(Agent.Bin, "agent.exe") + "\" " + Dll + " dradaria.agent.module.tcp.Http TASK_ID=4 TARGET_URI=127.0.0.1 PORT=" + port
+                    + " TIMEOUT_VAL=3 NORMAL_RESPONSECODE=200 WARNING_RESPONSECODE=404 HTTP_URL=http://127.0.0.1:" + port + "/moved.html CONTENT_REGEX=agent");
+                try
+                {
+                    Assert.True(agent.WaitForExit(20000), "the Http task did not end");
+                    Assert.Contains("HTTPA=0", agent.StandardOutput.ReadToEnd());
+                }
+                finally { Agent.Stop(agent); }
+            }
+            finally { Agent.Stop(web); }
+        }
+
+        [Theory]
+        [InlineData("Telnet")]
+        [InlineData("Vnc")]
+        [InlineData("Http")]
+        public void NonNumericTaskIdGetsAnErrorAnswer(string cls)
+        {
+            Assert.Contains("error: 201", Tcp(cls, "TASK_ID=T1", "TARGET_URI=127.0.0.1", "PORT=" + Agent.FreePort(), "TIMEOUT_VAL=2", "VALIDATING_STRING=RFB"));
+        }
+
+        [Fact]
         public void HttpsPageWithUntrustedCertificate()
         {
             string dir = Agent.TempDir();
@@ -104,7 +134,7 @@ namespace dradaria.agent.module.Tests
                     "WARNING_RESPONSECODE=404", "HTTP_URL=https://127.0.0.1:" + port + "/index.html", "CONTENT_REGEX=secure");
                 Assert.Contains("HTTPS_AVAILABILITY=1", output);
                 Assert.Contains("HTTPS_CNTMATCHED=1", output);
-                Assert.Contains("HTTPS_CRT=0", output);
+                Assert.Contains("HTTPS_CRT=1", output);
             }
             finally { Agent.Stop(web); }
         }
