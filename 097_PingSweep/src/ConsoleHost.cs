@@ -348,11 +348,16 @@ namespace PingSweep
 		public static void CopyResourceToFile(string resName, string outFile)
 		{
 			Stream stream = OpenResourceStream(resName);
-			var array = new byte[checked((int)stream.Length + 1)];
-			stream.Read(array, 0, array.Length);
+			var array = new byte[checked((int)stream.Length)];
+			int offset = 0;
+			int read;
+			while (offset < array.Length && (read = stream.Read(array, offset, array.Length - offset)) > 0)
+			{
+				offset += read;
+			}
 			using (var binaryWriter = new BinaryWriter(new FileStream(outFile, FileMode.Create)))
 			{
-				binaryWriter.Write(array);
+				binaryWriter.Write(array, 0, offset);
 				binaryWriter.Close();
 			}
 		}

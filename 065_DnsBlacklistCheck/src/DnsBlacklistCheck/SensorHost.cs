@@ -273,10 +273,15 @@ namespace DnsBlacklistCheck
         {
             Stream stream = GetManifestStream(resourceName);
             byte[] buffer = new byte[(int)stream.Length];
-            stream.Read(buffer, 0, buffer.Length);
+            int offset = 0;
+            int read;
+            while (offset < buffer.Length && (read = stream.Read(buffer, offset, buffer.Length - offset)) > 0)
+            {
+                offset += read;
+            }
             using (BinaryWriter writer = new BinaryWriter(new FileStream(targetPath, FileMode.Create)))
             {
-                writer.Write(buffer);
+                writer.Write(buffer, 0, offset);
                 writer.Close();
             }
         }
