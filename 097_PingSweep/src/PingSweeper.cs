@@ -55,6 +55,7 @@ namespace PingSweep
 		{
 			PingSweeper.hopLimit = maxHops;
 			PingSweeper.timeoutLimit = maxTimeouts;
+			PingSweeper.timeoutCount = 0;
 			return PingSweeper.PingHop(host, 1);
 		}
 
