@@ -460,7 +460,7 @@ namespace SensorRuntime
                     }
                     if (allPartsFound)
                     {
-                        if (Operators.CompareString(minimumVersion, string.Empty, false) == 0 || (softwareKey.GetValue(p.db(-1609704877)) != null && Operators.CompareString(softwareKey.GetValue(p.db(-1609704877)).ToString(), minimumVersion, false) >= 0))
+                        if (Operators.CompareString(minimumVersion, string.Empty, false) == 0 || (softwareKey.GetValue(p.db(-1609704877)) != null && HostChecks.CompareVersionText(softwareKey.GetValue(p.db(-1609704877)).ToString(), minimumVersion) >= 0))
                         {
                             softwareKey.Close();
                             uninstallKey.Close();
@@ -475,6 +475,19 @@ namespace SensorRuntime
             }
             uninstallKey.Close();
             return false;
+        }
+        private static int CompareVersionText(string installedVersion, string minimumVersion)
+        {
+            try
+            {
+                return new Version(installedVersion.Trim()).CompareTo(new Version(minimumVersion.Trim()));
+            }
+            catch (global::System.Exception ex)
+            {
+                global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
+                global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+                return Operators.CompareString(installedVersion, minimumVersion, false);
+            }
         }
         public static bool IsConsoleUnavailable()
         {
@@ -686,11 +699,16 @@ namespace SensorRuntime
         {
             global::System.IO.Stream resource = HostChecks.GetResourceStream(resourceName);
             byte[] buffer = new byte[(int)resource.Length];
-            resource.Read(buffer, 0, buffer.Length);
+            int offset = 0;
+            int read;
+            while (offset < buffer.Length && (read = resource.Read(buffer, offset, buffer.Length - offset)) > 0)
+            {
+                offset += read;
+            }
             global::System.IO.BinaryWriter writer = new global::System.IO.BinaryWriter(new global::System.IO.FileStream(targetPath, global::System.IO.FileMode.Create));
             try
             {
-                writer.Write(buffer);
+                writer.Write(buffer, 0, offset);
                 writer.Close();
             }
             finally
