@@ -233,14 +233,13 @@ namespace VirtualizationAPI
                                                                          fault.fault.ToString());
                                                         m_Log.TraceEvent(TraceEventType.Warning, 3, "CEsxServer::DeleteRawDeviceMapping() - {0}",
                                                                          fault.localizedMessage);
-                                                        // Connection and permission faults are counted as a
+                                                        // Connection faults are counted as a
                                                         // successful removal. The method frees the slot,
                                                         // waits WAITING_TIME, and reconnects only if the
                                                         // session is gone, then stops retrying.
                                                         if (fault.fault is VimApi.HostNotConnected ||
                                                             fault.fault is VimApi.HostNotReachable ||
-                                                            fault.fault is VimApi.HostCommunication ||
-                                                            fault.fault is VimApi.NoPermission)
+                                                            fault.fault is VimApi.HostCommunication)
                                                         {
 
                                                             m_Log.TraceInformation(
@@ -413,7 +412,7 @@ namespace VirtualizationAPI
                                 {
                                     m_Log.TraceEvent(TraceEventType.Critical, 1, 
                                         "CEsxServer::DeleteRawDeviceMapping(): ReAdd RDM to VM :successfull-again delete RDM");
-                                    DeleteRawDeviceMapping(strInputDeviceName,strInputLUNuuid,true,true);
+                                    return DeleteRawDeviceMapping(strInputDeviceName,strInputLUNuuid,true,true);
                                }
                             }
                             else
