@@ -118,7 +118,7 @@ namespace VirtualizationAPI
                     regKeys = Registry.LocalMachine.OpenSubKey(strRegKey, true); ;
                     if (null != regKeys)
                     {
-                        String currentIp = (String)regKeys.GetValue(CESXStringConstants.REG_URL);
+                        String currentIp = (String)regKeys.GetValue(CESXStringConstants.REG_URL, String.Empty);
                         String hostName = GetHostNameFromUrl(strUrl);
                         String userName = (String)regKeys.GetValue(CESXStringConstants.REG_USERNAME);
                         String password = (String)regKeys.GetValue(CESXStringConstants.REG_PASSWORD);
