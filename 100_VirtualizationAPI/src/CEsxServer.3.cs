@@ -139,8 +139,8 @@ namespace VirtualizationAPI
 				{
 					retStatus = VIR_API_STATUS.eError;
 					m_Log.TraceEvent(TraceEventType.Critical, (int)(CEVENTID.VIRAPI_ERROR), "CEsxServer::Initialize() - Failed to Initialize the ESXServerProxy: {0}", e.Message);
+                    throw e;
 				}
-                throw e;
 			}
 
             m_Log.TraceEvent(TraceEventType.Critical, (int)(CEVENTID.VIRAPI_ENTRY), "Finish CEsxServer::Initialize()");
@@ -257,16 +257,12 @@ namespace VirtualizationAPI
             }
             catch (SoapException sEx)
             {
-                // This reads sEx.Detail.OuterXml, so a SoapException with no Detail throws a
-                // NullReferenceException here, inside the handler.
-                m_Log.TraceEvent(TraceEventType.Critical, (int)(CEVENTID.VIRAPI_ERROR), "CEsxServer::ConnectionKeepAlive() - Caught SoapException:\n\tMessage: {0}\n\tDetail: {1}\n\tActor: {2}\n\tCode: {3}\n\tXML Detail: {4}", sEx.Message, sEx.Detail, sEx.Actor, sEx.Code, sEx.Detail.OuterXml);
-                throw sEx;
+                m_Log.TraceEvent(TraceEventType.Critical, (int)(CEVENTID.VIRAPI_ERROR), "CEsxServer::ConnectionKeepAlive() - Caught SoapException:\n\tMessage: {0}\n\tDetail: {1}\n\tActor: {2}\n\tCode: {3}\n\tXML Detail: {4}", sEx.Message, sEx.Detail, sEx.Actor, sEx.Code, sEx.Detail != null ? sEx.Detail.OuterXml : null);
             }
             catch (System.Exception ex)
             {
                 //Something bad happened.
                 m_Log.TraceEvent(TraceEventType.Critical, (int)(CEVENTID.VIRAPI_ERROR), "CEsxServer::ConnectionKeepAlive() - Caught Exception:\n\tName: {0}\n]tMessage: {1}\n]tTrace: {2}", ex.GetType().Name, ex.Message, ex.StackTrace);
-                throw ex;
             }
             m_Log.TraceEvent(TraceEventType.Verbose, (int)(CEVENTID.VIRAPI_VERBOSE), "Finish CEsxServer::ConnectionKeepAlive()");
         }
@@ -467,7 +463,9 @@ namespace VirtualizationAPI
                 if (VimApi.TaskInfoState.success == taskInfo.state)
                 {
 
-                    VimApi.HostDatastoreBrowserSearchResults result = (VimApi.HostDatastoreBrowserSearchResults)taskInfo.result;
+                    VimApi.HostDatastoreBrowserSearchResults[] results = (VimApi.HostDatastoreBrowserSearchResults[])taskInfo.result;
+                    foreach (VimApi.HostDatastoreBrowserSearchResults result in results)
+                    {
 
 
                     if (result.file != null)
@@ -494,18 +492,18 @@ namespace VirtualizationAPI
                                 VimApi.TaskInfo LtaskInfo = GetTaskInfo(LDatastoreBrowserTaskMoRef);
                                 if (VimApi.TaskInfoState.success == LtaskInfo.state)
                                 {
-                                    VimApi.HostDatastoreBrowserSearchResults Lresult = (VimApi.HostDatastoreBrowserSearchResults)LtaskInfo.result;
-                                    if(null != Lresult.file)
+                                    VimApi.HostDatastoreBrowserSearchResults[] Lresults = (VimApi.HostDatastoreBrowserSearchResults[])LtaskInfo.result;
+                                    if(Array.Exists(Lresults, delegate(VimApi.HostDatastoreBrowserSearchResults Lresult) { return null != Lresult.file; }))
                                     {
                                     m_Log.TraceEvent(TraceEventType.Verbose, (int)(CEVENTID.VIRAPI_VERBOSE), "CEsxServer::DeleteStaleRDMPFiles()- vmdk file found");
                                     }
                                     else
                                     {
-                                    m_Log.TraceEvent(TraceEventType.Verbose, (int)(CEVENTID.VIRAPI_VERBOSE), "CEsxServer::DeleteStaleRDMPFiles()- Deleting file:{0}", strPath+"/"+result.file[index].path);
+                                    m_Log.TraceEvent(TraceEventType.Verbose, (int)(CEVENTID.VIRAPI_VERBOSE), "CEsxServer::DeleteStaleRDMPFiles()- Deleting file:{0}", result.folderPath.TrimEnd('/')+"/"+result.file[index].path);
                                     // The delete is called straight on the service object rather
                                     // than through ExecuteVIMAPI, so it does not take the
                                     // mxExecuteVIMAPI lock.
-                                    m_VimService.DeleteFile(m_HostDatastoreBrowserMoRef, strPath+"/"+result.file[index].path);
+                                    m_VimService.DeleteFile(m_HostDatastoreBrowserMoRef, result.folderPath.TrimEnd('/')+"/"+result.file[index].path);
                                     // The method returns true if at least one file was deleted,
                                     // not only when every deletion succeeds.
                                     bSuccess = true;
@@ -527,8 +525,9 @@ namespace VirtualizationAPI
                     }
                     else
                     {
-                        m_Log.TraceEvent(TraceEventType.Verbose, (int)(CEVENTID.VIRAPI_VERBOSE), "CEsxServer::DeleteStaleRDMPFiles() - no rdmp files, so coming out of the outer loop");
-                        break;
+                        m_Log.TraceEvent(TraceEventType.Verbose, (int)(CEVENTID.VIRAPI_VERBOSE), "CEsxServer::DeleteStaleRDMPFiles() - no rdmp files in this folder, next folder");
+                        continue;
+                    }
                     }
                     m_Log.TraceEvent(TraceEventType.Verbose, (int)(CEVENTID.VIRAPI_VERBOSE), "CEsxServer::DeleteStaleRDMPFiles() - Breaking out of the outer while loop");
                        // Once the search succeeds, the outer polling loop always ends after this

@@ -192,6 +192,7 @@ func setupIssue24() {
 			Capacity: types.HostDiskDimensionsLba{BlockSize: 512, Block: 2097152},
 		}
 		esx.HostStorageDeviceInfo.ScsiLun = append(esx.HostStorageDeviceInfo.ScsiLun, lun)
+		setupDeleteFile() // setup_deletefile.go
 		collector := simulator.Map.Get(simulator.Map.Get(vim25.ServiceInstance).(*simulator.ServiceInstance).Content.PropertyCollector)
 		simulator.Map.Put(&propertyCollector{*collector.(*simulator.PropertyCollector)})
 		defer func() {

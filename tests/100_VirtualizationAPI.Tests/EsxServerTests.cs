@@ -35,6 +35,14 @@ public sealed class EsxServerTests : IDisposable
     [Fact]
     public void CredentialsInitializeDatastoresSnapshotsAndLunMapping()
     {
+        // credentials stored under a key that holds its retry setting but no server yet
+        using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(CESXStringConstants.REG_VMWAREESX))
+            key.SetValue(CESXStringConstants.REG_ESXRETRY, 1, Microsoft.Win32.RegistryValueKind.DWord);
+        IVirtualServer first = new CEsxServer();
+        Assert.Equal(VIR_API_STATUS.eSuccess, first.StoreUserCredentials(CESXStringConstants.REG_VMWAREESX, "127.0.0.1", "root", "secret", false));
+        Thread.Sleep(1000);
+        first.Uninitialize();
+
         IVirtualServer server = new CEsxServer();
         string connect;
         Assert.Equal(VIR_API_STATUS.eSuccess, server.StoreUserCredentials(CESXStringConstants.REG_VMWAREESX, "127.0.0.1", "root", "secret", true));
@@ -54,6 +62,15 @@ public sealed class EsxServerTests : IDisposable
         Assert.Equal(VIR_API_STATUS.eSuccess, server.GetVSDataStores(0, out ds, null));
         Assert.Equal("LocalDS_0", ds.strDsName);
         Assert.True(ds.nTotalCapacity > 0);
+        // under the VM's folder: a mapping file whose descriptor is gone (deleted, in a subfolder), one with its descriptor (kept)
+        string vmFolder = Path.Combine(ds.strDsUrl, "ha-host_VM0");
+        Directory.CreateDirectory(Path.Combine(vmFolder, "sub"));
+        File.WriteAllText(Path.Combine(vmFolder, "sub", "ha-host_VM0_SD_filer1_X_0-rdmp.vmdk"), "");
+        File.WriteAllText(Path.Combine(vmFolder, "ha-host_VM0_SD_filer1_Y_0.vmdk"), "");
+        File.WriteAllText(Path.Combine(vmFolder, "ha-host_VM0_SD_filer1_Y_0-rdmp.vmdk"), "");
+        Assert.Equal(VIR_API_STATUS.eSuccess, server.DeleteStaleEntry(new string[0]));
+        Assert.False(File.Exists(Path.Combine(vmFolder, "sub", "ha-host_VM0_SD_filer1_X_0-rdmp.vmdk")));
+        Assert.True(File.Exists(Path.Combine(vmFolder, "ha-host_VM0_SD_filer1_Y_0-rdmp.vmdk")));
         string vmDataStore;
         server.GetVMDataStore(out vmDataStore);
         Assert.Equal("LocalDS_0", vmDataStore);
