@@ -460,11 +460,9 @@ namespace VirtualizationAPI
 									m_Log.TraceEvent(TraceEventType.Warning, 3,
 										"CEsxServer::MapVirtualDisk() - {0}", fault.localizedMessage);
 
-									// Connection and permission faults do not fail the call: after
-									// the sleep and an optional reconnect the inner loop breaks,
-									// the outer loop breaks too, and the method goes on to record
-									// the RDM and return eSuccess even though the task reported an
-									// error.
+									// Connection and permission faults do not fail the call at once:
+									// after the sleep and an optional reconnect the reconfigure is
+									// attempted again while retries remain.
 									if (fault.fault is HostNotConnected
 											|| fault.fault is HostNotReachable
 											|| fault.fault is HostCommunication
@@ -497,7 +495,7 @@ namespace VirtualizationAPI
 
 										// Delete RDM files in data store which are not in RDM table.
 										DeleteStaleRDMPFiles();
-										break;
+										continue;
 									}
 									else
 									{
@@ -527,7 +525,7 @@ namespace VirtualizationAPI
 									
 								// Delete RDM files in data store which are not in RDM table.
 								DeleteStaleRDMPFiles();
-								break;
+								continue;
 							}
 						}
 						else
@@ -535,10 +533,10 @@ namespace VirtualizationAPI
 						}
                     }
 
-                    // The inner loop only leaves with iRetryMax at -1 when every attempt returned
-                    // a null task; a success or a reconnect exits through break with iRetryMax at
-                    // zero or more, so this check fires only after five null tasks, and it frees
-                    // the reserved slot before throwing.
+                    // The inner loop only leaves with iRetryMax at -1 when no attempt succeeded;
+                    // a success exits through break with iRetryMax at zero or more, so this check
+                    // fires only after five failed attempts, and it frees the reserved slot
+                    // before throwing.
                     if (iRetryMax < 0)
 					{
                         m_ControllerList.UpdateControllerInfo(tmpCntrlr.nControllerKey, tmpCntrlr.nUnitNumber, false);
@@ -555,9 +553,10 @@ namespace VirtualizationAPI
 						m_Log.TraceEvent(TraceEventType.Critical, 1,
 							"CEsxServer::MapVirtualDisk(): ***Web Exception***: {0}", e.Message);
 						// The slot is read back from the spec rather than tmpCntrlr, which is out
-						// of scope here; if the exception came before a slot was assigned, this
-						// releases whatever key and unit number the spec holds.
-						m_ControllerList.UpdateControllerInfo(vdCfgSpec[0].device.controllerKey, vdCfgSpec[0].device.unitNumber, false);
+						// of scope here; a slot is released only once one has been assigned to
+						// the spec.
+						if (null != vdCfgSpec[0] && null != vdCfgSpec[0].device && vdCfgSpec[0].device.controllerKeySpecified)
+							m_ControllerList.UpdateControllerInfo(vdCfgSpec[0].device.controllerKey, vdCfgSpec[0].device.unitNumber, false);
 						iAddVdiskRetry--;
 						m_Log.TraceEvent(TraceEventType.Critical, 1,
 							"CEsxServer::MapVirtualDisk(): go for retry: {0}", iAddVdiskRetry);
