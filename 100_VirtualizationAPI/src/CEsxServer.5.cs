@@ -400,15 +400,17 @@ namespace VirtualizationAPI
                             m_Log.TraceEvent(TraceEventType.Critical, 1, "CEsxServer::ExecuteVIMAPI() - Name: {0}\n]tMessage: {1}\n]tTrace: {2}", ex.GetType().Name, ex.Message, ex.StackTrace);
                             // Timeouts are matched by message text rather than by exception type.
                             // The continue skips the sleep and reconnect block below, so a
-                            // timed-out call is retried immediately. bRetry stays true into the
+                            // timed-out call is retried immediately. bRetry is cleared before the
                             // next attempt.
                             if (ex.Message.Contains(CESXStringConstants.OPERATIONTIMEDOUT))
                             {
                                 m_Log.TraceEvent(TraceEventType.Warning, 3, "CEsxServer::ExecuteVIMAPI(): ***Operation Timed Out***: {0}", ex.Message);
-                                // On the last attempt i is 0, so continue ends the while loop. The
-                                // timeout is then swallowed, and the method returns whatever
-                                // returnResult holds, which is V_HBA_STATUS_OK unless an earlier
-                                // assignment changed it.
+                                // On the last attempt i is 0, so the timeout is rethrown.
+                                if (i == 0)
+                                {
+                                    throw ex;
+                                }
+                                bRetry = false;
                                 continue;
                             }
                             else if (ex.Message.Contains(CESXStringConstants.OBJNOLONGEREXISTS))
