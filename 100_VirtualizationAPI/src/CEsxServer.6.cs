@@ -275,7 +275,7 @@ namespace VirtualizationAPI
                         string s;
                         while (enumerator.MoveNext())
                         {
-                            s = enumerator.Value.ToString();
+                            s = Convert.ToString(enumerator.Value);
                             if (enumerator.Key.Equals(VMName))
                             {
                                 HostMoRef = (ManagedObjectReference)enumerator.Value;
@@ -342,7 +342,7 @@ namespace VirtualizationAPI
                         string s;
                         while (enumerator.MoveNext())
                         {
-                            s = enumerator.Value.ToString();
+                            s = Convert.ToString(enumerator.Value);
                             if (enumerator.Key.Equals(VMName))
                             {
                                 HostMoRef = (ManagedObjectReference)enumerator.Value;
