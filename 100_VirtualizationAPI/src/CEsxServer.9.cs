@@ -467,9 +467,11 @@ namespace VirtualizationAPI
                                         if (vmRuntimeInfo.host.Value.ToString() != sHostName)
                                         {
                                             // m_VMMigrationInProgress is set for the whole reload;
-                                            // an exception inside it skips the reset below,
-                                            // leaving the flag set.
+                                            // an exception inside it still clears the flag in
+                                            // the finally block below.
                                             m_VMMigrationInProgress = true;
+                                            try
+                                            {
                                             m_HostSystemMoRef = GetHostSystemMoRef(m_CurrentVMMoRef);
                                             m_HostStorageSystemMoRef = GetHostStorageSystemMoRef(m_HostSystemMoRef);
 
@@ -501,8 +503,11 @@ namespace VirtualizationAPI
                                             // are initialized; the order of these calls is kept as
                                             // shown.
                                             CreateControllerKeyUnitNumberTable();
-
+                                            }
+                                            finally
+                                            {
                                             m_VMMigrationInProgress = false;
+                                            }
                                         }
                                     }
                                 }
