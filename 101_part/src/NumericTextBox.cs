@@ -45,11 +45,11 @@ public sealed class NumericTextBox : TextBox
 		}
 		else
 		{
-			bool flag2 = this.ParseDecimal() != null;
+			bool flag2 = this.ParseDecimal() != null && Math.Round(this.parsedDecimal) <= int.MaxValue;
 			if (flag2)
 			{
 				// Decimals are rounded to even, so "2.5" gives 2 and "3.5" gives 4; a value beyond
-				// the int range, such as "3000000000", makes Convert throw OverflowException.
+				// the int range, such as "3000000000", gives null.
 				result = new int?(Convert.ToInt32(this.parsedDecimal));
 			}
 			else

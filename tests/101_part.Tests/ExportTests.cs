@@ -83,3 +83,32 @@ public sealed class ExportTests : IDisposable
         return Process.Start(psi);
     }
 }
+
+// the number boxes of the scheduled-task window, on an X server of the test's own
+public sealed class NumericTextBoxTests : IDisposable
+{
+    readonly Process xvfb;
+
+    public NumericTextBoxTests()
+    {
+        if (Environment.GetEnvironmentVariable("DISPLAY") != null)
+            return;
+        xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+        Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine());
+    }
+
+    public void Dispose()
+    {
+        if (xvfb != null)
+            xvfb.Kill();
+    }
+
+    // a whole number beyond the int range is no int, but the box still takes it as a decimal
+    [Fact]
+    public void NumberBeyondIntRangeGivesNoInteger()
+    {
+        var box = new NumericTextBox { Text = "3000000000" };
+        Assert.Null(box.ParseInteger());
+        Assert.Equal(3000000000m, box.ParseDecimal());
+    }
+}
