@@ -34,8 +34,8 @@ public sealed class ReportNameBuilder
     /// <param name="IsInfo">true when Command_String is the path of the info file, false when it holds the help text itself</param>
     public  ReportNameBuilder(String Command_String, bool IsInfo)
         {
-            // Any exception from reading or parsing is swallowed here, and the three texts are
-            // cleared.
+            // Any exception from reading or parsing is swallowed here; the three texts are
+            // cleared, the three lists emptied and UsedDefaults set.
             try
             {
 
@@ -58,6 +58,10 @@ public sealed class ReportNameBuilder
                 Description = string.Empty;
                 General_Info = string.Empty;
                 Remediation_Info = string.Empty;
+                Related_Cmds = new string[0];
+                Platforms_Software = new string[0];
+                Module_Requirement = new string[0];
+                UsedDefaults = true;
             }
         }
 
@@ -142,8 +146,10 @@ public sealed class ReportNameBuilder
     {
         // Reset here and set again below when the text is empty or a list is missing.
         this.UsedDefaults = false;
-        System.IO.StreamReader objReader;
+        System.IO.StreamReader objReader = null;
         string linessss;
+        try
+        {
         objReader = System.IO.File.OpenText(CommandString);
         linessss = string.Empty;
        
@@ -292,6 +298,13 @@ public sealed class ReportNameBuilder
             Remediation_Info = string.Empty;
             Reporting_Info = string.Empty;
         }
+        }
+        finally
+        {
+            // The reader is closed whether or not parsing succeeds.
+            if (objReader != null)
+                objReader.Close();
+        }
     }
 
     /// <summary>
@@ -333,8 +346,10 @@ public sealed class ReportNameBuilder
             sw.Write(CommandString);
             sw.Close();
             this.UsedDefaults = false;
-            System.IO.StreamReader objReader;
+            System.IO.StreamReader objReader = null;
             string linessss;
+            try
+            {
             objReader = System.IO.File.OpenText(Command_Info_String);
             linessss = string.Empty;
            
@@ -470,8 +485,14 @@ public sealed class ReportNameBuilder
               
             }
           
-			// The deletion runs only after parsing completes without an exception.
+            }
+            finally
+            {
+			// The reader is closed and the file deleted whether or not parsing succeeds.
+			if (objReader != null)
+			    objReader.Close();
 			System.IO.File.Delete(Command_Info_String);
+            }
 			
         }
 
