@@ -222,6 +222,11 @@ namespace EvteTo.AssetClasses
 		public BASE_UNITS GetBaseUnit()
 			{
 			ICimSensor cimSensor = _Server.GetCimSensor(this.DeviceID);
+
+			if (cimSensor == null)
+				{
+				return (BASE_UNITS)Enum.ToObject(typeof(BASE_UNITS), 0);
+				}
 			 return (BASE_UNITS)Enum.ToObject(typeof(BASE_UNITS), cimSensor.BaseUnit);
 			}
 
