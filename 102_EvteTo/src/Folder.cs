@@ -54,8 +54,8 @@ namespace EvteTo
         public override IEnumerable<IVMwareNode> GetSuccessors()
         {
             List<IVMwareNode> nodes = new List<IVMwareNode>();
-            // Throws if the folder had no childEntity property, since _children is then null.
-            foreach (ManagedObjectReference mor in _children)
+            // A folder with no childEntity property has a null _children and yields no nodes.
+            foreach (ManagedObjectReference mor in _children ?? new ManagedObjectReference[0])
             {
                 IVMwareNode node = null;
                 if (mor.type == "Folder")
@@ -119,7 +119,7 @@ namespace EvteTo
         public override IEnumerable<IVMwareNode> GetSuccessors()
         {
             List<IVMwareNode> nodes = new List<IVMwareNode>();
-            foreach (ManagedObjectReference mor in _children)
+            foreach (ManagedObjectReference mor in _children ?? new ManagedObjectReference[0])
             {
                 if (mor.type == "Folder")
                 {
