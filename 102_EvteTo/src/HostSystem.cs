@@ -454,9 +454,10 @@ namespace EvteTo
             MakeHostLuns();
 
             var list = new List<ILogicalDrive>();
-            foreach (var lun in _HostLuns)
-                if (lun is LogicalDrive)
-                    list.Add((LogicalDrive)lun);
+            lock (_HostLuns)
+                foreach (var lun in _HostLuns)
+                    if (lun is LogicalDrive)
+                        list.Add((LogicalDrive)lun);
 
             return list.ToArray();
         }
@@ -466,9 +467,10 @@ namespace EvteTo
             MakeHostLuns();
 
             var list = new List<IMediaAccessDevice>();
-            foreach (var lun in _HostLuns)
-                if ((lun is LogicalDrive) == false)
-                    list.Add(lun);
+            lock (_HostLuns)
+                foreach (var lun in _HostLuns)
+                    if ((lun is LogicalDrive) == false)
+                        list.Add(lun);
             return list.ToArray();
         }
 
@@ -512,17 +514,18 @@ namespace EvteTo
         /// </summary>
         private PerformanceData[] m_CpuPerformance = new PerformanceData[0];
         private DateTime m_CpuPerformanceDate = DateTime.MinValue;
+        private readonly object m_CpuPerformanceLock = new object();
 
         public PerformanceData[] GetCpuPerformance(EnumPerfCpu cpuPerf,
             int NrMinutesBack, int retries)
         {
-            // The lock is taken on the array held in this field, and that field is replaced below,
-            // so a caller arriving after the swap locks a different object from one still inside.
-            lock (m_CpuPerformance)
+            // The lock is taken on a dedicated object that is never replaced, so every caller
+            // locks the same object.
+            lock (m_CpuPerformanceLock)
             {
                 // An empty result is never treated as cached, so it is fetched again on every
                 // call.
-                if (m_CpuPerformance.Length > 0 &&
+                if (m_CpuPerformance != null && m_CpuPerformance.Length > 0 &&
                     (DateTime.Now - m_CpuPerformanceDate) <
                     TimeSpan.FromSeconds(20))
                 {
@@ -581,10 +584,10 @@ namespace EvteTo
                             NrMinutesBack, retries));
                     m_MemoryPerformanceDate.Add(memPerf, DateTime.Now);
                 }
+                // Read inside the lock; a fetch that returned null is cached and returned as null
+                // until it expires.
+                return m_MemoryPerformance[memPerf];
             }
-            // Read outside the lock; a fetch that returned null is cached and returned as null
-            // until it expires.
-            return m_MemoryPerformance[memPerf];
         }
 
         private Dictionary<EnumPerfDisk, Dictionary<string, PerformanceData[]>>
@@ -627,8 +630,8 @@ namespace EvteTo
                             NrMinutesBack, retries));
                     m_DiskPerformanceDate.Add(diskPerf, DateTime.Now);
                 }
+                return m_DiskPerformance[diskPerf];
             }
-            return m_DiskPerformance[diskPerf];
         }
 
         private Dictionary<EnumPerfNetwork,
@@ -673,7 +676,6 @@ namespace EvteTo
                             NrMinutesBack, retries));
                     m_NICPerformanceDate.Add(perfNwk, DateTime.Now);
                 }
-            }
             // Returns null, not an empty dictionary, when no NIC data was fetched.
             if (m_NICPerformance[perfNwk] == null ||
                 m_NICPerformance[perfNwk].Count == 0)
@@ -687,6 +689,7 @@ namespace EvteTo
                     var array = m_NICPerformance[perfNwk][key];
                     data.Add(key, array);
                 }
+            }
             }
 
             return data;
@@ -731,8 +734,8 @@ namespace EvteTo
                             NrMinutesBack, retries));
                     m_PowerPerformanceDate.Add(perfPower, DateTime.Now);
                 }
+                return m_PowerPerformance[perfPower];
             }
-            return m_PowerPerformance[perfPower];
         }
 
         #region IAsset Members

@@ -408,10 +408,8 @@ namespace EvteTo
                     m_CpuPerformanceDate.Add(cpuPerf, DateTime.Now);
 
                 }
+                return m_CpuPerformance[cpuPerf];
             }
-            // Read outside the lock; a concurrent refresh may replace the entry between the unlock
-            // and this read.
-            return m_CpuPerformance[cpuPerf];
         }
 
 
@@ -449,8 +447,8 @@ namespace EvteTo
                     m_MemoryPerformance.Add(memPerf, _perfCountersManager.GetMemoryPerformance(memPerf, NrMinutesBack, retries));
                     m_MemoryPerformanceDate.Add(memPerf, DateTime.Now);
                 }
+                return m_MemoryPerformance[memPerf];
             }
-            return m_MemoryPerformance[memPerf];
         }
         private Dictionary<EnumPerfDisk, Dictionary<string, PerformanceData[]>> m_DiskPerformance = new Dictionary<EnumPerfDisk, Dictionary<string, PerformanceData[]>>();
         private Dictionary<EnumPerfDisk, DateTime> m_DiskPerformanceDate = new Dictionary<EnumPerfDisk, DateTime>();
@@ -484,8 +482,8 @@ namespace EvteTo
                     m_DiskPerformance.Add(diskPerf, _perfCountersManager.GetDiskPerformance(diskPerf, NrMinutesBack, retries));
                     m_DiskPerformanceDate.Add(diskPerf, DateTime.Now);
                 }
+                return m_DiskPerformance[diskPerf];
             }
-            return m_DiskPerformance[diskPerf];
         }
 
         private Dictionary<EnumPerfPower, PerformanceData[]> m_PowerPerformance = new Dictionary<EnumPerfPower, PerformanceData[]>();
@@ -520,8 +518,8 @@ namespace EvteTo
                     m_PowerPerformance.Add(powerPerf, _perfCountersManager.GetPowerPerformance(powerPerf, NrMinutesBack, retries));
                     m_PowerPerformanceDate.Add(powerPerf, DateTime.Now);
                 }
+                return m_PowerPerformance[powerPerf];
             }
-            return m_PowerPerformance[powerPerf];
         }
         private Dictionary<EnumPerfNetwork, Dictionary<String, PerformanceData[]>> m_NICPerformance = new Dictionary<EnumPerfNetwork, Dictionary<string, PerformanceData[]>>();
         private Dictionary<EnumPerfNetwork, DateTime> m_NICPerformanceDate = new Dictionary<EnumPerfNetwork, DateTime>();
@@ -577,9 +575,7 @@ namespace EvteTo
                     }
                     
                 }
-            }
-            // Runs outside the lock, building a new dictionary so callers cannot change the cache
-            // through the result.
+            // Builds a new dictionary so callers cannot change the cache through the result.
             if (m_NICPerformance.Count > 0 && m_NICPerformance.ContainsKey(perfNwk))
             {
                 foreach (string key in m_NICPerformance[perfNwk].Keys)
@@ -591,6 +587,7 @@ namespace EvteTo
                         ret.Add(key, perfData);
                     }
                 }
+            }
             }
             return ret;
         }
