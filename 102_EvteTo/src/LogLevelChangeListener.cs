@@ -74,9 +74,15 @@ namespace EvteTo
         internal void LogMessage(string message)
         {
 
-            // Throws if the directory is missing or the file cannot be opened. Nothing here
-            // catches that.
-            File.AppendAllText(logFile, message + Environment.NewLine);
+            // Fails if the directory is missing or the file cannot be opened. The message is
+            // then dropped.
+            try
+            {
+                File.AppendAllText(logFile, message + Environment.NewLine);
+            }
+            catch (Exception)
+            {
+            }
         }
         /// <summary>
         /// Finds an assembly by string name

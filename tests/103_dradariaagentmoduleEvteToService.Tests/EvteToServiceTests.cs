@@ -113,6 +113,30 @@ public class EvteToServiceTests : IClassFixture<EvteToPeers>
         Assert.Contains("VM252_WEB_PORT_OK=1", conn);
     }
 
+    // 102's log-level listener writes to the log folder beside the bin folder; an agent whose folder has
+    // none still logs in and answers
+    [Fact]
+    public void RunsWithoutLogFolder()
+    {
+        string dir = Agent.TempDir(), bin = Path.Combine(dir, "bin");
+        Directory.CreateDirectory(bin);
+        foreach (string f in Directory.GetFiles(Agent.Bin).Where(f => f.EndsWith(".dll") || f.Contains("agent.exe")))
+            File.Copy(f, Path.Combine(bin, Path.GetFileName(f)));
+        string args = string.Join(" ", new[] { Path.Combine(bin, "agent.exe"), "dradaria.agent.module.EvteToServiceModule.dll", "dradaria.agent.module.EvteToServiceModule.EvteToServiceModule",
+            "TASK_ID=1", "SERVICE_ID=194", "SCAN_INTERVAL=5", "EvteTo_CACHETIMEOUT=5", "EvteTo_URI=127.0.0.1", "EvteTo_WEBPORT=" + peers.WebPort,
+            "EvteTo_CIM_PORT=" + peers.CimPort, "EvteTo_USERNAME=cm9vdA==", "EvteTo_PASSWORD=c2VjcmV0" }.Select(a => "\"" + a + "\""));
+        var psi = new ProcessStartInfo("mono", args) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = bin };
+        psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+        string output;
+        using (Process p = Process.Start(psi))
+        {
+            output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit(20000);
+        }
+        Directory.Delete(dir, true);
+        Assert.Contains("VM194_LICENSEKEY=00000-00000-00000-00000-00000", output);
+    }
+
     // a missing parameter, a refused login, and a CIM server that refuses the session
     [Fact]
     public void ErrorPaths()
