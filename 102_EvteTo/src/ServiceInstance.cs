@@ -271,7 +271,9 @@ namespace EvteTo
         internal void ExtractFromFolders(string morType, List<ManagedObjectReference> arrayResults, ManagedObjectReference currFolder)
         {
             IDictionary<string, object> props = this.GetProperties(currFolder, new string[] { "childEntity" });
-            ManagedObjectReference[] managedObjectReferences = (ManagedObjectReference[])props["childEntity"];
+            object children;
+            props.TryGetValue("childEntity", out children);
+            ManagedObjectReference[] managedObjectReferences = (ManagedObjectReference[])children ?? new ManagedObjectReference[0];
             foreach (ManagedObjectReference mor in managedObjectReferences)
             {
                 // This is a substring test, so "Datacenter" also matches any type name that
@@ -604,7 +606,10 @@ namespace EvteTo
                 }
             }
             // Returns a copy of the cached values in DeviceID order.
-            return new List<IFan>(this._Fans.Values).ToArray();
+            lock (this._Fans)
+            {
+                return new List<IFan>(this._Fans.Values).ToArray();
+            }
         }
 
         internal IRaidController[] MakeRaidControllers()
@@ -630,7 +635,10 @@ namespace EvteTo
                     }
                 }
             }
-            return new List<IRaidController>(this._RaidControllers.Values).ToArray();
+            lock (this._RaidControllers)
+            {
+                return new List<IRaidController>(this._RaidControllers.Values).ToArray();
+            }
         }
 
         internal IStorageVolume[] MakeStorageVolumes()
@@ -654,7 +662,10 @@ namespace EvteTo
                     }
                 }
             }
-            return new List<IStorageVolume>(this._StorageVolumes.Values).ToArray();
+            lock (this._StorageVolumes)
+            {
+                return new List<IStorageVolume>(this._StorageVolumes.Values).ToArray();
+            }
         }
 
         internal IDiskDrive[] MakeDiskDrives()
@@ -679,7 +690,10 @@ namespace EvteTo
                     }
                 }
             }
-            return new List<IDiskDrive>(this._DiskDrives.Values).ToArray();
+            lock (this._DiskDrives)
+            {
+                return new List<IDiskDrive>(this._DiskDrives.Values).ToArray();
+            }
         }
 
         internal IPowerSupply[] MakePowerSupplies()
@@ -703,7 +717,10 @@ namespace EvteTo
                     }
                 }
             }
-            return new List<IPowerSupply>(this._PowerSupplies.Values).ToArray();
+            lock (this._PowerSupplies)
+            {
+                return new List<IPowerSupply>(this._PowerSupplies.Values).ToArray();
+            }
         }
 
         internal ICimSensor[] MakeCimSensors()
@@ -727,7 +744,10 @@ namespace EvteTo
                     }
                 }
             }
-            return new List<ICimSensor>(this._CimSensors.Values).ToArray();
+            lock (this._CimSensors)
+            {
+                return new List<ICimSensor>(this._CimSensors.Values).ToArray();
+            }
         }
 
         internal ICimNic[] MakeCimNics()
@@ -751,7 +771,10 @@ namespace EvteTo
                     }
                 }
             }
-            return new List<ICimNic>(this._CimNics.Values).ToArray();
+            lock (this._CimNics)
+            {
+                return new List<ICimNic>(this._CimNics.Values).ToArray();
+            }
         }
 
         internal ICimCpu[] MakeCimCpus()
@@ -775,7 +798,10 @@ namespace EvteTo
                     }
                 }
             }
-            return new List<ICimCpu>(this._CimCpus.Values).ToArray();
+            lock (this._CimCpus)
+            {
+                return new List<ICimCpu>(this._CimCpus.Values).ToArray();
+            }
         }
 
         /// <summary>
