@@ -258,8 +258,8 @@ namespace dradaria.agent.module.EvteToServiceModule
                 {
                     foreach (IStorageVolume v in myVolumes)
                     {
-                        // After the loop, state holds the value of the last volume in the list.
-                        state = v.GetHealthState().NumericValue;
+                        // After the loop, state holds the most severe value among the volumes.
+                        state = Math.Max(state, v.GetHealthState().NumericValue);
                         // Every volume's description is followed by "$$$$$", including the last
                         // one. For example, two volumes A and B give "A: x$$$$$B: y$$$$$".
                         stateDesc += v.ElementName + ": " + v.GetHealthState().StringValue + "$$$$$";
