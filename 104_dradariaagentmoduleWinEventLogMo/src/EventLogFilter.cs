@@ -318,8 +318,8 @@ namespace dradaria.agent.module.WinEventLogModule
                 try
                 {
                     // Description is used without a null check, so an entry with a null
-                    // Description throws here. That exception is not an ArgumentException, so it
-                    // is not caught. Under the old framework the options are IgnoreCase and
+                    // Description throws here. That ArgumentNullException is caught below and
+                    // the entry does not match. Under the old framework the options are IgnoreCase and
                     // Multiline; otherwise the appliance settings decide them.
                     if (Regex.IsMatch(naLogEntry.Description, RegDes, GetRegexOptions(logger:logger, eventSourceAlwaysIgnoreCase:false)))
                     {
@@ -339,7 +339,7 @@ namespace dradaria.agent.module.WinEventLogModule
                     // An ArgumentException here means RegDes is not a valid pattern, so it is used
                     // as a plain case-sensitive substring instead, e.g. "a(b" matches any
                     // description that contains "a(b".
-                    if (naLogEntry.Description.Contains(RegDes))
+                    if (naLogEntry.Description != null && naLogEntry.Description.Contains(RegDes))
                     {
                         if (logger != null && logger.IsDebugEnabled)
                         {
