@@ -85,6 +85,7 @@ namespace WsusReporter
 				// help
 				if (arg == ResourceText.ol(560140054))
 				{
+					ShowUsage();
 					ExitProgram();
 				}
 
