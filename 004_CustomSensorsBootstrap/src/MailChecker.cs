@@ -141,10 +141,11 @@ namespace CustomSensors.Bootstrap
             // timeout = tiempo máximo (def.10sg)
             foreach (string argument in args)
             {
+                string lower = argument.ToLower();
                 if (argument.Length > 4)
                 {
                     string prefix4 = argument.Substring(0, 4).ToLower();
-                    if (prefix4 == "from" || argument.ToLower().StartsWith("-from"))
+                    if (prefix4 == "from" || lower.StartsWith("-from"))
                     {
                         fromAddress = ArgumentValue(argument, 4).TrimStart('=');
                     }
@@ -152,7 +153,7 @@ namespace CustomSensors.Bootstrap
                     {
                         toAddress = argument.Substring(4);
                     }
-                    else if (prefix4 == "subj" || argument.ToLower().StartsWith("-subj"))
+                    else if (prefix4 == "subj" || lower.StartsWith("-subj"))
                     {
                         subjectFilter = ArgumentValue(argument, 4);
                     }
@@ -160,29 +161,29 @@ namespace CustomSensors.Bootstrap
                 if (argument.Length > 3)
                 {
                     string prefix3 = argument.Substring(0, 3).ToLower();
-                    if (prefix3 == "pop" || argument.ToLower().StartsWith("-pop3user"))
+                    if (prefix3 == "pop" || lower.StartsWith("-pop3user"))
                     {
                         popUser = ArgumentValue(argument, 3);
                     }
-                    else if (prefix3 == "pas" || argument.ToLower().StartsWith("-pop3pass"))
+                    else if (prefix3 == "pas" || lower.StartsWith("-pop3pass"))
                     {
                         popPassword = ArgumentValue(argument, 3);
                     }
-                    else if (prefix3 == "hos" || argument.ToLower().StartsWith("-pop3host"))
+                    else if (prefix3 == "hos" || lower.StartsWith("-pop3host"))
                     {
                         popHost = ArgumentValue(argument, 3);
                     }
-                    else if (prefix3 == "por" || argument.ToLower().StartsWith("-pop3port"))
+                    else if (prefix3 == "por" || lower.StartsWith("-pop3port"))
                     {
                         popPort = ArgumentValue(argument, 3);
                     }
-                    else if (prefix3 == "tim" || argument.ToLower().StartsWith("-max"))
+                    else if (prefix3 == "tim" || lower.StartsWith("-max"))
                     {
                         // A non-numeric timeout leaves seconds at 0, which keeps the 10000 ms
                         // default.
                         int.TryParse(ArgumentValue(argument, 3), out seconds);
                     }
-                    else if (prefix3 == "fil" || argument.ToLower().StartsWith("-filter"))
+                    else if (prefix3 == "fil" || lower.StartsWith("-filter"))
                     {
                         popFilter = ArgumentValue(argument, 3);
                     }

@@ -155,9 +155,6 @@ namespace SDWCFService
         /// </summary>
         private LUNProvisioningService()
         {
-            // The flag belongs to this instance, so the first Subscribe on this instance attaches
-            // its own handlers to the adaptor.
-            bInitialized = false;
             szRemoteServerName = "";
             Guid guid = Guid.NewGuid();
             strID = guid.ToString();

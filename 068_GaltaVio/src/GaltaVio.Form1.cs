@@ -1661,7 +1661,7 @@ namespace GaltaVio
         // Total use is the snapshot sum plus the current disks, e.g. 1.25 + 3.5 = 4.75 GB. The
         // text box is parsed with the same culture that wrote it.
         this.dfUsedDiskspace.Text = Conversions.ToString(Math.Round((double)(num2 + Conversions.ToDouble(this.dfCurrentDiskspace.Text)), 2));
-        this.dfLastSnapDate.Text = (this.lvSnapshots.Items.Count > 0) ? this.lvSnapshots.Items[this.lvSnapshots.Items.Count - 1].SubItems[3].Text : "";
+        this.dfLastSnapDate.Text = text;
         VirtualMachineConfigInfoDatastoreUrlPair[] datastoreUrl = FromVim.datastoreUrl;
         this.lvDatastores.Items.Clear();
         DatastoreSummary summary3 = new DatastoreSummary();

@@ -23,7 +23,7 @@ namespace NetAppOntapAPI
         public int Timeout { get; }
         public Logger Log { get; }
 
-        private readonly List<string> _tls = new List<string>() { "Tls12", "Tls11", "Tls", "Ssl3" }; // template procotol names for the ServicePointManager
+        private readonly List<string> _tls = new List<string>() { "Tls12", "Tls11" }; // template procotol names for the ServicePointManager
         private readonly bool _logging;
         private bool _connected;
         private NaServer _filer;
@@ -387,12 +387,6 @@ namespace NetAppOntapAPI
                     break;
                 case "Tls11":
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12 | System.Net.SecurityProtocolType.Tls11;
-                    break;
-                case "Tls":
-                    System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls;
-                    break;
-                case "Ssl3":
-                    System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Ssl3;
                     break;
                 default:
                     _filer.TransportType = NaServer.TRANSPORT_TYPE.HTTP;

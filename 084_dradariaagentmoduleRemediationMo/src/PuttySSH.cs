@@ -13,7 +13,7 @@ namespace dradaria.agent.module.RemediationModule
         private string tool;
         private string args;
         private AgentLog log;
-        private object objLock = new object();
+        private readonly object objLock = new object();
         private bool keepReading;
         List<string> output = new List<string>();
         string sshExecPath = Utility.GetCacheFolder();
@@ -47,7 +47,6 @@ namespace dradaria.agent.module.RemediationModule
             if (process == null)
                 throw new Exception(tool + " couldn't be launched.");
 
-            objLock = new object();
             keepReading = true;
             AsyncReadFeedback(process.StandardOutput);
             AsyncReadFeedback(process.StandardError);

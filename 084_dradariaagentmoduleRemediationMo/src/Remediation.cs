@@ -691,7 +691,6 @@ namespace dradaria.agent.module.RemediationModule
                                 frameworkChecksum = framework4x64Checksum;
                             }
                             systemSubDir = KEY_SYSWOW64;
-                            installTimeout = frameworkInstallTimeout * 1000;
                         }
                         else
                         {
@@ -700,8 +699,8 @@ namespace dradaria.agent.module.RemediationModule
                             defaultDownloadURI = framework4x86DefaultUri;
                             frameworkChecksum = framework4x86Checksum;
                             systemSubDir = KEY_SYSTEM32;
-                            installTimeout = frameworkInstallTimeout * 1000;
                         }
+                        installTimeout = frameworkInstallTimeout * 1000;
 
                         downloadURI = string.Empty;
                         if (!frameworkDownloadURI.StartsWith("http"))

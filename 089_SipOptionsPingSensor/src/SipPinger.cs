@@ -64,12 +64,11 @@ namespace SipOptionsPingSensor
                 while (lastStatus != 200 && cseq++ <= Retrys+1)
                 {
                     string rInstance = Guid.NewGuid().ToString();
+                    string requestUri = string.Format("sip:{0}@{1}:{2};rinstance={3}", Username, Host, Port, rInstance);
                     string temp_auth_string = "";
                     if (!string.IsNullOrEmpty(lastCommand))
                     {
                         string methode = lastCommand.Substring(0, lastCommand.IndexOf(' '));
-                        // The digest uri is the Request-URI of the request about to be sent.
-                        string URL = string.Format("sip:{0}@{1}:{2};rinstance={3}", Username, Host, Port, rInstance);
 
                         switch (lastStatus)
                         {
@@ -77,12 +76,12 @@ namespace SipOptionsPingSensor
                             case 407:
                                 // The challenge is answered from the previous request's method and
                                 // the new request's URI.
-                                temp_auth_string = getAuthString(lastResponse, URL, methode);
+                                temp_auth_string = getAuthString(lastResponse, requestUri, methode);
                                 break;
                         }
                     }
                     string fromTag = Guid.NewGuid().ToString();
-                    lastCommand = string.Format("OPTIONS sip:{0}@{1}:{2};rinstance={3} SIP/2.0\r\n", Username, Host, Port, rInstance)
+                    lastCommand = "OPTIONS " + requestUri + " SIP/2.0\r\n"
                         + string.Format("Via: SIP/2.0/UDP {0}:{1};branch={2};rport\r\n", local_IP, local_port, Guid.NewGuid())
                         + string.Format("Max-Forwards: 70\r\n")
                         + string.Format("To: \"{0}\"<sip:{0}@{1};rinstance={2}>\r\n", Username, Host, rInstance)

@@ -145,12 +145,6 @@ namespace SnapDrive.Pelnetia.Core
 
                         }
                     }
-
-
-                    if (snapRestoreResourceDict == null || snapRestoreResourceDict.Count() <= 0)
-                    {
-                        return response;
-                    }
                 }
 
 
@@ -159,7 +153,8 @@ namespace SnapDrive.Pelnetia.Core
                 //List of SDStorageResource in the sortedResourceGraph
                 List<SDStorageResource> sdStorageResourceList;
 
-                // If no resource is left for primary restore, response stays null here.
+                // If no resource is left for primary restore, response is returned as it is (null
+                // when the secondary path was not taken).
                 if (snapRestoreResourceDict != null && snapRestoreResourceDict.Count() > 0)
                 {
                     // Get the restore resources from request and create SDStorageSystemResource-SDStorageObjectType mapping

@@ -80,7 +80,7 @@ namespace SnapDrive.Client.PSModule
                 {
                     // This logs the whole request's resource list on every pass, not the current
                     // result's resource.
-                    WriteDebug(String.Format("Start Split for resource: {0}", String.Join(",", splitStartRequest.StorageResources.Select(SDStorageResource => SDStorageResource.ResourceName).ToArray())));
+                    WriteDebug(String.Format("Start Split for resource: {0}", target));
                     WriteObject(splitstartresult);
                 }
                 base.ProcessRecord();

@@ -108,7 +108,6 @@ namespace SnapDriveSnapIn
             this.SpaceReservationGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.SpaceReservationGridView_ValidateRow);
             this.SpaceReservationGridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.SpaceReservationGridView_ValidatingEditor);
             this.SpaceReservationGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.SpaceReservationGridView_CellValueChanged);
-            this.SpaceReservationGridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(SpaceReservationGridView_CellValueChanging);
             this.SpaceReservationGridView.KeyDown += new KeyEventHandler(SpaceReservationGridView_KeyDown);
 
 
@@ -238,14 +237,6 @@ namespace SnapDriveSnapIn
         {
         }
 
-        /// <summary>
-        /// CellValueChanging fires on every keystroke with the editor's current value. The buffer
-        /// is not updated while the user types; CellValueChanged updates it once the value is
-        /// committed.
-        /// </summary>
-        void SpaceReservationGridView_CellValueChanging(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
-        {
-        }
         /// <summary>
         /// Only a real change to a valid value marks the preferred IP list as modified. A cell that
         /// had no previous value counts as changed.

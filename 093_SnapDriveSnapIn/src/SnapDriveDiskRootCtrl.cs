@@ -588,17 +588,7 @@ namespace SnapDriveSnapIn
                 LogUtility.WriteLog("DeleteDummyNode:: Control already disposed");
                 return;
             }
-            DevExpress.XtraTreeList.Nodes.TreeListNode foundNode = null;
-            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode diskNode in DiskTreeList.Nodes)
-            {
-                SDManagedInterfaces.VDInfo VDInfo = (SDManagedInterfaces.VDInfo)diskNode.Tag;
-                // As in GetDummyDiskNode, nodes with a null tag are skipped.
-                if (VDInfo != null && !VDInfo.bInitialized)
-                {
-                    foundNode = diskNode;
-                    break;
-                }
-            }
+            DevExpress.XtraTreeList.Nodes.TreeListNode foundNode = GetDummyDiskNode();
             // The operation status page is hidden whether or not a placeholder was found.
             this.OperationStatusPage.PageVisible = false;
             if (foundNode != null)

@@ -44,7 +44,7 @@ namespace dradaria.agent.module.tcp
                 if (Logger.IsErrorEnabled) Logger.Error(ex);
                 if (tcpDto == null)
                 {
-                    tcpDto = new TcpDto(int.TryParse(taskId, out _) ? taskId : "0");
+                    tcpDto = TcpDto.ForError(taskId);
                 }
                 tcpDto.errorString = "201 " + ex.Message;
             }

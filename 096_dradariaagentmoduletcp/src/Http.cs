@@ -380,7 +380,6 @@ namespace dradaria.agent.module.tcp
                                             // we have a cnt check so check whatever problems there may have been
                                             String regexString = (String)htTaskParameters[Keys.CONTENT_REGEX];
                                             Logger.DebugFormat("http: looking for regex:{0}", regexString);
-                                            bRetry = false;
 
                                             String redirectUrl = string.Empty;
                                             TCPHelper.ReturnValue rv =
@@ -442,7 +441,7 @@ namespace dradaria.agent.module.tcp
                 if (Logger.IsErrorEnabled) Logger.ErrorFormat("http: exception caught2:{0}", ex);
                 if (tcpDto == null)
                 {
-                    tcpDto = new TcpDto(int.TryParse(taskId, out _) ? taskId : "0");
+                    tcpDto = TcpDto.ForError(taskId);
                 }
 
                 tcpDto.errorString = "201 " + ex.Message;

@@ -654,7 +654,7 @@ namespace dradaria.agent.module.tcp
                 }
                 if (dto == null)
                 {
-                    dto = new TcpDto(int.TryParse(taskId, out _) ? taskId : "0");
+                    dto = TcpDto.ForError(taskId);
                 }
                 dto.errorString = "201 " + ex.Message;
             }

@@ -66,7 +66,7 @@ namespace dradaria.agent.module.tcp
                 if (dto == null)
                 {
                     //Avoid Null pointer exception while constructing response
-                    dto = new TcpDto(int.TryParse(taskid, out _) ? taskid : "0");
+                    dto = TcpDto.ForError(taskid);
                 }
                 dto.errorString = "201 " + e.Message;
             }

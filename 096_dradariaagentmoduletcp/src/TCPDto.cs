@@ -78,6 +78,14 @@ namespace dradaria.agent.module.tcp
 			genericType = pTcpType;
 		}
 
+		/// <summary>
+		/// The task record of an error answer: a task id that does not parse gives task 0.
+		/// </summary>
+		internal static TcpDto ForError(string pTaskId)
+		{
+			return new TcpDto(int.TryParse(pTaskId, out _) ? pTaskId : "0");
+		}
+
 		public bool isGenericTcp()
 		{
 			return genericType;

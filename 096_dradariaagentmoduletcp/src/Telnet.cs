@@ -53,14 +53,7 @@ namespace dradaria.agent.module.tcp
                 // When the task id itself could not be parsed, the default task id is used instead.
                 if (dto == null) 
                 {
-                    try
-                    {
-                        dto = new TcpDto(taskIdStr);
-                    }
-                    catch (Exception)
-                    {
-                        dto = new TcpDto("0");
-                    }
+                    dto = TcpDto.ForError(taskIdStr);
                 }
 				// The "201 " error string means MakeServerResponse sends no scan details.
 				dto.errorString = "201 " + e.Message;

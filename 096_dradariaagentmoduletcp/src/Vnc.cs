@@ -56,14 +56,7 @@ namespace dradaria.agent.module.tcp
                 }
                 if (dto == null) 
                 {
-                    try
-                    {
-                        dto = new TcpDto(taskIdStr);
-                    }
-                    catch (Exception)
-                    {
-                        dto = new TcpDto("0");
-                    }
+                    dto = TcpDto.ForError(taskIdStr);
                 }
 				dto.errorString = "201 " + e.Message;
 			}

@@ -272,10 +272,8 @@ namespace VirtualizationAPI
                     {
                         IDictionaryEnumerator enumerator;
                         enumerator = m_HostMofRef.GetEnumerator();
-                        string s;
                         while (enumerator.MoveNext())
                         {
-                            s = Convert.ToString(enumerator.Value);
                             if (enumerator.Key.Equals(VMName))
                             {
                                 HostMoRef = (ManagedObjectReference)enumerator.Value;
@@ -339,10 +337,8 @@ namespace VirtualizationAPI
                     {
                         IDictionaryEnumerator enumerator;
                         enumerator = m_HostMofRef.GetEnumerator();
-                        string s;
                         while (enumerator.MoveNext())
                         {
-                            s = Convert.ToString(enumerator.Value);
                             if (enumerator.Key.Equals(VMName))
                             {
                                 HostMoRef = (ManagedObjectReference)enumerator.Value;

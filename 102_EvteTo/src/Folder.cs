@@ -10,7 +10,7 @@ namespace EvteTo
         protected String _name;
 
         [EsxProperty("childEntity")]
-        protected ManagedObjectReference[] _children;
+        protected ManagedObjectReference[] _children = new ManagedObjectReference[0];
 
         [EsxProperty("childType")]
         protected String[] _childType = new String[0];
@@ -54,8 +54,8 @@ namespace EvteTo
         public override IEnumerable<IVMwareNode> GetSuccessors()
         {
             List<IVMwareNode> nodes = new List<IVMwareNode>();
-            // A folder with no childEntity property has a null _children and yields no nodes.
-            foreach (ManagedObjectReference mor in _children ?? new ManagedObjectReference[0])
+            // A folder with no childEntity property keeps the empty _children and yields no nodes.
+            foreach (ManagedObjectReference mor in _children)
             {
                 IVMwareNode node = null;
                 if (mor.type == "Folder")
@@ -119,7 +119,7 @@ namespace EvteTo
         public override IEnumerable<IVMwareNode> GetSuccessors()
         {
             List<IVMwareNode> nodes = new List<IVMwareNode>();
-            foreach (ManagedObjectReference mor in _children ?? new ManagedObjectReference[0])
+            foreach (ManagedObjectReference mor in _children)
             {
                 if (mor.type == "Folder")
                 {

@@ -31,14 +31,8 @@ namespace EvteTo
         /// <param name="i">The new log level</param>
         public void OnLogLevelChanged(int i)
         {
-            try
-            {
             LogMessage("LogLevelChanged:" + i.ToString());
             logLevel = i;
-            }catch(Exception ex)
-            {
-                LogMessage("LogLevelChanged::Error:"+ex.Message);
-            }
 
         }
         /// <summary>

@@ -159,11 +159,6 @@ using IntAMTPowerManager.util;
                         {
                             Console.WriteLine("ERROR: " + webex.Message);
                         }
-                        // With retryCount 0, the first WebException returns 236 at once.
-                        if (retryNum >= retryCount) 
-                        {
-                            return 236;
-                        }
                         doRetry = true;
                     }
                     catch (Exception ex)

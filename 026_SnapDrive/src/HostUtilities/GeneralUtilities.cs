@@ -256,8 +256,7 @@ namespace SnapDrive.HostUtilities
         }
 
         /// <summary>
-        /// Files lying directly in the folder and files inside its subfolders are checked; with no
-        /// subfolders the folder's own files are checked.
+        /// Files lying directly in the folder and files inside its subfolders are checked.
         /// </summary>
         public static bool IsAnyFileLockedOnNTFSFolder(string folder)
         {
@@ -266,35 +265,28 @@ namespace SnapDrive.HostUtilities
                 DirectoryInfo root = new DirectoryInfo(folder);
                 FileSystemInfo[] fsysInfos = root.GetDirectories();
 
-                if (fsysInfos.Length == 0)
+                foreach (FileInfo rootFile in root.GetFiles())
                 {
-                    return IsFileLockedInDirectory(root);
-                }
-                else
-                {
-                    foreach (FileInfo rootFile in root.GetFiles())
+                    if (!rootFile.Name.Equals("ClusterHBFile") && IsFileLocked(rootFile.FullName))
                     {
-                        if (!rootFile.Name.Equals("ClusterHBFile") && IsFileLocked(rootFile.FullName))
-                        {
-                            return true;
-                        }
+                        return true;
                     }
-                    foreach (FileSystemInfo fis in fsysInfos)
-                    {
-                        DirectoryInfo curDirInfo = (DirectoryInfo)fis;
-                        // The recycle bin is skipped because its files do not belong to the user's
-                        // data.
-                        if (curDirInfo.Name.Equals("$RECYCLE.BIN", StringComparison.OrdinalIgnoreCase))
-                        {
-                            continue;
-                        }
-
-                        if (IsFileLockedInDirectory(curDirInfo))
-                        {
-                            return true;
-                        }
-                    }                    
                 }
+                foreach (FileSystemInfo fis in fsysInfos)
+                {
+                    DirectoryInfo curDirInfo = (DirectoryInfo)fis;
+                    // The recycle bin is skipped because its files do not belong to the user's
+                    // data.
+                    if (curDirInfo.Name.Equals("$RECYCLE.BIN", StringComparison.OrdinalIgnoreCase))
+                    {
+                        continue;
+                    }
+
+                    if (IsFileLockedInDirectory(curDirInfo))
+                    {
+                        return true;
+                    }
+                }                    
             }
             catch (Exception e)
             {

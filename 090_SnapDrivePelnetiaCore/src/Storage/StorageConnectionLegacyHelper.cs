@@ -510,11 +510,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 // Reads output in the background so the child cannot block on a full stdout
                 // pipe. The read is bounded by the 30 second wait, as is the exit below.
                 var outputTask = commandProcess.StandardOutput.ReadToEndAsync();
-                result = outputTask.Wait(WAIT_TIME_MS) ? outputTask.Result : null;
-                if (result == null)
-                {
-                    result = string.Empty;
-                }
+                result = outputTask.Wait(WAIT_TIME_MS) ? outputTask.Result : string.Empty;
                 if (!commandProcess.HasExited)
                 {
                     commandProcess.WaitForExit(WAIT_TIME_MS);

@@ -225,7 +225,7 @@ namespace EvteTo.AssetClasses
 
 			if (cimSensor == null)
 				{
-				return (BASE_UNITS)Enum.ToObject(typeof(BASE_UNITS), 0);
+				return BASE_UNITS.Unknown;
 				}
 			 return (BASE_UNITS)Enum.ToObject(typeof(BASE_UNITS), cimSensor.BaseUnit);
 			}

@@ -188,7 +188,7 @@ namespace IntAMTPowerManager.util
                catch (Exception ex)
                {
                   // A decryption failure returns null.
-                  Console.WriteLine(ex.Message); plaintext = null;
+                  Console.WriteLine(ex.Message);
                   return null;
                }
                finally

@@ -285,15 +285,13 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
                             if (dirInfo.Attributes == (FileAttributes)(-1))
                             {
                                 PelnetiaLogger.LogTrace(string.Format("{0} doesn't exist.", dirPath), null, null);
-                                errCode = (int)SDAPIErrors.SDCONSTS_SD_FAIL_OBJ_NAME_NOT_FOUND;
-                                errMessage = string.Format(SDResources.DOES_NOT_EXIST, dirPath);
                             }
                             else
                             {
                                 PelnetiaLogger.LogTrace(string.Format("{0} is not an existing directory.", dirPath), null, null);
-                                errCode = (int)SDAPIErrors.SDCONSTS_SD_FAIL_OBJ_NAME_NOT_FOUND;
-                                errMessage = string.Format(SDResources.DOES_NOT_EXIST, dirPath);
                             }
+                            errCode = (int)SDAPIErrors.SDCONSTS_SD_FAIL_OBJ_NAME_NOT_FOUND;
+                            errMessage = string.Format(SDResources.DOES_NOT_EXIST, dirPath);
                         }
                         catch (UnauthorizedAccessException ex)
                         {
