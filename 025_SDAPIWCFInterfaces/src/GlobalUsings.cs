@@ -1,2 +1,2 @@
-// The data contracts that issue 13 moved from this part to 020 keep their names there.
+// The data contracts that moved from this part to 020 keep their names there.
 global using SnapDrive.Pelnetia.Interfaces;

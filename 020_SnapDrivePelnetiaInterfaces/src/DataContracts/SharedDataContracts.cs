@@ -1,4 +1,4 @@
-// Data contracts moved here from 025_SDAPIWCFInterfaces (Types.cs, SDAPIInterface.2.cs, Reference.cs): callers in 020 and the
+// Data contracts moved here from 025_SDAPIWCFInterfaces (Types.cs, SDAPIInterface.SplitResultsAndAdmin.cs, Reference.cs): callers in 020 and the
 // storage service name them as SnapDrive.Pelnetia.Interfaces.X; 025 uses them from here.
 namespace SnapDrive.Pelnetia.Interfaces
 {
