@@ -2,7 +2,7 @@
 """Stand-in for the remote Windows servers that 042 (failover cluster) and 087 (VM-management server) reach through
 PowerShell remoting: servers that command other machines and are not rebuilt.
 
-The PowerShell stand-in (stubs/System.Management.Automation, Remoting.issue17.cs) POSTs each pipeline to
+The PowerShell stand-in (stubs/System.Management.Automation, Remoting.cs) POSTs each pipeline to
 http://HOST:PORT/wsman as <pipeline><command text=".." script="true|false"><parameter name="..">value</parameter>
 </command>...</pipeline>, with the credential as HTTP Basic authentication. This host checks the credential (else 401),
 runs the commands as one pipeline in a fresh session, with a small interpreter for the script forms the sensors send
