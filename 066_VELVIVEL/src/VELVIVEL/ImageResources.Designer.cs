@@ -30,7 +30,7 @@ namespace VELVIVEL
         {
             if (object.ReferenceEquals(resourceManager, null))
             {
-                var tmpManager = new System.Resources.ResourceManager(StringTable.hq(-1906462060), typeof(ImageResources).Assembly);
+                var tmpManager = new System.Resources.ResourceManager(StringTable.GetString(-1906462060), typeof(ImageResources).Assembly);
                 resourceManager = tmpManager;
             }
 
@@ -51,13 +51,13 @@ namespace VELVIVEL
 
         internal static System.Drawing.Bitmap GetBitmapPrimary()
         {
-            var obj = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(StringTable.hq(-1906462033), resourceCulture));
+            var obj = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(StringTable.GetString(-1906462033), resourceCulture));
             return (System.Drawing.Bitmap)obj;
         }
 
         internal static System.Drawing.Bitmap GetBitmapSecondary()
         {
-            var obj = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(StringTable.hq(-1906462027), resourceCulture));
+            var obj = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(StringTable.GetString(-1906462027), resourceCulture));
             return (System.Drawing.Bitmap)obj;
         }
     }

@@ -16,36 +16,36 @@ namespace VELVIVEL
             ok
         }
 
-        internal static void cp(Exception exception, MessageLog log, bool keepRunning)
+        internal static void ReportException(Exception exception, MessageLog log, bool keepRunning)
         {
             log.ReportError(exception.Message, keepRunning);
         }
 
-        internal static void cp(int value, string message, NoticeKind kind, bool keepRunning, MessageLog log)
+        internal static void ExitWithCode(int value, string message, NoticeKind kind, bool keepRunning, MessageLog log)
         {
             log.ReportStatus(value.ToString(), message, (int)kind, keepRunning);
         }
 
         /// <summary>Shows the usage help and ends the program.</summary>
-        internal static void cp(string usage, List<string> lines, MessageLog log, string explanation, bool dialogOption)
+        internal static void ShowErrorForm(string usage, List<string> lines, MessageLog log, string explanation, bool dialogOption)
         {
             Globals.ShowHelp(usage, lines, explanation);
         }
 
         /// <summary>Resolves a passhash argument.</summary>
-        internal static string cq(string value)
+        internal static string ResolveEncryptedValue(string value)
         {
             return Globals.FormatString(value);
         }
 
         /// <summary>True when the probe runs the sensor (no progress output).</summary>
-        internal static bool cq()
+        internal static bool IsConsoleHidden()
         {
             return Globals.RunByService();
         }
 
         /// <summary>State file of the sensor.</summary>
-        internal static string cs(string sensorId)
+        internal static string GetTempFilePath(string sensorId)
         {
             return Globals.GetLogFile(sensorId);
         }

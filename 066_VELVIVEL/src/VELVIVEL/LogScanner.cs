@@ -22,7 +22,7 @@ namespace VELVIVEL
         private static string accountName = string.Empty;
         private static string accountPassword = string.Empty;
         private static string logFilePath = string.Empty;
-        private static string searchText = StringTable.hq(-1906459630);
+        private static string searchText = StringTable.GetString(-1906459630);
         private static string searchPattern = string.Empty;
         private static string sensorId = string.Empty;
         private static bool returnLineNumber = false;
@@ -49,7 +49,7 @@ namespace VELVIVEL
                 // tracer instead of ending the process with an unhandled exception.
                 ProjectData.SetProjectError(ex);
                 Exception e = ex;
-                LogHelpers.cp(e, tracer, false);
+                LogHelpers.ReportException(e, tracer, false);
                 ProjectData.ClearProjectError();
             }
         }
@@ -77,8 +77,8 @@ namespace VELVIVEL
                 {
                     string str = cmd.Substring(0, 4);
 
-                    if (Operators.CompareString(str, StringTable.hq(-1906459612), false) == 0 
-                        || Operators.CompareString(str, StringTable.hq(-1906459585), false) == 0)
+                    if (Operators.CompareString(str, StringTable.GetString(-1906459612), false) == 0 
+                        || Operators.CompareString(str, StringTable.GetString(-1906459585), false) == 0)
                     {
                         sensorId = cmd.Substring(4);
                     }
@@ -91,28 +91,28 @@ namespace VELVIVEL
                 {
                     string str = cmd.Substring(0, 3);
 
-                    if (Operators.CompareString(str, StringTable.hq(-1906459598), false) == 0 
-                        || Operators.CompareString(str, StringTable.hq(-1906459452), false) == 0)
+                    if (Operators.CompareString(str, StringTable.GetString(-1906459598), false) == 0 
+                        || Operators.CompareString(str, StringTable.GetString(-1906459452), false) == 0)
                     {
                         accountName = cmd.Substring(3);
                     }
-                    else if (Operators.CompareString(str, StringTable.hq(-1906459426), false) == 0 
-                        || Operators.CompareString(str, StringTable.hq(-1906459440), false) == 0)
+                    else if (Operators.CompareString(str, StringTable.GetString(-1906459426), false) == 0 
+                        || Operators.CompareString(str, StringTable.GetString(-1906459440), false) == 0)
                     {
                         accountPassword = cmd.Substring(3);
                     }
-                    else if (Operators.CompareString(str, StringTable.hq(-1906459414), false) == 0 
-                        || Operators.CompareString(str, StringTable.hq(-1906459396), false) == 0)
+                    else if (Operators.CompareString(str, StringTable.GetString(-1906459414), false) == 0 
+                        || Operators.CompareString(str, StringTable.GetString(-1906459396), false) == 0)
                     {
                         logFilePath = cmd.Substring(3);
                     }
-                    else if (Operators.CompareString(str, StringTable.hq(-1906459402), false) == 0 
-                        || Operators.CompareString(str, StringTable.hq(-1906459512), false) == 0)
+                    else if (Operators.CompareString(str, StringTable.GetString(-1906459402), false) == 0 
+                        || Operators.CompareString(str, StringTable.GetString(-1906459512), false) == 0)
                     {
                         searchText = cmd.Substring(3);
                     }
-                    else if (Operators.CompareString(str, StringTable.hq(-1906459518), false) == 0 
-                        || Operators.CompareString(str, StringTable.hq(-1906459500), false) == 0)
+                    else if (Operators.CompareString(str, StringTable.GetString(-1906459518), false) == 0 
+                        || Operators.CompareString(str, StringTable.GetString(-1906459500), false) == 0)
                     {
                         searchPattern = cmd.Substring(3);
                     }
@@ -123,11 +123,11 @@ namespace VELVIVEL
                 if (cmd.Length == 2)
                 {
                     string str = cmd;
-                    if (Operators.CompareString(str, StringTable.hq(-1906459474), false) == 0)
+                    if (Operators.CompareString(str, StringTable.GetString(-1906459474), false) == 0)
                     {
                         returnLineNumber = true;
                     }
-                    else if (Operators.CompareString(str, StringTable.hq(-1906459481), false) == 0)
+                    else if (Operators.CompareString(str, StringTable.GetString(-1906459481), false) == 0)
                     {
                         keepLineText = true;
                     }
@@ -135,7 +135,7 @@ namespace VELVIVEL
             }
 
             // Initialiseer de tracer
-            tracer.cm(commandLineArgs, new[] { accountName, accountPassword });
+            tracer.WriteReport(commandLineArgs, new[] { accountName, accountPassword });
 
             // Nog controleren of de vereiste gegevens aanwezig zijn
             if (Operators.CompareString(logFilePath, string.Empty, false) == 0 
@@ -149,7 +149,7 @@ namespace VELVIVEL
             // The text is lowercased once here so that it can be compared with each log line,
             // which Execute lowercases.
             searchText = searchText.ToLower();
-            accountPassword = LogHelpers.cq(accountPassword);
+            accountPassword = LogHelpers.ResolveEncryptedValue(accountPassword);
 
             // Haal het laatste regelnummer uit status file
             lastLineNumber = ReadStatus();
@@ -162,7 +162,7 @@ namespace VELVIVEL
         {
             try
             {
-                string statusFile = LogHelpers.cs(sensorId);
+                string statusFile = LogHelpers.GetTempFilePath(sensorId);
                 if (File.Exists(statusFile))
                 {
                     string[] lines = File.ReadAllLines(statusFile);
@@ -187,12 +187,12 @@ namespace VELVIVEL
         //------------------------------------------------------------------/
         private static void SaveStatus()
         {
-            string statusFile = LogHelpers.cs(sensorId);
+            string statusFile = LogHelpers.GetTempFilePath(sensorId);
             
             // The order of these lines must match ReadStatus, which reads only index 3.
             string[] lines =
             {
-                DateTime.Now.ToLongDateString() + StringTable.hq(-1906460948) + DateTime.Now.ToLongTimeString(),
+                DateTime.Now.ToLongDateString() + StringTable.GetString(-1906460948) + DateTime.Now.ToLongTimeString(),
                 logFilePath,
                 searchText,
                 Conversions.ToString(lastLineNumber)
@@ -208,7 +208,7 @@ namespace VELVIVEL
         {
             string filename = Path.GetDirectoryName(logFilePath);
             var log = new List<string>();
-            var cimTcp = new ScanSession(filename, accountName, accountPassword, LogHelpers.cq());
+            var cimTcp = new ScanSession(filename, accountName, accountPassword, LogHelpers.IsConsoleHidden());
             var sensorStatus = string.Empty;
             int val = -1;
 
@@ -216,17 +216,17 @@ namespace VELVIVEL
             {
                 // A wildcard in the file name means the newest file matching that pattern in the
                 // directory is searched instead of a fixed file.
-                if (Path.GetFileName(logFilePath).Contains(StringTable.hq(-1906459464)) == true)
+                if (Path.GetFileName(logFilePath).Contains(StringTable.GetString(-1906459464)) == true)
                 {
                     // De laatst gewijzigde logfile zoeken
-                    tracer.cm(StringTable.hq(-1906459472), true);
+                    tracer.WriteLine(StringTable.GetString(-1906459472), true);
 
                     // Haal alle files op
                     var files = Directory.GetFiles(filename, Path.GetFileName(logFilePath));
 
                     if (files.Length == 0)
                     {
-                        throw new Exception(StringTable.hq(-1906459301));
+                        throw new Exception(StringTable.GetString(-1906459301));
                     }
 
                     // Sorteren op laatste wijzigingsdatum
@@ -234,11 +234,11 @@ namespace VELVIVEL
                     // The comparer sorts by last write time in ascending order, so the last
                     // element is the most recently written file.
                     logFilePath = files[files.Length - 1];
-                    tracer.cm(string.Format(StringTable.hq(-1906459379), Path.GetFileName(logFilePath)), true);
+                    tracer.WriteLine(string.Format(StringTable.GetString(-1906459379), Path.GetFileName(logFilePath)), true);
                 }
 
                 // Vervolgens de bestandsinhoud ophalen
-                tracer.cm(StringTable.hq(-1906459372), true);
+                tracer.WriteLine(StringTable.GetString(-1906459372), true);
 
                 // FileShare.ReadWrite lets the file be read while another process still has it
                 // open for writing.
@@ -257,7 +257,7 @@ namespace VELVIVEL
                 cimTcp.Dispose();
             }
 
-            tracer.cm(StringTable.hq(-1906459360), true);
+            tracer.WriteLine(StringTable.GetString(-1906459360), true);
 
             // The loop runs over all lines and overwrites val each time, so only the last matching
             // line counts. val is 1-based, so a match in log[0] gives val 1.
@@ -295,17 +295,17 @@ namespace VELVIVEL
                 // holds the line number.
                 if (keepLineText == false)
                 {
-                    sensorStatus = string.Format(StringTable.hq(-1906459185), val);
+                    sensorStatus = string.Format(StringTable.GetString(-1906459185), val);
                 }
                 // With this flag the line number itself is reported as the value, instead of the
                 // code 2, 1 or 0.
                 if (returnLineNumber == true)
                 {
-                    LogHelpers.cp(val, sensorStatus, LogHelpers.NoticeKind.ok, false, tracer);
+                    LogHelpers.ExitWithCode(val, sensorStatus, LogHelpers.NoticeKind.ok, false, tracer);
                 }
                 else
                 {
-                    LogHelpers.cp(2, sensorStatus, LogHelpers.NoticeKind.ok, false, tracer);
+                    LogHelpers.ExitWithCode(2, sensorStatus, LogHelpers.NoticeKind.ok, false, tracer);
                 }
             }
             else if (val > -1)
@@ -314,15 +314,15 @@ namespace VELVIVEL
                 SaveStatus();
                 if (keepLineText == false)
                 {
-                    sensorStatus = string.Format(StringTable.hq(-1906459159), val);
+                    sensorStatus = string.Format(StringTable.GetString(-1906459159), val);
                 }
                 if (returnLineNumber == true)
                 {
-                    LogHelpers.cp(val, sensorStatus, LogHelpers.NoticeKind.ok, false, tracer);
+                    LogHelpers.ExitWithCode(val, sensorStatus, LogHelpers.NoticeKind.ok, false, tracer);
                 }
                 else
                 {
-                    LogHelpers.cp(1, sensorStatus, LogHelpers.NoticeKind.ok, false, tracer);
+                    LogHelpers.ExitWithCode(1, sensorStatus, LogHelpers.NoticeKind.ok, false, tracer);
                 }
             }
             else
@@ -330,7 +330,7 @@ namespace VELVIVEL
                 // The status is reset to -1, so the next hit anywhere in the file counts as new.
                 lastLineNumber = -1;
                 SaveStatus();
-                LogHelpers.cp(0, StringTable.hq(-1906459237), LogHelpers.NoticeKind.ok, false, tracer);
+                LogHelpers.ExitWithCode(0, StringTable.GetString(-1906459237), LogHelpers.NoticeKind.ok, false, tracer);
             }
         }
 
@@ -341,18 +341,18 @@ namespace VELVIVEL
         {
             var txt = new List<string>();
 
-            txt.Add(StringTable.hq(-1906459232));
-            txt.Add(StringTable.hq(-1906460083));
-            txt.Add(StringTable.hq(-1906460148));
-            txt.Add(StringTable.hq(-1906460139));
-            txt.Add(StringTable.hq(-1906460126));
-            txt.Add(StringTable.hq(-1906459937));
-            txt.Add(StringTable.hq(-1906460020));
-            txt.Add(StringTable.hq(-1906459971));
-            txt.Add(StringTable.hq(-1906459797));
-            txt.Add(StringTable.hq(-1906459867));
+            txt.Add(StringTable.GetString(-1906459232));
+            txt.Add(StringTable.GetString(-1906460083));
+            txt.Add(StringTable.GetString(-1906460148));
+            txt.Add(StringTable.GetString(-1906460139));
+            txt.Add(StringTable.GetString(-1906460126));
+            txt.Add(StringTable.GetString(-1906459937));
+            txt.Add(StringTable.GetString(-1906460020));
+            txt.Add(StringTable.GetString(-1906459971));
+            txt.Add(StringTable.GetString(-1906459797));
+            txt.Add(StringTable.GetString(-1906459867));
 
-            LogHelpers.cp(StringTable.hq(-1906459679), txt, tracer, StringTable.hq(-1906460578), false);
+            LogHelpers.ShowErrorForm(StringTable.GetString(-1906459679), txt, tracer, StringTable.GetString(-1906460578), false);
         }
 
         //------------------------------------------------------------------/

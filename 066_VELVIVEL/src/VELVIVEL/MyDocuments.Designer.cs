@@ -31,7 +31,7 @@ namespace VELVIVEL
     internal sealed class MyInstanceProvider
     {
         private readonly static ContextInstance<LegacyComputer> computerInstance = new ContextInstance<LegacyComputer>();
-        private readonly static ContextInstance<m> formsInstance = new ContextInstance<m>();
+        private readonly static ContextInstance<MyForms> formsInstance = new ContextInstance<MyForms>();
         private readonly static ContextInstance<Microsoft.VisualBasic.ApplicationServices.User> userInstance = new ContextInstance<Microsoft.VisualBasic.ApplicationServices.User>();
         private readonly static ContextInstance<MyWebServices> webServicesInstance = new ContextInstance<MyWebServices>();
 
@@ -42,7 +42,7 @@ namespace VELVIVEL
         }
 
         [DebuggerHidden()]
-        internal static m GetForms()
+        internal static MyForms GetForms()
         {
             return formsInstance.GetInstance();
         }

@@ -29,7 +29,7 @@ namespace VELVIVEL
         {
             if (object.ReferenceEquals(resourceManager, null))
             {
-                var tmpManager = new System.Resources.ResourceManager(StringTable.hq(-1906460530), typeof(StringResources).Assembly);
+                var tmpManager = new System.Resources.ResourceManager(StringTable.GetString(-1906460530), typeof(StringResources).Assembly);
                 resourceManager = tmpManager;
             }
 

@@ -4,7 +4,7 @@ namespace VELVIVEL
 {
     internal static class StringTable
     {
-        internal static string hq(int id)
+        internal static string GetString(int id)
         {
             return null;
         }

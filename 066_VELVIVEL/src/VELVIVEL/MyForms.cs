@@ -4,7 +4,7 @@ namespace VELVIVEL
 {
     /// <summary>The program's My.Forms collection; LogScanner has no forms.</summary>
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal sealed class m
+    internal sealed class MyForms
     {
     }
 }
