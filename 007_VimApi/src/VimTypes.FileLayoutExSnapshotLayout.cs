@@ -1,4 +1,4 @@
-// vim25 schema members that 102_EvteTo reads and the generated types above lack (issue 22).
+// vim25 schema members that 102_EvteTo reads and the generated types lack.
 namespace VimApi {
     
     public partial class VirtualMachineFileLayoutExSnapshotLayout {
