@@ -6,7 +6,7 @@ namespace SDManagedInterfaces
 {
     /// <summary>
     /// The caching scheme of the other client factories (one client per server name, guarded by a mutex, a faulted,
-    /// closed or closing channel replaced), for the factories that no file held (issue 28).
+    /// closed or closing channel replaced), for the factories that no file held.
     /// </summary>
     internal static partial class ClientCache<T> where T : WCFClientChannelBase
     {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace SDManagedInterfaces
 {
     /// <summary>
-    /// Asks for the user name and password of a server (issue 28: called by SnapDriveServer and WCFClientChannelBase,
+    /// Asks for the user name and password of a server (called by SnapDriveServer and WCFClientChannelBase,
     /// held by no file). A WinForms prompt; the caller reads Name and Password after OK and reports through Confirm
     /// whether they worked.
     /// </summary>

@@ -5,7 +5,7 @@ using System.Threading;
 namespace SDManagedInterfaces
 {
     /// <summary>
-    /// WMI helpers over the Hyper-V namespace that AddRemoveSCSIDisk uses (issue 28: called, held by no file).
+    /// WMI helpers over the Hyper-V namespace that AddRemoveSCSIDisk uses (called, held by no file).
     /// </summary>
     public static class HyperVUtility
     {

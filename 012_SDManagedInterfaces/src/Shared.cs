@@ -214,7 +214,7 @@ namespace SDManagedInterfaces
         eModuleHasDemoLicense = 2,
         [EnumMember]
         eModuleHasExpiredDemoLicense = 3,
-        // issue 29: name the snap-in (093) uses
+        // The name the snap-in (093) uses
         [EnumMember]
         M_LICENSE_EVAL = eModuleHasDemoLicense,
         [EnumMember]
@@ -228,7 +228,7 @@ namespace SDManagedInterfaces
         eModuleMPIO = 0,
         [EnumMember]
         eModuleLPSM = 1,
-        // issue 29: name the snap-in (093) uses
+        // The name the snap-in (093) uses
         [EnumMember]
         SD_NODULE_CORE = 2,
         [EnumMember]
@@ -469,7 +469,7 @@ namespace SDManagedInterfaces
         eDiskInSnapShotDoesNotExist = 4,
         [EnumMember]
         eInappropriateDiskInSnapShot = 5,
-        // issue 29: name the snap-in (093) uses
+        // The name the snap-in (093) uses
         [EnumMember]
         M_ESST_UPDATING = 6,
         [EnumMember]
@@ -557,7 +557,7 @@ namespace SDManagedInterfaces
         eFile_type_lun = 9,
         [EnumMember]
         eFile_type_qtree = 10,
-        // issue 29: name the snap-in (093) uses
+        // The name the snap-in (093) uses
         [EnumMember]
         M_FileType_LUN_CLONE = 11
     }

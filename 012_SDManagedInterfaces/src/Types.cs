@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 
 namespace SDManagedInterfaces
 {
-    // Types the contracts and clients name that no file held (issue 28).
+    // Types the contracts and clients name that no file held.
 
     /// <summary>Interface version of a service; the value is the number in its "/v_NN" URL suffix.</summary>
     public enum eWebServiceVersion : uint
