@@ -48,8 +48,7 @@ namespace VELVIVEL
                 // Any failure during parsing or execution ends up here and is reported through the
                 // tracer instead of ending the process with an unhandled exception.
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
-                LogHelpers.ReportException(e, tracer, false);
+                LogHelpers.ReportException(ex, tracer, false);
                 ProjectData.ClearProjectError();
             }
         }
@@ -243,7 +242,7 @@ namespace VELVIVEL
                 // FileShare.ReadWrite lets the file be read while another process still has it
                 // open for writing.
                 using (var fs = new FileStream(logFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                using (var streamReader = new StreamReader((Stream)fs))
+                using (var streamReader = new StreamReader(fs))
                 {
                     while (!streamReader.EndOfStream)
                     {
