@@ -17,7 +17,7 @@ namespace CustomSensors.Bootstrap
         /// <summary>
         /// Starts the log from the command line; masked values are not written.
         /// </summary>
-        public void bt(ReadOnlyCollection<string> args, string[] masked)
+        public void WriteReport(ReadOnlyCollection<string> args, string[] masked)
         {
             string commandLine = string.Join(" ", args);
             foreach (string value in masked)
@@ -34,7 +34,7 @@ namespace CustomSensors.Bootstrap
                     logFile = argument.Substring(7);
                 }
             }
-            if (bt())
+            if (HasFilePath())
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(logFile)));
                 File.WriteAllText(logFile, DateTime.Now + Environment.NewLine + "Cmd: " + commandLine + Environment.NewLine);
@@ -44,7 +44,7 @@ namespace CustomSensors.Bootstrap
         /// <summary>
         /// True while a log file is written.
         /// </summary>
-        public bool bt()
+        public bool HasFilePath()
         {
             return logFile.Length > 0;
         }
@@ -52,15 +52,15 @@ namespace CustomSensors.Bootstrap
         /// <summary>
         /// Logs a line; shown on the console too when show is set.
         /// </summary>
-        public void bt(string text, bool show)
+        public void WriteLine(string text, bool show)
         {
-            bu(text + Environment.NewLine, show);
+            Write(text + Environment.NewLine, show);
         }
 
         /// <summary>
         /// Logs text without a line end. Blank text is skipped.
         /// </summary>
-        public void bu(string text, bool show)
+        public void Write(string text, bool show)
         {
             if (text.Trim().Length == 0)
             {
@@ -70,7 +70,7 @@ namespace CustomSensors.Bootstrap
             {
                 Console.Write(text);
             }
-            if (bt())
+            if (HasFilePath())
             {
                 File.AppendAllText(logFile, text);
             }

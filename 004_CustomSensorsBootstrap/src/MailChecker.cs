@@ -45,11 +45,10 @@ namespace CustomSensors.Bootstrap
             catch (Exception ex)
             {
                 // Every failure from argument reading or counting ends up here. It is reported
-                // through ResultNotifier.bw unless cancelled is set.
-                var error = ex;
+                // through ResultNotifier.ReportException unless cancelled is set.
                 if (!cancelled)
                 {
-                    ResultNotifier.bw(error, context, false);
+                    ResultNotifier.ReportException(ex, context, false);
                 }
             }
         }
@@ -187,16 +186,15 @@ namespace CustomSensors.Bootstrap
                     {
                         popFilter = ArgumentValue(argument, 3);
                     }
-                    string flag = argument;
                     // The SSL switch must match "-pop3ssltls" exactly, including case.
-                    if (flag == "-pop3ssltls")
+                    if (argument == "-pop3ssltls")
                     {
                         useSsl = true;
                     }
                 }
             }
 
-            context.bt(args, new string[] { popUser, popPassword });
+            context.WriteReport(args, new string[] { popUser, popPassword });
             // The non-short-circuit | tests all three fields, and any empty one leads to
             // ShowUsage.
             if (popUser == string.Empty | popPassword == string.Empty | popHost == string.Empty)
@@ -210,9 +208,9 @@ namespace CustomSensors.Bootstrap
                 timeout = seconds * 1000;
             }
 
-            // The password is passed through ResultNotifier.bx only after the empty check, so the
-            // check sees the raw argument.
-            popPassword = ResultNotifier.bx(popPassword);
+            // The password is passed through ResultNotifier.ResolveEncryptedValue only after the
+            // empty check, so the check sees the raw argument.
+            popPassword = ResultNotifier.ResolveEncryptedValue(popPassword);
 
             // emails en minúscula
             toAddress = toAddress.ToLower();
@@ -229,23 +227,21 @@ namespace CustomSensors.Bootstrap
         private static void CountEmails()
         {
             mailClient = new MailMan();
-            MailMan client = mailClient;
-            client.UnlockComponent("CHILKAT_UNLOCK_CODE");
+            mailClient.UnlockComponent("CHILKAT_UNLOCK_CODE");
 
-            client.MailHost = popHost;
+            mailClient.MailHost = popHost;
             // A non-numeric port makes Conversions.ToInteger throw, which Run then reports.
-            client.MailPort = Conversions.ToInteger(popPort);
-            client.PopUsername = popUser;
-            client.PopPassword = popPassword;
-            client.PopSsl = useSsl;
-            client.ConnectTimeout = timeout;
+            mailClient.MailPort = Conversions.ToInteger(popPort);
+            mailClient.PopUsername = popUser;
+            mailClient.PopPassword = popPassword;
+            mailClient.PopSsl = useSsl;
+            mailClient.ConnectTimeout = timeout;
 
             // filtro de mensajes del servidor pop
             if (popFilter != string.Empty)
             {
-                client.Filter = popFilter;
+                mailClient.Filter = popFilter;
             }
-            client = null;
             
             // evento de control de tiempo (por cada petición del servidor pop)
             mailClient.OnAbortCheck += new MailMan.AbortCheckEventHandler(OnAbortCheck);
@@ -274,7 +270,7 @@ namespace CustomSensors.Bootstrap
                 throw new Exception(error);
             }
             startTime = DateTime.Now;
-            context.bt(string.Format("OnConnect from protocol {0} {{", popHost), true);
+            context.WriteLine(string.Format("OnConnect from protocol {0} {{", popHost), true);
 
             // comunicación
             int count = 0;
@@ -291,7 +287,7 @@ namespace CustomSensors.Bootstrap
                 {
                     return;
                 }
-                context.bt("TOTAL EMAILS }", true);
+                context.WriteLine("TOTAL EMAILS }", true);
                 // In the counting branches the ParseErrors result is discarded, so leftover error
                 // text does not fail the check.
                 ParseErrors(mailClient.LastErrorXml);
@@ -304,7 +300,7 @@ namespace CustomSensors.Bootstrap
                 {
                     return;
                 }
-                context.bt("TOTAL EMAILS }", true);
+                context.WriteLine("TOTAL EMAILS }", true);
                 ParseErrors(mailClient.LastErrorXml);
             }
             else
@@ -315,38 +311,36 @@ namespace CustomSensors.Bootstrap
                 {
                     return;
                 }
-                context.bt("TOTAL EMAILS }", true);
+                context.WriteLine("TOTAL EMAILS }", true);
                 ParseErrors(mailClient.LastErrorXml);
                 // A null bundle leaves count at 0.
                 if (bundle != null)
                 {
-                    context.bu(string.Format("TOTAGL EMAIL {0} {{", bundle.MessageCount), true);
-                    int first = 0;
+                    context.Write(string.Format("TOTAGL EMAIL {0} {{", bundle.MessageCount), true);
                     int last;
                     int index;
                     // Visits indices 0 through MessageCount-1. An empty mailbox skips the loop.
-                    for (last = bundle.MessageCount - 1, index = first; index <= last; index += 1)
+                    for (last = bundle.MessageCount - 1, index = 0; index <= last; index += 1)
                     {
-                        context.bu(".", true);
+                        context.Write(".", true);
                         count += MatchEmail(bundle.GetEmail(index));
                     }
-                    context.bt(string.Empty, true);
+                    context.WriteLine(string.Empty, true);
                 }
             }
-            int total = count;
-            // A negative total throws. Zero and positive totals are reported through
-            // ResultNotifier.bw with status ok.
-            if (total < 0)
+            // A negative count throws. Zero and positive counts are reported through
+            // ResultNotifier.ExitWithCode with status ok.
+            if (count < 0)
             {
                 throw new Exception("YOU NEED TO ENABLE THE \"USB Devices\" MONITOR IN BEELINE TO BE ACTIVE ON THIS ENDPOINT. THE MONITOR OUTPUTS ONCE A MINUTE ONLY. THIS ERROR MESSAGE IS JUST AN INDICATION OF THAT THERE IS NO USD DEVICE(S) DETECTED AT THE MOMENT");
             }
-            if (total == 0)
+            if (count == 0)
             {
-                ResultNotifier.bw(0, "THERE ISNT ANY USB DEVICE DETECTED RIGHT NOW", ResultNotifier.NotifyStatus.ok, false, context);
+                ResultNotifier.ExitWithCode(0, "THERE ISNT ANY USB DEVICE DETECTED RIGHT NOW", ResultNotifier.NotifyStatus.ok, false, context);
             }
-            else if (total > 0)
+            else if (count > 0)
             {
-                ResultNotifier.bw(count, string.Format("USB DEVICE COUNT is {0}", count), ResultNotifier.NotifyStatus.ok, false, context);
+                ResultNotifier.ExitWithCode(count, string.Format("USB DEVICE COUNT is {0}", count), ResultNotifier.NotifyStatus.ok, false, context);
             }
         }
 
@@ -375,8 +369,7 @@ namespace CustomSensors.Bootstrap
             {
                 // Recipient lists are checked in the order To, Cc, Bcc, and checking stops at the
                 // first exact match after lower-casing.
-                int firstTo = 0;
-                for (int lastTo = email.NumTo - 1, indexTo = firstTo; indexTo <= lastTo; indexTo += 1)
+                for (int lastTo = email.NumTo - 1, indexTo = 0; indexTo <= lastTo; indexTo += 1)
                 {
                     if (Operators.CompareString(email.GetToAddr(indexTo).ToLower(), toAddress, false) == 0)
                     {
@@ -389,8 +382,7 @@ namespace CustomSensors.Bootstrap
             // en copia
             if (!recipientMatch)
             {
-                int firstCc = 0;
-                for (int lastCc = email.NumCC - 1, indexCc = firstCc; indexCc <= lastCc; indexCc += 1)
+                for (int lastCc = email.NumCC - 1, indexCc = 0; indexCc <= lastCc; indexCc += 1)
                 {
                     if (Operators.CompareString(email.GetCcAddr(indexCc).ToLower(), toAddress, false) == 0)
                     {
@@ -403,8 +395,7 @@ namespace CustomSensors.Bootstrap
             // en copia oculta
             if (!recipientMatch)
             {
-                int firstBcc = 0;
-                for (int lastBcc = email.NumBcc - 1, indexBcc = firstBcc; indexBcc <= lastBcc; indexBcc += 1)
+                for (int lastBcc = email.NumBcc - 1, indexBcc = 0; indexBcc <= lastBcc; indexBcc += 1)
                 {
                     if (Operators.CompareString(email.GetBccAddr(indexBcc).ToLower(), toAddress, false) == 0)
                     {
@@ -467,7 +458,7 @@ namespace CustomSensors.Bootstrap
             usage.Add("-subject=\"UTF8 keywork count\"");
             usage.Add("-max=\"time out in seconds\"");
             usage.Add("-filter=\"telbeto filter /filter_from%253dusb%2520device%2f\\\"");
-            ResultNotifier.bw("in EmailCount", usage, context, "missing mandatory parameters", false);
+            ResultNotifier.ShowErrorForm("in EmailCount", usage, context, "missing mandatory parameters", false);
         }
     }   
 }

@@ -296,45 +296,43 @@ namespace CustomSensors.Bootstrap
         public void AddEntry(string name, string value, bool isInteger, MeasureKind kind, string customLabel, ByteUnit scale, BitUnit unit, TimeUnit timeBase, ValueMode mode, DecimalMode multiplier, VolumeFactor divisor, SpeedFactor rounding, CountScope selection, string tag, int precision)
         {
             ReportEntry entry = new ReportEntry();
-            var item = entry;            
-            item.Name = name;
-            item.Precision = precision;
+            entry.Name = name;
+            entry.Precision = precision;
             if (isInteger)
             {
                 // Integer values drop every '.' and ',' so grouping separators vanish. For
                 // example, "1.234" and "1,234" both become "1234". Decimal text would be mangled
                 // the same way ("3.5" becomes "35"), so only whole-number text belongs here.
-                item.Value = value.Replace(".", string.Empty).Replace(",", string.Empty);
+                entry.Value = value.Replace(".", string.Empty).Replace(",", string.Empty);
             }
             else
             {
                 // Non-integer values use '.' as the decimal separator, so "3,5" becomes "3.5".
                 // Text that already contains both separators, such as "1.234,5", becomes
                 // "1.234.5".
-                item.Value = value.Replace(',', '.');
+                entry.Value = value.Replace(',', '.');
             }
 
             // Visible carries the isInteger flag. WriteReport writes float 0 when it is true and 1
             // when it is false.
-            item.Visible = isInteger;
-            item.Kind = kind;
-            item.CustomLabel = customLabel;
-            item.Scale = scale;
-            item.Unit = unit;                 
-            item.TimeBase = timeBase;
-            item.Mode = mode;                    
-            item.Multiplier = multiplier;
-            item.Divisor = divisor;
-            item.Rounding = rounding;
-            item.Selection = selection;
-            item.Tag = tag;
+            entry.Visible = isInteger;
+            entry.Kind = kind;
+            entry.CustomLabel = customLabel;
+            entry.Scale = scale;
+            entry.Unit = unit;                 
+            entry.TimeBase = timeBase;
+            entry.Mode = mode;                    
+            entry.Multiplier = multiplier;
+            entry.Divisor = divisor;
+            entry.Rounding = rounding;
+            entry.Selection = selection;
+            entry.Tag = tag;
             // A non-empty Tag overrides the kind argument and forces Custom, so the unit written
             // is always "Custom" together with CustomLabel.
-            if (!string.IsNullOrEmpty(item.Tag))
+            if (!string.IsNullOrEmpty(entry.Tag))
             {
-                item.Kind = MeasureKind.Custom;
+                entry.Kind = MeasureKind.Custom;
             }
-            item = null;
             entries.Add(entry);
         }
 
@@ -389,14 +387,15 @@ namespace CustomSensors.Bootstrap
         /// </summary>
         public void WriteReport()
         {
-            // An empty entry list is handed to ResultNotifier.bw before any XML is built.
+            // An empty entry list is handed to ResultNotifier.ExitWithError before any XML is
+            // built.
             if (entries.Count == 0)
             {
-                ResultNotifier.bw("No channels found", context, false, false);
+                ResultNotifier.ExitWithError("No channels found", context, false, false);
             }
-            // Output is indented only while a debugger is attached or context.bt() is true.
-            // Otherwise the whole document is a single line.
-            settings.Indent = System.Diagnostics.Debugger.IsAttached || context.bt() ? true : false;
+            // Output is indented only while a debugger is attached or context.HasFilePath() is
+            // true. Otherwise the whole document is a single line.
+            settings.Indent = System.Diagnostics.Debugger.IsAttached || context.HasFilePath();
 
             // The writer appends to the shared buffer, which is never cleared here, so everything
             // written earlier into it is printed again with this document.
@@ -536,10 +535,10 @@ namespace CustomSensors.Bootstrap
                 writer.Flush();
             }
 
-            if (context.bt())
+            if (context.HasFilePath())
             {
-                context.bt("REQUEST COMPLETE {", false);
-                context.bt(buffer.ToString(), false);
+                context.WriteLine("REQUEST COMPLETE {", false);
+                context.WriteLine(buffer.ToString(), false);
             }
 
             Console.ForegroundColor = ConsoleColor.Green;            
@@ -567,7 +566,7 @@ namespace CustomSensors.Bootstrap
         public void WriteErrorReport(string text)
         {
             // Uses the same indentation rule as WriteReport.
-            settings.Indent = System.Diagnostics.Debugger.IsAttached || context.bt() ? true : false;
+            settings.Indent = System.Diagnostics.Debugger.IsAttached || context.HasFilePath();
 
             using (var writer = XmlWriter.Create(buffer, settings))
             {
@@ -586,10 +585,10 @@ namespace CustomSensors.Bootstrap
                 writer.WriteEndDocument();
             }
 
-            if (context.bt())
+            if (context.HasFilePath())
             {
-                context.bt("REQUEST COMPLETE {", false);
-                context.bt(buffer.ToString(), false);
+                context.WriteLine("REQUEST COMPLETE {", false);
+                context.WriteLine(buffer.ToString(), false);
             }
 
             // Unlike WriteReport, this path prints uncolored output and does not exit, so control

@@ -19,16 +19,16 @@ namespace CustomSensors.Bootstrap
         /// <summary>
         /// Reports the exception's message as the error result.
         /// </summary>
-        public static void bw(Exception error, HostContext context, bool keepRunning)
+        public static void ReportException(Exception error, HostContext context, bool keepRunning)
         {
-            bw(error.Message, context, false, keepRunning);
+            ExitWithError(error.Message, context, false, keepRunning);
         }
 
         /// <summary>
         /// Writes the error result (a plain line with invertOutput) and ends the program with
         /// custom_error, or only sets that exit code with keepRunning.
         /// </summary>
-        public static void bw(string message, HostContext context, bool invertOutput, bool keepRunning)
+        public static void ExitWithError(string message, HostContext context, bool invertOutput, bool keepRunning)
         {
             if (invertOutput)
             {
@@ -51,7 +51,7 @@ namespace CustomSensors.Bootstrap
         /// <summary>
         /// Writes the value as the result's one channel, with the message, and ends the program.
         /// </summary>
-        public static void bw(int value, string message, NotifyStatus status, bool keepRunning, HostContext context)
+        public static void ExitWithCode(int value, string message, NotifyStatus status, bool keepRunning, HostContext context)
         {
             var writer = new ReportWriter(context);
             writer.AddEntry("Value", value.ToString(), true, ReportWriter.MeasureKind.Count, string.Empty, ReportWriter.ByteUnit.notset,
@@ -64,11 +64,11 @@ namespace CustomSensors.Bootstrap
         /// <summary>
         /// Shows the help dialog with the usage lines; run by the service, writes the error result.
         /// </summary>
-        public static void bw(string title, List<string> usage, HostContext context, string explanation, bool showExtra)
+        public static void ShowErrorForm(string title, List<string> usage, HostContext context, string explanation, bool showExtra)
         {
             if (Globals.RunByService())
             {
-                bw(string.Format("{0} ({1})", explanation, title), context, false, false);
+                ExitWithError(string.Format("{0} ({1})", explanation, title), context, false, false);
                 return;
             }
             Globals.ShowHelp(title, usage, explanation);
@@ -77,7 +77,7 @@ namespace CustomSensors.Bootstrap
         /// <summary>
         /// Resolves a passhash value.
         /// </summary>
-        public static string bx(string value)
+        public static string ResolveEncryptedValue(string value)
         {
             return Globals.FormatString(value);
         }

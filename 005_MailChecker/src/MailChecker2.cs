@@ -19,7 +19,7 @@ namespace MailChecker
     {
         private static MailMan mailMan;
         private static MailLogger logger = new MailLogger();
-        private static Version appVersion = new Version(StringTable.db(-2051672021));
+        private static Version appVersion = new Version(StringTable.GetString(-2051672021));
         private static DateTime lastActivity = DateTime.Now;
         private static bool cancelled = false;
         private static string resultText = string.Empty;
@@ -50,10 +50,9 @@ namespace MailChecker
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception a = ex;
                 if (!cancelled)
                 {
-                    MailUtilities.cc(a, logger, false);
+                    MailUtilities.ReportException(ex, logger, false);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -83,19 +82,19 @@ namespace MailChecker
                         if (current.Length > 4)
                         {
                             string prefix4 = current.Substring(0, 4).ToLower();
-                            if (((Operators.CompareString(prefix4, StringTable.db(-2051672060), false) == 0) || (Operators.CompareString(prefix4, StringTable.db(-2051672049), false) == 0)))
+                            if (((Operators.CompareString(prefix4, StringTable.GetString(-2051672060), false) == 0) || (Operators.CompareString(prefix4, StringTable.GetString(-2051672049), false) == 0)))
                             {
                                 sender = current.Substring(4);
                             }
                             else
                             {
-                                if (((Operators.CompareString(prefix4, StringTable.db(-2051671950), false) == 0) || (Operators.CompareString(prefix4, StringTable.db(-2051671963), false) == 0)))
+                                if (((Operators.CompareString(prefix4, StringTable.GetString(-2051671950), false) == 0) || (Operators.CompareString(prefix4, StringTable.GetString(-2051671963), false) == 0)))
                                 {
                                     recipient = current.Substring(4);
                                 }
                                 else
                                 {
-                                    if (((Operators.CompareString(prefix4, StringTable.db(-2051671960), false) == 0) || (Operators.CompareString(prefix4, StringTable.db(-2051671981), false) == 0)))
+                                    if (((Operators.CompareString(prefix4, StringTable.GetString(-2051671960), false) == 0) || (Operators.CompareString(prefix4, StringTable.GetString(-2051671981), false) == 0)))
                                     {
                                         int parsed;
                                         if (int.TryParse(current.Substring(4), out parsed))
@@ -105,7 +104,7 @@ namespace MailChecker
                                     }
                                     else
                                     {
-                                        if (((Operators.CompareString(prefix4, StringTable.db(-2051671994), false) == 0) || (Operators.CompareString(prefix4, StringTable.db(-2051671991), false) == 0)))
+                                        if (((Operators.CompareString(prefix4, StringTable.GetString(-2051671994), false) == 0) || (Operators.CompareString(prefix4, StringTable.GetString(-2051671991), false) == 0)))
                                         {
                                             int parsed;
                                             if (int.TryParse(current.Substring(4), out parsed))
@@ -115,7 +114,7 @@ namespace MailChecker
                                         }
                                         else
                                         {
-                                            if (((Operators.CompareString(prefix4, StringTable.db(-2051671876), false) == 0) || (Operators.CompareString(prefix4, StringTable.db(-2051671897), false) == 0)))
+                                            if (((Operators.CompareString(prefix4, StringTable.GetString(-2051671876), false) == 0) || (Operators.CompareString(prefix4, StringTable.GetString(-2051671897), false) == 0)))
                                             {
                                                 int parsed;
                                                 if (int.TryParse(current.Substring(4), out parsed))
@@ -133,25 +132,25 @@ namespace MailChecker
                         if (current.Length > 3)
                         {
                             string prefix3 = current.Substring(0, 3).ToLower();
-                            if (((Operators.CompareString(prefix3, StringTable.db(-2051671894), false) == 0) || (Operators.CompareString(prefix3, StringTable.db(-2051671908), false) == 0)))
+                            if (((Operators.CompareString(prefix3, StringTable.GetString(-2051671894), false) == 0) || (Operators.CompareString(prefix3, StringTable.GetString(-2051671908), false) == 0)))
                             {
                                 popUser = current.Substring(3);
                             }
                             else
                             {
-                                if (((Operators.CompareString(prefix3, StringTable.db(-2051671930), false) == 0) || (Operators.CompareString(prefix3, StringTable.db(-2051671928), false) == 0)))
+                                if (((Operators.CompareString(prefix3, StringTable.GetString(-2051671930), false) == 0) || (Operators.CompareString(prefix3, StringTable.GetString(-2051671928), false) == 0)))
                                 {
                                     popPassword = current.Substring(3);
                                 }
                                 else
                                 {
-                                    if (((Operators.CompareString(prefix3, StringTable.db(-2051671822), false) == 0) || (Operators.CompareString(prefix3, StringTable.db(-2051671836), false) == 0)))
+                                    if (((Operators.CompareString(prefix3, StringTable.GetString(-2051671822), false) == 0) || (Operators.CompareString(prefix3, StringTable.GetString(-2051671836), false) == 0)))
                                     {
                                         mailHost = current.Substring(3);
                                     }
                                     else
                                     {
-                                        if (((Operators.CompareString(prefix3, StringTable.db(-2051671826), false) == 0) || (Operators.CompareString(prefix3, StringTable.db(-2051671856), false) == 0)))
+                                        if (((Operators.CompareString(prefix3, StringTable.GetString(-2051671826), false) == 0) || (Operators.CompareString(prefix3, StringTable.GetString(-2051671856), false) == 0)))
                                         {
                                             int.TryParse(current.Substring(3), out timeoutSeconds);
                                         }
@@ -160,7 +159,7 @@ namespace MailChecker
                             }
                             // This flag is compared as the whole argument and case-sensitively,
                             // unlike the lower-cased prefixes above.
-                            if (Operators.CompareString(current, StringTable.db(-2051671846), false) == 0)
+                            if (Operators.CompareString(current, StringTable.GetString(-2051671846), false) == 0)
                             {
                                 useSsl = true;
                             }
@@ -174,9 +173,10 @@ namespace MailChecker
                         enumerator.Dispose();
                     }
                 }
-                // logger.bv receives the credentials before MailUtilities.cd runs on the password,
-                // so it sees the values as typed.
-                logger.bv(commandLineArgs, new string[]
+                // logger.WriteReport receives the credentials before
+                // MailUtilities.ResolveEncryptedValue runs on the password, so it sees the values as
+                // typed.
+                logger.WriteReport(commandLineArgs, new string[]
                 {
                 popUser,
                 popPassword
@@ -195,7 +195,7 @@ namespace MailChecker
                 {
                     timeoutMs = timeoutSeconds * 1000;
                 }
-                popPassword = MailUtilities.cd(popPassword);
+                popPassword = MailUtilities.ResolveEncryptedValue(popPassword);
             }
         }
         private static void Run()
@@ -206,7 +206,7 @@ namespace MailChecker
             if (Operators.CompareString(lastMessageId, string.Empty, false) == 0)
             {
                 SendTestMessage();
-                Console.WriteLine(StringTable.db(-2051671859));
+                Console.WriteLine(StringTable.GetString(-2051671859));
                 Environment.ExitCode = 0;
             }
             else
@@ -227,22 +227,22 @@ namespace MailChecker
             string text = guid.ToString();
             MailMessage mailMessage = new MailMessage();
             mailMessage.To.Add(recipient);
-            mailMessage.From = new MailAddress(sender, StringTable.db(-2051671258));
-            mailMessage.Subject = StringTable.db(-2051671295) + AppServices.GetApplication().Info.Version.ToString();
+            mailMessage.From = new MailAddress(sender, StringTable.GetString(-2051671258));
+            mailMessage.Subject = StringTable.GetString(-2051671295) + AppServices.GetApplication().Info.Version.ToString();
             mailMessage.IsBodyHtml = true;
             mailMessage.Body = string.Concat(new string[]
             {
-                StringTable.db(-2051671199),
+                StringTable.GetString(-2051671199),
                 AppServices.GetApplication().Info.Version.ToString(),
-                StringTable.db(-2051671135),
+                StringTable.GetString(-2051671135),
                 DateTime.Now.ToLongDateString(),
-                StringTable.db(-2051673708),
+                StringTable.GetString(-2051673708),
                 DateTime.Now.ToShortTimeString()
             });
-            mailMessage.Headers.Add(StringTable.db(-2051671145), checkId.ToString());
-            mailMessage.Headers.Add(StringTable.db(-2051671167), text);
+            mailMessage.Headers.Add(StringTable.GetString(-2051671145), checkId.ToString());
+            mailMessage.Headers.Add(StringTable.GetString(-2051671167), text);
             SmtpClient smtpClient = new SmtpClient();
-            logger.bv(string.Format(StringTable.db(-2051671048), recipient), true);
+            logger.WriteLine(string.Format(StringTable.GetString(-2051671048), recipient), true);
             smtpClient.Host = mailHost;
             smtpClient.EnableSsl = useSsl;
             smtpClient.Port = smtpPort;
@@ -251,10 +251,10 @@ namespace MailChecker
             // stored value unchanged.
             SaveLastMessageId(text);
         }
-        private static void CheckMailbox(string a)
+        private static void CheckMailbox(string messageId)
         {
             mailMan = new MailMan();
-            mailMan.UnlockComponent(StringTable.db(-2051671080));
+            mailMan.UnlockComponent(StringTable.GetString(-2051671080));
             mailMan.MailHost = mailHost;
             mailMan.MailPort = popPort;
             mailMan.PopUsername = popUser;
@@ -271,7 +271,7 @@ namespace MailChecker
             lastActivity = DateTime.Now;
             if (!mailMan.VerifyPopConnection())
             {
-                throw new Exception(StringTable.db(-2051671493));
+                throw new Exception(StringTable.GetString(-2051671493));
             }
             // LastErrorXml is scanned even after a successful verify, and any reported error
             // aborts the check.
@@ -282,7 +282,7 @@ namespace MailChecker
             }
             if (!mailMan.VerifyPopLogin())
             {
-                throw new Exception(StringTable.db(-2051671551));
+                throw new Exception(StringTable.GetString(-2051671551));
             }
             text = GetErrors(mailMan.LastErrorXml);
             if (text != null)
@@ -292,7 +292,7 @@ namespace MailChecker
             lastActivity = DateTime.Now;
             checked
             {
-                logger.bv(string.Format(StringTable.db(-2051671454), mailHost), true);
+                logger.WriteLine(string.Format(StringTable.GetString(-2051671454), mailHost), true);
                 Email email = null;
                 // Only headers are fetched; the tag headers are all that is needed for matching
                 // and deletion.
@@ -301,27 +301,27 @@ namespace MailChecker
                 {
                     return;
                 }
-                logger.bv(StringTable.db(-2051671370), true);
+                logger.WriteLine(StringTable.GetString(-2051671370), true);
                 GetErrors(mailMan.LastErrorXml);
                 if (headers != null)
                 {
-                    logger.bw(string.Format(StringTable.db(-2051671384), headers.MessageCount), true);
+                    logger.Write(string.Format(StringTable.GetString(-2051671384), headers.MessageCount), true);
                     int lastIndex = headers.MessageCount - 1;
                     for (int i = 0; i <= lastIndex; i++)
                     {
-                        logger.bw(StringTable.db(-2051672798), true);
+                        logger.Write(StringTable.GetString(-2051672798), true);
                         // Ordinal, case-sensitive match on the GUID header; the first match wins.
-                        if (Operators.CompareString(headers.GetEmail(i).GetHeaderField(StringTable.db(-2051671167)), a, false) == 0)
+                        if (Operators.CompareString(headers.GetEmail(i).GetHeaderField(StringTable.GetString(-2051671167)), messageId, false) == 0)
                         {
                             email = headers.GetEmail(i);
-                            logger.bv(StringTable.db(-2051672798), true);
-                            logger.bv(StringTable.db(-2051671422), true);
+                            logger.WriteLine(StringTable.GetString(-2051672798), true);
+                            logger.WriteLine(StringTable.GetString(-2051671422), true);
                             break;
                         }
                     }
                     if (email == null)
                     {
-                        logger.bv(StringTable.db(-2051672798), true);
+                        logger.WriteLine(StringTable.GetString(-2051672798), true);
                     }
                     int lastIndex2 = headers.MessageCount - 1;
                     // Every message carrying this checkId is deleted, including the matched one
@@ -329,15 +329,15 @@ namespace MailChecker
                     // matched Email was captured above, before deletion.
                     for (int j = 0; j <= lastIndex2; j++)
                     {
-                        if (Operators.CompareString(headers.GetEmail(j).GetHeaderField(StringTable.db(-2051671145)), checkId.ToString(), false) == 0)
+                        if (Operators.CompareString(headers.GetEmail(j).GetHeaderField(StringTable.GetString(-2051671145)), checkId.ToString(), false) == 0)
                         {
-                            if (Operators.CompareString(headers.GetEmail(j).GetHeaderField(StringTable.db(-2051671167)), a, false) == 0)
+                            if (Operators.CompareString(headers.GetEmail(j).GetHeaderField(StringTable.GetString(-2051671167)), messageId, false) == 0)
                             {
-                                logger.bv(StringTable.db(-2051671327), true);
+                                logger.WriteLine(StringTable.GetString(-2051671327), true);
                             }
                             else
                             {
-                                logger.bv(StringTable.db(-2051671360), true);
+                                logger.WriteLine(StringTable.GetString(-2051671360), true);
                             }
                             mailMan.DeleteEmail(headers.GetEmail(j));
                         }
@@ -352,7 +352,7 @@ namespace MailChecker
                     // final receipt and the last occurrence (next loop) is the earliest hop.
                     for (int k = 0; k <= lastField; k++)
                     {
-                        if (Operators.CompareString(email.GetHeaderFieldName(k), StringTable.db(-2051670749), false) == 0)
+                        if (Operators.CompareString(email.GetHeaderFieldName(k), StringTable.GetString(-2051670749), false) == 0)
                         {
                             // Only the text after the first ';' is kept, so the header value is
                             // expected to carry its timestamp after a semicolon.
@@ -365,7 +365,7 @@ namespace MailChecker
                     }
                     for (int k = email.NumHeaderFields - 1; k >= 0; k--)
                     {
-                        if (Operators.CompareString(email.GetHeaderFieldName(k), StringTable.db(-2051670749), false) == 0)
+                        if (Operators.CompareString(email.GetHeaderFieldName(k), StringTable.GetString(-2051670749), false) == 0)
                         {
                             sentText = email.GetHeaderFieldValue(k).Split(new char[]
                             {
@@ -379,13 +379,13 @@ namespace MailChecker
                     // Math.Round uses banker's rounding, so 8.5 s becomes 8.
                     TimeSpan timeSpan = Conversions.ToDate(receivedText) - Conversions.ToDate(sentText);
                     int seconds = (int)Math.Round(timeSpan.TotalSeconds);
-                    resultText = string.Format(StringTable.db(-2051670766), seconds);
+                    resultText = string.Format(StringTable.GetString(-2051670766), seconds);
                     Environment.ExitCode = 0;
                 }
                 else
                 {
-                    logger.bv(string.Empty, true);
-                    resultText = StringTable.db(-2051670684);
+                    logger.WriteLine(string.Empty, true);
+                    resultText = StringTable.GetString(-2051670684);
                     // Exit code 4 signals that the previous test message was not found.
                     Environment.ExitCode = 4;
                 }
@@ -399,15 +399,14 @@ namespace MailChecker
             string result;
             try
             {
-                // The path comes from MailUtilities.cf with checkId, so each check keeps its own
+                // The path comes from MailUtilities.GetTempFilePath with checkId, so each check keeps its own
                 // file.
-                string text = MailUtilities.cf(Conversions.ToString(checkId));
+                string text = MailUtilities.GetTempFilePath(Conversions.ToString(checkId));
                 if (File.Exists(text))
                 {
                     // Only the first line is used. An empty file yields no lines, the index
                     // throws, and the catch returns an empty string.
-                    string text2 = File.ReadAllLines(text)[0];
-                    result = text2;
+                    result = File.ReadAllLines(text)[0];
                     return result;
                 }
             }
@@ -420,29 +419,29 @@ namespace MailChecker
             }
             return string.Empty;
         }
-        private static void SaveLastMessageId(string a)
+        private static void SaveLastMessageId(string messageId)
         {
-            string path = MailUtilities.cf(Conversions.ToString(checkId));
-            File.WriteAllText(path, a);
+            string path = MailUtilities.GetTempFilePath(Conversions.ToString(checkId));
+            File.WriteAllText(path, messageId);
         }
-        private static string GetErrors(string a)
+        private static string GetErrors(string errorXml)
         {
-            if (a != null)
+            if (errorXml != null)
             {
-                if (a.Length > 0)
+                if (errorXml.Length > 0)
                 {
                     XmlDocument xmlDocument = new XmlDocument();
                     // With a null resolver, LoadXml fetches no external DTDs or entities.
                     xmlDocument.XmlResolver = null;
-                    xmlDocument.LoadXml(a);
+                    xmlDocument.LoadXml(errorXml);
                     List<string> list = new List<string>();
-                    foreach (XmlNode xmlNode in xmlDocument.SelectNodes(StringTable.db(-2051670714)))
+                    foreach (XmlNode xmlNode in xmlDocument.SelectNodes(StringTable.GetString(-2051670714)))
                     {
                         // Entries equal to one excluded text are skipped, and the remaining
                         // entries are trimmed and deduplicated in first-seen order.
-                        if (Operators.CompareString(xmlNode.InnerText, StringTable.db(-2051670604), false) != 0)
+                        if (Operators.CompareString(xmlNode.InnerText, StringTable.GetString(-2051670604), false) != 0)
                         {
-                            string item = xmlNode.InnerText.Replace(StringTable.db(-2051670539), string.Empty).Trim();
+                            string item = xmlNode.InnerText.Replace(StringTable.GetString(-2051670539), string.Empty).Trim();
                             if (!list.Contains(item))
                             {
                                 list.Add(item);
@@ -451,7 +450,7 @@ namespace MailChecker
                     }
                     if (list.Count > 0)
                     {
-                        return string.Join(StringTable.db(-2051673708), list.ToArray());
+                        return string.Join(StringTable.GetString(-2051673708), list.ToArray());
                     }
                     // Null, rather than an empty string, tells callers that no error text was
                     // found.
@@ -462,24 +461,24 @@ namespace MailChecker
         }
         private static void ShowUsage()
         {
-            MailUtilities.cc(StringTable.db(-2051670484), new List<string>
+            MailUtilities.ShowErrorForm(StringTable.GetString(-2051670484), new List<string>
             {
-            StringTable.db(-2051670536),
-            StringTable.db(-2051670591),
-            StringTable.db(-2051671017),
-            StringTable.db(-2051670960),
-            StringTable.db(-2051670905),
-            StringTable.db(-2051670785),
-            StringTable.db(-2051670231),
-            StringTable.db(-2051670181),
-            StringTable.db(-2051670132)
-            }, logger, StringTable.db(-2051670365), false);
+            StringTable.GetString(-2051670536),
+            StringTable.GetString(-2051670591),
+            StringTable.GetString(-2051671017),
+            StringTable.GetString(-2051670960),
+            StringTable.GetString(-2051670905),
+            StringTable.GetString(-2051670785),
+            StringTable.GetString(-2051670231),
+            StringTable.GetString(-2051670181),
+            StringTable.GetString(-2051670132)
+            }, logger, StringTable.GetString(-2051670365), false);
         }
-        private static void OnAbortCheck(object a, AbortCheckEventArgs e)
+        private static void OnAbortCheck(object sender, AbortCheckEventArgs e)
         {
             // The abort fires once the time since lastActivity exceeds ConnectTimeout; for
             // example, 10500 ms idle against 10000 ms aborts.
-            if ((DateTime.Now - lastActivity).TotalMilliseconds > ((MailMan)a).ConnectTimeout)
+            if ((DateTime.Now - lastActivity).TotalMilliseconds > ((MailMan)sender).ConnectTimeout)
             {
                 e.Abort = true;
                 cancelled = true;

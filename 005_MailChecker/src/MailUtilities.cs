@@ -14,16 +14,16 @@ namespace MailChecker
 		/// Logs and prints the exception's message and ends the program with exit code 9, or only
 		/// sets that code with keepRunning.
 		/// </summary>
-		public static void cc(Exception error, MailLogger logger, bool keepRunning)
+		public static void ReportException(Exception error, MailLogger logger, bool keepRunning)
 		{
-			logger.bv(error.Message, false);
+			logger.WriteLine(error.Message, false);
 			Globals.HandleError(error.Message, keepRunning);
 		}
 
 		/// <summary>
 		/// Shows the help dialog with the usage lines (run by the service, an error line).
 		/// </summary>
-		public static void cc(string title, List<string> usage, MailLogger logger, string explanation, bool showExtra)
+		public static void ShowErrorForm(string title, List<string> usage, MailLogger logger, string explanation, bool showExtra)
 		{
 			Globals.ShowHelp(title, usage, explanation);
 		}
@@ -31,7 +31,7 @@ namespace MailChecker
 		/// <summary>
 		/// Resolves a passhash value.
 		/// </summary>
-		public static string cd(string value)
+		public static string ResolveEncryptedValue(string value)
 		{
 			return Globals.FormatString(value);
 		}
@@ -39,7 +39,7 @@ namespace MailChecker
 		/// <summary>
 		/// Path of the state file of the check with that id.
 		/// </summary>
-		public static string cf(string checkId)
+		public static string GetTempFilePath(string checkId)
 		{
 			return Globals.GetLogFile(checkId);
 		}

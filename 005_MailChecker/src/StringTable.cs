@@ -4,7 +4,7 @@ namespace MailChecker
 {
     internal static class StringTable
     {
-        public static string db(int id)
+        public static string GetString(int id)
         {
             return null;
         }
