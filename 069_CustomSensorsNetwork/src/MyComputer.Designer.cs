@@ -3,7 +3,7 @@ namespace CustomSensors.Network
     [global::Microsoft.VisualBasic.HideModuleName()]
     [global::Microsoft.VisualBasic.CompilerServices.StandardModule()]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal sealed class SettingsAccess2
+    internal sealed class CustomSensorsSettingsAccess
     {
         
         internal static global::CustomSensors.My.MySettings GetSettings()

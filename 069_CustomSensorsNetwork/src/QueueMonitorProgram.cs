@@ -13,7 +13,7 @@ namespace CustomSensors.Network
     [StandardModule]
     internal sealed class QueueMonitorProgram
     {
-        private static cg logger;
+        private static Logger logger;
 
         private static string userName;
 
@@ -45,7 +45,7 @@ namespace CustomSensors.Network
         /// </summary>
         static QueueMonitorProgram()
         {
-            QueueMonitorProgram.logger = new cg();
+            QueueMonitorProgram.logger = new Logger();
             QueueMonitorProgram.userName = string.Empty;
             QueueMonitorProgram.password = string.Empty;
             QueueMonitorProgram.queueType = ResourceStrings.GetString(418207560);
@@ -99,7 +99,7 @@ namespace CustomSensors.Network
             {
                 ProjectData.SetProjectError(ex);
                 Exception ex1 = ex;
-                g.dd(ex1, QueueMonitorProgram.logger, true);
+                SensorHost.ReportException(ex1, QueueMonitorProgram.logger, true);
                 ProjectData.ClearProjectError();
             }
             finally
@@ -117,7 +117,7 @@ namespace CustomSensors.Network
         {
             IEnumerator<string> enumerator = null;
             // The collection excludes the executable path, so every item is a switch.
-            ReadOnlyCollection<string> commandLineArgs = v.fg().CommandLineArgs;
+            ReadOnlyCollection<string> commandLineArgs = ConsoleApplicationProvider.GetApplication().CommandLineArgs;
             if (commandLineArgs == null)
             {
                 ShowUsage();
@@ -261,7 +261,7 @@ namespace CustomSensors.Network
             }
             // The user name and password are passed alongside the arguments, apparently so the
             // logger can treat them specially when recording the command line.
-            QueueMonitorProgram.logger.rc(commandLineArgs, new string[] { QueueMonitorProgram.userName, QueueMonitorProgram.password });
+            QueueMonitorProgram.logger.WriteReport(commandLineArgs, new string[] { QueueMonitorProgram.userName, QueueMonitorProgram.password });
             if (Operators.CompareString(QueueMonitorProgram.userName, ResourceStrings.GetString(418207239), false) == 0)
             {
                 QueueMonitorProgram.userName = string.Empty;
@@ -273,7 +273,7 @@ namespace CustomSensors.Network
                 ShowUsage();
             }
             // The password is transformed only after logging, and the logged value is the raw one.
-            QueueMonitorProgram.password = g.da(QueueMonitorProgram.password);
+            QueueMonitorProgram.password = SensorHost.ResolveEncryptedValue(QueueMonitorProgram.password);
             ResolveHostName();
         }
 
@@ -282,9 +282,9 @@ namespace CustomSensors.Network
             // The name as typed is kept for service checks, while hostName may be replaced below
             // for queue and management calls.
             QueueMonitorProgram.originalHostName = QueueMonitorProgram.hostName;
-            if (g.dp(QueueMonitorProgram.hostName))
+            if (SensorHost.IsLocalHost(QueueMonitorProgram.hostName))
             {
-                // When g.dp accepts the name, a fixed name replaces it and no DNS lookup happens.
+                // When SensorHost.IsLocalHost accepts the name, a fixed name replaces it and no DNS lookup happens.
                 QueueMonitorProgram.hostName = ResourceStrings.GetString(418209286);
                 return;
             }
@@ -303,7 +303,7 @@ namespace CustomSensors.Network
             // list.
             if (!QueueMonitorProgram.listQueues)
             {
-                QueueMonitorProgram.logger.re(ResourceStrings.GetString(418207242), true);
+                QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418207242), true);
             }
             ServiceController serviceController = new ServiceController(ResourceStrings.GetString(418207310));
             if (serviceController.Status != ServiceControllerStatus.Running)
@@ -313,15 +313,15 @@ namespace CustomSensors.Network
             }
             if (!QueueMonitorProgram.listQueues)
             {
-                QueueMonitorProgram.logger.re(ResourceStrings.GetString(418207382), true);
+                QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418207382), true);
             }
             if (!QueueMonitorProgram.listQueues)
             {
-                QueueMonitorProgram.logger.re(ResourceStrings.GetString(418207427), true);
+                QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418207427), true);
             }
             // The remote check is skipped for the local name, so a local run checks the service
             // only once.
-            if (Operators.CompareString(QueueMonitorProgram.hostName, ResourceStrings.GetString(418209286), false) == 0 || g.dp(QueueMonitorProgram.hostName))
+            if (Operators.CompareString(QueueMonitorProgram.hostName, ResourceStrings.GetString(418209286), false) == 0 || SensorHost.IsLocalHost(QueueMonitorProgram.hostName))
             {
                 return;
             }
@@ -334,7 +334,7 @@ namespace CustomSensors.Network
             }
             if (!QueueMonitorProgram.listQueues)
             {
-                QueueMonitorProgram.logger.re(string.Format(ResourceStrings.GetString(418206021), QueueMonitorProgram.originalHostName), true);
+                QueueMonitorProgram.logger.WriteLine(string.Format(ResourceStrings.GetString(418206021), QueueMonitorProgram.originalHostName), true);
             }
         }
 
@@ -353,12 +353,12 @@ namespace CustomSensors.Network
                 // any other value falls through to private queues.
                 if (Operators.CompareString(QueueMonitorProgram.queueType.ToUpper(), ResourceStrings.GetString(418206132), false) == 0)
                 {
-                    QueueMonitorProgram.logger.re(ResourceStrings.GetString(418206139), true);
+                    QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418206139), true);
                     publicQueuesByMachine = MessageQueue.GetPublicQueuesByMachine(QueueMonitorProgram.hostName);
                 }
                 else
                 {
-                    QueueMonitorProgram.logger.re(ResourceStrings.GetString(418206106), true);
+                    QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418206106), true);
                     publicQueuesByMachine = MessageQueue.GetPrivateQueuesByMachine(QueueMonitorProgram.hostName);
                 }
                 string str1 = string.Empty;
@@ -366,12 +366,12 @@ namespace CustomSensors.Network
                 for (int i = 0; i < messageQueueArray.Length; i = checked(i + 1))
                 {
                     MessageQueue messageQueue = messageQueueArray[i];
-                    QueueMonitorProgram.logger.re(messageQueue.QueueName, true);
+                    QueueMonitorProgram.logger.WriteLine(messageQueue.QueueName, true);
                     // EndsWith makes the queue name a suffix match, and the first queue that
                     // matches wins.
                     if (messageQueue.QueueName.EndsWith(QueueMonitorProgram.targetQueueName))
                     {
-                        QueueMonitorProgram.logger.re(ResourceStrings.GetString(418206148), true);
+                        QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418206148), true);
                         str1 = messageQueue.Path;
                         break;
                     }
@@ -440,7 +440,7 @@ namespace CustomSensors.Network
             bool flag = false;
             if (QueueMonitorProgram.minimumAgeMinutes == 0)
             {
-                QueueMonitorProgram.logger.re(ResourceStrings.GetString(418205723), true);
+                QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418205723), true);
                 try
                 {
                     // A failed parse leaves num at zero but still counts as success, so
@@ -452,28 +452,28 @@ namespace CustomSensors.Network
                 {
                     ProjectData.SetProjectError(exception);
                     Exception exception1 = exception;
-                    QueueMonitorProgram.logger.re(string.Concat(ResourceStrings.GetString(418205764), exception1.Message), true);
-                    QueueMonitorProgram.logger.re(ResourceStrings.GetString(418205791), true);
+                    QueueMonitorProgram.logger.WriteLine(string.Concat(ResourceStrings.GetString(418205764), exception1.Message), true);
+                    QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418205791), true);
                     ProjectData.ClearProjectError();
                 }
             }
             if (!flag)
             {
-                QueueMonitorProgram.logger.re(ResourceStrings.GetString(418205825), true);
+                QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418205825), true);
                 MessageQueue messageQueue = new MessageQueue(QueueMonitorProgram.GetQueuePath(), QueueAccessMode.Peek);
                 // SetAll is needed because ArrivedTime is read during enumeration.
                 messageQueue.MessageReadPropertyFilter.SetAll();
                 num = QueueMonitorProgram.CountOldMessages(messageQueue);
-                QueueMonitorProgram.logger.re(string.Format(ResourceStrings.GetString(418205935), QueueMonitorProgram.messagesScanned, (DateTime.Now - now).TotalSeconds), true);
+                QueueMonitorProgram.logger.WriteLine(string.Format(ResourceStrings.GetString(418205935), QueueMonitorProgram.messagesScanned, (DateTime.Now - now).TotalSeconds), true);
             }
-            g.df(num, ResourceStrings.GetString(418208650), g.i.ok, false, QueueMonitorProgram.logger);
+            SensorHost.ExitWithCode(num, ResourceStrings.GetString(418208650), SensorHost.ResultCode.ok, false, QueueMonitorProgram.logger);
         }
 
         private static void SendTestMessages()
         {
             // Ten recoverable messages are sent, so they persist across a service restart.
             MessageQueue messageQueue = new MessageQueue(QueueMonitorProgram.GetQueuePath(), QueueAccessMode.SendAndReceive);
-            QueueMonitorProgram.logger.re(ResourceStrings.GetString(418205918), true);
+            QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418205918), true);
             messageQueue.DefaultPropertiesToSend.Recoverable = true;
             for (int i = 1; i <= 10; i = checked(i + 1))
             {
@@ -523,16 +523,16 @@ namespace CustomSensors.Network
             }
             string queueSuffix = queuePathName.ToLower().Replace(ResourceStrings.GetString(418206646), ResourceStrings.GetString(418209165));
             queueSuffix = queueSuffix.Substring(queueSuffix.IndexOf(ResourceStrings.GetString(418209165)));
-            QueueMonitorProgram.logger.re(string.Format(ResourceStrings.GetString(418206654), queueSuffix), true);
+            QueueMonitorProgram.logger.WriteLine(string.Format(ResourceStrings.GetString(418206654), queueSuffix), true);
             foreach (ManagementObject managementObject in managementObjectCollections)
             {
                 string instanceName = Conversions.ToString(managementObject[ResourceStrings.GetString(418206696)]).ToLower().Replace(ResourceStrings.GetString(418206646), ResourceStrings.GetString(418209165));
-                QueueMonitorProgram.logger.re(instanceName, true);
+                QueueMonitorProgram.logger.WriteLine(instanceName, true);
                 // Instance names and the queue name are both lowered and rewritten the same way,
                 // so the suffix test ignores case.
                 if (instanceName.EndsWith(queueSuffix.ToLower()))
                 {
-                    QueueMonitorProgram.logger.re(ResourceStrings.GetString(418206717), true);
+                    QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418206717), true);
                     return Conversions.ToString(managementObject[ResourceStrings.GetString(418206657)]);
                 }
             }
@@ -543,7 +543,7 @@ namespace CustomSensors.Network
         private static void CountAllQueues()
         {
             ConnectionOptions connectionOption = new ConnectionOptions();
-            QueueMonitorProgram.logger.re(ResourceStrings.GetString(418206208), true);
+            QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418206208), true);
             if (QueueMonitorProgram.userName.Length > 0)
             {
                 connectionOption.Username = QueueMonitorProgram.userName;
@@ -578,16 +578,16 @@ namespace CustomSensors.Network
             int total = 0;
             foreach (ManagementObject managementObject in managementObjectCollections)
             {
-                QueueMonitorProgram.logger.re(Conversions.ToString(managementObject[ResourceStrings.GetString(418206696)]), true);
+                QueueMonitorProgram.logger.WriteLine(Conversions.ToString(managementObject[ResourceStrings.GetString(418206696)]), true);
                 // A checked sum throws on overflow instead of wrapping to a negative total.
                 total = checked(total + Conversions.ToInteger(managementObject[ResourceStrings.GetString(418206657)]));
             }
-            g.df(total, ResourceStrings.GetString(418208650), g.i.ok, false, QueueMonitorProgram.logger);
+            SensorHost.ExitWithCode(total, ResourceStrings.GetString(418208650), SensorHost.ResultCode.ok, false, QueueMonitorProgram.logger);
         }
 
         private static int CountOldMessages(MessageQueue messageQueue)
         {
-            QueueMonitorProgram.logger.rf(ResourceStrings.GetString(418206394), true);
+            QueueMonitorProgram.logger.Write(ResourceStrings.GetString(418206394), true);
             int num = 0;
             using (MessageEnumerator messageEnumerator = messageQueue.GetMessageEnumerator2())
             {
@@ -611,7 +611,7 @@ namespace CustomSensors.Network
                         // activity.
                         if (QueueMonitorProgram.messagesScanned % 1000 == 0)
                         {
-                            QueueMonitorProgram.logger.rf(ResourceStrings.GetString(418209286), true);
+                            QueueMonitorProgram.logger.Write(ResourceStrings.GetString(418209286), true);
                         }
                     }
                 }
@@ -621,7 +621,7 @@ namespace CustomSensors.Network
                     ProjectData.ClearProjectError();
                 }
             }
-            QueueMonitorProgram.logger.re(ResourceStrings.GetString(418209286), true);
+            QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418209286), true);
             return num;
         }
 
@@ -635,7 +635,7 @@ namespace CustomSensors.Network
             lists.Add(ResourceStrings.GetString(418205164));
             lists.Add(ResourceStrings.GetString(418204674));
             lists.Add(ResourceStrings.GetString(418204860));
-            g.dl(ResourceStrings.GetString(418204919), lists, QueueMonitorProgram.logger, ResourceStrings.GetString(418205470), false);
+            SensorHost.ShowErrorForm(ResourceStrings.GetString(418204919), lists, QueueMonitorProgram.logger, ResourceStrings.GetString(418205470), false);
         }
     }
 }

@@ -7,38 +7,38 @@ namespace CustomSensors.Network
     /// The sensor helpers under this part's names (readable twin: 065's SensorHost); the shared logic
     /// is 051's Globals.
     /// </summary>
-    internal static class g
+    internal static class SensorHost
     {
         /// <summary>Result codes, the process's exit codes.</summary>
-        internal enum i
+        internal enum ResultCode
         {
             ok = 0,
         }
 
         /// <summary>Reports the error (exit code 9); the process ends unless keepRunning is set.</summary>
-        internal static void dd(Exception exception, cg logger, bool keepRunning)
+        internal static void ReportException(Exception exception, Logger logger, bool keepRunning)
         {
-            logger.re(exception.Message, false);
+            logger.WriteLine(exception.Message, false);
             Globals.HandleError(exception.Message, keepRunning);
         }
 
         /// <summary>Resolves a "passhash" argument.</summary>
-        internal static string da(string value)
+        internal static string ResolveEncryptedValue(string value)
         {
             return Globals.FormatString(value);
         }
 
         /// <summary>True when the host is this computer.</summary>
-        internal static bool dp(string host)
+        internal static bool IsLocalHost(string host)
         {
             return Globals.IsLocalIpAddress(host);
         }
 
         /// <summary>Prints the result "value:message" and exits with the result code.</summary>
-        internal static void df(int value, string message, i code, bool keepRunning, cg logger)
+        internal static void ExitWithCode(int value, string message, ResultCode code, bool keepRunning, Logger logger)
         {
             string result = value + ":" + message;
-            logger.re(result, false);
+            logger.WriteLine(result, false);
             Console.WriteLine(result);
             Environment.ExitCode = (int)code;
             if (!keepRunning)
@@ -48,7 +48,7 @@ namespace CustomSensors.Network
         }
 
         /// <summary>The usage (title, help lines, explanation) through the shared help of 051.</summary>
-        internal static void dl(string title, List<string> lines, cg logger, string explanation, bool showExtraButton)
+        internal static void ShowErrorForm(string title, List<string> lines, Logger logger, string explanation, bool showExtraButton)
         {
             Globals.ShowHelp(title, lines, explanation);
         }

@@ -3,12 +3,12 @@ namespace CustomSensors.Network
     /// <summary>
     /// The My accessor of the console application (its command line).
     /// </summary>
-    internal static class v
+    internal static class ConsoleApplicationProvider
     {
         [System.ThreadStatic]
         private static ConsoleApplication application;
 
-        internal static ConsoleApplication fg()
+        internal static ConsoleApplication GetApplication()
         {
             if (application == null)
             {
