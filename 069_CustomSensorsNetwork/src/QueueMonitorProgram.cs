@@ -98,8 +98,7 @@ namespace CustomSensors.Network
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex1 = ex;
-                SensorHost.ReportException(ex1, QueueMonitorProgram.logger, true);
+                SensorHost.ReportException(ex, QueueMonitorProgram.logger, true);
                 ProjectData.ClearProjectError();
             }
             finally
@@ -451,8 +450,7 @@ namespace CustomSensors.Network
                 catch (Exception exception)
                 {
                     ProjectData.SetProjectError(exception);
-                    Exception exception1 = exception;
-                    QueueMonitorProgram.logger.WriteLine(string.Concat(ResourceStrings.GetString(418205764), exception1.Message), true);
+                    QueueMonitorProgram.logger.WriteLine(string.Concat(ResourceStrings.GetString(418205764), exception.Message), true);
                     QueueMonitorProgram.logger.WriteLine(ResourceStrings.GetString(418205791), true);
                     ProjectData.ClearProjectError();
                 }
