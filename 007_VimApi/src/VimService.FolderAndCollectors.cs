@@ -28,7 +28,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnRegisterVMOperationCompleted(object arg) {
-        // If this.ca is null when the reply arrives, the result, including any error, is dropped
+        // If this.RegisterVMCompleted is null when the reply arrives, the result, including any error, is dropped
         // without notice. The check happens at completion time, not when the call started.
         if ((this.RegisterVMCompleted != null)) {
             // InvokeAsync always passes an InvokeCompletedEventArgs to this callback, so the cast
@@ -102,7 +102,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnRegisterVM_TaskOperationCompleted(object arg) {
-        // When this.cb is unset, completions of RegisterVM_TaskAsync are discarded, including
+        // When this.RegisterVM_TaskCompleted is unset, completions of RegisterVM_TaskAsync are discarded, including
         // faults.
         if ((this.RegisterVM_TaskCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -161,7 +161,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnCreateClusterOperationCompleted(object arg) {
-        // If this.cc is null, the result of CreateClusterAsync is lost without notice.
+        // If this.CreateClusterCompleted is null, the result of CreateClusterAsync is lost without notice.
         if ((this.CreateClusterCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.CreateClusterCompleted(this, new CreateClusterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -215,7 +215,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnCreateClusterExOperationCompleted(object arg) {
-        // If this.cd is null, the completion is dropped without notice.
+        // If this.CreateClusterExCompleted is null, the completion is dropped without notice.
         if ((this.CreateClusterExCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.CreateClusterExCompleted(this, new CreateClusterExCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -270,7 +270,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnAddStandaloneHostOperationCompleted(object arg) {
-        // If this.ce is null, the completion of AddStandaloneHostAsync is discarded.
+        // If this.AddStandaloneHostCompleted is null, the completion of AddStandaloneHostAsync is discarded.
         if ((this.AddStandaloneHostCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.AddStandaloneHostCompleted(this, new AddStandaloneHostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -325,7 +325,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnAddStandaloneHost_TaskOperationCompleted(object arg) {
-        // If this.cf is null, the task reference returned by the server is lost.
+        // If this.AddStandaloneHost_TaskCompleted is null, the task reference returned by the server is lost.
         if ((this.AddStandaloneHost_TaskCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.AddStandaloneHost_TaskCompleted(this, new AddStandaloneHost_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -374,7 +374,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnCreateDatacenterOperationCompleted(object arg) {
-        // If this.cg is null, the completion is discarded.
+        // If this.CreateDatacenterCompleted is null, the completion is discarded.
         if ((this.CreateDatacenterCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.CreateDatacenterCompleted(this, new CreateDatacenterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -418,7 +418,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnUnregisterAndDestroyOperationCompleted(object arg) {
-        // If this.ch is null, errors from UnregisterAndDestroyAsync go unseen.
+        // If this.UnregisterAndDestroyCompleted is null, errors from UnregisterAndDestroyAsync go unseen.
         if ((this.UnregisterAndDestroyCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             // This is a void operation, so plain AsyncCompletedEventArgs is used and no Results
@@ -466,7 +466,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnUnregisterAndDestroy_TaskOperationCompleted(object arg) {
-        // If this.ci is null, the returned task reference is discarded.
+        // If this.UnregisterAndDestroy_TaskCompleted is null, the returned task reference is discarded.
         if ((this.UnregisterAndDestroy_TaskCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.UnregisterAndDestroy_TaskCompleted(this, new UnregisterAndDestroy_TaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -514,7 +514,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnSetCollectorPageSizeOperationCompleted(object arg) {
-        // If this.cj is null, a failed page-size change is never reported.
+        // If this.SetCollectorPageSizeCompleted is null, a failed page-size change is never reported.
         if ((this.SetCollectorPageSizeCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.SetCollectorPageSizeCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -556,7 +556,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnRewindCollectorOperationCompleted(object arg) {
-        // If this.ck is null, the completion, including any error, is dropped.
+        // If this.RewindCollectorCompleted is null, the completion, including any error, is dropped.
         if ((this.RewindCollectorCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.RewindCollectorCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -598,7 +598,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnResetCollectorOperationCompleted(object arg) {
-        // If this.cl is null, errors from ResetCollectorAsync are not surfaced.
+        // If this.ResetCollectorCompleted is null, errors from ResetCollectorAsync are not surfaced.
         if ((this.ResetCollectorCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.ResetCollectorCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -641,7 +641,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnDestroyCollectorOperationCompleted(object arg) {
-        // If this.cm is null, a failed destroy goes unnoticed.
+        // If this.DestroyCollectorCompleted is null, a failed destroy goes unnoticed.
         if ((this.DestroyCollectorCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.DestroyCollectorCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -689,7 +689,7 @@ public partial class VimService : System.Web.Services.Protocols.SoapHttpClientPr
     }
     
     private void OnQueryHostConnectionInfoOperationCompleted(object arg) {
-        // If this.cn is null, the HostConnectInfo result of the asynchronous query is discarded.
+        // If this.QueryHostConnectionInfoCompleted is null, the HostConnectInfo result of the asynchronous query is discarded.
         if ((this.QueryHostConnectionInfoCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             this.QueryHostConnectionInfoCompleted(this, new QueryHostConnectionInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
