@@ -6,7 +6,7 @@ using SDManagedInterfaces;
 namespace SDWCFService
 {
     /// <summary>
-    /// The authorization check every service operation makes first (issue 28: called, held by no file). A call
+    /// The authorization check every service operation makes first (called, held by no file). A call
     /// that comes in over a channel must carry an authenticated Windows identity in the host's Administrators
     /// group, unless the service's DisableAccessCheck parameter is 1. A call from inside the host process (no
     /// operation context) is the service's own.

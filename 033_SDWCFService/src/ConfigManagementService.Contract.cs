@@ -6,7 +6,7 @@ using SDManagedServices;
 
 namespace SDWCFService
 {
-    // The IConfigManagementService members this class did not implement against 012's contract (issue 28).
+    // The IConfigManagementService members this class did not implement against 012's contract.
     public partial class ConfigManagementService
     {
         /// <summary>The services hosted beside this one; each is served at its base URL (interface version 10).</summary>

@@ -5,7 +5,7 @@ using SDManagedInterfaces;
 
 namespace SDWCFService
 {
-    // The ILUNProvisioningService(_v11) members this class did not implement against 012's contract (issue 28).
+    // The ILUNProvisioningService(_v11) members this class did not implement against 012's contract.
     public partial class LUNProvisioningService
     {
         // The contract carries bDedicated; the adaptor call does not take it.
