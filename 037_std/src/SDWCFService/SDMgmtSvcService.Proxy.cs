@@ -6,7 +6,7 @@ namespace SDWCFService
     public partial class SDMgmtSvcService
     {
         /// <summary>
-        /// Which host serves a client's calls for ServerName (issue 28: the member of ISDMgmtSvcService that was
+        /// Which host serves a client's calls for ServerName (the member of ISDMgmtSvcService that was
         /// missing). This computer serves itself; any other host is served through this computer's proxy services
         /// (the ".../SnapDrive/SC/..." hosts of SDWCFSCServiceFactory), which the local client reaches as "localhost"
         /// and which forward to the host's storage service under its own name.
