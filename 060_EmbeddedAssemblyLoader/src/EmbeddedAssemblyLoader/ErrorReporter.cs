@@ -11,20 +11,20 @@ namespace EmbeddedAssemblyLoader
     internal static class ErrorReporter
     {
         /// <summary>Reports the exception's message as an error (exit code 9).</summary>
-        public static void CheckNagiosException(Exception ex, HostContext host, bool keepRunning)
+        public static void ReportException(Exception ex, HostContext host, bool keepRunning)
         {
-            CheckNagiosException(ex.Message, host, false, keepRunning);
+            ExitWithError(ex.Message, host, false, keepRunning);
         }
 
         /// <summary>Reports an error (exit code 9); the process goes on only with keepRunning.</summary>
-        public static void CheckNagiosException(string message, HostContext host, bool invertOutput, bool keepRunning)
+        public static void ExitWithError(string message, HostContext host, bool invertOutput, bool keepRunning)
         {
             host?.DoLogging(message, false);
             Globals.HandleError(message, keepRunning);
         }
 
         /// <summary>The usage help: the Usage dialog, or an error line when run by the probe.</summary>
-        public static void CheckNagiosException(string usage, List<string> lines, HostContext host, string explanation, bool showExtraButton)
+        public static void ShowErrorForm(string usage, List<string> lines, HostContext host, string explanation, bool showExtraButton)
         {
             Globals.ShowHelp(usage, lines, explanation);
         }

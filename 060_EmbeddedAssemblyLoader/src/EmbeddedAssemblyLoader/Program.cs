@@ -32,7 +32,7 @@ namespace EmbeddedAssemblyLoader
             }
             catch (Exception exception)
             {
-                ErrorReporter.CheckNagiosException(exception, host, false);
+                ErrorReporter.ReportException(exception, host, false);
             }
         }
 
@@ -117,12 +117,11 @@ namespace EmbeddedAssemblyLoader
             ulong rxLow = 0uL;
             int countValue = 0;
             int secondsValue = 0;
-            string[] allLines = lines;
             int i = 0;
             string line;
-            for (i = 0; i <= allLines.Length - 1; i = checked(((int) i + 1)))
+            for (i = 0; i <= lines.Length - 1; i = checked(i + 1))
             {
-                line = allLines[i];
+                line = lines[i];
                 if (line.Trim().StartsWith(StringDecryptor.DecryptString(1409101742)))
                 {
                     host.DoLogging(StringDecryptor.DecryptString(1409101758), true);
@@ -132,50 +131,44 @@ namespace EmbeddedAssemblyLoader
                 {
                     if (line.Contains(StringDecryptor.DecryptString(1409101719)))
                     {
-                        string text = line;
                         char[] separator = new char[1];
                         separator[0] = '=';
-                        ulong.TryParse(text.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out txHigh);
+                        ulong.TryParse(line.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out txHigh);
                     }
 
                     if (line.Contains(StringDecryptor.DecryptString(1409101771)))
                     {
-                        string text = line;
                         char[] separator = new char[1];
                         separator[0] = '=';
-                        ulong.TryParse(text.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out txLow);
+                        ulong.TryParse(line.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out txLow);
                     }
 
                     if (line.Contains(StringDecryptor.DecryptString(1409101630)))
                     {
-                        string text = line;
                         char[] separator = new char[1];
                         separator[0] = '=';
-                        ulong.TryParse(text.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out rxHigh);
+                        ulong.TryParse(line.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out rxHigh);
                     }
 
                     if (line.Contains(StringDecryptor.DecryptString(1409101678)))
                     {
-                        string text = line;
                         char[] separator = new char[1];
                         separator[0] = '=';
-                        ulong.TryParse(text.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out rxLow);
+                        ulong.TryParse(line.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out rxLow);
                     }
 
                     if (line.Contains(StringDecryptor.DecryptString(1409101657)))
                     {
-                        string text = line;
                         char[] separator = new char[1];
                         separator[0] = '=';
-                        int.TryParse(text.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out countValue);
+                        int.TryParse(line.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out countValue);
                     }
 
                     if (line.Contains(StringDecryptor.DecryptString(1409101449)))
                     {
-                        string text = line;
                         char[] separator = new char[1];
                         separator[0] = '=';
-                        int.TryParse(text.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out secondsValue);
+                        int.TryParse(line.Split(separator)[1].Trim().Replace(StringDecryptor.DecryptString(1409099595), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty), out secondsValue);
                     }
 
                     if (Operators.CompareString(line.Trim(), StringDecryptor.DecryptString(1409101507), false) == 0)
@@ -256,11 +249,10 @@ namespace EmbeddedAssemblyLoader
             byte[] hash = System.Text.Encoding.Unicode.GetBytes(text);
             hash = md5.ComputeHash(hash);
             var builder = new StringBuilder();
-            byte[] hashBytes = hash;
             int i = 0;
-            for (i = 0; i <= hashBytes.Length - 1; i = checked(((int) i + 1)))
+            for (i = 0; i <= hash.Length - 1; i = checked(i + 1))
             {
-                System.Byte current = hashBytes[i];
+                System.Byte current = hash[i];
                 builder.Append(current.ToString(StringDecryptor.DecryptString(1409100084)));
             }
 
@@ -278,7 +270,7 @@ namespace EmbeddedAssemblyLoader
             usage.Add(StringDecryptor.DecryptString(1409100093));
             usage.Add(StringDecryptor.DecryptString(1409100142));
             usage.Add(StringDecryptor.DecryptString(1409099937));
-            ErrorReporter.CheckNagiosException(StringDecryptor.DecryptString(1409100010), usage, host, StringDecryptor.DecryptString(1409099987), false);
+            ErrorReporter.ShowErrorForm(StringDecryptor.DecryptString(1409100010), usage, host, StringDecryptor.DecryptString(1409099987), false);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace EmbeddedAssemblyLoader
             var row = new ReportRow();
             row.Name = name;
             row.Position = position;
-            if (visible == true)
+            if (visible)
             {
                 row.Value = value.Replace(StringDecryptor.DecryptString(1409098164), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty);
             }
@@ -103,10 +103,10 @@ namespace EmbeddedAssemblyLoader
         {
             if (this.rows.Count == 0)
             {
-                ErrorReporter.CheckNagiosException(StringDecryptor.DecryptString(1409098258), this.host, false, false);
+                ErrorReporter.ExitWithError(StringDecryptor.DecryptString(1409098258), this.host, false, false);
             }
 
-            this.writerSettings.Indent = System.Diagnostics.Debugger.IsAttached == true || this.host.LogEnabled() == true ? true : false;
+            this.writerSettings.Indent = System.Diagnostics.Debugger.IsAttached || this.host.LogEnabled();
             using (var writer = XmlWriter.Create(this.outputBuilder, this.writerSettings))
             {
                 writer.WriteStartDocument();
@@ -198,7 +198,7 @@ namespace EmbeddedAssemblyLoader
                         }
 
                         writer.WriteStartElement(StringDecryptor.DecryptString(1409101067));
-                        if (row.Visible == true)
+                        if (row.Visible)
                         {
                             writer.WriteValue(StringDecryptor.DecryptString(1409101079));
                         }
@@ -247,7 +247,7 @@ namespace EmbeddedAssemblyLoader
                 writer.Flush();
             }
 
-            if (this.host.LogEnabled() == true)
+            if (this.host.LogEnabled())
             {
                 this.host.DoLogging(StringDecryptor.DecryptString(1409099355), false);
                 this.host.DoLogging(this.outputBuilder.ToString(), false);
@@ -266,7 +266,7 @@ namespace EmbeddedAssemblyLoader
 
         public void WriteError(string message)
         {
-            this.writerSettings.Indent = System.Diagnostics.Debugger.IsAttached == true || this.host.LogEnabled() == true ? true : false;
+            this.writerSettings.Indent = System.Diagnostics.Debugger.IsAttached || this.host.LogEnabled();
             using (var writer = XmlWriter.Create(this.outputBuilder, this.writerSettings))
             {
                 writer.WriteStartDocument();
@@ -281,7 +281,7 @@ namespace EmbeddedAssemblyLoader
                 writer.WriteEndDocument();
             }
 
-            if (this.host.LogEnabled() == true)
+            if (this.host.LogEnabled())
             {
                 this.host.DoLogging(StringDecryptor.DecryptString(1409099275), false);
                 this.host.DoLogging(this.outputBuilder.ToString(), false);
