@@ -6,143 +6,145 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         
         /// <summary>
         /// Each event stores its subscribers in its own delegate field, so a handler attached here
-        /// is added only to ap and not to any other event's list.
+        /// is added only to ModuleListAllCompletedEvent and not to any other event's list.
         /// </summary>
         public event ModuleListAllCompletedEventHandler ModuleListAllCompleted {
             // Adding the same handler twice puts it in the list twice, so it runs twice per
             // completion until it is removed twice.
-            add { ap += value; }
+            add { ModuleListAllCompletedEvent += value; }
             // Removing takes out the last matching occurrence only. Removing a handler that was
             // never added leaves the list unchanged and throws nothing.
-            remove { ap -= value; }
+            remove { ModuleListAllCompletedEvent -= value; }
         }
         
         public event ScanModuleListCompletedEventHandler ScanModuleListCompleted {
-            add { aq += value; }
-            remove { aq -= value; }
+            add { ScanModuleListCompletedEvent += value; }
+            remove { ScanModuleListCompletedEvent -= value; }
         }
         
         public event ModuleUpdateCompletedEventHandler ModuleUpdateCompleted {
-            add { ar += value; }
-            remove { ar -= value; }
+            add { ModuleUpdateCompletedEvent += value; }
+            remove { ModuleUpdateCompletedEvent -= value; }
         }
         
         public event ScanModuleUpdateCompletedEventHandler ScanModuleUpdateCompleted {
-            add { at += value; }
-            remove { at -= value; }
+            add { ScanModuleUpdateCompletedEvent += value; }
+            remove { ScanModuleUpdateCompletedEvent -= value; }
         }
         
         public event NetworkJobCountCompletedEventHandler NetworkJobCountCompleted {
-            add { au += value; }
-            remove { au -= value; }
+            add { NetworkJobCountCompletedEvent += value; }
+            remove { NetworkJobCountCompletedEvent -= value; }
         }
         
         public event NetworkJobListCompletedEventHandler NetworkJobListCompleted {
-            add { av += value; }
-            remove { av -= value; }
+            add { NetworkJobListCompletedEvent += value; }
+            remove { NetworkJobListCompletedEvent -= value; }
         }
         
         public event NetworkJobSubmitCompletedEventHandler NetworkJobSubmitCompleted {
-            add { aw += value; }
-            remove { aw -= value; }
+            add { NetworkJobSubmitCompletedEvent += value; }
+            remove { NetworkJobSubmitCompletedEvent -= value; }
         }
         
         public event RemediationActionCountCompletedEventHandler RemediationActionCountCompleted {
-            add { ax += value; }
-            remove { ax -= value; }
+            add { RemediationActionCountCompletedEvent += value; }
+            remove { RemediationActionCountCompletedEvent -= value; }
         }
         
         public event RemediationActionListCompletedEventHandler RemediationActionListCompleted {
-            add { ay += value; }
-            remove { ay -= value; }
+            add { RemediationActionListCompletedEvent += value; }
+            remove { RemediationActionListCompletedEvent -= value; }
         }
         
         public event RemediationActionReportCompletedEventHandler RemediationActionReportCompleted {
-            add { az += value; }
-            remove { az -= value; }
+            add { RemediationActionReportCompletedEvent += value; }
+            remove { RemediationActionReportCompletedEvent -= value; }
         }
         
         public event SessionHelloCompletedEventHandler SessionHelloCompleted {
-            add { ba += value; }
-            remove { ba -= value; }
+            add { SessionHelloCompletedEvent += value; }
+            remove { SessionHelloCompletedEvent -= value; }
         }
         
         /// <summary>
-        /// SessionHello1 keeps its subscribers in bb, apart from SessionHello in ba and
-        /// SessionHello2 in bc. A handler must be attached to each variant whose completion it
-        /// needs.
+        /// SessionHello1 keeps its subscribers in SessionHello1CompletedEvent, apart from
+        /// SessionHello in SessionHelloCompletedEvent and SessionHello2 in
+        /// SessionHello2CompletedEvent. A handler must be attached to each variant whose
+        /// completion it needs.
         /// </summary>
         public event SessionHello1CompletedEventHandler SessionHello1Completed {
-            add { bb += value; }
-            remove { bb -= value; }
+            add { SessionHello1CompletedEvent += value; }
+            remove { SessionHello1CompletedEvent -= value; }
         }
         
         public event SessionHello2CompletedEventHandler SessionHello2Completed {
-            add { bc += value; }
-            remove { bc -= value; }
+            add { SessionHello2CompletedEvent += value; }
+            remove { SessionHello2CompletedEvent -= value; }
         }
         
         public event SessionQuitCompletedEventHandler SessionQuitCompleted {
-            add { bd += value; }
-            remove { bd -= value; }
+            add { SessionQuitCompletedEvent += value; }
+            remove { SessionQuitCompletedEvent -= value; }
         }
         
         public event SystemIsConfigRequiredCompletedEventHandler SystemIsConfigRequiredCompleted {
-            add { be += value; }
-            remove { be -= value; }
+            add { SystemIsConfigRequiredCompletedEvent += value; }
+            remove { SystemIsConfigRequiredCompletedEvent -= value; }
         }
         
         public event ApplianceCheckConfigCompletedEventHandler ApplianceCheckConfigCompleted {
-            add { bf += value; }
-            remove { bf -= value; }
+            add { ApplianceCheckConfigCompletedEvent += value; }
+            remove { ApplianceCheckConfigCompletedEvent -= value; }
         }
         
         /// <summary>
-        /// ApplianceCheckConfig2 uses bg, separate from ApplianceCheckConfig in bf, so subscribing
-        /// to one does not report completions of the other.
+        /// ApplianceCheckConfig2 uses ApplianceCheckConfig2CompletedEvent, separate from
+        /// ApplianceCheckConfig in ApplianceCheckConfigCompletedEvent, so subscribing to one
+        /// does not report completions of the other.
         /// </summary>
         public event ApplianceCheckConfig2CompletedEventHandler ApplianceCheckConfig2Completed {
-            add { bg += value; }
-            remove { bg -= value; }
+            add { ApplianceCheckConfig2CompletedEvent += value; }
+            remove { ApplianceCheckConfig2CompletedEvent -= value; }
         }
         
         public event TaskAcknowledgeCompletedEventHandler TaskAcknowledgeCompleted {
-            add { bh += value; }
-            remove { bh -= value; }
+            add { TaskAcknowledgeCompletedEvent += value; }
+            remove { TaskAcknowledgeCompletedEvent -= value; }
         }
         
         public event TaskCountCompletedEventHandler TaskCountCompleted {
-            add { bi += value; }
-            remove { bi -= value; }
+            add { TaskCountCompletedEvent += value; }
+            remove { TaskCountCompletedEvent -= value; }
         }
         
         public event TaskListCompletedEventHandler TaskListCompleted {
-            add { bj += value; }
-            remove { bj -= value; }
+            add { TaskListCompletedEvent += value; }
+            remove { TaskListCompletedEvent -= value; }
         }
         
         public event TaskListWithThresholdCompletedEventHandler TaskListWithThresholdCompleted {
-            add { bk += value; }
-            remove { bk -= value; }
+            add { TaskListWithThresholdCompletedEvent += value; }
+            remove { TaskListWithThresholdCompletedEvent -= value; }
         }
         
         public event TaskSubmitCompletedEventHandler TaskSubmitCompleted {
-            add { bl += value; }
-            remove { bl -= value; }
+            add { TaskSubmitCompletedEvent += value; }
+            remove { TaskSubmitCompletedEvent -= value; }
         }
         
         /// <summary>
-        /// TaskSubmit1 keeps its subscribers in bm, apart from TaskSubmit in bl. A caller using
-        /// both calls needs a handler on each event.
+        /// TaskSubmit1 keeps its subscribers in TaskSubmit1CompletedEvent, apart from TaskSubmit
+        /// in TaskSubmitCompletedEvent. A caller using both calls needs a handler on each event.
         /// </summary>
         public event TaskSubmit1CompletedEventHandler TaskSubmit1Completed {
-            add { bm += value; }
-            remove { bm -= value; }
+            add { TaskSubmit1CompletedEvent += value; }
+            remove { TaskSubmit1CompletedEvent -= value; }
         }
         
         public event RemoteExecutionTaskCountCompletedEventHandler RemoteExecutionTaskCountCompleted {
-            add { bn += value; }
-            remove { bn -= value; }
+            add { RemoteExecutionTaskCountCompletedEvent += value; }
+            remove { RemoteExecutionTaskCountCompletedEvent -= value; }
         }
     }
 }

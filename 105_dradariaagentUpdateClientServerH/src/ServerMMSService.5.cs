@@ -661,8 +661,8 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         /// <summary>
-        /// The completion for "AssetDiscoJobSubmit1" goes through x. Its args class wraps both the
-        /// bool and the resend list.
+        /// The completion for "AssetDiscoJobSubmit1" goes through AssetDiscoJobSubmit1CompletedEvent.
+        /// Its args class wraps both the bool and the resend list.
         /// </summary>
         private void OnAssetDiscoJobSubmit1OperationCompleted(object arg) {
             if ((this.AssetDiscoJobSubmit1CompletedEvent != null)) {

@@ -250,9 +250,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// This runs on the context captured by ModuleListAllAsync.
         /// </summary>
         private void OnModuleListAllOperationCompleted(object arg) {
-            if ((this.ap != null)) {
+            if ((this.ModuleListAllCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ap(this, new ModuleListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ModuleListAllCompletedEvent(this, new ModuleListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -305,9 +305,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a ScanModuleListCompleted subscriber, the result is dropped.
         /// </summary>
         private void OnScanModuleListOperationCompleted(object arg) {
-            if ((this.aq != null)) {
+            if ((this.ScanModuleListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aq(this, new ScanModuleListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ScanModuleListCompletedEvent(this, new ScanModuleListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -360,9 +360,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// This runs on the captured context. Without a subscriber, the update result is lost.
         /// </summary>
         private void OnModuleUpdateOperationCompleted(object arg) {
-            if ((this.ar != null)) {
+            if ((this.ModuleUpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new ModuleUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ModuleUpdateCompletedEvent(this, new ModuleUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -415,9 +415,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a ScanModuleUpdateCompleted subscriber, the result is dropped.
         /// </summary>
         private void OnScanModuleUpdateOperationCompleted(object arg) {
-            if ((this.at != null)) {
+            if ((this.ScanModuleUpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new ScanModuleUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ScanModuleUpdateCompletedEvent(this, new ScanModuleUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -465,9 +465,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// This runs on the context captured by NetworkJobCountAsync.
         /// </summary>
         private void OnNetworkJobCountOperationCompleted(object arg) {
-            if ((this.au != null)) {
+            if ((this.NetworkJobCountCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new NetworkJobCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NetworkJobCountCompletedEvent(this, new NetworkJobCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -520,9 +520,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a subscriber, the fetched jobs are discarded.
         /// </summary>
         private void OnNetworkJobListOperationCompleted(object arg) {
-            if ((this.av != null)) {
+            if ((this.NetworkJobListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new NetworkJobListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NetworkJobListCompletedEvent(this, new NetworkJobListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -585,9 +585,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// form.
         /// </summary>
         private void OnNetworkJobSubmitOperationCompleted(object arg) {
-            if ((this.aw != null)) {
+            if ((this.NetworkJobSubmitCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new NetworkJobSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NetworkJobSubmitCompletedEvent(this, new NetworkJobSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -633,9 +633,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a subscriber, the count is lost.
         /// </summary>
         private void OnRemediationActionCountOperationCompleted(object arg) {
-            if ((this.ax != null)) {
+            if ((this.RemediationActionCountCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new RemediationActionCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RemediationActionCountCompletedEvent(this, new RemediationActionCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -689,9 +689,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a subscriber, the fetched actions are discarded.
         /// </summary>
         private void OnRemediationActionListOperationCompleted(object arg) {
-            if ((this.ay != null)) {
+            if ((this.RemediationActionListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new RemediationActionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RemediationActionListCompletedEvent(this, new RemediationActionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -742,9 +742,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// Without a subscriber, the server's reply to the report is lost.
         /// </summary>
         private void OnRemediationActionReportOperationCompleted(object arg) {
-            if ((this.az != null)) {
+            if ((this.RemediationActionReportCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new RemediationActionReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RemediationActionReportCompletedEvent(this, new RemediationActionReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -808,9 +808,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         /// but its id is never seen.
         /// </summary>
         private void OnSessionHelloOperationCompleted(object arg) {
-            if ((this.ba != null)) {
+            if ((this.SessionHelloCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new SessionHelloCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SessionHelloCompletedEvent(this, new SessionHelloCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -60,12 +60,12 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         private void OnSessionHello1OperationCompleted(object arg) {
             // If no handler is attached when the call finishes, the result and any error are
             // silently dropped. Attach the handler before starting the call.
-            if ((this.bb != null)) {
+            if ((this.SessionHello1CompletedEvent != null)) {
                 // The base class always passes InvokeCompletedEventArgs to this callback, so the
                 // cast holds. Results, Error, Cancelled and UserState are passed on unchanged, and
                 // any fault shows up in Error, not as a thrown exception.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bb(this, new SessionHello1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SessionHello1CompletedEvent(this, new SessionHello1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -116,9 +116,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnSessionHello2OperationCompleted(object arg) {
-            if ((this.bc != null)) {
+            if ((this.SessionHello2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bc(this, new SessionHello2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SessionHello2CompletedEvent(this, new SessionHello2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -162,9 +162,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnSessionQuitOperationCompleted(object arg) {
-            if ((this.bd != null)) {
+            if ((this.SessionQuitCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new SessionQuitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SessionQuitCompletedEvent(this, new SessionQuitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -226,9 +226,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnSystemIsConfigRequiredOperationCompleted(object arg) {
-            if ((this.be != null)) {
+            if ((this.SystemIsConfigRequiredCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new SystemIsConfigRequiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SystemIsConfigRequiredCompletedEvent(this, new SystemIsConfigRequiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -268,9 +268,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnApplianceCheckConfigOperationCompleted(object arg) {
-            if ((this.bf != null)) {
+            if ((this.ApplianceCheckConfigCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new ApplianceCheckConfigCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApplianceCheckConfigCompletedEvent(this, new ApplianceCheckConfigCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -307,9 +307,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnApplianceCheckConfig2OperationCompleted(object arg) {
-            if ((this.bg != null)) {
+            if ((this.ApplianceCheckConfig2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bg(this, new ApplianceCheckConfig2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApplianceCheckConfig2CompletedEvent(this, new ApplianceCheckConfig2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -351,9 +351,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnTaskAcknowledgeOperationCompleted(object arg) {
-            if ((this.bh != null)) {
+            if ((this.TaskAcknowledgeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new TaskAcknowledgeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TaskAcknowledgeCompletedEvent(this, new TaskAcknowledgeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -395,9 +395,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnTaskCountOperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.TaskCountCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new TaskCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TaskCountCompletedEvent(this, new TaskCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -454,9 +454,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnTaskListOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.TaskListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new TaskListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TaskListCompletedEvent(this, new TaskListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -503,9 +503,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnTaskListWithThresholdOperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.TaskListWithThresholdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new TaskListWithThresholdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TaskListWithThresholdCompletedEvent(this, new TaskListWithThresholdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -552,9 +552,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnTaskSubmitOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.TaskSubmitCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new TaskSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TaskSubmitCompletedEvent(this, new TaskSubmitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -604,9 +604,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnTaskSubmit1OperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.TaskSubmit1CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new TaskSubmit1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TaskSubmit1CompletedEvent(this, new TaskSubmit1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -649,9 +649,9 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
         }
         
         private void OnRemoteExecutionTaskCountOperationCompleted(object arg) {
-            if ((this.bn != null)) {
+            if ((this.RemoteExecutionTaskCountCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bn(this, new RemoteExecutionTaskCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RemoteExecutionTaskCountCompletedEvent(this, new RemoteExecutionTaskCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

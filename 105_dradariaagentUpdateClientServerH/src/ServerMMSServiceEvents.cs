@@ -5,30 +5,30 @@ namespace dradaria.agent.UpdateClient.ServerHealActions
     // Subscriber lists of the events that ServerMMSService declares with their own add and remove accessors.
     public partial class ServerMMSService
     {
-        private ModuleListAllCompletedEventHandler ap;
-        private ScanModuleListCompletedEventHandler aq;
-        private ModuleUpdateCompletedEventHandler ar;
-        private ScanModuleUpdateCompletedEventHandler at;
-        private NetworkJobCountCompletedEventHandler au;
-        private NetworkJobListCompletedEventHandler av;
-        private NetworkJobSubmitCompletedEventHandler aw;
-        private RemediationActionCountCompletedEventHandler ax;
-        private RemediationActionListCompletedEventHandler ay;
-        private RemediationActionReportCompletedEventHandler az;
-        private SessionHelloCompletedEventHandler ba;
-        private SessionHello1CompletedEventHandler bb;
-        private SessionHello2CompletedEventHandler bc;
-        private SessionQuitCompletedEventHandler bd;
-        private SystemIsConfigRequiredCompletedEventHandler be;
-        private ApplianceCheckConfigCompletedEventHandler bf;
-        private ApplianceCheckConfig2CompletedEventHandler bg;
-        private TaskAcknowledgeCompletedEventHandler bh;
-        private TaskCountCompletedEventHandler bi;
-        private TaskListCompletedEventHandler bj;
-        private TaskListWithThresholdCompletedEventHandler bk;
-        private TaskSubmitCompletedEventHandler bl;
-        private TaskSubmit1CompletedEventHandler bm;
-        private RemoteExecutionTaskCountCompletedEventHandler bn;
+        private ModuleListAllCompletedEventHandler ModuleListAllCompletedEvent;
+        private ScanModuleListCompletedEventHandler ScanModuleListCompletedEvent;
+        private ModuleUpdateCompletedEventHandler ModuleUpdateCompletedEvent;
+        private ScanModuleUpdateCompletedEventHandler ScanModuleUpdateCompletedEvent;
+        private NetworkJobCountCompletedEventHandler NetworkJobCountCompletedEvent;
+        private NetworkJobListCompletedEventHandler NetworkJobListCompletedEvent;
+        private NetworkJobSubmitCompletedEventHandler NetworkJobSubmitCompletedEvent;
+        private RemediationActionCountCompletedEventHandler RemediationActionCountCompletedEvent;
+        private RemediationActionListCompletedEventHandler RemediationActionListCompletedEvent;
+        private RemediationActionReportCompletedEventHandler RemediationActionReportCompletedEvent;
+        private SessionHelloCompletedEventHandler SessionHelloCompletedEvent;
+        private SessionHello1CompletedEventHandler SessionHello1CompletedEvent;
+        private SessionHello2CompletedEventHandler SessionHello2CompletedEvent;
+        private SessionQuitCompletedEventHandler SessionQuitCompletedEvent;
+        private SystemIsConfigRequiredCompletedEventHandler SystemIsConfigRequiredCompletedEvent;
+        private ApplianceCheckConfigCompletedEventHandler ApplianceCheckConfigCompletedEvent;
+        private ApplianceCheckConfig2CompletedEventHandler ApplianceCheckConfig2CompletedEvent;
+        private TaskAcknowledgeCompletedEventHandler TaskAcknowledgeCompletedEvent;
+        private TaskCountCompletedEventHandler TaskCountCompletedEvent;
+        private TaskListCompletedEventHandler TaskListCompletedEvent;
+        private TaskListWithThresholdCompletedEventHandler TaskListWithThresholdCompletedEvent;
+        private TaskSubmitCompletedEventHandler TaskSubmitCompletedEvent;
+        private TaskSubmit1CompletedEventHandler TaskSubmit1CompletedEvent;
+        private RemoteExecutionTaskCountCompletedEventHandler RemoteExecutionTaskCountCompletedEvent;
     }
 
     public delegate void ActionModuleCountCompletedEventHandler(object sender, ActionModuleCountCompletedEventArgs e);
