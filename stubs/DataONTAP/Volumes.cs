@@ -1,4 +1,4 @@
-// Stands in for the toolkit's volume cmdlets that the storage engine runs to create and remove a volume (issue 27):
+// Stands in for the toolkit's volume cmdlets that the storage engine runs to create and remove a volume:
 // like the cmdlets in Cmdlets.cs, each one calls the controller's XML API (volume-create, volume-modify-iter,
 // volume-unmount, volume-offline/-online/-restrict, volume-destroy) and writes the toolkit's result types.
 using System.Management.Automation;
