@@ -12,27 +12,27 @@ namespace PingCheck
     internal static class Helpers
     {
         /// <summary>Reports the exception's message as an error (exit code 9).</summary>
-        public static void ca(Exception ex, ProbeHost host, bool keepRunning)
+        public static void ReportException(Exception ex, ProbeHost host, bool keepRunning)
         {
-            ca(ex.Message, host, false, keepRunning);
+            ExitWithError(ex.Message, host, false, keepRunning);
         }
 
         /// <summary>Reports an error (exit code 9); the process goes on only with keepRunning.</summary>
-        public static void ca(string message, ProbeHost host, bool invertOutput, bool keepRunning)
+        public static void ExitWithError(string message, ProbeHost host, bool invertOutput, bool keepRunning)
         {
-            host?.bw(message, false);
+            host?.WriteLine(message, false);
             Globals.HandleError(message, keepRunning);
         }
 
         /// <summary>The usage help: the Usage dialog, or an error line when run by the probe.</summary>
-        public static void ca(string usage, List<string> lines, ProbeHost host, string explanation, bool showExtraButton)
+        public static void ShowErrorForm(string usage, List<string> lines, ProbeHost host, string explanation, bool showExtraButton)
         {
             Globals.ShowHelp(usage, lines, explanation);
         }
 
         /// <summary>The sensor's state file in the temp folder.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string cd(string name)
+        public static string GetTempFilePath(string name)
         {
             return Globals.GetLogFile(name);
         }

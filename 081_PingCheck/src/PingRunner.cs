@@ -36,7 +36,7 @@ namespace PingCheck
             {
                 ProjectData.SetProjectError(exception1);
                 Exception ex = exception1;
-                Helpers.ca(ex, _app, false);
+                Helpers.ReportException(ex, _app, false);
                 ProjectData.ClearProjectError();
             }
         }
@@ -60,7 +60,7 @@ namespace PingCheck
                 if (str.Length > 4)
                 {
                     strA = str.Substring(0, 4);
-                    if ((Operators.CompareString(strA, StringTable.cs(826740528), false) == 0) || (Operators.CompareString(strA, StringTable.cs(826740485), false) == 0))
+                    if ((Operators.CompareString(strA, StringTable.GetString(826740528), false) == 0) || (Operators.CompareString(strA, StringTable.GetString(826740485), false) == 0))
                     {
                         timefile = str.Substring(4);
                     }
@@ -70,28 +70,28 @@ namespace PingCheck
                     continue;
                 }
                 strA = str.Substring(0, 3);
-                if ((Operators.CompareString(strA, StringTable.cs(826740506), false) == 0) || (Operators.CompareString(strA, StringTable.cs(826740496), false) == 0))
+                if ((Operators.CompareString(strA, StringTable.GetString(826740506), false) == 0) || (Operators.CompareString(strA, StringTable.GetString(826740496), false) == 0))
                 {
                     if (Versioned.IsNumeric(str.Substring(3)))
                     {
                         timeout = Conversions.ToInteger(str.Substring(3));
                     }
                 }
-                else if ((Operators.CompareString(strA, StringTable.cs(826740582), false) == 0) || (Operators.CompareString(strA, StringTable.cs(826740604), false) == 0))
+                else if ((Operators.CompareString(strA, StringTable.GetString(826740582), false) == 0) || (Operators.CompareString(strA, StringTable.GetString(826740604), false) == 0))
                 {
                     if (Versioned.IsNumeric(str.Substring(3)))
                     {
                         ttl = Conversions.ToInteger(str.Substring(3));
                     }
                 }
-                else if ((Operators.CompareString(strA, StringTable.cs(826740594), false) == 0) || (Operators.CompareString(strA, StringTable.cs(826740552), false) == 0))
+                else if ((Operators.CompareString(strA, StringTable.GetString(826740594), false) == 0) || (Operators.CompareString(strA, StringTable.GetString(826740552), false) == 0))
                 {
                     if (Versioned.IsNumeric(str.Substring(3)))
                     {
                         buffer = Conversions.ToInteger(str.Substring(3));
                     }
                 }
-                else if ((Operators.CompareString(strA, StringTable.cs(826740574), false) == 0) || (Operators.CompareString(strA, StringTable.cs(826740564), false) == 0))
+                else if ((Operators.CompareString(strA, StringTable.GetString(826740574), false) == 0) || (Operators.CompareString(strA, StringTable.GetString(826740564), false) == 0))
                 {
                     if (Versioned.IsNumeric(str.Substring(3)))
                     {
@@ -99,7 +99,7 @@ namespace PingCheck
                     }
                 }
             }
-            _app.bw(commandLineArgs, new string[0]);
+            _app.WriteReport(commandLineArgs, new string[0]);
             // A run with no host or no time file stops here through CommandLineError.
             if ((Operators.CompareString(ip, string.Empty, false) == 0) || (Operators.CompareString(timefile, string.Empty, false) == 0))
             {
@@ -115,7 +115,7 @@ namespace PingCheck
         {
             try
             {
-                string path = Helpers.cd(timefile);
+                string path = Helpers.GetTempFilePath(timefile);
                 if (File.Exists(path))
                 {
                     return Conversions.ToDate(File.ReadAllText(path));
@@ -133,7 +133,7 @@ namespace PingCheck
 
         private static void Save()
         {
-            string path = Helpers.cd(timefile);
+            string path = Helpers.GetTempFilePath(timefile);
             File.WriteAllText(path, Conversions.ToString(DateTime.Now));
         }
 
@@ -177,7 +177,7 @@ namespace PingCheck
             // If the callback never ran, the run reports a timeout and exits with code 2.
             if (quit)
             {
-                Console.WriteLine(string.Format(StringTable.cs(826740650), timeout, ip));
+                Console.WriteLine(string.Format(StringTable.GetString(826740650), timeout, ip));
                 Environment.ExitCode = 2;
             }
         }
@@ -186,7 +186,7 @@ namespace PingCheck
         {
             if (e.Error != null)
             {
-                Console.WriteLine(string.Format(StringTable.cs(826737191), 0, e.Error.InnerException.Message));
+                Console.WriteLine(string.Format(StringTable.GetString(826737191), 0, e.Error.InnerException.Message));
                 Environment.ExitCode = 4;
             }
             else
@@ -199,12 +199,12 @@ namespace PingCheck
                     // until after 12:01:00.
                     if (DateTime.Compare(DateTime.Now, delay.AddSeconds((double) wait)) > 0)
                     {
-                        Console.WriteLine(string.Format(StringTable.cs(826740622), e.Reply.RoundtripTime));
+                        Console.WriteLine(string.Format(StringTable.GetString(826740622), e.Reply.RoundtripTime));
                         Environment.ExitCode = 0;
                     }
                     else
                     {
-                        Console.WriteLine(string.Format(StringTable.cs(826740609), e.Reply.RoundtripTime));
+                        Console.WriteLine(string.Format(StringTable.GetString(826740609), e.Reply.RoundtripTime));
                         Environment.ExitCode = 4;
                     }
                 }
@@ -213,7 +213,7 @@ namespace PingCheck
                     // Each failed reply stamps the current time into the file, restarting the
                     // stable-uptime window.
                     Save();
-                    Console.WriteLine(string.Format(StringTable.cs(826740716), e.Reply.RoundtripTime, SplitOnCaseChange(e.Reply.Status.ToString()), (int) e.Reply.Status));
+                    Console.WriteLine(string.Format(StringTable.GetString(826740716), e.Reply.RoundtripTime, SplitOnCaseChange(e.Reply.Status.ToString()), (int) e.Reply.Status));
                     Environment.ExitCode = 4;
                 }
             }
@@ -231,7 +231,7 @@ namespace PingCheck
             {
                 if (char.IsUpper(Conversions.ToChar(sMessage.Substring(i, 1))))
                 {
-                    sMessage = sMessage.Insert(i, StringTable.cs(826738319));
+                    sMessage = sMessage.Insert(i, StringTable.GetString(826738319));
                     i += 2;
                 }
                 else
@@ -245,12 +245,12 @@ namespace PingCheck
         private static void CommandLineError()
         {
             List<string> errormsg = new List<string>();
-            errormsg.Add(StringTable.cs(826740683));
-            errormsg.Add(StringTable.cs(826740693));
-            errormsg.Add(StringTable.cs(826739764));
-            errormsg.Add(StringTable.cs(826739779));
-            errormsg.Add(StringTable.cs(826739853));
-            Helpers.ca(StringTable.cs(826739963), errormsg, _app, StringTable.cs(826739979), false);
+            errormsg.Add(StringTable.GetString(826740683));
+            errormsg.Add(StringTable.GetString(826740693));
+            errormsg.Add(StringTable.GetString(826739764));
+            errormsg.Add(StringTable.GetString(826739779));
+            errormsg.Add(StringTable.GetString(826739853));
+            Helpers.ShowErrorForm(StringTable.GetString(826739963), errormsg, _app, StringTable.GetString(826739979), false);
         }
     }
 }

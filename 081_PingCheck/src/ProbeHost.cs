@@ -11,18 +11,18 @@ namespace PingCheck
         private readonly PingSweep.ReportWriter trace = new PingSweep.ReportWriter();
 
         /// <summary>Starts the trace with the command line; maskedValues are hidden in it.</summary>
-        public void bw(ReadOnlyCollection<string> args, string[] maskedValues)
+        public void WriteReport(ReadOnlyCollection<string> args, string[] maskedValues)
         {
             trace.WriteReport(args, maskedValues);
         }
 
         /// <summary>True when a trace file is written.</summary>
-        public bool bw()
+        public bool HasFilePath()
         {
             return trace.HasFilePath();
         }
 
-        public void bw(string text, bool toConsole)
+        public void WriteLine(string text, bool toConsole)
         {
             trace.WriteLine(text, toConsole);
         }

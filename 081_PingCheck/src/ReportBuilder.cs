@@ -49,7 +49,7 @@ namespace PingCheck
             // turned into dots; the two branches never apply both rules.
             if (isNumeric)
             {
-                entry.Value = value.Replace(StringTable.cs(826737209), string.Empty).Replace(StringTable.cs(826737072), string.Empty);
+                entry.Value = value.Replace(StringTable.GetString(826737209), string.Empty).Replace(StringTable.GetString(826737072), string.Empty);
             }
             else
             {
@@ -98,96 +98,96 @@ namespace PingCheck
                 {
                     label = this._confitems[index].CustomLabel;
                 }
-                this._footer = string.Format(StringTable.cs(826738191), this._confitems[index].Name, this._confitems[index].Value, label).Trim();
+                this._footer = string.Format(StringTable.GetString(826738191), this._confitems[index].Name, this._confitems[index].Value, label).Trim();
                 // A message of one character or less is dropped rather than appended.
                 if (message.Length > 1)
                 {
-                    this._footer = this._footer + StringTable.cs(826738319) + message;
+                    this._footer = this._footer + StringTable.GetString(826738319) + message;
                 }
             }
             else
             {
-                this._footer = StringTable.cs(826737032);
+                this._footer = StringTable.GetString(826737032);
             }
         }
 
         public void WriteReport()
         {
-            // An empty entry list is handed to Helpers.ca with a fixed message before any XML is
-            // built.
+            // An empty entry list is handed to Helpers.ExitWithError with a fixed message before any
+            // XML is built.
             if (this._confitems.Count == 0)
             {
-                Helpers.ca(StringTable.cs(826737055), this._app, false, false);
+                Helpers.ExitWithError(StringTable.GetString(826737055), this._app, false, false);
             }
-            // Indented output is used only under a debugger or when the host's bw() flag is set;
+            // Indented output is used only under a debugger or when the host writes a trace file;
             // otherwise the report is written as a compact single line.
-            this.xmlws.Indent = (!System.Diagnostics.Debugger.IsAttached && !this._app.bw()) ? false : true;
+            this.xmlws.Indent = System.Diagnostics.Debugger.IsAttached || this._app.HasFilePath();
             using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(this.strbld, this.xmlws))
             {
                 writer.WriteStartDocument();
-                writer.WriteStartElement(StringTable.cs(826737151));
+                writer.WriteStartElement(StringTable.GetString(826737151));
                 foreach (ReportEntry entry in this._confitems)
                 {
-                    writer.WriteStartElement(StringTable.cs(826737140));
-                    writer.WriteStartElement(StringTable.cs(826737095));
+                    writer.WriteStartElement(StringTable.GetString(826737140));
+                    writer.WriteStartElement(StringTable.GetString(826737095));
                     writer.WriteValue(entry.Name);
                     writer.WriteEndElement();
                     // 999 is the default set by ReportEntry, so an entry still holding it gets no
                     // order element at all.
                     if (entry.Order != 999)
                     {
-                        writer.WriteStartElement(StringTable.cs(826737113));
+                        writer.WriteStartElement(StringTable.GetString(826737113));
                         writer.WriteValue(entry.Order);
                         writer.WriteEndElement();
                     }
                     if (entry.Category == MetricKind.Custom)
                     {
-                        writer.WriteStartElement(StringTable.cs(826740265));
-                        writer.WriteValue(StringTable.cs(826740286));
+                        writer.WriteStartElement(StringTable.GetString(826740265));
+                        writer.WriteValue(StringTable.GetString(826740286));
                         writer.WriteEndElement();
-                        writer.WriteStartElement(StringTable.cs(826740273));
+                        writer.WriteStartElement(StringTable.GetString(826740273));
                         writer.WriteValue(entry.CustomLabel);
                         writer.WriteEndElement();
                     }
                     else
                     {
-                        writer.WriteStartElement(StringTable.cs(826740265));
+                        writer.WriteStartElement(StringTable.GetString(826740265));
                         writer.WriteValue(entry.Category.ToString());
                         writer.WriteEndElement();
                     }
                     if (entry.Scale != ScaleUnit.notset)
                     {
-                        writer.WriteStartElement(StringTable.cs(826740224));
+                        writer.WriteStartElement(StringTable.GetString(826740224));
                         writer.WriteValue(entry.Scale.ToString());
                         writer.WriteEndElement();
                     }
                     if (entry.DataUnit != DataUnit.notset)
                     {
-                        writer.WriteStartElement(StringTable.cs(826740335));
-                        writer.WriteValue(entry.DataUnit.ToString().Replace(StringTable.cs(826740351), string.Empty).Replace(StringTable.cs(826740343), string.Empty));
+                        writer.WriteStartElement(StringTable.GetString(826740335));
+                        writer.WriteValue(entry.DataUnit.ToString().Replace(StringTable.GetString(826740351), string.Empty).Replace(StringTable.GetString(826740343), string.Empty));
                         writer.WriteEndElement();
                     }
                     if (entry.TimeUnit != TimeUnit.notset)
                     {
-                        writer.WriteStartElement(StringTable.cs(826740303));
+                        writer.WriteStartElement(StringTable.GetString(826740303));
                         writer.WriteValue(entry.TimeUnit.ToString());
                         writer.WriteEndElement();
                     }
                     if (entry.ComparisonMode != ComparisonKind.Absolute)
                     {
-                        writer.WriteStartElement(StringTable.cs(826740319));
+                        writer.WriteStartElement(StringTable.GetString(826740319));
                         writer.WriteValue(entry.ComparisonMode.ToString());
                         writer.WriteEndElement();
                     }
                     if (entry.DisplayStyle != ValueStyle.Standard)
                     {
-                        writer.WriteStartElement(StringTable.cs(826740308));
+                        writer.WriteStartElement(StringTable.GetString(826740308));
                         writer.WriteValue(((int) entry.DisplayStyle).ToString());
                         writer.WriteEndElement();
                     }
                     if (entry.DisplayMode != ValueMode.Standard)
                     {
-                        writer.WriteStartElement(StringTable.cs(826740388));
+                        writer.WriteStartElement(StringTable.GetString(826740388));
                         writer.WriteValue(((int) entry.DisplayMode).ToString());
                         writer.WriteEndElement();
                     }
@@ -195,31 +195,31 @@ namespace PingCheck
                     // mirroring how the other optional elements are skipped at their defaults.
                     if (entry.ShowMode == ValueVisibility.Visible)
                     {
-                        writer.WriteStartElement(StringTable.cs(826740404));
+                        writer.WriteStartElement(StringTable.GetString(826740404));
                         writer.WriteValue(((int) entry.ShowMode).ToString());
                         writer.WriteEndElement();
                     }
-                    writer.WriteStartElement(StringTable.cs(826740358));
+                    writer.WriteStartElement(StringTable.GetString(826740358));
                     if (entry.IsNumeric)
                     {
-                        writer.WriteValue(StringTable.cs(826740378));
+                        writer.WriteValue(StringTable.GetString(826740378));
                     }
                     else
                     {
-                        writer.WriteValue(StringTable.cs(826740370));
+                        writer.WriteValue(StringTable.GetString(826740370));
                     }
                     writer.WriteEndElement();
                     if (entry.AggregateMode != AggregateKind.NotSet)
                     {
-                        writer.WriteStartElement(StringTable.cs(826740458));
+                        writer.WriteStartElement(StringTable.GetString(826740458));
                         writer.WriteValue(entry.AggregateMode.ToString());
                         writer.WriteEndElement();
                     }
-                    writer.WriteStartElement(StringTable.cs(826740472));
+                    writer.WriteStartElement(StringTable.GetString(826740472));
                     // Only values holding the checked substring are reparsed; going through
                     // decimal rewrites a double that would print in exponent form as plain digits
                     // before it is written out.
-                    if (entry.Value.Contains(StringTable.cs(826740428)) && double.TryParse(entry.Value, System.Globalization.NumberStyles.Any, null, out double num))
+                    if (entry.Value.Contains(StringTable.GetString(826740428)) && double.TryParse(entry.Value, System.Globalization.NumberStyles.Any, null, out double num))
                     {
                         decimal num2 = (decimal) num;
                         entry.Value = num2.ToString();
@@ -228,23 +228,23 @@ namespace PingCheck
                     writer.WriteEndElement();
                     if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(entry.Note, string.Empty, false) != 0)
                     {
-                        writer.WriteStartElement(StringTable.cs(826740420));
+                        writer.WriteStartElement(StringTable.GetString(826740420));
                         writer.WriteValue(entry.Note);
                         writer.WriteEndElement();
                     }
                     writer.WriteEndElement();
                 }
-                writer.WriteStartElement(StringTable.cs(826740434));
+                writer.WriteStartElement(StringTable.GetString(826740434));
                 writer.WriteValue(this._footer);
                 writer.WriteEndElement();
                 writer.WriteEndElement();
                 writer.WriteEndDocument();
                 writer.Flush();
             }
-            if (this._app.bw())
+            if (this._app.HasFilePath())
             {
-                this._app.bw(StringTable.cs(826738134), false);
-                this._app.bw(this.strbld.ToString(), false);
+                this._app.WriteLine(StringTable.GetString(826738134), false);
+                this._app.WriteLine(this.strbld.ToString(), false);
             }
             System.Console.ForegroundColor = System.ConsoleColor.Green;
             System.Console.WriteLine(this.strbld);
@@ -263,24 +263,24 @@ namespace PingCheck
         {
             // This writes into the same StringBuilder as WriteReport, so text from an earlier
             // report stays in front of this output.
-            this.xmlws.Indent = (!System.Diagnostics.Debugger.IsAttached && !this._app.bw()) ? false : true;
+            this.xmlws.Indent = System.Diagnostics.Debugger.IsAttached || this._app.HasFilePath();
             using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(this.strbld, this.xmlws))
             {
                 writer.WriteStartDocument();
-                writer.WriteStartElement(StringTable.cs(826737151));
-                writer.WriteStartElement(StringTable.cs(826740519));
-                writer.WriteValue(StringTable.cs(826740370));
+                writer.WriteStartElement(StringTable.GetString(826737151));
+                writer.WriteStartElement(StringTable.GetString(826740519));
+                writer.WriteValue(StringTable.GetString(826740370));
                 writer.WriteEndElement();
-                writer.WriteStartElement(StringTable.cs(826740539));
+                writer.WriteStartElement(StringTable.GetString(826740539));
                 writer.WriteValue(message);
                 writer.WriteEndElement();
                 writer.WriteEndElement();
                 writer.WriteEndDocument();
             }
-            if (this._app.bw())
+            if (this._app.HasFilePath())
             {
-                this._app.bw(StringTable.cs(826738054), false);
-                this._app.bw(this.strbld.ToString(), false);
+                this._app.WriteLine(StringTable.GetString(826738054), false);
+                this._app.WriteLine(this.strbld.ToString(), false);
             }
             System.Console.WriteLine(this.strbld);
         }

@@ -4,7 +4,7 @@ namespace PingCheck
 {
     internal static class StringTable
     {
-        internal static string cs(int id)
+        internal static string GetString(int id)
         {
             return null;
         }
