@@ -1,7 +1,7 @@
 // The job's command line (own code of this part, missing from the tree): each argument is
 // name=value for the ScanOptions field of that name (case does not matter); list fields take
-// their items separated by eu. fm writes the options in the same form, as the parameters stored
-// with the scheduled task, and fn reads them back.
+// their items separated by ListSeparator. ToCommandLine writes the options in the same form, as the parameters stored
+// with the scheduled task, and ApplyCommandLine reads them back.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,10 +11,10 @@ using System.Text;
 
 internal static class ArgumentChecker
 {
-    public static string eu = ",";
+    public static string ListSeparator = ",";
 
     /// <summary>The options as one command line.</summary>
-    public static string fm(ScanOptions options)
+    public static string ToCommandLine(ScanOptions options)
     {
         StringBuilder line = new StringBuilder();
         foreach (FieldInfo field in typeof(ScanOptions).GetFields())
@@ -22,7 +22,7 @@ internal static class ArgumentChecker
             object value = field.GetValue(options);
             if (value == null)
                 continue;
-            string text = value is ArrayList ? string.Join(eu, (string[])((ArrayList)value).ToArray(typeof(string))) : Convert.ToString(value, CultureInfo.InvariantCulture);
+            string text = value is ArrayList ? string.Join(ListSeparator, (string[])((ArrayList)value).ToArray(typeof(string))) : Convert.ToString(value, CultureInfo.InvariantCulture);
             if (line.Length > 0)
                 line.Append(' ');
             line.Append('"').Append(field.Name).Append('=').Append(text.Replace("\"", "")).Append('"');
@@ -30,8 +30,8 @@ internal static class ArgumentChecker
         return line.ToString();
     }
 
-    /// <summary>Applies a command line as fm writes it; an empty one changes nothing.</summary>
-    public static void fn(string commandLine, ScanOptions options)
+    /// <summary>Applies a command line as ToCommandLine writes it; an empty one changes nothing.</summary>
+    public static void ApplyCommandLine(string commandLine, ScanOptions options)
     {
         List<string> args = new List<string>();
         StringBuilder current = new StringBuilder();
@@ -51,11 +51,11 @@ internal static class ArgumentChecker
         }
         if (current.Length > 0)
             args.Add(current.ToString());
-        fo(args.ToArray(), options);
+        ApplyArguments(args.ToArray(), options);
     }
 
     /// <summary>Applies the arguments; false when there are none, or one names no option or holds a value of the wrong kind.</summary>
-    public static bool fo(string[] args, ScanOptions options)
+    public static bool ApplyArguments(string[] args, ScanOptions options)
     {
         bool valid = args.Length > 0;
         foreach (string arg in args)
@@ -71,7 +71,7 @@ internal static class ArgumentChecker
             try
             {
                 if (field.FieldType == typeof(ArrayList))
-                    field.SetValue(options, new ArrayList(text.Split(new string[] { eu }, StringSplitOptions.RemoveEmptyEntries)));
+                    field.SetValue(options, new ArrayList(text.Split(new string[] { ListSeparator }, StringSplitOptions.RemoveEmptyEntries)));
                 else
                     field.SetValue(options, Convert.ChangeType(text, field.FieldType, CultureInfo.InvariantCulture));
             }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Orders entries ascending by dw, then by dx, then by the value of ef(); returns 0 only when all
+/// Orders entries ascending by MemoryUsage, then by DiskUsage, then by the value of GetCpuUsage(); returns 0 only when all
 /// three keys are equal.
 /// </summary>
 public sealed class EntryComparer : IComparer<ExportEntry>
@@ -13,29 +13,29 @@ public sealed class EntryComparer : IComparer<ExportEntry>
 
     public int Compare(ExportEntry first, ExportEntry second)
     {
-        // Ties on dw fall through to dx, and ties on dx to ef().
-        decimal firstKey = first.dw;
-        if (firstKey < second.dw)
+        // Ties on MemoryUsage fall through to DiskUsage, and ties on DiskUsage to GetCpuUsage().
+        decimal firstKey = first.MemoryUsage;
+        if (firstKey < second.MemoryUsage)
         {
             return -1;
         }
-        else if (first.dw > second.dw)
+        else if (first.MemoryUsage > second.MemoryUsage)
         {
             return 1;
         }
-        else if (first.dx > second.dx)
+        else if (first.DiskUsage > second.DiskUsage)
         {
             return 1;
         }
-        else if (first.dx < second.dx)
+        else if (first.DiskUsage < second.DiskUsage)
         {
             return -1;
         }
-        else if (first.ef() > second.ef())
+        else if (first.GetCpuUsage() > second.GetCpuUsage())
         {
             return 1;
         }
-        else if (first.ef() < second.ef())
+        else if (first.GetCpuUsage() < second.GetCpuUsage())
         {
             return -1;
         }

@@ -1,6 +1,6 @@
 // The HTML of the performance report (own code of this part, missing from the tree): the
 // report's texts around a table of the machines that the retention rules keep (FormatEntries),
-// or one message (FormatText). With ej set the result is a whole HTML document (a file), else
+// or one message (FormatText). With WholeDocument set the result is a whole HTML document (a file), else
 // the body of a mail.
 using System.Collections.Generic;
 using System.Net;
@@ -8,7 +8,7 @@ using System.Text;
 
 public sealed class ExportFormatter
 {
-    public static bool ej = false;
+    public static bool WholeDocument = false;
 
     public string FormatEntries(ScanOptions settings, List<ExportEntry> reports, string preamble, string notes, string[] sources, string[] entries, string trailer)
     {
@@ -18,11 +18,11 @@ public sealed class ExportFormatter
         html.Append("<table border=\"1\"><tr><th>Name</th><th>Type</th><th>Power state</th><th>Host</th><th>CPU %</th><th>Memory %</th><th>Disk</th></tr>\n");
         foreach (ExportEntry entry in reports)
         {
-            if (entry.dy)
+            if (entry.Excluded)
                 continue;
             html.AppendFormat("<tr><td>{0}</td><td>{1}</td><td>{2}</td><td>{3}</td><td>{4:0.##}</td><td>{5:0.##}</td><td>{6:0.##}</td></tr>\n",
-                WebUtility.HtmlEncode(entry.dk), WebUtility.HtmlEncode(entry.ea()), WebUtility.HtmlEncode(entry.dl),
-                WebUtility.HtmlEncode(entry.dn), entry.ef(), entry.dw, entry.dx);
+                WebUtility.HtmlEncode(entry.Name), WebUtility.HtmlEncode(entry.GetKind()), WebUtility.HtmlEncode(entry.PowerState),
+                WebUtility.HtmlEncode(entry.HostName), entry.GetCpuUsage(), entry.MemoryUsage, entry.DiskUsage);
         }
         html.Append("</table>\n");
         Paragraph(html, notes);
@@ -62,6 +62,6 @@ public sealed class ExportFormatter
 
     private static string Document(StringBuilder body)
     {
-        return ej ? "<html><head><meta charset=\"utf-8\"></head><body>\n" + body + "</body></html>\n" : body.ToString();
+        return WholeDocument ? "<html><head><meta charset=\"utf-8\"></head><body>\n" + body + "</body></html>\n" : body.ToString();
     }
 }

@@ -107,54 +107,54 @@ public sealed class ExportJob
 
     /// <summary>
     /// Runs over every entry in Entities, including entries from earlier calls, because the list is
-    /// not cleared here. dy is only ever set to true in this method, so the order of the checks
+    /// not cleared here. Excluded is only ever set to true in this method, so the order of the checks
     /// does not change the result.
     /// </summary>
     private void RetentionForMetricSeries(ScanOptions m)
     {
         foreach (ExportEntry item in Entities)
         {
-            if (item.dp.Count == 0)
+            if (item.Counters.Count == 0)
             {
-                item.dy = true;
+                item.Excluded = true;
             }
 
-            // Called on every entry before ea(), ef(), dw and dx are read.
-            item.eg();
+            // Called on every entry before GetKind(), GetCpuUsage(), MemoryUsage and DiskUsage are read.
+            item.ComputeAverages();
 
             if (m.isVerbose)
             {
-                // errorCount picks one rule. With 0, any ea() other than "Virtual Machine" sets dy
-                // whatever ef() is.
-                if (m.errorCount == 0 && (item.ea() != "Virtual Machine" || item.ea() == "Virtual Machine" && item.ef() < (decimal)m.warningThreshold))
+                // errorCount picks one rule. With 0, any GetKind() other than "Virtual Machine" sets Excluded
+                // whatever GetCpuUsage() is.
+                if (m.errorCount == 0 && (item.GetKind() != "Virtual Machine" || item.GetKind() == "Virtual Machine" && item.GetCpuUsage() < (decimal)m.warningThreshold))
                 {
-                    item.dy = true;
+                    item.Excluded = true;
                 }
 
-                if (m.errorCount == 1 && (item.ea() != "Physical Disk" || item.ea() == "Physical Disk" && item.ef() < (decimal)m.warningThreshold))
+                if (m.errorCount == 1 && (item.GetKind() != "Physical Disk" || item.GetKind() == "Physical Disk" && item.GetCpuUsage() < (decimal)m.warningThreshold))
                 {
-                    item.dy = true;
+                    item.Excluded = true;
                 }
 
-                if (m.errorCount == 2 && item.ef() < (decimal)m.warningThreshold)
+                if (m.errorCount == 2 && item.GetCpuUsage() < (decimal)m.warningThreshold)
                 {
-                    item.dy = true;
+                    item.Excluded = true;
                 }
             }
             if (m.isLocked)
             {
-                // Only a strictly greater value sets dy; a value equal to the mark leaves it
+                // Only a strictly greater value sets Excluded; a value equal to the mark leaves it
                 // unchanged.
-                if (item.dw > m.lowWaterMark)
+                if (item.MemoryUsage > m.lowWaterMark)
                 {
-                    item.dy = true;
+                    item.Excluded = true;
                 }
             }
             if (m.isCompleted)
             {
-                if (item.dx > m.highWaterMark)
+                if (item.DiskUsage > m.highWaterMark)
                 {
-                    item.dy = true;
+                    item.Excluded = true;
                 }
             }
         }
@@ -183,18 +183,18 @@ public sealed class ExportJob
                 ManagedObjectReference mor = (ManagedObjectReference)item[0];
 
                 ExportEntry objProcess = new ExportEntry();
-                objProcess.dt = mor;
-                objProcess.dj = mor.Value;
+                objProcess.Entity = mor;
+                objProcess.EntityId = mor.Value;
 
-                // Can pass null to ec when the lookup returned nothing.
-                objProcess.ec(this.GetObjectProperties(mor, new String[] { "name", "runtime.powerState" }));
+                // Can pass null to ReadMachineProperties when the lookup returned nothing.
+                objProcess.ReadMachineProperties(this.GetObjectProperties(mor, new String[] { "name", "runtime.powerState" }));
 
 
                 Trace.TraceInformation("In Core SD MOR" + mor.Value);
 
-                if (objProcess.dm != null)
+                if (objProcess.Host != null)
                 {
-                    objProcess.eb(this.GetObjectProperties(objProcess.dm, new string[]{ "name"}));
+                    objProcess.ReadHostProperties(this.GetObjectProperties(objProcess.Host, new string[]{ "name"}));
 
                 }
 
@@ -241,9 +241,9 @@ public sealed class ExportJob
         perfQuerySpec.endTimeSpecified = true;
         perfQuerySpec.startTime = BeginTime;
         perfQuerySpec.startTimeSpecified = true;
-        perfQuerySpec.entity = objProcess.dt;
+        perfQuerySpec.entity = objProcess.Entity;
         // Only metrics whose instance is empty or whitespace are kept, and duplicates are dropped.
-        PerfMetricId[] array = filterBycategory(this.service.QueryAvailablePerfMetric(this.serviceContent.perfManager, objProcess.dt, BeginTime, true, dateTime2, true, 0, false), category);
+        PerfMetricId[] array = filterBycategory(this.service.QueryAvailablePerfMetric(this.serviceContent.perfManager, objProcess.Entity, BeginTime, true, dateTime2, true, 0, false), category);
         List<int> list = new List<int>();
         PerfMetricId[] array2 = array;
         foreach (PerfMetricId val in array2)
@@ -253,9 +253,9 @@ public sealed class ExportJob
                 val.counterId
             });
             bool flag = category.Equals(array3[0].groupInfo.key, StringComparison.OrdinalIgnoreCase);
-            // A counter id already in dp is skipped, so the first category that accepts an id
+            // A counter id already in Counters is skipped, so the first category that accepts an id
             // keeps it.
-            bool flag2 = !objProcess.dp.ContainsKey(val.counterId);
+            bool flag2 = !objProcess.Counters.ContainsKey(val.counterId);
             if (flag && flag2)
             {
                 if (extendedFilter)
@@ -266,13 +266,13 @@ public sealed class ExportJob
                     if (array3[0].nameInfo.key == "usage" && array3[0].statsType == PerfStatsType.rate && array3[0].rollupType == PerfSummaryType.average)
                     {
                         list.Add(val.counterId);
-                        objProcess.dp.Add(val.counterId, array3[0]);
+                        objProcess.Counters.Add(val.counterId, array3[0]);
                     }
                 }
                 else
                 {
                     list.Add(val.counterId);
-                    objProcess.dp.Add(val.counterId, array3[0]);
+                    objProcess.Counters.Add(val.counterId, array3[0]);
                 }
             }
         }
@@ -284,7 +284,7 @@ public sealed class ExportJob
             perfQuerySpec
         });
         // The spec names one entity, so only the first result is read. Series that are not int
-        // series, or whose id is already in dq, are skipped.
+        // series, or whose id is already in Series, are skipped.
         if (array4.Length != 0)
         {
             PerfEntityMetric val2 = (PerfEntityMetric)array4[0];
@@ -294,8 +294,8 @@ public sealed class ExportJob
                 foreach (PerfMetricSeries val3 in value)
                 {
                     PerfMetricIntSeries extSeries = val3 as PerfMetricIntSeries;
-                    if (!(extSeries == null) && !objProcess.dq.ContainsKey(val3.id.counterId))
-                        objProcess.dq.Add(val3.id.counterId, extSeries);
+                    if (!(extSeries == null) && !objProcess.Series.ContainsKey(val3.id.counterId))
+                        objProcess.Series.Add(val3.id.counterId, extSeries);
                     else
                         continue;
                 }

@@ -62,8 +62,8 @@ internal sealed class PageLoader
 
     protected bool ValidateArguments(string[] args)
     {
-        // ArgumentChecker.fo receives store together with args, and Execute passes that same store
+        // ArgumentChecker.ApplyArguments receives store together with args, and Execute passes that same store
         // to job.CollectPerformance and the writer.
-        return ArgumentChecker.fo(args, store);
+        return ArgumentChecker.ApplyArguments(args, store);
     }
 }

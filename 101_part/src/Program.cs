@@ -36,7 +36,7 @@ internal static class Program
 				ScanOptions options = new ScanOptions();
 				// Parameters stored with the scheduled task are applied before the window reads
 				// the options.
-				ArgumentChecker.fn(CScheduledTaskMaster.GetCmdLineParameters(), options);
+				ArgumentChecker.ApplyCommandLine(CScheduledTaskMaster.GetCmdLineParameters(), options);
 				flag2 = (as_Passed.Length != 0 && as_Passed[0].CompareTo(StringResolver.ResolveString(1312780257)) == 0);
 				if (flag2)
 				{

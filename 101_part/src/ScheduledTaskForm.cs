@@ -804,7 +804,7 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 	/// This is read by the constructor and SplitPull, so changing it changes both how stored lists
 	/// are shown and how they are parsed.
 	/// </summary>
-	public static string RecipientSeparator = string.Concat(ArgumentChecker.eu, Environment.NewLine);
+	public static string RecipientSeparator = string.Concat(ArgumentChecker.ListSeparator, Environment.NewLine);
 
     // Save changes and build scheduled task entry
     private void ctrlRun_Click(object sender, System.EventArgs e)
@@ -846,7 +846,7 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 	        	bool ok = false;
 		        string error_msg = string.Empty;        
 		        
-		        ok = CScheduledTaskMaster.SetScheduledTaskInfo(ArgumentChecker.fm(taskOptions), taskOptions.isEnabled,
+		        ok = CScheduledTaskMaster.SetScheduledTaskInfo(ArgumentChecker.ToCommandLine(taskOptions), taskOptions.isEnabled,
 	    				promptForm.ctrlUserName.Text,
 	        			promptForm.ctrlPasswd.Text, ref error_msg);
 
@@ -1138,7 +1138,7 @@ private void DisableAllFields()
         taskOptions.highWaterMark = ctrlDateOtherGPO.ParseDecimal().GetValueOrDefault();
         
         // This is a static flag, so it stays set for later exports in the same process.
-        ExportFormatter.ej = true;
+        ExportFormatter.WholeDocument = true;
 	    OpenFileDialog sfd = new OpenFileDialog();
 	    sfd.Filter = AppResources.gq();
 	    sfd.FileName = AppResources.gp();

@@ -42,10 +42,10 @@ public sealed class ExportTests : IDisposable
         Assert.Equal(2, job.Entities.Count);
         foreach (ExportEntry entry in job.Entities)
         {
-            Assert.StartsWith("ha-host_VM", entry.dk);
-            Assert.Equal("poweredOn", entry.dl);
-            Assert.NotEmpty(entry.dq);
-            Assert.True(entry.ef() > 0);
+            Assert.StartsWith("ha-host_VM", entry.Name);
+            Assert.Equal("poweredOn", entry.PowerState);
+            Assert.NotEmpty(entry.Series);
+            Assert.True(entry.GetCpuUsage() > 0);
         }
         string html = new ExportFormatter().FormatEntries(options, job.Entities, null, null, null, null, null);
         Assert.Contains("<td>ha-host_VM0</td><td>Virtual Machine</td>", html);
