@@ -5,7 +5,7 @@ using SDManagedInterfaces;
 namespace SDManagedAdaptor
 {
     /// <summary>
-    /// How every adaptor operation reports (issue 28): start and finish are logged, a COM failure of the storage
+    /// How every adaptor operation reports: start and finish are logged, a COM failure of the storage
     /// service keeps its HRESULT in the result, any other failure its message.
     /// </summary>
     internal static class AdaptorCall

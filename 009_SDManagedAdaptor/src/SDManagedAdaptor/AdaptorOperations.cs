@@ -3,15 +3,14 @@ using SDManagedInterfaces;
 
 namespace SDManagedAdaptor
 {
-    // The adaptor operations that 033 calls (issue 28). Their native bodies, which called the storage service's COM
+    // The adaptor operations that 033 calls. Their native bodies, which called the storage service's COM
     // objects, are gone; each now calls the storage-service stand-in that its connection holds (stubs/SDStorageService)
     // and turns a failure into the SDResult the callers check.
     public partial class CHyperVManagement2Adaptor
     {
         public virtual SDResult AttachPassthroughDiskToVM(string filername, string filerpath, string vm_name)
         {
-            SDResult result = AdaptorCall.Run("AttachPassthroughDiskToVM", () => _conn.service.AttachPassthroughDiskToVM(filername, filerpath, vm_name));
-            return result;
+            return AdaptorCall.Run("AttachPassthroughDiskToVM", () => _conn.service.AttachPassthroughDiskToVM(filername, filerpath, vm_name));
         }
 
         public virtual SDResult CanConnectVirtualDiskUsingFilerNameAndPath(string filername, string filerpath, out VDConnectInfo pConnectInfo)
@@ -48,8 +47,7 @@ namespace SDManagedAdaptor
 
         public virtual SDResult DetachPassthroughDiskFromVM(string filername, string filerpath, string vm_name, int iOpType)
         {
-            SDResult result = AdaptorCall.Run("DetachPassthroughDiskFromVM", () => _conn.service.DetachPassthroughDiskFromVM(filername, filerpath, vm_name, iOpType));
-            return result;
+            return AdaptorCall.Run("DetachPassthroughDiskFromVM", () => _conn.service.DetachPassthroughDiskFromVM(filername, filerpath, vm_name, iOpType));
         }
 
         public virtual SDResult GetHypervSystemDetails2(out HyperVSystemDetails2 pDetails2, string vm_name)
@@ -70,14 +68,12 @@ namespace SDManagedAdaptor
 
         public virtual SDResult RemoveHyperVParentConfig(string inHostName)
         {
-            SDResult result = AdaptorCall.Run("RemoveHyperVParentConfig", () => _conn.service.RemoveHyperVParentConfig(inHostName));
-            return result;
+            return AdaptorCall.Run("RemoveHyperVParentConfig", () => _conn.service.RemoveHyperVParentConfig(inHostName));
         }
 
         public virtual SDResult SetHyperVParentConfig(HyperVParentConfig inConfig)
         {
-            SDResult result = AdaptorCall.Run("SetHyperVParentConfig", () => _conn.service.SetHyperVParentConfig(inConfig));
-            return result;
+            return AdaptorCall.Run("SetHyperVParentConfig", () => _conn.service.SetHyperVParentConfig(inConfig));
         }
     }
 
@@ -120,14 +116,12 @@ namespace SDManagedAdaptor
 
         public virtual SDResult CreateFilerIGroup(string lpszFilerName, IGroupInformation iGroupInformation, string lpszHostName)
         {
-            SDResult result = AdaptorCall.Run("CreateFilerIGroup", () => _conn.service.CreateFilerIGroup(lpszFilerName, iGroupInformation, lpszHostName));
-            return result;
+            return AdaptorCall.Run("CreateFilerIGroup", () => _conn.service.CreateFilerIGroup(lpszFilerName, iGroupInformation, lpszHostName));
         }
 
         public virtual SDResult DeleteIGroup(string lpszFilerName, string lpszIGroupName)
         {
-            SDResult result = AdaptorCall.Run("DeleteIGroup", () => _conn.service.DeleteIGroup(lpszFilerName, lpszIGroupName));
-            return result;
+            return AdaptorCall.Run("DeleteIGroup", () => _conn.service.DeleteIGroup(lpszFilerName, lpszIGroupName));
         }
 
         public virtual SDResult GetFilerIGroups(string lpszFilerName, ref List<IGroupInformation> pIGroupsArr)
@@ -148,8 +142,7 @@ namespace SDManagedAdaptor
 
         public virtual SDResult RenameIGroup(string lpszFilerName, string lpszIGroupName, string lpszIGroupNewName)
         {
-            SDResult result = AdaptorCall.Run("RenameIGroup", () => _conn.service.RenameIGroup(lpszFilerName, lpszIGroupName, lpszIGroupNewName));
-            return result;
+            return AdaptorCall.Run("RenameIGroup", () => _conn.service.RenameIGroup(lpszFilerName, lpszIGroupName, lpszIGroupNewName));
         }
     }
 
@@ -192,14 +185,12 @@ namespace SDManagedAdaptor
     {
         public virtual SDResult CreateSnapShot(SnapShotDriveInput pDriveInfo, string strSnapName, bool bInitiateSnapMirrorUpdate)
         {
-            SDResult result = AdaptorCall.Run("CreateSnapShot", () => _conn.service.CreateSnapShot(pDriveInfo, strSnapName, bInitiateSnapMirrorUpdate));
-            return result;
+            return AdaptorCall.Run("CreateSnapShot", () => _conn.service.CreateSnapShot(pDriveInfo, strSnapName, bInitiateSnapMirrorUpdate));
         }
 
         public virtual SDResult DeleteSecondarySnapshot(string LUNIdentification, string SecondarySnapShotName)
         {
-            SDResult result = AdaptorCall.Run("DeleteSecondarySnapshot", () => _conn.service.DeleteSecondarySnapshot(LUNIdentification, SecondarySnapShotName));
-            return result;
+            return AdaptorCall.Run("DeleteSecondarySnapshot", () => _conn.service.DeleteSecondarySnapshot(LUNIdentification, SecondarySnapShotName));
         }
 
         public virtual SDResult DeleteSnapShot(string strVolPathName, string strSnapName, out bool bIsQueued)
@@ -240,44 +231,37 @@ namespace SDManagedAdaptor
 
         public virtual SDResult MountSnapShot(string strRemoteMachineName, string strVolPathName, string strSnapName, string strSnapVolPathName)
         {
-            SDResult result = AdaptorCall.Run("MountSnapShot", () => _conn.service.MountSnapShot(strRemoteMachineName, strVolPathName, strSnapName, strSnapVolPathName));
-            return result;
+            return AdaptorCall.Run("MountSnapShot", () => _conn.service.MountSnapShot(strRemoteMachineName, strVolPathName, strSnapName, strSnapVolPathName));
         }
 
         public virtual SDResult RenameSecondarySnapshot(string LUNIdentification, string SecondarySnapShotName, string SecondarySnapShotNewName)
         {
-            SDResult result = AdaptorCall.Run("RenameSecondarySnapshot", () => _conn.service.RenameSecondarySnapshot(LUNIdentification, SecondarySnapShotName, SecondarySnapShotNewName));
-            return result;
+            return AdaptorCall.Run("RenameSecondarySnapshot", () => _conn.service.RenameSecondarySnapshot(LUNIdentification, SecondarySnapShotName, SecondarySnapShotNewName));
         }
 
         public virtual SDResult RenameSnapShot(string strVolPathName, string strOldSnapName, string strNewSnapName)
         {
-            SDResult result = AdaptorCall.Run("RenameSnapShot", () => _conn.service.RenameSnapShot(strVolPathName, strOldSnapName, strNewSnapName));
-            return result;
+            return AdaptorCall.Run("RenameSnapShot", () => _conn.service.RenameSnapShot(strVolPathName, strOldSnapName, strNewSnapName));
         }
 
         public virtual SDResult RestoreSnapShot(string strVolPathName, string strSnapName, M_ERESTORETYPE eRestoreType)
         {
-            SDResult result = AdaptorCall.Run("RestoreSnapShot", () => _conn.service.RestoreSnapShot(strVolPathName, strSnapName, eRestoreType));
-            return result;
+            return AdaptorCall.Run("RestoreSnapShot", () => _conn.service.RestoreSnapShot(strVolPathName, strSnapName, eRestoreType));
         }
 
         public virtual SDResult SnapVaultArchive(InputBackupSet pBackupSet, string SecondarySnapShotName, bool bForceSecondarySnapshot)
         {
-            SDResult result = AdaptorCall.Run("SnapVaultArchive", () => _conn.service.SnapVaultArchive(pBackupSet, SecondarySnapShotName, bForceSecondarySnapshot));
-            return result;
+            return AdaptorCall.Run("SnapVaultArchive", () => _conn.service.SnapVaultArchive(pBackupSet, SecondarySnapShotName, bForceSecondarySnapshot));
         }
 
         public virtual SDResult UnMountSnapShot(string strVolPathName, string strSnapName)
         {
-            SDResult result = AdaptorCall.Run("UnMountSnapShot", () => _conn.service.UnMountSnapShot(strVolPathName, strSnapName));
-            return result;
+            return AdaptorCall.Run("UnMountSnapShot", () => _conn.service.UnMountSnapShot(strVolPathName, strSnapName));
         }
 
         public virtual SDResult UpdateSnapMirror(string strVolPathName)
         {
-            SDResult result = AdaptorCall.Run("UpdateSnapMirror", () => _conn.service.UpdateSnapMirror(strVolPathName));
-            return result;
+            return AdaptorCall.Run("UpdateSnapMirror", () => _conn.service.UpdateSnapMirror(strVolPathName));
         }
     }
 
@@ -285,14 +269,12 @@ namespace SDManagedAdaptor
     {
         public virtual SDResult AddProtocol(bool bAppend, List<TransportProtocol> pBuffer)
         {
-            SDResult result = AdaptorCall.Run("AddProtocol", () => _conn.service.AddProtocol(bAppend, pBuffer));
-            return result;
+            return AdaptorCall.Run("AddProtocol", () => _conn.service.AddProtocol(bAppend, pBuffer));
         }
 
         public virtual SDResult DeleteProtocol(string protocol)
         {
-            SDResult result = AdaptorCall.Run("DeleteProtocol", () => _conn.service.DeleteProtocol(protocol));
-            return result;
+            return AdaptorCall.Run("DeleteProtocol", () => _conn.service.DeleteProtocol(protocol));
         }
 
         public virtual SDResult GetProtocolInfo(out List<TransportProtocol> pBuffer)
@@ -305,8 +287,7 @@ namespace SDManagedAdaptor
 
         public virtual SDResult VerifyProtocol(TransportProtocol pProtocol)
         {
-            SDResult result = AdaptorCall.Run("VerifyProtocol", () => _conn.service.VerifyProtocol(pProtocol));
-            return result;
+            return AdaptorCall.Run("VerifyProtocol", () => _conn.service.VerifyProtocol(pProtocol));
         }
     }
 
@@ -314,8 +295,7 @@ namespace SDManagedAdaptor
     {
         public virtual SDResult AddVolumeMountPoint(string szVolumeName, string szNewMountPoint, bool bCreateFolder)
         {
-            SDResult result = AdaptorCall.Run("AddVolumeMountPoint", () => _conn.service.AddVolumeMountPoint(szVolumeName, szNewMountPoint, bCreateFolder));
-            return result;
+            return AdaptorCall.Run("AddVolumeMountPoint", () => _conn.service.AddVolumeMountPoint(szVolumeName, szNewMountPoint, bCreateFolder));
         }
 
         public virtual SDResult CanConnectVirtualDiskUsingFilerNameAndPath(string filername, string filerpath, ref VDConnectInfo pConnectInfo)
@@ -400,14 +380,12 @@ namespace SDManagedAdaptor
 
         public virtual SDResult DeleteConnectionToVirtualDiskUsingFilerNameAndPath(string filername, string filerpath, bool manageConnections)
         {
-            SDResult result = AdaptorCall.Run("DeleteConnectionToVirtualDiskUsingFilerNameAndPath", () => _conn.service.DeleteConnectionToVirtualDiskUsingFilerNameAndPath(filername, filerpath, manageConnections));
-            return result;
+            return AdaptorCall.Run("DeleteConnectionToVirtualDiskUsingFilerNameAndPath", () => _conn.service.DeleteConnectionToVirtualDiskUsingFilerNameAndPath(filername, filerpath, manageConnections));
         }
 
         public virtual SDResult DeleteVirtualDiskUsingFilerNameAndPath(string filername, string filerpath, bool manageConnections)
         {
-            SDResult result = AdaptorCall.Run("DeleteVirtualDiskUsingFilerNameAndPath", () => _conn.service.DeleteVirtualDiskUsingFilerNameAndPath(filername, filerpath, manageConnections));
-            return result;
+            return AdaptorCall.Run("DeleteVirtualDiskUsingFilerNameAndPath", () => _conn.service.DeleteVirtualDiskUsingFilerNameAndPath(filername, filerpath, manageConnections));
         }
 
         public virtual SDResult DoesFilerExist(string szFilerName, out bool pbVolumeExist)
@@ -444,8 +422,7 @@ namespace SDManagedAdaptor
 
         public virtual SDResult ForceDeleteConnectionToVirtualDiskUsingFilerNameAndPath(string filername, string filerpath, bool manageConnections)
         {
-            SDResult result = AdaptorCall.Run("ForceDeleteConnectionToVirtualDiskUsingFilerNameAndPath", () => _conn.service.ForceDeleteConnectionToVirtualDiskUsingFilerNameAndPath(filername, filerpath, manageConnections));
-            return result;
+            return AdaptorCall.Run("ForceDeleteConnectionToVirtualDiskUsingFilerNameAndPath", () => _conn.service.ForceDeleteConnectionToVirtualDiskUsingFilerNameAndPath(filername, filerpath, manageConnections));
         }
 
         public virtual SDResult GetFileList(string szFilerName, string szVolumeName, string szpath, out List<SDManagedInterfaces.FileInfo> pBuffer)
@@ -570,14 +547,12 @@ namespace SDManagedAdaptor
 
         public virtual SDResult RemoveVolumeMountPoint(string szVolumeName, string szVolumeMountPoint)
         {
-            SDResult result = AdaptorCall.Run("RemoveVolumeMountPoint", () => _conn.service.RemoveVolumeMountPoint(szVolumeName, szVolumeMountPoint));
-            return result;
+            return AdaptorCall.Run("RemoveVolumeMountPoint", () => _conn.service.RemoveVolumeMountPoint(szVolumeName, szVolumeMountPoint));
         }
 
         public virtual SDResult SetLicenseInformation(ModuleStatus pLicenseInfo)
         {
-            SDResult result = AdaptorCall.Run("SetLicenseInformation", () => _conn.service.SetLicenseInformation(pLicenseInfo));
-            return result;
+            return AdaptorCall.Run("SetLicenseInformation", () => _conn.service.SetLicenseInformation(pLicenseInfo));
         }
 
         public virtual SDResult SetLunDescription(string szFilerName, string szFilerPath, ref string szDescription)
@@ -590,14 +565,12 @@ namespace SDManagedAdaptor
 
         public virtual SDResult SetNotificationInfo(VDNotificationInfo pBuffer, bool bTest)
         {
-            SDResult result = AdaptorCall.Run("SetNotificationInfo", () => _conn.service.SetNotificationInfo(pBuffer, bTest));
-            return result;
+            return AdaptorCall.Run("SetNotificationInfo", () => _conn.service.SetNotificationInfo(pBuffer, bTest));
         }
 
         public virtual SDResult SetPreferredIP(List<PreferredIPAddress> pBuffer)
         {
-            SDResult result = AdaptorCall.Run("SetPreferredIP", () => _conn.service.SetPreferredIP(pBuffer));
-            return result;
+            return AdaptorCall.Run("SetPreferredIP", () => _conn.service.SetPreferredIP(pBuffer));
         }
 
         public virtual SDResult ShrinkVirtualDisk(VDShrinkParam pShrinkParam, out VDInfo info)
@@ -610,14 +583,12 @@ namespace SDManagedAdaptor
 
         public virtual SDResult StartNTFSHolePunch(string lpszMountPoint, uint dwTimeOut)
         {
-            SDResult result = AdaptorCall.Run("StartNTFSHolePunch", () => _conn.service.StartNTFSHolePunch(lpszMountPoint, dwTimeOut));
-            return result;
+            return AdaptorCall.Run("StartNTFSHolePunch", () => _conn.service.StartNTFSHolePunch(lpszMountPoint, dwTimeOut));
         }
 
         public virtual SDResult StopNTFSHolePunch(string lpszMountPoint)
         {
-            SDResult result = AdaptorCall.Run("StopNTFSHolePunch", () => _conn.service.StopNTFSHolePunch(lpszMountPoint));
-            return result;
+            return AdaptorCall.Run("StopNTFSHolePunch", () => _conn.service.StopNTFSHolePunch(lpszMountPoint));
         }
     }
 
@@ -644,8 +615,7 @@ namespace SDManagedAdaptor
 
         public virtual SDResult SetSpaceReservationMonitorSettings(SpaceReservationSettings pBuffer)
         {
-            SDResult result = AdaptorCall.Run("SetSpaceReservationMonitorSettings", () => _conn.service.SetSpaceReservationMonitorSettings(pBuffer));
-            return result;
+            return AdaptorCall.Run("SetSpaceReservationMonitorSettings", () => _conn.service.SetSpaceReservationMonitorSettings(pBuffer));
         }
     }
 
@@ -653,8 +623,7 @@ namespace SDManagedAdaptor
     {
         public virtual SDResult DisconnectTarget(string hostName, string targetNodename)
         {
-            SDResult result = AdaptorCall.Run("DisconnectTarget", () => _conn.service.DisconnectTarget(hostName, targetNodename));
-            return result;
+            return AdaptorCall.Run("DisconnectTarget", () => _conn.service.DisconnectTarget(hostName, targetNodename));
         }
 
         public virtual SDResult EnumerateConnectedTargets(string hostName, out List<SDConnectedISCITarget> pBuffer)
@@ -675,14 +644,12 @@ namespace SDManagedAdaptor
 
         public virtual SDResult EstablishSession(string hostName, string targetNodename, SDISCSISession managedsession, AuthParams managedauthParams)
         {
-            SDResult result = AdaptorCall.Run("EstablishSession", () => _conn.service.EstablishSession(hostName, targetNodename, managedsession, managedauthParams));
-            return result;
+            return AdaptorCall.Run("EstablishSession", () => _conn.service.EstablishSession(hostName, targetNodename, managedsession, managedauthParams));
         }
 
         public virtual SDResult TerminateSession(string hostName, SDISCSISession managedsession)
         {
-            SDResult result = AdaptorCall.Run("TerminateSession", () => _conn.service.TerminateSession(hostName, managedsession));
-            return result;
+            return AdaptorCall.Run("TerminateSession", () => _conn.service.TerminateSession(hostName, managedsession));
         }
     }
 }

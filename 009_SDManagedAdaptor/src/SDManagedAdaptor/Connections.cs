@@ -3,7 +3,7 @@ using SDStorageService;
 
 namespace SDManagedAdaptor
 {
-    // Connect and Disconnect of the connection classes (issue 28): the native bodies that created the storage
+    // Connect and Disconnect of the connection classes: the native bodies that created the storage
     // service's COM objects are gone; each connection now holds the storage-service stand-in of its server.
     public partial class CVirtualDiskConnection
     {

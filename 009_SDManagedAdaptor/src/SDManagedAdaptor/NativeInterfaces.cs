@@ -3,7 +3,7 @@ using SDManagedInterfaces;
 namespace SDManagedAdaptor
 {
     // Opaque stand-ins for the storage service's COM interfaces and event sinks that the connection classes hold
-    // pointers to (issue 28). The native service is not here: the connections talk to the storage-service stand-in
+    // pointers to. The native service is not here: the connections talk to the storage-service stand-in
     // (stubs/SDStorageService) instead, and these pointers stay null.
     public struct IVirtualDisk { }
     public struct IVirtualDisk2 { }

@@ -30,10 +30,8 @@ namespace SDManagedAdaptor
     {
         public static unsafe ushort* ManagedToNativeComString(string strCLR)
         {
-            string str = strCLR;
-            bool flag = str == null;
             ushort* result;
-            if (flag)
+            if (strCLR == null)
             {
                 LogUtility.WriteLog("ManagedToNativeComString returned because null");
                 result = null;
@@ -41,47 +39,43 @@ namespace SDManagedAdaptor
             else
             {
                 IntPtr ptr = Marshal.StringToCoTaskMemUni(strCLR);
-                result = (ushort*)((void*)ptr);
+                result = (ushort*)ptr;
             }
             return result;
         }
 
         public static unsafe byte* ManagedToNativeAnsiString(string strCLR)
         {
-            string str = strCLR;
-            bool flag = str == null;
             byte* result;
-            if (flag)
+            if (strCLR == null)
             {
                 result = null;
             }
             else
             {
                 IntPtr ptr = Marshal.StringToCoTaskMemAnsi(strCLR);
-                result = (byte*)((void*)ptr);
+                result = (byte*)ptr;
             }
             return result;
         }
 
         public static unsafe void CleanUpNativeComString(ushort* strNative)
         {
-            bool flag = strNative == null;
-            if (!flag)
+            if (strNative != null)
             {
                 // FreeCoTaskMem matches StringToCoTaskMemUni, so only pointers from
                 // ManagedToNativeComString belong here.
-                Marshal.FreeCoTaskMem((IntPtr)((void*)strNative));
+                Marshal.FreeCoTaskMem((IntPtr)strNative);
             }
         }
 
         public static unsafe void CleanUpNativeAnsiString(byte* strNative)
         {
-            bool flag = strNative == null;
-            if (!flag)
+            if (strNative != null)
             {
                 // FreeCoTaskMem matches StringToCoTaskMemAnsi, so only pointers from
                 // ManagedToNativeAnsiString belong here.
-                Marshal.FreeCoTaskMem((IntPtr)((void*)strNative));
+                Marshal.FreeCoTaskMem((IntPtr)strNative);
             }
         }
 
@@ -91,130 +85,100 @@ namespace SDManagedAdaptor
         /// </summary>
         public static unsafe string NativeToManagedString(byte* strNative)
         {
-            string result = null;
-
-            result = string.Empty;
-            string result2;
+            string result = string.Empty;
             try
             {
-                bool flag = strNative == null;
-                if (flag)
+                if (strNative == null)
                 {
-                    result2 = null;
-                    return result2;
+                    return null;
                 }
-                result = Marshal.PtrToStringAnsi((IntPtr)((void*)strNative));
+                result = Marshal.PtrToStringAnsi((IntPtr)strNative);
             }
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);
             }
-            result2 = result;
-            return result2;
+            return result;
         }
 
         public static unsafe string NativeToManagedString(sbyte* strNative, int iCount)
         {
-            string result = null;
-
-            result = string.Empty;
-            string result2;
+            string result = string.Empty;
             try
             {
-                bool flag = strNative == null;
-                if (flag)
+                if (strNative == null)
                 {
-                    result2 = null;
-                    return result2;
+                    return null;
                 }
                 // Copies exactly iCount bytes and does not stop at a zero byte, so embedded zero
                 // bytes end up in the result. A negative iCount throws, and the catch turns that
                 // into an empty string.
-                result = Marshal.PtrToStringAnsi((IntPtr)((void*)strNative), iCount);
+                result = Marshal.PtrToStringAnsi((IntPtr)strNative, iCount);
             }
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);
             }
-            result2 = result;
-            return result2;
+            return result;
         }
 
         public static unsafe string NativeToManagedString(sbyte* strNative)
         {
-            string result = null;
-
-            result = string.Empty;
-            string result2;
+            string result = string.Empty;
             try
             {
-                bool flag = strNative == null;
-                if (flag)
+                if (strNative == null)
                 {
                     LogUtility.WriteLog("NativeToManagedString2 returned because null");
-                    result2 = null;
-                    return result2;
+                    return null;
                 }
-                result = Marshal.PtrToStringAnsi((IntPtr)((void*)strNative));
+                result = Marshal.PtrToStringAnsi((IntPtr)strNative);
             }
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);
             }
-            result2 = result;
-            return result2;
+            return result;
         }
 
         public static unsafe string NativeToManagedString(ushort* strNative)
         {
-            string result = null;
-
-            result = string.Empty;
-            string result2;
+            string result = string.Empty;
             try
             {
-                bool flag = strNative == null;
-                if (flag)
+                if (strNative == null)
                 {
                     LogUtility.WriteLog("NativeToManagedString returned because null");
-                    result2 = null;
-                    return result2;
+                    return null;
                 }
-                result = Marshal.PtrToStringUni((IntPtr)((void*)strNative));
+                result = Marshal.PtrToStringUni((IntPtr)strNative);
             }
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);
             }
-            result2 = result;
-            return result2;
+            return result;
         }
 
         public static unsafe string NativeBSTRToManagedString(ushort* strNative)
         {
-            string result = null;
-
-            result = string.Empty;
-            string result2;
+            string result = string.Empty;
             try
             {
-                bool flag = strNative == null;
-                if (flag)
+                if (strNative == null)
                 {
-                    result2 = null;
-                    return result2;
+                    return null;
                 }
                 // PtrToStringUni reads up to the first null character, so the BSTR length prefix
                 // is not consulted and an embedded null ends the result. The BSTR is not freed
                 // here.
-                result = Marshal.PtrToStringUni((IntPtr)((void*)strNative));
+                result = Marshal.PtrToStringUni((IntPtr)strNative);
             }
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);
             }
-            result2 = result;
-            return result2;
+            return result;
         }
 
     }
@@ -337,7 +301,7 @@ namespace SDManagedAdaptor
             bool flag = pNativeData == IntPtr.Zero;
             if (!flag)
             {
-                Module1.nnt((_VD_MSCS_NODE_INITIATORS_ARRAY*)((void*)pNativeData));
+                Module1.FreeNativeBuffer((_VD_MSCS_NODE_INITIATORS_ARRAY*)((void*)pNativeData));
             }
         }
 
@@ -372,7 +336,7 @@ namespace SDManagedAdaptor
             bool flag = pNativeData == IntPtr.Zero;
             if (!flag)
             {
-                Module1.nnu((_VD_INITIATOR_ARRAY*)((void*)pNativeData));
+                Module1.FreeNativeBuffer((_VD_INITIATOR_ARRAY*)((void*)pNativeData));
             }
         }
 
