@@ -571,7 +571,7 @@ internal partial class Module1
     /// releases the buffer itself; the reverse order would read freed memory. The buffer must come
     /// from the COM task allocator, and the caller's pointer is left dangling afterwards.
     /// </summary>
-    internal unsafe static void nnt(_VD_MSCS_NODE_INITIATORS_ARRAY* buffer)
+    internal unsafe static void FreeNativeBuffer(_VD_MSCS_NODE_INITIATORS_ARRAY* buffer)
     {
         if (buffer != null)
         {
@@ -580,7 +580,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void nnu(_VD_INITIATOR_ARRAY* buffer)
+    internal unsafe static void FreeNativeBuffer(_VD_INITIATOR_ARRAY* buffer)
     {
         if (buffer != null)
         {
@@ -594,7 +594,7 @@ internal partial class Module1
     /// the buffer type. A source of 255 or more characters makes wcscpy_s fail and return nonzero
     /// instead of writing past the buffer.
     /// </summary>
-    internal unsafe static int nnv(b.CharBuffer255* _Dest, ushort* _Source)
+    internal unsafe static int CopyToBuffer(b.CharBuffer255* _Dest, ushort* _Source)
     {
         int result = wcscpy_s((ushort*)_Dest, 255UL, _Source);
         return result;
@@ -605,25 +605,25 @@ internal partial class Module1
     /// terminator must fit in 260; for example, 200 existing characters leave room for at most 59
     /// more.
     /// </summary>
-    internal unsafe static int nnw(b.PathBuffer260* _Dest, ushort* _Source)
+    internal unsafe static int AppendToPathBuffer(b.PathBuffer260* _Dest, ushort* _Source)
     {
         int result = wcscat_s((ushort*)_Dest, 260UL, _Source);
         return result;
     }
 
     /// <summary>
-    /// Same copy as nnv, but with a 256-character limit.
+    /// Same copy as the CopyToBuffer above, but with a 256-character limit.
     /// </summary>
-    internal unsafe static int nnx(b.CharBuffer256* _Dest, ushort* _Source)
+    internal unsafe static int CopyToBuffer(b.CharBuffer256* _Dest, ushort* _Source)
     {
         int result = wcscpy_s((ushort*)_Dest, 256UL, _Source);
         return result;
     }
 
     /// <summary>
-    /// Null-tolerant release with CleanUp first, then CoTaskMemFree, as in nnt.
+    /// Null-tolerant release with CleanUp first, then CoTaskMemFree, as in FreeNativeBuffer above.
     /// </summary>
-    internal unsafe static void nny(_VD_FCP_PORT_PROP_BUFFER* buffer)
+    internal unsafe static void FreeNativeBuffer(_VD_FCP_PORT_PROP_BUFFER* buffer)
     {
         if (buffer != null)
         {
@@ -632,7 +632,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void nnz(_ISCSI_MSFT_DRIVER_PROP* buffer)
+    internal unsafe static void FreeNativeBuffer(_ISCSI_MSFT_DRIVER_PROP* buffer)
     {
         if (buffer != null)
         {
@@ -641,7 +641,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void noa(_ISCSI_EVTETO_DRIVER_PROP* buffer)
+    internal unsafe static void FreeNativeBuffer(_ISCSI_EVTETO_DRIVER_PROP* buffer)
     {
         if (buffer != null)
         {
@@ -650,7 +650,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void nob(_VD_ISCSI_INITIATOR* buffer)
+    internal unsafe static void FreeNativeBuffer(_VD_ISCSI_INITIATOR* buffer)
     {
         if (buffer != null)
         {
@@ -659,7 +659,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void noc(_SD_MSFT_ISCSI_ADAPTER_ARRAY* buffer)
+    internal unsafe static void FreeNativeBuffer(_SD_MSFT_ISCSI_ADAPTER_ARRAY* buffer)
     {
         if (buffer != null)
         {
@@ -668,7 +668,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void nod(_SD_EVTETO_ISCSI_ADAPTER_ARRAY* buffer)
+    internal unsafe static void FreeNativeBuffer(_SD_EVTETO_ISCSI_ADAPTER_ARRAY* buffer)
     {
         if (buffer != null)
         {
@@ -677,7 +677,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void noe(_ISCSI_PORTAL_ARRAY* buffer)
+    internal unsafe static void FreeNativeBuffer(_ISCSI_PORTAL_ARRAY* buffer)
     {
         if (buffer != null)
         {
@@ -686,7 +686,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void nof(_PREFERRED_IP_ADDRESS_BUFFER* buffer)
+    internal unsafe static void FreeNativeBuffer(_PREFERRED_IP_ADDRESS_BUFFER* buffer)
     {
         if (buffer != null)
         {
@@ -696,9 +696,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Null-tolerant release with CleanUp first, then CoTaskMemFree, as in nnt.
+    /// Null-tolerant release with CleanUp first, then CoTaskMemFree, as in FreeNativeBuffer above.
     /// </summary>
-    internal unsafe static void nog(_FILEINFO_ARRAY* buffer)
+    internal unsafe static void FreeNativeBuffer(_FILEINFO_ARRAY* buffer)
     {
         if (buffer != null)
         {
@@ -707,7 +707,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void noh(_VOLUMEINFO_ARRAY* buffer)
+    internal unsafe static void FreeNativeBuffer(_VOLUMEINFO_ARRAY* buffer)
     {
         if (buffer != null)
         {
@@ -716,7 +716,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void noi(_AUTH_PARAMS* buffer)
+    internal unsafe static void FreeNativeBuffer(_AUTH_PARAMS* buffer)
     {
         if (buffer != null)
         {
@@ -725,7 +725,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void noj(_SD_ISCSI_SESSION* buffer)
+    internal unsafe static void FreeNativeBuffer(_SD_ISCSI_SESSION* buffer)
     {
         if (buffer != null)
         {
@@ -734,7 +734,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void nok(_SD_ISCSI_CONNECTION_ARRAY* buffer)
+    internal unsafe static void FreeNativeBuffer(_SD_ISCSI_CONNECTION_ARRAY* buffer)
     {
         if (buffer != null)
         {
@@ -743,7 +743,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void nol(_SPACE_RES_MON_SETTINGS* buffer)
+    internal unsafe static void FreeNativeBuffer(_SPACE_RES_MON_SETTINGS* buffer)
     {
         if (buffer != null)
         {
@@ -752,7 +752,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void nom(_SNAPSHOT_DRIVE_INPUT* buffer)
+    internal unsafe static void FreeNativeBuffer(_SNAPSHOT_DRIVE_INPUT* buffer)
     {
         if (buffer != null)
         {
@@ -762,9 +762,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Null-tolerant release with CleanUp first, then CoTaskMemFree, as in nnt.
+    /// Null-tolerant release with CleanUp first, then CoTaskMemFree, as in FreeNativeBuffer above.
     /// </summary>
-    internal unsafe static void non(_tagHolePunchInfoArray* buffer)
+    internal unsafe static void FreeNativeBuffer(_tagHolePunchInfoArray* buffer)
     {
         if (buffer != null)
         {
