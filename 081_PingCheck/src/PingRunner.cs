@@ -32,10 +32,9 @@ namespace PingCheck
                 delay = Load();
                 Ping();
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception1);
-                Exception ex = exception1;
+                ProjectData.SetProjectError(ex);
                 Helpers.ReportException(ex, _app, false);
                 ProjectData.ClearProjectError();
             }
