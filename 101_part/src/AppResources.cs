@@ -15,44 +15,44 @@ internal static class AppResources
         return manager == null ? null : manager.GetString(name);
     }
 
-    public static Icon hu()
+    public static Icon ApplicationIcon()
     {
         return SystemIcons.Application;
     }
 
-    public static string fw() { return Get("fw"); }
-    public static string fx() { return Get("fx"); }
-    public static string fy() { return Get("fy"); }
-    public static string fz() { return Get("fz"); }
-    public static string ga() { return Get("ga"); }
-    public static string gb() { return Get("gb"); }
-    public static string gc() { return Get("gc"); }
-    public static string ge() { return Get("ge"); }
-    public static string gf() { return Get("gf"); }
-    public static string gg() { return Get("gg"); }
-    public static string gh() { return Get("gh"); }
-    public static string gi() { return Get("gi"); }
-    public static string gj() { return Get("gj"); }
-    public static string gk() { return Get("gk"); }
-    public static string gm() { return Get("gm"); }
-    public static string gn() { return Get("gn"); }
-    public static string go() { return Get("go"); }
-    public static string gp() { return Get("gp"); }
-    public static string gq() { return Get("gq"); }
-    public static string gr() { return Get("gr"); }
-    public static string gs() { return Get("gs"); }
-    public static string gt() { return Get("gt"); }
-    public static string gu() { return Get("gu"); }
-    public static string gv() { return Get("gv"); }
-    public static string gz() { return Get("gz"); }
-    public static string hh() { return Get("hh"); }
-    public static string hi() { return Get("hi"); }
-    public static string hj() { return Get("hj"); }
-    public static string hk() { return Get("hk"); }
-    public static string hl() { return Get("hl"); }
-    public static string hm() { return Get("hm"); }
-    public static string hr() { return Get("hr"); }
-    public static string ht() { return Get("ht"); }
+    public static string DeployedFileText() { return Get("fw"); }
+    public static string UnhandledErrorFormat() { return Get("fx"); }
+    public static string CredentialPrompt() { return Get("fy"); }
+    public static string CredentialCaption() { return Get("fz"); }
+    public static string TestMailSenderMissing() { return Get("ga"); }
+    public static string TestMailRecipientMissing() { return Get("gb"); }
+    public static string TestMailSmtpHostMissing() { return Get("gc"); }
+    public static string DisplayNameMissing() { return Get("ge"); }
+    public static string NoReportSelected() { return Get("gf"); }
+    public static string SmtpSettingsMissing() { return Get("gg"); }
+    public static string ExportFailedFormat() { return Get("gh"); }
+    public static string RecipientsMissing() { return Get("gi"); }
+    public static string InvalidNumber() { return Get("gj"); }
+    public static string InvalidArguments() { return Get("gk"); }
+    public static string TaskNotSavedFormat() { return Get("gm"); }
+    public static string TaskPagesNotShown() { return Get("gn"); }
+    public static string ErrorCaption() { return Get("go"); }
+    public static string ReportFileName() { return Get("gp"); }
+    public static string ReportFileFilter() { return Get("gq"); }
+    public static string JobFinished() { return Get("gr"); }
+    public static string JobStarted() { return Get("gs"); }
+    public static string PortNotANumber() { return Get("gt"); }
+    public static string PortOutOfRange() { return Get("gu"); }
+    public static string InformationCaption() { return Get("gv"); }
+    public static string InvalidArgumentsReport() { return Get("gz"); }
+    public static string ReportFileDialogTitle() { return Get("hh"); }
+    public static string TaskDisabled() { return Get("hi"); }
+    public static string TaskEnabled() { return Get("hj"); }
+    public static string ExportCancelled() { return Get("hk"); }
+    public static string TestMailBody() { return Get("hl"); }
+    public static string TestMailSubject() { return Get("hm"); }
+    public static string TaskSavedWithWarningFormat() { return Get("hr"); }
+    public static string WarningCaption() { return Get("ht"); }
     public static string DefaultSubject() { return Get("DefaultSubject"); }
     public static string DefaultTemplatePath() { return Get("DefaultTemplatePath"); }
     public static string EmailSendingFailed() { return Get("EmailSendingFailed"); }

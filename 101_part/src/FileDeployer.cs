@@ -51,7 +51,7 @@ public static class FileDeployer
 					if (flag3)
 					{
 						StreamWriter streamWriter = new StreamWriter(text2, false, Encoding.Unicode);
-						streamWriter.Write(AppResources.fw());
+						streamWriter.Write(AppResources.DeployedFileText());
 						streamWriter.Close();
 					}
 					else
@@ -74,7 +74,7 @@ public static class FileDeployer
 								// confirmed, so a failed copy never loses the existing file.
 								fileInfo.Delete();
 								StreamWriter streamWriter2 = new StreamWriter(text2, false, Encoding.Unicode);
-								streamWriter2.Write(AppResources.fw());
+								streamWriter2.Write(AppResources.DeployedFileText());
 								streamWriter2.Close();
 							}
 						}

@@ -28,7 +28,7 @@ public sealed class NumericTextBox : TextBox
 		if (!flag2)
 		{
 			e.Cancel = true;
-			MessageBox.Show(AppResources.gj(), AppResources.go(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(AppResources.InvalidNumber(), AppResources.ErrorCaption(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 	}
 

@@ -25,7 +25,7 @@ internal sealed class PageLoader
     /// </summary>
     public void Execute(string[] args)
     {
-        CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780104), AppResources.gs());
+        CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780104), AppResources.JobStarted());
         PageWriter writer = new PageWriter();
 
         // Invalid arguments still produce an error page through SendToAddress before logging.
@@ -33,7 +33,7 @@ internal sealed class PageLoader
         {
             ExportJob job = new ExportJob();
             System.Collections.ArrayList results = new System.Collections.ArrayList();
-            System.Diagnostics.Trace.TraceInformation(AppResources.gs());
+            System.Diagnostics.Trace.TraceInformation(AppResources.JobStarted());
 
             // On success SendSorted receives job.Entities; on failure SendToAddress receives the message in
             // job.ErrorLog, which also goes to the event log and trace.
@@ -45,19 +45,19 @@ internal sealed class PageLoader
             else
             {
                 writer.SendToAddress(store, job.ErrorLog);
-                CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), string.Format(AppResources.gh(), job.ErrorLog));
+                CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), string.Format(AppResources.ExportFailedFormat(), job.ErrorLog));
                 Trace.TraceError(StringResolver.ResolveString(1312780205) + job.ErrorLog);
                 return;
             }
         }
         else
         {
-            writer.SendToAddress(store, AppResources.gz());
-            CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), AppResources.gk());
-            Trace.TraceError(AppResources.gk());
+            writer.SendToAddress(store, AppResources.InvalidArgumentsReport());
+            CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), AppResources.InvalidArguments());
+            Trace.TraceError(AppResources.InvalidArguments());
         }
-        CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780104), AppResources.gr());
-        Trace.TraceInformation(AppResources.gr());
+        CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780104), AppResources.JobFinished());
+        Trace.TraceInformation(AppResources.JobFinished());
     }
 
     protected bool ValidateArguments(string[] args)

@@ -52,14 +52,14 @@ internal static class Program
 		}
 		catch (Exception ex)
 		{
-			string text = string.Format(AppResources.fx(), ex.Message, ex.StackTrace);
+			string text = string.Format(AppResources.UnhandledErrorFormat(), ex.Message, ex.StackTrace);
 			Trace.TraceInformation(text);
 			// Errors are always traced, but a message box appears only in window mode, so
 			// scheduled runs never block on a dialog.
 			bool flag2 = flag;
 			if (flag2)
 			{
-				MessageBox.Show(text, AppResources.go(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(text, AppResources.ErrorCaption(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 	}
@@ -67,7 +67,7 @@ internal static class Program
 	public static void ConfigureAboutInfo()
 	{
 		About.SetProductInfoByAssembly();
-		About.iconImage = AppResources.hu().ToBitmap();
+		About.iconImage = AppResources.ApplicationIcon().ToBitmap();
 		About.SetUrlsDefault(StringResolver.ResolveString(1312780286));
 		About.SetTechSupportDefault();
 		About.licenseProductType = NetWrixLib.ProductType.VisioMapsScan;

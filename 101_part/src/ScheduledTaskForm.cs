@@ -105,7 +105,7 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 		// top only when running as a task.
 		TopMost = format.runAsTask;
 		
-		pictureLogo.Image = AppResources.hu().ToBitmap();
+		pictureLogo.Image = AppResources.ApplicationIcon().ToBitmap();
 		// Enter triggers Apply and Escape triggers the Cancel button, which closes without saving.
 		AcceptButton = ctrlRun;
 		CancelButton = ctrlBtnOk;
@@ -199,7 +199,7 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 					bool bResult = CScheduledTaskMaster.ShowPages();
 					if (!bResult)
 					{
-						MessageBox.Show(AppResources.gn(), AppResources.gv(), MessageBoxButtons.OK, MessageBoxIcon.Warning); 
+						MessageBox.Show(AppResources.TaskPagesNotShown(), AppResources.InformationCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning); 
 					}
 
 				});
@@ -464,7 +464,7 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 
 			if (String.IsNullOrEmpty(ctrlRecipientMail.Text))
 			{
-				MessageBox.Show(AppResources.gb());
+				MessageBox.Show(AppResources.TestMailRecipientMissing());
 				return;
 			}
 
@@ -473,27 +473,27 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 
 			if (String.IsNullOrEmpty(senderMail))
 			{
-				MessageBox.Show(AppResources.ga());
+				MessageBox.Show(AppResources.TestMailSenderMissing());
 				return;
 			}
 
 			string smtpHost = ctrlSMTP.Text;
 			if (String.IsNullOrEmpty(smtpHost))
 			{
-				MessageBox.Show(AppResources.gc());
+				MessageBox.Show(AppResources.TestMailSmtpHostMissing());
 			} else
 			{
 				int portNumber = 25; // Default value;
 				if (int.TryParse(ctrlPort.Text, out portNumber) == false)
 				{
-					MessageBox.Show(AppResources.gt(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(AppResources.PortNotANumber(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				else
 				{
 					// Check if the obtained value is between 1 and 0xFFFF
 					if (portNumber < 1 || portNumber > 0xFFFF)
 					{
-						MessageBox.Show(AppResources.gu(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show(AppResources.PortOutOfRange(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 					else
 					{
@@ -502,9 +502,9 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 						try
 						{
 							MailMessage mailMsg = new MailMessage();
-							mailMsg.Subject = AppResources.hm();
+							mailMsg.Subject = AppResources.TestMailSubject();
 							mailMsg.IsBodyHtml = false;
-							mailMsg.Body = AppResources.hl();
+							mailMsg.Body = AppResources.TestMailBody();
 
 							mailMsg.SubjectEncoding = System.Text.Encoding.UTF8;
 							mailMsg.BodyEncoding = System.Text.Encoding.UTF8;
@@ -838,7 +838,7 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 			taskOptions.lowWaterMark = ctrlReplicationDays.ParseDecimal().GetValueOrDefault();
 			taskOptions.highWaterMark = ctrlDateOtherGPO.ParseDecimal().GetValueOrDefault();
 				        	
-            CredentialForm promptForm = new CredentialForm(AppResources.fz(), AppResources.fy());
+            CredentialForm promptForm = new CredentialForm(AppResources.CredentialCaption(), AppResources.CredentialPrompt());
             promptForm.BtmLabel = false;
             DialogResult cfd = promptForm.ShowDialog(this);
 	        if (cfd == DialogResult.OK)
@@ -857,16 +857,16 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 	        		// a warning and not as a failure.
 	        		if (error_msg.Length > 0)
 	        		{
-	        			strAdd = string.Format(AppResources.hr(), error_msg);
+	        			strAdd = string.Format(AppResources.TaskSavedWithWarningFormat(), error_msg);
 
-						MessageBox.Show(strAdd, AppResources.ht(), 
+						MessageBox.Show(strAdd, AppResources.WarningCaption(), 
 							MessageBoxButtons.OK, MessageBoxIcon.Warning);        			
 	        		}
 	        		
 	        	}
 	        	else
 	        	{
-	        		string strAdd = string.Format(AppResources.gm(), error_msg);
+	        		string strAdd = string.Format(AppResources.TaskNotSavedFormat(), error_msg);
 					Message(strAdd);
 				}
 
@@ -875,9 +875,9 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 		        Visible = false;
 		        
 		        if (taskOptions.isEnabled)
-		        	MessageBox.Show(AppResources.hj(), AppResources.gv(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+		        	MessageBox.Show(AppResources.TaskEnabled(), AppResources.InformationCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
 		        else
-	        		MessageBox.Show(AppResources.hi(), AppResources.gv(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+	        		MessageBox.Show(AppResources.TaskDisabled(), AppResources.InformationCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
 		        
 		        Close();
 	        }
@@ -990,26 +990,26 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 	{
 		if (ctrlDisplayName.Text.Length == 0)
 		{
-			Message(AppResources.ge());
+			Message(AppResources.DisplayNameMissing());
 		} 
 		else
 		{
 			if (ctrlSMTP.Text.Length == 0 || ctrlPort.Text.Length == 0 )
 			{
-				Message(AppResources.gg());
+				Message(AppResources.SmtpSettingsMissing());
 			} 
 			else
 			{
 				if (ctrlRecipientMail.Text.Length == 0)
 				{
-					Message(AppResources.gi());
+					Message(AppResources.RecipientsMissing());
 				}
 				else
 				{
 					if (chkOtherGPO.Checked == false && chkAdReplication.Checked == false &&
 					    chkSAndDL.Checked == false)
 					{
-						Message(AppResources.gf());
+						Message(AppResources.NoReportSelected());
 					}
 					else
 						return true;
@@ -1028,14 +1028,14 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 	{
 		if (ctrlDisplayName.Text.Length == 0)
 		{
-			Message(AppResources.ge());
+			Message(AppResources.DisplayNameMissing());
 		} 
 		else
 		{
 			if (chkOtherGPO.Checked == false && chkAdReplication.Checked == false &&
 		    	chkSAndDL.Checked == false)
 			{
-				Message(AppResources.gf());
+				Message(AppResources.NoReportSelected());
 			}
 			else
 				return true;
@@ -1047,7 +1047,7 @@ sealed public class ScheduledTaskForm : System.Windows.Forms.Form
 	
 	private void Message(string sMessage)
 	{
-		System.Windows.Forms.DialogResult dr = MessageBox.Show(sMessage, AppResources.go(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+		System.Windows.Forms.DialogResult dr = MessageBox.Show(sMessage, AppResources.ErrorCaption(), MessageBoxButtons.OK, MessageBoxIcon.Error);
 		return;			
 	}
 
@@ -1140,11 +1140,11 @@ private void DisableAllFields()
         // This is a static flag, so it stays set for later exports in the same process.
         ExportFormatter.WholeDocument = true;
 	    OpenFileDialog sfd = new OpenFileDialog();
-	    sfd.Filter = AppResources.gq();
-	    sfd.FileName = AppResources.gp();
+	    sfd.Filter = AppResources.ReportFileFilter();
+	    sfd.FileName = AppResources.ReportFileName();
 	    sfd.CheckFileExists = false;
 	    sfd.CheckPathExists = true;
-	    sfd.Title = AppResources.hh();
+	    sfd.Title = AppResources.ReportFileDialogTitle();
 	    if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 	    {
 	        string fn = sfd.FileName;
@@ -1166,7 +1166,7 @@ private void DisableAllFields()
 	        if (vc.IsCancelRequested())
 	        {
 	        	Cursor.Current = curs;
-	        	MessageBox.Show(AppResources.hk(), AppResources.gv(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+	        	MessageBox.Show(AppResources.ExportCancelled(), AppResources.InformationCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
 	        }
 	        else
 	        {
