@@ -10,7 +10,7 @@ namespace DnsBlacklistCheck
     {
         private readonly PingSweep.ReportWriter trace = new PingSweep.ReportWriter();
 
-        public bool mf()
+        public bool HasFilePath()
         {
             return trace.HasFilePath();
         }
@@ -33,11 +33,6 @@ namespace DnsBlacklistCheck
         }
 
         public void WriteLine(string text, bool toConsole)
-        {
-            trace.WriteLine(text, toConsole);
-        }
-
-        public void mj(string text, bool toConsole)
         {
             trace.WriteLine(text, toConsole);
         }

@@ -102,14 +102,14 @@ namespace DnsBlacklistCheck
 		/// <summary>
 		/// No bounds check is made, and indexes here start at 0, unlike FormatEntry.
 		/// </summary>
-		public string GetName(int a)
+		public string GetName(int index)
 		{
-			return entries[a].Name;
+			return entries[index].Name;
 		}
 
-		public void SetName(int a, string value)
+		public void SetName(int index, string value)
 		{
-			entries[a].Name = value;
+			entries[index].Name = value;
 		}
 
 		public int EntryCount()
@@ -197,17 +197,18 @@ namespace DnsBlacklistCheck
 			Difference
 		}
 
-		public ReportWriter(Logger a)
+		public ReportWriter(Logger logger)
 		{
 			writerSettings = new XmlWriterSettings();
 			outputStream = new MemoryStream();
 			entries = new List<ReportEntry>();
 			statusText = string.Empty;
-			logger = a;
+			this.logger = logger;
 			writerSettings.NewLineOnAttributes = false;
 			writerSettings.Encoding = Encoding.UTF8;
-			// Output is indented only under a debugger or when logger.mf() returns true.
-			writerSettings.Indent = Debugger.IsAttached || logger.mf();
+			// Output is indented only under a debugger or when logger.HasFilePath() returns
+			// true.
+			writerSettings.Indent = Debugger.IsAttached || logger.HasFilePath();
 		}
 
 		public void AddEntry(string name, string value, bool isEnabled, SensorUnit unit, string customUnitText, ValueScale scale, DataUnit dataScale, TimeInterval intervalUnit, ValueMode valueMode, PrecisionLevel precision, RoundingLevel rounding, InvertMode inverted, UpdateMode resetMode, string label, int priority, CategoryAlignment category, string sourceId, string sourceType, string sourceGroup, string sourceName, string tag, string description)
@@ -227,11 +228,11 @@ namespace DnsBlacklistCheck
 				// which SaveToFile appends after each CSV field, replaced by the first.
 				if (isEnabled)
 				{
-					entry.Value = value.Replace(StringDecoder.mu(1312604889), string.Empty).Replace(StringDecoder.mu(1312606045), string.Empty);
+					entry.Value = value.Replace(StringDecoder.Decode(1312604889), string.Empty).Replace(StringDecoder.Decode(1312606045), string.Empty);
 				}
 				else
 				{
-					entry.Value = value.Replace(StringDecoder.mu(1312606045), StringDecoder.mu(1312604889));
+					entry.Value = value.Replace(StringDecoder.Decode(1312606045), StringDecoder.Decode(1312604889));
 				}
 				entry.IsEnabled = isEnabled;
 				entry.Unit = unit;
@@ -268,84 +269,78 @@ namespace DnsBlacklistCheck
 			}
 		}
 
-		public void SetStatus(string a)
+		public void SetStatus(string text)
 		{
-			statusText = a;
+			statusText = text;
 		}
 
-		public void FormatEntry(int a, string b)
+		public void FormatEntry(int index, string suffix)
 		{
-			// Callers count entries from 2, so a=2 selects entries[0] and a=Count+1 the last one.
-			// Anything outside that range sets the fallback status instead, and checked arithmetic
-			// throws OverflowException for int.MinValue.
-			a = checked(a - 2);
-			if (a >= 0 && a <= checked(entries.Count - 1))
+			// Callers count entries from 2, so index=2 selects entries[0] and index=Count+1 the last
+			// one. Anything outside that range sets the fallback status instead, and checked
+			// arithmetic throws OverflowException for int.MinValue.
+			index = checked(index - 2);
+			if (index >= 0 && index <= checked(entries.Count - 1))
 			{
 				string text = string.Empty;
 				// Only Percent and Custom carry unit text into the status. Other units leave it
 				// empty.
-				if (entries[a].Unit == SensorUnit.Percent)
+				if (entries[index].Unit == SensorUnit.Percent)
 				{
-					text = entries[a].Unit.ToString();
+					text = entries[index].Unit.ToString();
 				}
-				if (entries[a].Unit == SensorUnit.Custom)
+				if (entries[index].Unit == SensorUnit.Custom)
 				{
-					text = entries[a].CustomUnitText;
+					text = entries[index].CustomUnitText;
 				}
 				// Trim drops leading and trailing whitespace from the formatted status.
-				statusText = string.Format(StringDecoder.mu(1312604634), entries[a].Name, entries[a].Value, text).Trim();
-				// A suffix of one character or empty is ignored, and a null b throws.
-				if (b.Length > 1)
+				statusText = string.Format(StringDecoder.Decode(1312604634), entries[index].Name, entries[index].Value, text).Trim();
+				// A suffix of one character or empty is ignored, and a null suffix throws.
+				if (suffix.Length > 1)
 				{
-					ref string reference = ref statusText;
-					ref string reference2 = ref reference;
-					reference = reference2 + StringDecoder.mu(1312604506) + b;
+					statusText = statusText + StringDecoder.Decode(1312604506) + suffix;
 				}
 			}
 			else
 			{
-				statusText = StringDecoder.mu(1312606037);
+				statusText = StringDecoder.Decode(1312606037);
 			}
 		}
 
-		public void SaveToFile(string a, bool b, bool c)
+		public void SaveToFile(string path, bool asRow, bool append)
 		{
 			// With no existing file, appending is turned off so the header row is written into the
 			// new file.
-			if (!File.Exists(a))
+			if (!File.Exists(path))
 			{
-				c = false;
+				append = false;
 			}
 			StringBuilder stringBuilder = new StringBuilder();
-			if (b)
+			if (asRow)
 			{
 				// The header row, with two leading columns followed by entry names, is written
 				// only when not appending.
-				if (!c)
+				if (!append)
 				{
-					stringBuilder.Append(StringDecoder.mu(1312606018));
-					stringBuilder.Append(StringDecoder.mu(1312606045));
-					stringBuilder.Append(StringDecoder.mu(1312606009));
-					stringBuilder.Append(StringDecoder.mu(1312606045));
+					stringBuilder.Append(StringDecoder.Decode(1312606018));
+					stringBuilder.Append(StringDecoder.Decode(1312606045));
+					stringBuilder.Append(StringDecoder.Decode(1312606009));
+					stringBuilder.Append(StringDecoder.Decode(1312606045));
 					foreach (ReportEntry item in entries)
 					{
 						stringBuilder.Append(item.Name);
-						stringBuilder.Append(StringDecoder.mu(1312606045));
+						stringBuilder.Append(StringDecoder.Decode(1312606045));
 					}
 					stringBuilder.AppendLine(string.Empty);
 				}
-				StringBuilder stringBuilder2 = stringBuilder;
-				DateTime now = DateTime.Now;
-				stringBuilder2.Append(now.ToString(StringDecoder.mu(1312606004)));
-				stringBuilder.Append(StringDecoder.mu(1312606045));
-				StringBuilder stringBuilder3 = stringBuilder;
-				now = DateTime.Now;
-				stringBuilder3.Append(now.ToString(StringDecoder.mu(1312605989)));
-				stringBuilder.Append(StringDecoder.mu(1312606045));
+				stringBuilder.Append(DateTime.Now.ToString(StringDecoder.Decode(1312606004)));
+				stringBuilder.Append(StringDecoder.Decode(1312606045));
+				stringBuilder.Append(DateTime.Now.ToString(StringDecoder.Decode(1312605989)));
+				stringBuilder.Append(StringDecoder.Decode(1312606045));
 				foreach (ReportEntry item2 in entries)
 				{
 					stringBuilder.Append(item2.Value);
-					stringBuilder.Append(StringDecoder.mu(1312606045));
+					stringBuilder.Append(StringDecoder.Decode(1312606045));
 				}
 				stringBuilder.AppendLine(string.Empty);
 			}
@@ -353,13 +348,13 @@ namespace DnsBlacklistCheck
 			{
 				// Without the row flag, the file gets one line per entry: name, value, then custom
 				// text or unit name.
-				stringBuilder.AppendLine(StringDecoder.mu(1312605969));
+				stringBuilder.AppendLine(StringDecoder.Decode(1312605969));
 				foreach (ReportEntry item3 in entries)
 				{
 					stringBuilder.Append(item3.Name);
-					stringBuilder.Append(StringDecoder.mu(1312606045));
+					stringBuilder.Append(StringDecoder.Decode(1312606045));
 					stringBuilder.Append(item3.Value);
-					stringBuilder.Append(StringDecoder.mu(1312606045));
+					stringBuilder.Append(StringDecoder.Decode(1312606045));
 					if (item3.Unit == SensorUnit.Custom)
 					{
 						stringBuilder.Append(item3.CustomUnitText);
@@ -371,7 +366,7 @@ namespace DnsBlacklistCheck
 					stringBuilder.AppendLine(string.Empty);
 				}
 			}
-			ServiceContainers.GetComputer().FileSystem.WriteAllText(a, stringBuilder.ToString().TrimEnd(','), c);
+			ServiceContainers.GetComputer().FileSystem.WriteAllText(path, stringBuilder.ToString().TrimEnd(','), append);
 		}
 
 		public void WriteReportAndExit()
@@ -380,11 +375,11 @@ namespace DnsBlacklistCheck
 			// any XML is built.
 			if (entries.Count == 0)
 			{
-				SensorHost.ExitWithError(StringDecoder.mu(1312605950), logger, false, false);
+				SensorHost.ExitWithError(StringDecoder.Decode(1312605950), logger, false, false);
 			}
 			if (entries.Count > 50)
 			{
-				SensorHost.ExitWithError(StringDecoder.mu(1312605918), logger, false, false);
+				SensorHost.ExitWithError(StringDecoder.Decode(1312605918), logger, false, false);
 			}
 			// XmlWriterSettings.CloseOutput stays false, so disposing the writer leaves
 			// outputStream open for ReadStream. The stream is never cleared, so a second write
@@ -392,18 +387,18 @@ namespace DnsBlacklistCheck
 			using (XmlWriter xmlWriter = XmlWriter.Create(outputStream, writerSettings))
 			{
 				xmlWriter.WriteStartDocument();
-				xmlWriter.WriteStartElement(StringDecoder.mu(1312605867));
+				xmlWriter.WriteStartElement(StringDecoder.Decode(1312605867));
 				foreach (ReportEntry item in entries)
 				{
-					xmlWriter.WriteStartElement(StringDecoder.mu(1312605862));
-					xmlWriter.WriteStartElement(StringDecoder.mu(1312605843));
+					xmlWriter.WriteStartElement(StringDecoder.Decode(1312605862));
+					xmlWriter.WriteStartElement(StringDecoder.Decode(1312605843));
 					xmlWriter.WriteValue(item.Name);
 					xmlWriter.WriteEndElement();
 					// 999 is the constructor default, so an explicit priority of 999 is also left
 					// out of the XML.
 					if (item.Priority != 999)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312605837));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312605837));
 						xmlWriter.WriteValue(item.Priority);
 						xmlWriter.WriteEndElement();
 					}
@@ -411,46 +406,46 @@ namespace DnsBlacklistCheck
 					// other unit writes its enum name.
 					if (item.Unit == SensorUnit.Custom)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312605821));
-						xmlWriter.WriteValue(StringDecoder.mu(1312605800));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312605821));
+						xmlWriter.WriteValue(StringDecoder.Decode(1312605800));
 						xmlWriter.WriteEndElement();
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312605797));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312605797));
 						xmlWriter.WriteValue(item.CustomUnitText);
 						xmlWriter.WriteEndElement();
 					}
 					else
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312605821));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312605821));
 						xmlWriter.WriteValue(item.Unit.ToString());
 						xmlWriter.WriteEndElement();
 					}
 					if (item.Scale != ValueScale.notset)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312605770));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312605770));
 						xmlWriter.WriteValue(item.Scale.ToString());
 						xmlWriter.WriteEndElement();
 					}
 					if (item.DataScale != DataUnit.notset)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312605755));
-						xmlWriter.WriteValue(item.DataScale.ToString().Replace(StringDecoder.mu(1312605739), string.Empty).Replace(StringDecoder.mu(1312605731), string.Empty));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312605755));
+						xmlWriter.WriteValue(item.DataScale.ToString().Replace(StringDecoder.Decode(1312605739), string.Empty).Replace(StringDecoder.Decode(1312605731), string.Empty));
 						xmlWriter.WriteEndElement();
 					}
 					if (item.IntervalUnit != TimeInterval.notset)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312605723));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312605723));
 						xmlWriter.WriteValue(item.IntervalUnit.ToString());
 						xmlWriter.WriteEndElement();
 					}
 					if (item.ValueMode != ValueMode.Absolute)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312605707));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312605707));
 						xmlWriter.WriteValue(item.ValueMode.ToString());
 						xmlWriter.WriteEndElement();
 					}
 					if (item.Precision != PrecisionLevel.low)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312605702));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312605702));
 						// Precision and rounding are written as the enum's integer, not its name.
 						int level = (int)item.Precision;
 						xmlWriter.WriteValue(level.ToString());
@@ -458,7 +453,7 @@ namespace DnsBlacklistCheck
 					}
 					if (item.Rounding != RoundingLevel.low)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606710));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606710));
 						int level = (int)item.Rounding;
 						xmlWriter.WriteValue(level.ToString());
 						xmlWriter.WriteEndElement();
@@ -467,93 +462,93 @@ namespace DnsBlacklistCheck
 					// writes nothing.
 					if (item.Inverted == InvertMode.warning)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606694));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606694));
 						int level = (int)item.Inverted;
 						xmlWriter.WriteValue(level.ToString());
 						xmlWriter.WriteEndElement();
 					}
 					// The enabled state is written for every entry, unlike the optional elements
 					// around it.
-					xmlWriter.WriteStartElement(StringDecoder.mu(1312606672));
+					xmlWriter.WriteStartElement(StringDecoder.Decode(1312606672));
 					if (item.IsEnabled)
 					{
-						xmlWriter.WriteValue(StringDecoder.mu(1312606668));
+						xmlWriter.WriteValue(StringDecoder.Decode(1312606668));
 					}
 					else
 					{
-						xmlWriter.WriteValue(StringDecoder.mu(1312606660));
+						xmlWriter.WriteValue(StringDecoder.Decode(1312606660));
 					}
 					xmlWriter.WriteEndElement();
 					if (item.ResetMode != UpdateMode.NotSet)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606652));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606652));
 						xmlWriter.WriteValue(item.ResetMode.ToString());
 						xmlWriter.WriteEndElement();
 					}
-					xmlWriter.WriteStartElement(StringDecoder.mu(1312606626));
-					double Result;
+					xmlWriter.WriteStartElement(StringDecoder.Decode(1312606626));
+					double parsed;
 					// A value that contains this string and parses as a double (current culture,
 					// any number style) is rewritten through decimal, which rounds to 15
 					// significant digits. That conversion throws OverflowException for NaN,
 					// infinity or magnitudes beyond decimal. The rewrite is stored back into the
 					// entry, so a later SaveToFile sees it too.
-					if (item.Value.Contains(StringDecoder.mu(1312606622)) && double.TryParse(item.Value, NumberStyles.Any, null, out Result))
+					if (item.Value.Contains(StringDecoder.Decode(1312606622)) && double.TryParse(item.Value, NumberStyles.Any, null, out parsed))
 					{
-						item.Value = new decimal(Result).ToString();
+						item.Value = new decimal(parsed).ToString();
 					}
 					xmlWriter.WriteValue(item.Value);
 					xmlWriter.WriteEndElement();
 					if (Operators.CompareString(item.Label, string.Empty, TextCompare: false) != 0)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606614));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606614));
 						xmlWriter.WriteValue(item.Label);
 						xmlWriter.WriteEndElement();
 					}
 					if (item.Category == CategoryAlignment.center)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606596));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606596));
 						xmlWriter.WriteValue(1);
 						xmlWriter.WriteEndElement();
 					}
 					if (Operators.CompareString(item.SourceId, string.Empty, TextCompare: false) != 0)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606580));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606580));
 						xmlWriter.WriteValue(item.SourceId);
 						xmlWriter.WriteEndElement();
 					}
 					if (Operators.CompareString(item.SourceType, string.Empty, TextCompare: false) != 0)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606552));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606552));
 						xmlWriter.WriteValue(item.SourceType);
 						xmlWriter.WriteEndElement();
 					}
 					if (Operators.CompareString(item.SourceName, string.Empty, TextCompare: false) != 0)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606530));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606530));
 						xmlWriter.WriteValue(item.SourceName);
 						xmlWriter.WriteEndElement();
 					}
 					if (Operators.CompareString(item.SourceGroup, string.Empty, TextCompare: false) != 0)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606518));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606518));
 						xmlWriter.WriteValue(item.SourceGroup);
 						xmlWriter.WriteEndElement();
 					}
 					if (Operators.CompareString(item.Description, string.Empty, TextCompare: false) != 0)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606488));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606488));
 						xmlWriter.WriteValue(item.Description);
 						xmlWriter.WriteEndElement();
 					}
 					if (Operators.CompareString(item.Tag, string.Empty, TextCompare: false) != 0)
 					{
-						xmlWriter.WriteStartElement(StringDecoder.mu(1312606466));
+						xmlWriter.WriteStartElement(StringDecoder.Decode(1312606466));
 						xmlWriter.WriteValue(item.Tag);
 						xmlWriter.WriteEndElement();
 					}
 					xmlWriter.WriteEndElement();
 				}
-				xmlWriter.WriteStartElement(StringDecoder.mu(1312606454));
+				xmlWriter.WriteStartElement(StringDecoder.Decode(1312606454));
 				xmlWriter.WriteValue(statusText);
 				xmlWriter.WriteEndElement();
 				xmlWriter.WriteEndElement();
@@ -561,10 +556,10 @@ namespace DnsBlacklistCheck
 				xmlWriter.Flush();
 			}
 			string text = ReadStream(outputStream);
-			if (logger.mf())
+			if (logger.HasFilePath())
 			{
-				logger.mj(StringDecoder.mu(1312604924), false);
-				logger.mj(text, false);
+				logger.WriteLine(StringDecoder.Decode(1312604924), false);
+				logger.WriteLine(text, false);
 			}
 			Console.ForegroundColor = ConsoleColor.Green;
 			// The console encoding is matched to the writer's UTF-8 so non-ASCII names survive.
@@ -580,53 +575,53 @@ namespace DnsBlacklistCheck
 			WriteError(ex.Message);
 		}
 
-		public void WriteError(string a)
+		public void WriteError(string message)
 		{
 			using (XmlWriter xmlWriter = XmlWriter.Create(outputStream, writerSettings))
 			{
 				xmlWriter.WriteStartDocument();
-				xmlWriter.WriteStartElement(StringDecoder.mu(1312605867));
-				xmlWriter.WriteStartElement(StringDecoder.mu(1312606445));
-				xmlWriter.WriteValue(StringDecoder.mu(1312606660));
+				xmlWriter.WriteStartElement(StringDecoder.Decode(1312605867));
+				xmlWriter.WriteStartElement(StringDecoder.Decode(1312606445));
+				xmlWriter.WriteValue(StringDecoder.Decode(1312606660));
 				xmlWriter.WriteEndElement();
-				xmlWriter.WriteStartElement(StringDecoder.mu(1312606425));
-				xmlWriter.WriteValue(a);
+				xmlWriter.WriteStartElement(StringDecoder.Decode(1312606425));
+				xmlWriter.WriteValue(message);
 				xmlWriter.WriteEndElement();
 				xmlWriter.WriteEndElement();
 				xmlWriter.WriteEndDocument();
 			}
 			string text = ReadStream(outputStream);
-			if (logger.mf())
+			if (logger.HasFilePath())
 			{
-				logger.mj(StringDecoder.mu(1312605036), false);
-				logger.mj(text, false);
+				logger.WriteLine(StringDecoder.Decode(1312605036), false);
+				logger.WriteLine(text, false);
 			}
 			Console.OutputEncoding = writerSettings.Encoding;
 			Console.WriteLine(text);
 		}
 
-		private string RemoveNullChars(string a)
+		private string RemoveNullChars(string text)
 		{
 			// Removes NUL characters, which XmlWriter rejects in text content.
-			a = a.Replace(Conversions.ToString(Convert.ToChar(0)), string.Empty);
-			return a;
+			text = text.Replace(Conversions.ToString(Convert.ToChar(0)), string.Empty);
+			return text;
 		}
 
-		private string ReadStream(MemoryStream a)
+		private string ReadStream(MemoryStream stream)
 		{
-			a.Flush();
+			stream.Flush();
 			// Rewinding is required because writing leaves Position at the end. StreamReader with
 			// UTF-8 drops the byte-order mark.
-			a.Position = 0L;
-			return new StreamReader(a, writerSettings.Encoding).ReadToEnd();
+			stream.Position = 0L;
+			return new StreamReader(stream, writerSettings.Encoding).ReadToEnd();
 		}
 
-		protected void DisposeCore(bool A_0)
+		protected void DisposeCore(bool disposing)
 		{
 			// Repeat calls do nothing. The stream is closed only for the explicit Dispose path.
 			if (!disposed)
 			{
-				if (A_0 && outputStream != null)
+				if (disposing && outputStream != null)
 				{
 					outputStream.Close();
 					outputStream.Dispose();
@@ -637,7 +632,7 @@ namespace DnsBlacklistCheck
 
 		public void Dispose()
 		{
-			DisposeCore(A_0: true);
+			DisposeCore(disposing: true);
 		}
 	}
 }

@@ -8,10 +8,5 @@ namespace DnsBlacklistCheck
         {
             return null;
         }
-
-        internal static string mu(int id)
-        {
-            return Decode(id);
-        }
     }
 }
