@@ -18,7 +18,7 @@ namespace App.TypePairs
             }
             if (value.Length == 0)
             {
-                throw new ArgumentException(Formatter.Format(StringTable.GetString(-676552294), CultureInfo.InvariantCulture, (object)parameterName), parameterName);
+                throw new ArgumentException(Formatter.Format(StringTable.GetString(-676552294), CultureInfo.InvariantCulture, parameterName), parameterName);
             }
         }
 
@@ -29,7 +29,7 @@ namespace App.TypePairs
             // Null is rejected first, so TypeRules.IsSupported never receives null.
             if (!TypeRules.IsSupported(value))
             {
-                throw new ArgumentException(Formatter.Format(StringTable.GetString(-676552321), CultureInfo.InvariantCulture, (object)value), parameterName);
+                throw new ArgumentException(Formatter.Format(StringTable.GetString(-676552321), CultureInfo.InvariantCulture, value), parameterName);
             }
         }
 
