@@ -1,7 +1,7 @@
-// Launcher setup for the hardware-health and performance calls of 102_EvteTo / 103 (issue 22):
+// Launcher setup for the hardware-health and performance calls of 102_EvteTo / 103:
 // the host gets a memory status entry and two temperature sensors in its health runtime, and the
 // performance manager answers a QueryPerf without maxSample with every sample of the time range
-// (setup.issue24.go: the perfManager that setupIssue24 puts in place after setupHealthAndPerf has run).
+// (setup_lun_guestdns.go: the perfManager that setupLunAndGuestDNS puts in place after setupHealthAndPerf has run).
 // VMs also offer the per-disk read and write rates (disk.read.average, disk.write.average, instance scsi0:0).
 // Each powered-on VM reports running guest tools (tools status, version status, guest state, heartbeat).
 // Host and VM counters without sample data or with only zeros (sent as zeros, which the simulator's XML leaves out, so

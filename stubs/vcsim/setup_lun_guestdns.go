@@ -1,4 +1,4 @@
-// Setup of the simulated inventory for issue 24's programs: -guest-dns VM=NAME makes the
+// Setup of the simulated inventory: -guest-dns VM=NAME makes the
 // guest of the virtual machine VM report NAME as its DNS name, as VMware Tools does for
 // the machine a client runs in (100_VirtualizationAPI finds its own VM that way); -lun SERIAL
 // presents a storage-array disk LUN with that serial number to the host (its uuid holds the
@@ -169,7 +169,7 @@ func (pc *propertyCollector) CancelWaitForUpdates(r *types.CancelWaitForUpdates)
 	return pc.PropertyCollector.CancelWaitForUpdates(r)
 }
 
-func setupIssue24() {
+func setupLunAndGuestDNS() {
 	perf := simulator.Map.Get(types.ManagedObjectReference{Type: "PerformanceManager", Value: "ha-perfmgr"})
 	if pm, ok := perf.(*simulator.PerformanceManager); ok {
 		simulator.Map.Put(&perfManager{*pm})
