@@ -18,14 +18,13 @@ public sealed class NumericTextBox : TextBox
 	private void OnValidating(object as_Sender, CancelEventArgs e)
 	{
 		int? num = this.ParseInteger();
-		bool flag = num != null;
-		if (!flag)
+		bool isNumber = num != null;
+		if (!isNumber)
 		{
 			decimal? num2 = this.ParseDecimal();
-			flag = (num2 != null);
+			isNumber = (num2 != null);
 		}
-		bool flag2 = flag;
-		if (!flag2)
+		if (!isNumber)
 		{
 			e.Cancel = true;
 			MessageBox.Show(AppResources.InvalidNumber(), AppResources.ErrorCaption(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -37,16 +36,14 @@ public sealed class NumericTextBox : TextBox
 		string text = base.Text;
 		// Negative numbers fail here and fall through to the decimal check, which also rejects
 		// them.
-		bool flag = int.TryParse(text, out this.parsedInteger) && this.parsedInteger >= 0;
 		int? result;
-		if (flag)
+		if (int.TryParse(text, out this.parsedInteger) && this.parsedInteger >= 0)
 		{
 			result = new int?(this.parsedInteger);
 		}
 		else
 		{
-			bool flag2 = this.ParseDecimal() != null && Math.Round(this.parsedDecimal) <= int.MaxValue;
-			if (flag2)
+			if (this.ParseDecimal() != null && Math.Round(this.parsedDecimal) <= int.MaxValue)
 			{
 				// Decimals are rounded to even, so "2.5" gives 2 and "3.5" gives 4; a value beyond
 				// the int range, such as "3000000000", gives null.
@@ -63,9 +60,8 @@ public sealed class NumericTextBox : TextBox
 	public decimal? ParseDecimal()
 	{
 		string text = base.Text;
-		bool flag = decimal.TryParse(text, out this.parsedDecimal) && this.parsedDecimal >= 0m;
 		decimal? result;
-		if (flag)
+		if (decimal.TryParse(text, out this.parsedDecimal) && this.parsedDecimal >= 0m)
 		{
 			result = new decimal?(this.parsedDecimal);
 		}

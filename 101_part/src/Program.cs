@@ -15,7 +15,7 @@ internal static class Program
 	private static void Main(string[] as_Passed)
 	{
 		CEventLog.SetSourceId(jobName);
-		bool flag = false;
+		bool windowMode = false;
 		try
 		{
 			TraceHelper.InitTracing();
@@ -25,20 +25,18 @@ internal static class Program
 			Application.SetCompatibleTextRenderingDefault(false);
 			// No arguments or the task switch opens the settings window; any other arguments run
 			// the command-line job.
-			bool flag2 = as_Passed.Length == 0 || as_Passed[0].CompareTo(StringResolver.ResolveString(1312780257)) == 0;
-			if (flag2)
+			if (as_Passed.Length == 0 || as_Passed[0].CompareTo(StringResolver.ResolveString(1312780257)) == 0)
 			{
-				flag = true;
+				windowMode = true;
 			}
-			if (flag)
+			if (windowMode)
 			{
 				Program.ConfigureAboutInfo();
 				ScanOptions options = new ScanOptions();
 				// Parameters stored with the scheduled task are applied before the window reads
 				// the options.
 				ArgumentChecker.ApplyCommandLine(CScheduledTaskMaster.GetCmdLineParameters(), options);
-				flag2 = (as_Passed.Length != 0 && as_Passed[0].CompareTo(StringResolver.ResolveString(1312780257)) == 0);
-				if (flag2)
+				if (as_Passed.Length != 0 && as_Passed[0].CompareTo(StringResolver.ResolveString(1312780257)) == 0)
 				{
 					options.runAsTask = true;
 				}
@@ -56,8 +54,7 @@ internal static class Program
 			Trace.TraceInformation(text);
 			// Errors are always traced, but a message box appears only in window mode, so
 			// scheduled runs never block on a dialog.
-			bool flag2 = flag;
-			if (flag2)
+			if (windowMode)
 			{
 				MessageBox.Show(text, AppResources.ErrorCaption(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}

@@ -13,8 +13,7 @@ public sealed class ScanOptions
 		this.isEnabled = true;
 		this.retryLimit = 25;
 		this.environmentName = Environment.GetEnvironmentVariable(StringResolver.ResolveString(1312780078));
-		bool flag = !string.IsNullOrEmpty(this.environmentName);
-		if (flag)
+		if (!string.IsNullOrEmpty(this.environmentName))
 		{
 			// The lowercased variable value is kept in normalizedName before environmentName is
 			// reused.
