@@ -5,7 +5,7 @@
 # relations, snapshots, and performance counters that grow with every call; and the calls of the
 # storage engine's toolkit cmdlets (stubs/DataONTAP): snapshots created, deleted, renamed and
 # restored, clones and their split, SnapMirror updates, vservers, CIFS shares and their ACLs,
-# feature licences and EMS messages (issue 26); volumes created, modified and destroyed (issue 27).
+# feature licences and EMS messages; volumes created, modified and destroyed.
 # Usage: python3 cluster.py [--port 0] [--user admin] [--password secret] [--page-size 20]
 #                           [--version 9.7.0]   (prints "listening on PORT" once it is ready)
 import argparse, base64, fnmatch, threading, time, uuid
@@ -101,7 +101,7 @@ def mirror(rid, src, dst, rtype, policy, done_ago, healthy, reason='', error='')
             'is-healthy': healthy, 'last-transfer-type': 'update', 'last-transfer-duration': '42',
             'last-transfer-size': str(3 * GIB), 'last-transfer-end-timestamp': str(START - done_ago),
             'resync-failed-count': '0', 'update-failed-count': '0' if healthy == 'true' else '3'}
-    for end, location in (('source', src), ('destination', dst)):  # vserver:volume (issue 27)
+    for end, location in (('source', src), ('destination', dst)):  # vserver:volume
         info[end + '-vserver'], info[end + '-volume'] = location.split(':')
     if reason:
         info['unhealthy-reason'] = reason
@@ -264,7 +264,7 @@ def perf_instances(req, results):
     ET.SubElement(results, 'timestamp').text = str(int(time.time()))
 
 
-# --- calls of the storage engine's toolkit cmdlets (issue 26) ---
+# --- calls of the storage engine's toolkit cmdlets ---
 for v in VOLUMES:
     name = v['volume-id-attributes']['name']
     v['volume-id-attributes']['junction-path'] = '/' + name
@@ -272,7 +272,7 @@ for v in VOLUMES:
     v['volume-mirror-attributes'] = {'is-data-protection-mirror': 'false'}
     v['volume-security-attributes'] = {'style': 'ntfs'}
 
-# the clone of vol_data (CLONES below) is a volume of its own, shared as eng_clone (issue 27)
+# the clone of vol_data (CLONES below) is a volume of its own, shared as eng_clone
 VOLUMES.append(volume('vol_data_clone', 'f1e2d3c4-0003-4a5b-8c7d-000000000003', 'b0b0c0c0-0003-4a5b-8c7d-000000000003',
                       500 * GIB, 180 * GIB, 0, 311296))
 VOLUMES[-1]['volume-id-attributes']['junction-path'] = '/vol_data_clone'
@@ -365,7 +365,7 @@ def clone_named(name):
 
 
 def create_volume(req):
-    """volume-create (issue 27): a new, empty volume of svm1 on the aggregate named."""
+    """volume-create: a new, empty volume of svm1 on the aggregate named."""
     name, aggr, size = need(req, 'volume', 'containing-aggr-name', 'size')
     if any(v['volume-id-attributes']['name'] == name for v in VOLUMES):
         raise Failed(17159, 'Volume "%s" already exists.' % name)
@@ -489,9 +489,9 @@ def engine(api, req, results):
                              'user-group-type': req.findtext('user-group-type') or 'windows'})
             else:
                 entry['permission'] = perm
-        elif api == 'volume-create':  # issue 27
+        elif api == 'volume-create':
             create_volume(req)
-        elif api == 'volume-modify-iter':  # issue 27: the attributes' leaves set on each volume the query matches
+        elif api == 'volume-modify-iter':  # the attributes' leaves set on each volume the query matches
             def merge(record, attributes):
                 for a in attributes:
                     if len(a):
@@ -506,11 +506,11 @@ def engine(api, req, results):
                 build(lst, 'volume-modify-iter-info', {'volume-key': {'volume-attributes': {'volume-id-attributes': {'name': v['volume-id-attributes']['name']}}}})
             build(results, 'num-succeeded', str(len(done)))
             build(results, 'num-failed', '0')
-        elif api == 'volume-unmount':  # issue 27
+        elif api == 'volume-unmount':
             volume_named(need(req, 'volume-name')[0])['volume-id-attributes']['junction-path'] = ''
-        elif api in ('volume-offline', 'volume-online', 'volume-restrict'):  # issue 27
+        elif api in ('volume-offline', 'volume-online', 'volume-restrict'):
             volume_named(need(req, 'name')[0])['volume-state-attributes']['state'] = {'volume-restrict': 'restricted'}.get(api, api[7:])
-        elif api == 'volume-destroy':  # issue 27
+        elif api == 'volume-destroy':
             VOLUMES.remove(volume_named(need(req, 'name')[0]))
         elif api == 'feature-status-list-info':
             lst = ET.SubElement(results, 'managed-feature-status-info-list')
