@@ -28,14 +28,14 @@ internal sealed class PageLoader
         CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780104), AppResources.JobStarted());
         PageWriter writer = new PageWriter();
 
-        // Invalid arguments still produce an error page through SendToAddress before logging.
+        // Invalid arguments still produce an error page through SendText before logging.
         if (ValidateArguments(args))
         {
             ExportJob job = new ExportJob();
             System.Collections.ArrayList results = new System.Collections.ArrayList();
             System.Diagnostics.Trace.TraceInformation(AppResources.JobStarted());
 
-            // On success SendSorted receives job.Entities; on failure SendToAddress receives the message in
+            // On success SendSorted receives job.Entities; on failure SendText receives the message in
             // job.ErrorLog, which also goes to the event log and trace.
             if (job.CollectPerformance(store, results))
             {
@@ -44,7 +44,7 @@ internal sealed class PageLoader
             }
             else
             {
-                writer.SendToAddress(store, job.ErrorLog);
+                writer.SendText(store, job.ErrorLog);
                 CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), string.Format(AppResources.ExportFailedFormat(), job.ErrorLog));
                 Trace.TraceError(StringResolver.ResolveString(1312780205) + job.ErrorLog);
                 return;
@@ -52,7 +52,7 @@ internal sealed class PageLoader
         }
         else
         {
-            writer.SendToAddress(store, AppResources.InvalidArgumentsReport());
+            writer.SendText(store, AppResources.InvalidArgumentsReport());
             CEventLog.GetInstance().LogEvent(StringResolver.ResolveString(1312780113), AppResources.InvalidArguments());
             Trace.TraceError(AppResources.InvalidArguments());
         }

@@ -30,14 +30,14 @@ internal sealed class PageWriter
 
         foreach (string mailReciever in settings.accountList)
         {
-            ReportNameBuilder et = new ReportNameBuilder(
+            ReportNameBuilder reportInfo = new ReportNameBuilder(
                 path + StringResolver.ResolveString(1312776472),
                 Program.tracingReady);
             MailMessage sendMessage = new MailMessage();
             ExportFormatter formatter = new ExportFormatter();
             sendMessage.IsBodyHtml = true;
-            CreateEmailSubject(et, sendMessage);
-            sendMessage.Body += formatter.FormatEntries(settings, reports, et.GetPreamble(), et.GetNotes(), et.GetSources(), et.GetEntries(), et.GetTrailer());
+            CreateEmailSubject(reportInfo, sendMessage);
+            sendMessage.Body += formatter.FormatEntries(settings, reports, reportInfo.GetPreamble(), reportInfo.GetNotes(), reportInfo.GetSources(), reportInfo.GetEntries(), reportInfo.GetTrailer());
 
             LastError = string.Empty;
             sendMessage.To.Clear();
@@ -61,24 +61,24 @@ internal sealed class PageWriter
         return true;
     }
 
-    public bool SendToAddress(ScanOptions settings, string address)
+    public bool SendText(ScanOptions settings, string text)
     {
         string path = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
         path = path.Remove(path.LastIndexOf(StringResolver.ResolveString(1312776448)));
 
         foreach (string mailReciever in settings.accountList)
         {
-            ReportNameBuilder et;
+            ReportNameBuilder reportInfo;
             if (Program.tracingReady)
-                et = new ReportNameBuilder(path + StringResolver.ResolveString(1312776472), Program.tracingReady);
+                reportInfo = new ReportNameBuilder(path + StringResolver.ResolveString(1312776472), Program.tracingReady);
             else
-                et = new ReportNameBuilder(AppResources.DefaultTemplatePath(), Program.tracingReady);
+                reportInfo = new ReportNameBuilder(AppResources.DefaultTemplatePath(), Program.tracingReady);
 
             MailMessage sendMessage = new MailMessage();
             ExportFormatter formatter = new ExportFormatter();
             sendMessage.IsBodyHtml = true;
-            CreateEmailSubject(et, sendMessage);
-            sendMessage.Body += formatter.FormatText(settings, address, et.GetPreamble(), et.GetNotes());
+            CreateEmailSubject(reportInfo, sendMessage);
+            sendMessage.Body += formatter.FormatText(settings, text, reportInfo.GetPreamble(), reportInfo.GetNotes());
 
             LastError = string.Empty;
             sendMessage.To.Clear();
@@ -103,11 +103,11 @@ internal sealed class PageWriter
     }
     #endregion
 
-    private void SendReport(ScanOptions msg, MailMessage message)
+    private void SendReport(ScanOptions settings, MailMessage message)
     {
         SmtpClient smtp = new SmtpClient();
-        smtp.Host = msg.normalizedName;
-        smtp.Port = msg.retryLimit;
+        smtp.Host = settings.normalizedName;
+        smtp.Port = settings.retryLimit;
         NetworkCredential credentials = new NetworkCredential();
         smtp.Credentials = credentials;
         message.SubjectEncoding = Encoding.UTF8;
@@ -115,13 +115,13 @@ internal sealed class PageWriter
 
         try
         {
-                if (msg.accountName.Contains(StringResolver.ResolveString(1312780082)))
+                if (settings.accountName.Contains(StringResolver.ResolveString(1312780082)))
                 {
-                    message.From = new MailAddress(msg.accountName);
+                    message.From = new MailAddress(settings.accountName);
                 }
                 else
                 {
-                    message.From = new MailAddress(msg.accountName + StringResolver.ResolveString(1312780082) + msg.environmentName);
+                    message.From = new MailAddress(settings.accountName + StringResolver.ResolveString(1312780082) + settings.environmentName);
                 }
 
             smtp.Send(message);
