@@ -5,9 +5,10 @@ using System.IO;
 namespace CustomSensors
 {
     /// <summary>
-    /// The log of the newer sensors (readable twin: 097's ReportWriter; 086 ResultWriter and 069 cg
-    /// under their own names; 066 MessageLog, 082 Reporter, 107 Logger too): messages go to the console when run interactively and to the debug
-    /// file that a "/debug:path" argument names.
+    /// The log of the newer sensors (readable twin: 097's ReportWriter; 086 ResultWriter and 069
+    /// Logger under their own names; 066 MessageLog, 082 Reporter, 107 Logger too): messages go to
+    /// the console when run interactively and to the debug file that a "/debug:path" argument
+    /// names.
     /// </summary>
     public class SensorLog
     {

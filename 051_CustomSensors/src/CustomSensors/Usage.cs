@@ -37,21 +37,20 @@ namespace CustomSensors
             this.lblExplanation.Width = this.Width - (this.lblExplanation.Location.X * 2);
             Graphics graphics = null;
             int width = 0;
-            // Count of layout passes; it is set here but nothing in this file reads or changes it
-            // afterwards.
-            int num2 = 1;
+            // Line count of the label being sized; each label's height is multiplied by it.
+            int lines = 1;
             graphics = Graphics.FromHwnd(this.lblExplanation.Handle);
             width = graphics.MeasureString(this.lblExplanation.Text, this.lblExplanation.Font).ToSize().Width;
             // Number of wrapped lines is the measured text width divided by label width, rounded
             // up: 400px of text in a 159px label gives 3 lines, so the single-line height is
             // tripled.
-            num2 = (int) Math.Round(Math.Ceiling((double) (((double) width) / ((double) this.lblExplanation.Width))));
-            this.lblExplanation.Height *= num2;
+            lines = (int) Math.Round(Math.Ceiling((double) width / this.lblExplanation.Width));
+            this.lblExplanation.Height *= lines;
             // A line feed in the return text means one channel per line; the height then uses the
             // line count plus one spare row instead of a measured wrap.
             if (this.lblReturnValue.Text.Contains(Conversions.ToString(Convert.ToChar(10))))
             {
-                num2 = this.lblReturnValue.Text.Split(new char[] { Convert.ToChar(10) }).Length + 1;
+                lines = this.lblReturnValue.Text.Split(new char[] { Convert.ToChar(10) }).Length + 1;
                 this.lblReturns.Text = "Channels:";
             }
             else
@@ -60,9 +59,9 @@ namespace CustomSensors
                 this.pbXMLAdvanced.Visible = false;
                 graphics = Graphics.FromHwnd(this.lblReturnValue.Handle);
                 width = graphics.MeasureString(this.lblReturnValue.Text, this.lblReturnValue.Font).ToSize().Width;
-                num2 = (int) Math.Round(Math.Ceiling((double) (((double) width) / ((double) this.lblReturnValue.Width))));
+                lines = (int) Math.Round(Math.Ceiling((double) width / this.lblReturnValue.Width));
             }
-            this.lblReturnValue.Height *= num2;
+            this.lblReturnValue.Height *= lines;
             this.lblParameters.Location = new Point(this.lblParameters.Location.X, (this.lblExplanation.Location.Y + this.lblExplanation.Height) + 20);
             this.lblParametersExplanation.Location = new Point(this.lblParameters.Location.X + this.lblParameters.Width, this.lblParameters.Location.Y);
             // The PassHash hint and link show only when the parameter text mentions "passhash",
@@ -84,8 +83,8 @@ namespace CustomSensors
             this.lblReturnValue.Location = new Point(this.lblReturns.Location.X, this.lblReturns.Location.Y + (this.lblReturns.Height + 2));
             // An empty return text hides both return labels and shrinks the form to end just below
             // the parameter block.
-            this.lblReturns.Visible = (Operators.CompareString(this.lblReturnValue.Text, "", false) != 0) ? true : false;
-            this.lblReturnValue.Visible = (Operators.CompareString(this.lblReturnValue.Text, "", false) != 0) ? true : false;
+            this.lblReturns.Visible = Operators.CompareString(this.lblReturnValue.Text, "", false) != 0;
+            this.lblReturnValue.Visible = Operators.CompareString(this.lblReturnValue.Text, "", false) != 0;
             if (Operators.CompareString(this.lblReturnValue.Text, "", false) != 0)
             {
                 this.Height = (this.lblReturnValue.Location.Y + this.lblReturnValue.Height) + (this.pnlBottom.Height + 40);
