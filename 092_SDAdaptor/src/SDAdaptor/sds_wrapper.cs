@@ -113,7 +113,7 @@ namespace SDAdaptor
         {
             if (strNative != null)
             {
-                Methods.CoTaskMemFree((void*)strNative);
+                Methods.CoTaskMemFree(strNative);
             }
         }
         
@@ -289,7 +289,7 @@ namespace SDAdaptor
             if (p != null)
             {
                 this.CleanUpProtocolInfoMembers(p);
-                Methods.CoTaskMemFree((void*)p);
+                Methods.CoTaskMemFree(p);
             }
         }
     }
@@ -322,22 +322,22 @@ namespace CrtImplementationDetails
         [SecuritySafeCritical]
         internal void AddHandler(EventHandler handler)
         {
-            bool flag = false;
+            bool lockTaken = false;
             // The constrained region and PrepareDelegate compile the handler ahead of time, so
             // running it at shutdown does not need to JIT or allocate.
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
                 RuntimeHelpers.PrepareConstrainedRegions();
-                // The flag records whether the lock was actually taken, so the finally block never
+                // lockTaken records whether the lock was actually taken, so the finally block never
                 // releases a lock it does not hold.
-                Monitor.Enter(_lock, ref flag);
+                Monitor.Enter(_lock, ref lockTaken);
                 RuntimeHelpers.PrepareDelegate(handler);
                 this.Push(handler);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(_lock);
                 }
@@ -357,12 +357,12 @@ namespace CrtImplementationDetails
         [PrePrepareMethod, SecurityCritical]
         private void SingletonDomainUnload(object source, EventArgs arguments)
         {
-            bool flag = false;
+            bool lockTaken = false;
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
                 RuntimeHelpers.PrepareConstrainedRegions();
-                Monitor.Enter(_lock, ref flag);
+                Monitor.Enter(_lock, ref lockTaken);
                 // Enumerating the stack yields the most recently added handler first.
                 foreach (EventHandler handler in this)
                 {
@@ -371,7 +371,7 @@ namespace CrtImplementationDetails
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(_lock);
                 }
