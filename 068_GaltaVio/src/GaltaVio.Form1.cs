@@ -180,8 +180,7 @@ namespace GaltaVio
     public Form1()
     {
         this.Load += new EventHandler(this.Form1_Load);
-        List<WeakReference> obj2 = __ENCList;
-        lock (obj2)
+        lock (__ENCList)
         {
             // A WeakReference keeps this list from holding the form alive.
             __ENCList.Add(new WeakReference(this));
@@ -1541,29 +1540,26 @@ namespace GaltaVio
         // Counts from midnight of the creation day. A snapshot created three days ago at 18:00,
         // checked today at 09:00, spans 3 days 9 hours and shows 3. The week arguments only matter
         // for week intervals.
-        long num = DateAndTime.DateDiff(DateInterval.Day, Snapshottree.createTime.Date, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
-        string str = "";
-        double num2 = 0.0;
-        string str2 = this.VimClient.getsnapshotDirectory(Snapshottree.snapshot);
-        str = "";
+        long ageDays = DateAndTime.DateDiff(DateInterval.Day, Snapshottree.createTime.Date, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
+        string snapshotDirectory = this.VimClient.getsnapshotDirectory(Snapshottree.snapshot);
         // Element 1 of the returned array is the byte total as text, and element 0 is the list of
         // file names. Each of these two calls runs the datastore searches separately.
-        num2 = Conversions.ToDouble(this.getsnapshotFilesize(Snapshottree.snapshot)[1]);
-        str = this.getsnapshotFilesize(Snapshottree.snapshot)[0];
+        double sizeBytes = Conversions.ToDouble(this.getsnapshotFilesize(Snapshottree.snapshot)[1]);
+        string fileNames = this.getsnapshotFilesize(Snapshottree.snapshot)[0];
         // The hidden first column holds the snapshot reference value as the row key.
         ListViewItem item = this.lvSnapshots.Items.Add(Snapshottree.snapshot.Value.ToString());
         item.SubItems.Add(parrent);
         item.SubItems.Add(Snapshottree.name.ToString());
         item.SubItems.Add(Snapshottree.createTime.ToShortDateString() + " " + Snapshottree.createTime.ToShortTimeString());
-        item.SubItems.Add(Conversions.ToString(num) + " Day(s)");
+        item.SubItems.Add(Conversions.ToString(ageDays) + " Day(s)");
         item.SubItems.Add(Snapshottree.state.ToString());
-        item.SubItems.Add(str2);
+        item.SubItems.Add(snapshotDirectory);
         item.SubItems.Add(Snapshottree.description.ToString());
-        item.SubItems.Add(str);
+        item.SubItems.Add(fileNames);
         // Converts the byte total to gigabytes with 1024^3 and two decimals, e.g. 5368709120 bytes
         // gives "5 GB". LoadValues splits this column on the space and parses the first token, so
         // the "number GB" shape has to stay.
-        item.SubItems.Add(Conversions.ToString(Math.Round((double)((Conversions.ToDouble(num2.ToString()) / 1024.0) / 1024.0) / 1024.0, 2)) + " GB");
+        item.SubItems.Add(Conversions.ToString(Math.Round(((Conversions.ToDouble(sizeBytes.ToString()) / 1024.0) / 1024.0) / 1024.0, 2)) + " GB");
         item = null;
         // This is a depth-first, parent-first walk. Each child row carries its parent's name, so
         // the rows come out in tree order rather than date order.
@@ -1587,52 +1583,44 @@ namespace GaltaVio
     private void LoadValues(string VMname)
     {
         this.Cursor = Cursors.WaitCursor;
-        ManagedObjectReference[] objectArray2 = null;
+        ManagedObjectReference[] datastores = null;
         object moref = this.VimClient.GetVMObjfromName(VMname);
         if (moref == null)
         {
             MessageBox.Show("Fehler in der VM:" + VMname);
         }
         VirtualMachineConfigInfo FromVim = new VirtualMachineConfigInfo();
-        VirtualMachineRuntimeInfo info6 = new VirtualMachineRuntimeInfo();
-        VirtualMachineSummary summary2 = new VirtualMachineSummary();
-        VirtualMachineSnapshotInfo info8 = new VirtualMachineSnapshotInfo();
-        VirtualMachineSnapshotTree tree3 = new VirtualMachineSnapshotTree();
-        VirtualMachineSnapshotTree tree4 = new VirtualMachineSnapshotTree();
+        VirtualMachineRuntimeInfo runtime = new VirtualMachineRuntimeInfo();
+        VirtualMachineSummary summary = new VirtualMachineSummary();
+        VirtualMachineSnapshotInfo snapshotInfo = new VirtualMachineSnapshotInfo();
+        VirtualMachineSnapshotTree rootTree = new VirtualMachineSnapshotTree();
         string text = "";
-        int num = 0;
         // The order of these names fixes the positions read back below: 0 is config, 1 snapshot, 2
         // runtime, 3 summary and 4 datastore. Reordering or inserting a name means changing every
         // index passed to LateIndexGet that follows.
         string[] pathSet = new string[] { "config", "snapshot", "runtime", "summary", "datastore" };
         object objectValue = RuntimeHelpers.GetObjectValue(this.VimClient.getProperties((ManagedObjectReference)moref, pathSet));
-        object[] arguments = new object[] { 0 };
-        FromVim = (VirtualMachineConfigInfo)NewLateBinding.LateIndexGet(objectValue, arguments, null);
-        object[] objArray3 = new object[] { 1 };
-        info8 = (VirtualMachineSnapshotInfo)NewLateBinding.LateIndexGet(objectValue, objArray3, null);
-        object[] objArray2 = new object[] { 2 };
-        info6 = (VirtualMachineRuntimeInfo)NewLateBinding.LateIndexGet(objectValue, objArray2, null);
-        object[] objArray1 = new object[] { 3 };
-        summary2 = (VirtualMachineSummary)NewLateBinding.LateIndexGet(objectValue, objArray1, null);
-        object[] objArray = new object[] { 4 };
-        objectArray2 = (ManagedObjectReference[])NewLateBinding.LateIndexGet(objectValue, objArray, null);
+        FromVim = (VirtualMachineConfigInfo)NewLateBinding.LateIndexGet(objectValue, new object[] { 0 }, null);
+        snapshotInfo = (VirtualMachineSnapshotInfo)NewLateBinding.LateIndexGet(objectValue, new object[] { 1 }, null);
+        runtime = (VirtualMachineRuntimeInfo)NewLateBinding.LateIndexGet(objectValue, new object[] { 2 }, null);
+        summary = (VirtualMachineSummary)NewLateBinding.LateIndexGet(objectValue, new object[] { 3 }, null);
+        datastores = (ManagedObjectReference[])NewLateBinding.LateIndexGet(objectValue, new object[] { 4 }, null);
         this.lvSnapshots.Items.Clear();
         // Only the first entry of rootSnapshotList is walked. Any further root trees are not
         // listed.
-        if (info8 != null && info8.rootSnapshotList != null && info8.rootSnapshotList.Length > 0)
+        if (snapshotInfo != null && snapshotInfo.rootSnapshotList != null && snapshotInfo.rootSnapshotList.Length > 0)
         {
-            tree4 = info8.rootSnapshotList[0];
-            this.FillListView(tree4, "root");
+            rootTree = snapshotInfo.rootSnapshotList[0];
+            this.FillListView(rootTree, "root");
         }
         this.dfNumberSnapshots.Text = Conversions.ToString(this.lvSnapshots.Items.Count);
         this.dfVMName.Text = VMname;
         this.dfGuestOS.Text = FromVim.guestFullName.ToString();
         VirtualMachineFileInfo files = FromVim.files;
         this.dfSnapshotDir.Text = files.snapshotDirectory;
-        this.dfPowerstate.Text = info6.powerState.ToString();
-        object hostValue = RuntimeHelpers.GetObjectValue(this.VimClient.getProperties(info6.host, new string[] { "name" }));
-        object[] objArray22 = new object[] { 0 };
-        this.dfHost.Text = Conversions.ToString(NewLateBinding.LateIndexGet(hostValue, objArray22, null));
+        this.dfPowerstate.Text = runtime.powerState.ToString();
+        object hostValue = RuntimeHelpers.GetObjectValue(this.VimClient.getProperties(runtime.host, new string[] { "name" }));
+        this.dfHost.Text = Conversions.ToString(NewLateBinding.LateIndexGet(hostValue, new object[] { 0 }, null));
         // The last row is read only when the VM has snapshots, since FillListView then adds a row
         // for the root it is given. The "last" row is the last node reached by its depth-first walk.
         if (this.lvSnapshots.Items.Count > 0)
@@ -1644,52 +1632,48 @@ namespace GaltaVio
         {
             this.dfAge.Text = "";
         }
-        double num2 = 0.0;
-        int num3 = 0;
-        int num4 = this.lvSnapshots.Items.Count - 1;
-        for (int i = num3; i <= num4; i++)
+        double snapshotGigabytes = 0.0;
+        int lastRow = this.lvSnapshots.Items.Count - 1;
+        for (int i = 0; i <= lastRow; i++)
         {
             // Adds up the gigabyte figures from column 9, each already rounded to two places. The
             // sum is rounded again below.
-            num2 += Conversions.ToDouble(Strings.Split(this.lvSnapshots.Items[i].SubItems[9].Text, " ", -1, CompareMethod.Binary)[0]);
+            snapshotGigabytes += Conversions.ToDouble(Strings.Split(this.lvSnapshots.Items[i].SubItems[9].Text, " ", -1, CompareMethod.Binary)[0]);
         }
-        num2 = Math.Round(num2, 2);
+        snapshotGigabytes = Math.Round(snapshotGigabytes, 2);
         // Passing the VM reference instead of a snapshot reference reports the disk files the VM
         // currently uses.
         this.dfCurrentFilename.Text = this.getsnapshotFilesize((ManagedObjectReference)moref)[0].ToString();
-        this.dfCurrentDiskspace.Text = Conversions.ToString(Math.Round((double)((Conversions.ToDouble(this.getsnapshotFilesize((ManagedObjectReference)moref)[1].ToString()) / 1024.0) / 1024.0) / 1024.0, 2));
+        this.dfCurrentDiskspace.Text = Conversions.ToString(Math.Round(((Conversions.ToDouble(this.getsnapshotFilesize((ManagedObjectReference)moref)[1].ToString()) / 1024.0) / 1024.0) / 1024.0, 2));
         // Total use is the snapshot sum plus the current disks, e.g. 1.25 + 3.5 = 4.75 GB. The
         // text box is parsed with the same culture that wrote it.
-        this.dfUsedDiskspace.Text = Conversions.ToString(Math.Round((double)(num2 + Conversions.ToDouble(this.dfCurrentDiskspace.Text)), 2));
+        this.dfUsedDiskspace.Text = Conversions.ToString(Math.Round(snapshotGigabytes + Conversions.ToDouble(this.dfCurrentDiskspace.Text), 2));
         this.dfLastSnapDate.Text = text;
         VirtualMachineConfigInfoDatastoreUrlPair[] datastoreUrl = FromVim.datastoreUrl;
         this.lvDatastores.Items.Clear();
-        DatastoreSummary summary3 = new DatastoreSummary();
-        VirtualMachineConfigInfoDatastoreUrlPair[] pairArray2 = datastoreUrl;
+        DatastoreSummary datastoreSummary = new DatastoreSummary();
         int index = 0;
         // For each datastore the VM uses, every datastore reference is queried and matched by
         // name. This costs pairs × references server calls, e.g. 2 × 3 = 6.
-        while (index < pairArray2.Length)
+        while (index < datastoreUrl.Length)
         {
-            VirtualMachineConfigInfoDatastoreUrlPair pair = pairArray2[index];
-            ManagedObjectReference[] objectArray3 = objectArray2;
-            int num5 = 0;
-            while (num5 < objectArray3.Length)
+            VirtualMachineConfigInfoDatastoreUrlPair pair = datastoreUrl[index];
+            int datastoreIndex = 0;
+            while (datastoreIndex < datastores.Length)
             {
-                object summaryValue = RuntimeHelpers.GetObjectValue(this.VimClient.getProperties(objectArray3[num5], new string[] { "summary" }));
-                object[] objArray4 = new object[] { 0 };
-                summary3 = (DatastoreSummary)NewLateBinding.LateIndexGet(summaryValue, objArray4, null);
+                object summaryValue = RuntimeHelpers.GetObjectValue(this.VimClient.getProperties(datastores[datastoreIndex], new string[] { "summary" }));
+                datastoreSummary = (DatastoreSummary)NewLateBinding.LateIndexGet(summaryValue, new object[] { 0 }, null);
                 // The false argument makes this a binary, case-sensitive comparison.
-                if (Operators.CompareString(summary3.name, pair.name, false) == 0)
+                if (Operators.CompareString(datastoreSummary.name, pair.name, false) == 0)
                 {
                     ListViewItem item = this.lvDatastores.Items.Add(pair.name);
                     // Capacity and free space arrive in bytes and are shown in gigabytes with two
                     // decimals.
-                    item.SubItems.Add(Conversions.ToString(Math.Round(summary3.capacity / 1024.0 / 1024.0 / 1024.0, 2)) + " GB");
-                    item.SubItems.Add(Conversions.ToString(Math.Round(summary3.freeSpace / 1024.0 / 1024.0 / 1024.0, 2)) + " GB");
+                    item.SubItems.Add(Conversions.ToString(Math.Round(datastoreSummary.capacity / 1024.0 / 1024.0 / 1024.0, 2)) + " GB");
+                    item.SubItems.Add(Conversions.ToString(Math.Round(datastoreSummary.freeSpace / 1024.0 / 1024.0 / 1024.0, 2)) + " GB");
                     item = null;
                 }
-                num5++;
+                datastoreIndex++;
             }
             index++;
         }
@@ -1709,15 +1693,15 @@ namespace GaltaVio
         if (result == DialogResult.OK)
         {
             this.VimClient.CreateServiceRef("ServiceInstance");
-            bool flag = this.VimClient.Connect(MyProject.Forms.dlgLogin.cmbServername.Text, MyProject.Forms.dlgLogin.dfUsername.Text, MyProject.Forms.dlgLogin.dfPassword.Text, Conversions.ToInteger(MyProject.Forms.dlgLogin.dfPort.Text));
+            bool connected = this.VimClient.Connect(MyProject.Forms.dlgLogin.cmbServername.Text, MyProject.Forms.dlgLogin.dfUsername.Text, MyProject.Forms.dlgLogin.dfPassword.Text, Conversions.ToInteger(MyProject.Forms.dlgLogin.dfPort.Text));
             // An exact ordinal match on "4.0" refuses the connection. Any other version string,
             // such as "4.1", takes the connected branch.
-            if (flag && (Operators.CompareString(this.VimClient.returnConnectParam().apiVersion.ToString(), "4.0", false) == 0))
+            if (connected && (Operators.CompareString(this.VimClient.returnConnectParam().apiVersion.ToString(), "4.0", false) == 0))
             {
                 MessageBox.Show("EvteTo vSphere are not supportet in the Moment", "Error", MessageBoxButtons.OK);
                 this.VimClient.Disconnect();
             }
-            else if (flag)
+            else if (connected)
             {
                 this.TSStatus.Text = "Connected to " + MyProject.Forms.dlgLogin.cmbServername.Text + " " + this.VimClient.returnConnectParam().fullName.ToString();
                 this.MenuItemLogin.Enabled = false;
@@ -1801,7 +1785,7 @@ namespace GaltaVio
         this.treeroot = this.TreeView1.Nodes.Add("Snapshots on " + MyProject.Forms.dlgLogin.cmbServername.Text);
         object objectValue = RuntimeHelpers.GetObjectValue(this.VimClient.GetAllVMObjects());
         ObjectContent content = new ObjectContent();
-        int num = 0;
+        int vmCount = 0;
         VirtualMachineConfigInfo info = new VirtualMachineConfigInfo();
         VirtualMachineSnapshotInfo info2 = new VirtualMachineSnapshotInfo();
         string text = "";
@@ -1827,7 +1811,7 @@ namespace GaltaVio
                 }
                 if (!object.ReferenceEquals(info2, null))
                 {
-                    num++;
+                    vmCount++;
                     this.SnapshotVmsnode = this.treeroot.Nodes.Add(text);
                 }
             }
@@ -1840,14 +1824,14 @@ namespace GaltaVio
             }
         }
         // The count equals the number of VM nodes added above.
-        this.dfvmCount.Text = Conversions.ToString(num);
+        this.dfvmCount.Text = Conversions.ToString(vmCount);
         Cursor.Current = Cursors.Default;
         return objectValue;
     }
 
     private int getUsedHarddisk(VirtualMachineConfigInfo vmconfig)
     {
-        int num = 0;
+        int capacityInKB = 0;
         VirtualDevice[] device = vmconfig.hardware.device;
         for (int i = 0; i < device.Length; i++)
         {
@@ -1858,10 +1842,10 @@ namespace GaltaVio
                 // The checked cast throws OverflowException once the total passes int.MaxValue KB
                 // (about 2 TB). For example, two disks of 1073741824 KB add up to 2147483648,
                 // which is one more than the limit.
-                num = checked((int)(num + disk.capacityInKB));
+                capacityInKB = checked((int)(capacityInKB + disk.capacityInKB));
             }
         }
-        return num;
+        return capacityInKB;
     }
 
     private void ConnectionToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1910,21 +1894,17 @@ namespace GaltaVio
     private string[] getsnapshotFilesize(ManagedObjectReference Ssnapshot)
     {
         List<VirtualDisk>.Enumerator enumerator = new List<VirtualDisk>.Enumerator();
-        string str = "";
+        string fileNames = "";
         ManagedObjectReference browser;
         ManagedObjectReference dsMor;
         DynamicProperty dynamicProperty = new DynamicProperty();
-        double num = 0.0;
-        VirtualDeviceFileBackingInfo backing = new VirtualDeviceFileBackingInfo();
-        VirtualDiskFlatVer2BackingInfo info2 = new VirtualDiskFlatVer2BackingInfo();
+        double sizeBytes = 0.0;
+        VirtualDiskFlatVer2BackingInfo backing = new VirtualDiskFlatVer2BackingInfo();
         string filename = "";
-        string str3 = "";
         string searchFile = "";
-        dynamicProperty = new DynamicProperty();
         string searchPath = "";
         string searchString = "";
         HostDatastoreBrowserSearchResults objectContent = new HostDatastoreBrowserSearchResults();
-        string[] strArray = new string[] { "" };
         try
         {
             enumerator = this.VimClient.getSnapshotHarddisks(Ssnapshot).GetEnumerator();
@@ -1933,8 +1913,8 @@ namespace GaltaVio
                 VirtualDisk current = enumerator.Current;
                 // The cast throws InvalidCastException if a disk's backing is not
                 // VirtualDiskFlatVer2BackingInfo.
-                info2 = (VirtualDiskFlatVer2BackingInfo)current.backing;
-                filename = info2.fileName;
+                backing = (VirtualDiskFlatVer2BackingInfo)current.backing;
+                filename = backing.fileName;
                 // The disk file name has the form "[datastore] folder/file". For "[ds1]
                 // vm1/vm1-000001.vmdk" this gives searchPath "ds1", searchString "vm1" and
                 // searchFile "vm1-000001.vmdk". The splits expect exactly one space, between the
@@ -1945,7 +1925,7 @@ namespace GaltaVio
                 searchString = Strings.Split(Strings.Split(filename, " ", -1, CompareMethod.Binary)[1], "/", -1, CompareMethod.Binary)[0];
                 // The part after the last '/' is the file name searched for and reported.
                 searchFile = Strings.Split(filename, "/", -1, CompareMethod.Binary)[Strings.Split(filename, "/", -1, CompareMethod.Binary).Length - 1];
-                browser = info2.datastore;
+                browser = backing.datastore;
                 dsMor = this.VimClient.getDatastoreHostbrowser(browser);
                 dynamicProperty = this.VimClient.SearchDatastore(dsMor, searchPath, searchString, searchFile);
                 // A null search result leaves that disk out of both the size and the name list.
@@ -1953,9 +1933,9 @@ namespace GaltaVio
                 {
                     objectContent = (HostDatastoreBrowserSearchResults)dynamicProperty.val;
                     // Only the first matching file's size is added for each disk.
-                    num += objectContent.file[0].fileSize;
+                    sizeBytes += objectContent.file[0].fileSize;
                     // The list always starts with a comma, e.g. ",a.vmdk,b.vmdk".
-                    str = str + "," + searchFile;
+                    fileNames = fileNames + "," + searchFile;
                 }
             }
         }
@@ -1964,20 +1944,15 @@ namespace GaltaVio
             // The List enumerator is a struct and is disposed here, even if a search throws.
             enumerator.Dispose();
         }
-        strArray = new string[] { str, num.ToString() };
-        num = Math.Round((double)((num / 1024.0) / 1024.0) / 1024.0, 2);
-        return strArray;
+        return new string[] { fileNames, sizeBytes.ToString() };
     }
 
     private void InsertSnapshot2View(VirtualMachineSnapshotInfo RootSnapshot, VirtualMachineSnapshotTree SnapshotTree, string parrentsnapshotname)
     {
-        long num = DateAndTime.DateDiff(DateInterval.Day, SnapshotTree.createTime.Date, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
-        string str = "";
-        double num2 = 0.0;
-        string str2 = this.VimClient.getsnapshotDirectory(SnapshotTree.snapshot);
-        str = "";
-        num2 = Conversions.ToDouble(this.getsnapshotFilesize(SnapshotTree.snapshot)[1]);
-        str = this.getsnapshotFilesize(SnapshotTree.snapshot)[0];
+        long ageDays = DateAndTime.DateDiff(DateInterval.Day, SnapshotTree.createTime.Date, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
+        string snapshotDirectory = this.VimClient.getsnapshotDirectory(SnapshotTree.snapshot);
+        double sizeBytes = Conversions.ToDouble(this.getsnapshotFilesize(SnapshotTree.snapshot)[1]);
+        string fileNames = this.getsnapshotFilesize(SnapshotTree.snapshot)[0];
         ListViewItem item = this.lvSnapshots.Items.Add(SnapshotTree.snapshot.Value.ToString());
         // The row of the VM's current snapshot is green and all others are white.
         // UseItemStyleForSubItems applies the row colour to every column.
@@ -1994,12 +1969,12 @@ namespace GaltaVio
         item.SubItems.Add(parrentsnapshotname);
         item.SubItems.Add(SnapshotTree.name.ToString());
         item.SubItems.Add(SnapshotTree.createTime.ToShortDateString() + " " + SnapshotTree.createTime.ToShortTimeString());
-        item.SubItems.Add(Conversions.ToString(num));
+        item.SubItems.Add(Conversions.ToString(ageDays));
         item.SubItems.Add(SnapshotTree.state.ToString());
-        item.SubItems.Add(str2);
+        item.SubItems.Add(snapshotDirectory);
         item.SubItems.Add(SnapshotTree.description.ToString());
-        item.SubItems.Add(str);
-        item.SubItems.Add(num2.ToString() + " GB");
+        item.SubItems.Add(fileNames);
+        item.SubItems.Add(sizeBytes.ToString() + " GB");
         item = null;
     }
 
