@@ -39,7 +39,7 @@ namespace Managed2Unmanaged
 
             // Accepts the null that ManagedToNativeAnsiString returns for a null string, so
             // callers can free unconditionally.
-            if (strNative == (byte*)(null))
+            if (strNative == null)
                 return;
 
             Marshal.FreeCoTaskMem((IntPtr)strNative);
@@ -58,7 +58,7 @@ namespace Managed2Unmanaged
 
             // A null pointer gives null rather than the empty string assigned just above, so
             // callers can tell "no string" from "empty string".
-            if (strNative == (byte*)(null))
+            if (strNative == null)
                 return(null);
 
             strCLR = Marshal.PtrToStringAnsi((IntPtr)strNative);
@@ -75,7 +75,7 @@ namespace Managed2Unmanaged
 
             strCLR = String.Empty;
 
-            if (strNative == (byte*)(null))
+            if (strNative == null)
                 return (null);
 
             // Reads exactly iCount bytes and does not stop at an embedded null terminator; the
@@ -122,7 +122,7 @@ namespace Managed2Unmanaged
 
             // Null maps to null, matching the other overloads, and is logged as a normal log entry
             // rather than a verbose one.
-            if (strNative == (byte*)(null))
+            if (strNative == null)
             {
                 LogUtility.WriteLog("NativeToManagedString returned because null");
                 return (null);
