@@ -1196,9 +1196,9 @@ namespace IxdeLix.VIClient
 			Console.Out.WriteLine("Folgende Datacenters sind verfügbar:");
 			foreach (ObjectContent oC in (object[])objResult)
 			{
-			    Console.Out.Write(((object)oC.propSet[0].val).ToString());
+			    Console.Out.Write(oC.propSet[0].val.ToString());
 			    string InvPath = this.DisplayMgtObjPath(oC.obj);
-			    Console.Out.WriteLine("  Pfad: " + InvPath + ((object)oC.propSet[0].val).ToString());
+			    Console.Out.WriteLine("  Pfad: " + InvPath + oC.propSet[0].val.ToString());
 			}
 			    
 			return null;
