@@ -11,19 +11,19 @@ namespace App.Impersonation
     internal static class Helpers
     {
         /// <summary>True when run by the probe (no console).</summary>
-        internal static bool fh()
+        internal static bool IsConsoleHidden()
         {
             return Globals.RunByService();
         }
 
         /// <summary>Resolves a "passhash" argument.</summary>
-        internal static string fh(string value)
+        internal static string ResolveEncryptedValue(string value)
         {
             return Globals.FormatString(value);
         }
 
         /// <summary>True when the host (with or without leading backslashes) is this computer.</summary>
-        internal static bool ur(string host)
+        internal static bool IsLocalHost(string host)
         {
             return Globals.IsLocalIpAddress(host);
         }
@@ -32,11 +32,11 @@ namespace App.Impersonation
         /// Writes the error as result XML and logs it; exit code 9 (custom error), and the process
         /// ends unless keepRunning is set. Interactive runs wait for a key first.
         /// </summary>
-        internal static void fg(Exception exception, ResultWriter writer, bool keepRunning)
+        internal static void ReportException(Exception exception, ResultWriter writer, bool keepRunning)
         {
-            writer.ee(exception.Message, false);
+            writer.WriteLine(exception.Message, false);
             new XMLReturn().WriteError(exception.Message);
-            if (!fh())
+            if (!IsConsoleHidden())
             {
                 Console.WriteLine();
                 Console.WriteLine("Press any key to continue.");
@@ -50,7 +50,7 @@ namespace App.Impersonation
         }
 
         /// <summary>The usage (title, help lines, explanation) through the shared help of 051.</summary>
-        internal static void fg(string title, List<string> lines, ResultWriter writer, string explanation, bool showExtraButton)
+        internal static void ShowErrorForm(string title, List<string> lines, ResultWriter writer, string explanation, bool showExtraButton)
         {
             Globals.ShowHelp(title, lines, explanation);
         }

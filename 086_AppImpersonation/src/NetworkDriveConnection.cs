@@ -64,7 +64,7 @@ namespace App.Impersonation
                 // EndImpersonation from reverting an impersonation that never started.
                 impersonator = null;
                 if (!silent) { Console.WriteLine(ex.Message.Trim()); }
-                if (!silent) { Console.WriteLine(StringTable.sj(1900408700)); }
+                if (!silent) { Console.WriteLine(StringTable.GetString(1900408700)); }
                 NetResource wn = default(NetResource);
                 wn.scope = 2;
                 wn.resourceType = 1;
@@ -83,7 +83,7 @@ namespace App.Impersonation
                 {
                     msgTxt += new System.ComponentModel.Win32Exception(System.Runtime.InteropServices.Marshal.GetLastWin32Error()).Message;
                     if (!silent) { Console.WriteLine(msgTxt); }
-                    msgTxt = string.Format(StringTable.sj(1900408665), ex.Message, msgTxt);
+                    msgTxt = string.Format(StringTable.GetString(1900408665), ex.Message, msgTxt);
                     throw new Exception(msgTxt);
                 }
                 // Set only after the call succeeds, so Disconnect cancels only a connection this
@@ -96,7 +96,7 @@ namespace App.Impersonation
         {
             if (connected)
             {
-                if (!silent) { Console.WriteLine(StringTable.sj(1900408752)); }
+                if (!silent) { Console.WriteLine(StringTable.GetString(1900408752)); }
                 WNetCancelConnection2(ref shareName, 1, 2);
             }
             // Runs even when no connection was added. It does nothing when impersonation was
@@ -112,7 +112,7 @@ namespace App.Impersonation
             // failed impersonation.
             if (userName.Trim().Length > 0)
             {
-                if (!silent) { Console.WriteLine(StringTable.sj(1900408720)); }
+                if (!silent) { Console.WriteLine(StringTable.GetString(1900408720)); }
                 impersonator = new Impersonator(userName, password);
                 impersonator.Impersonate();
             }
@@ -121,7 +121,7 @@ namespace App.Impersonation
         {
             if ((impersonator != null))
             {
-                if (!silent) { Console.WriteLine(StringTable.sj(1900408818)); }
+                if (!silent) { Console.WriteLine(StringTable.GetString(1900408818)); }
                 impersonator.Revert();
             }
         }

@@ -17,7 +17,7 @@ namespace App.Impersonation
         {
             if (object.ReferenceEquals(resourceMan, null))
             {
-                ResourceManager resourceManager1 = new ResourceManager(StringTable.sj(1900410241), typeof(ResourceStrings).Assembly);
+                ResourceManager resourceManager1 = new ResourceManager(StringTable.GetString(1900410241), typeof(ResourceStrings).Assembly);
                 resourceMan = resourceManager1;
             }
             return resourceMan;

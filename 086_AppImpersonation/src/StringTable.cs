@@ -4,14 +4,9 @@ namespace App.Impersonation
 {
     public static class StringTable
     {
-        public static string sj(int id)
-        {
-            return null;
-        }
-
         public static string GetString(int id)
         {
-            return sj(id);
+            return null;
         }
     }
 }

@@ -73,19 +73,19 @@ namespace App.Impersonation
         /// Adds a channel. The arguments after speedTime (mode, display and source fields) are the
         /// defaults in every call of this build and are not written.
         /// </summary>
-        internal void jr(string name, string value, bool isInteger, ReportUnit unit, string customUnit, ReportMode volumeSize, ReportFlag speedSize, ReportScope speedTime, ReportPosition mode, ReportColor color, ReportAlignment alignment, ReportStyle style, ReportPriority resetMode, string label, int priority, ReportLevel level, string sourceId, string sourceType, string sourceGroup, string sourceName, string tag, string description)
+        internal void AddEntry(string name, string value, bool isInteger, ReportUnit unit, string customUnit, ReportMode volumeSize, ReportFlag speedSize, ReportScope speedTime, ReportPosition mode, ReportColor color, ReportAlignment alignment, ReportStyle style, ReportPriority resetMode, string label, int priority, ReportLevel level, string sourceId, string sourceType, string sourceGroup, string sourceName, string tag, string description)
         {
             result.AddValue(name, value, isInteger, (XMLReturn.eUnit)unit, customUnit, (XMLReturn.eVolumeSize)volumeSize, (XMLReturn.eSpeedSize)speedSize, (XMLReturn.eSpeedTime)speedTime);
         }
 
         /// <summary>Sets the result's text.</summary>
-        internal void jr(string text)
+        internal void SetStatus(string text)
         {
             result.SetText(text);
         }
 
         /// <summary>Prints the result XML and ends the process (exit code 0).</summary>
-        internal void ve()
+        internal void WriteAndExit()
         {
             result.WriteValues();
         }

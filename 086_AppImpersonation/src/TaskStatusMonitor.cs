@@ -16,14 +16,14 @@ namespace App.Impersonation
         /// Static fields initialise in textual order, so the helpers call runs before the writer
         /// and reporter below are built.
         /// </summary>
-        private static bool helpersReady = Helpers.fh();
+        private static bool helpersReady = Helpers.IsConsoleHidden();
         private static ResultWriter writer = new ResultWriter();
         /// <summary>
         /// Must stay after the writer field, since the reporter is handed that writer instance at
         /// construction.
         /// </summary>
         private static TaskReporter reporter = new TaskReporter(writer);
-        private static string serviceName = StringTable.sj(1900408798);
+        private static string serviceName = StringTable.GetString(1900408798);
         private static string userName = string.Empty;
         private static string password = string.Empty;
         private static string serverPath = string.Empty;
@@ -31,7 +31,7 @@ namespace App.Impersonation
         /// Used only in not-found messages; the server switch overwrites it with the value exactly
         /// as typed, without the prefix added to serverPath.
         /// </summary>
-        private static string serverName = StringTable.sj(1900406817);
+        private static string serverName = StringTable.GetString(1900406817);
         private static string taskPath = string.Empty;
         private static int localMajorVersion = 0;
         private static int remoteMajorVersion = 0;
@@ -77,9 +77,9 @@ namespace App.Impersonation
             catch (Exception ex)
             {
                 // Every failure, including usage errors and task-not-found, ends here and goes to
-                // Helpers.fg with the writer.
+                // Helpers.ReportException with the writer.
                 Log(string.Empty, true);
-                Helpers.fg(ex, writer, false);
+                Helpers.ReportException(ex, writer, false);
             }
             finally
             {
@@ -109,11 +109,11 @@ namespace App.Impersonation
                 // Two-character switches take no value; any other length is ignored here.
                 if (arg.Length == 2)
                 {
-                    if (arg == StringTable.sj(1900406833))
+                    if (arg == StringTable.GetString(1900406833))
                     {
                         listAll = true;
                     }
-                    else if (arg == StringTable.sj(1900406792))
+                    else if (arg == StringTable.GetString(1900406792))
                     {
                         includeHidden = true;
                     }
@@ -126,22 +126,22 @@ namespace App.Impersonation
                 {
                     string prefix = arg.Substring(0, 3);
 
-                    if (prefix == StringTable.sj(1900406791) || prefix == StringTable.sj(1900406813))
+                    if (prefix == StringTable.GetString(1900406791) || prefix == StringTable.GetString(1900406813))
                     {
                         userName = arg.Substring(3);
                     }
-                    else if (prefix == StringTable.sj(1900406891) || prefix == StringTable.sj(1900406881))
+                    else if (prefix == StringTable.GetString(1900406891) || prefix == StringTable.GetString(1900406881))
                     {
                         password = arg.Substring(3);
                     }
-                    else if (prefix == StringTable.sj(1900406911) || prefix == StringTable.sj(1900406901))
+                    else if (prefix == StringTable.GetString(1900406911) || prefix == StringTable.GetString(1900406901))
                     {
                         serverPath = arg.Substring(3);
                         // serverPath is normalised below, while serverName keeps the raw text for
                         // messages.
                         serverName = arg.Substring(3);
                     }
-                    else if (prefix == StringTable.sj(1900406851) || prefix == StringTable.sj(1900406873))
+                    else if (prefix == StringTable.GetString(1900406851) || prefix == StringTable.GetString(1900406873))
                     {
                         taskPath = arg.Substring(3);
                     }
@@ -151,7 +151,7 @@ namespace App.Impersonation
                 {
                     string longPrefix = arg.Substring(0, 4);
 
-                    if (longPrefix == StringTable.sj(1900406871) || longPrefix == StringTable.sj(1900406956))
+                    if (longPrefix == StringTable.GetString(1900406871) || longPrefix == StringTable.GetString(1900406956))
                     {
                         // A later occurrence replaces the list rather than merging. Split keeps
                         // empty entries, so "1,,2" gives "1", "", "2".
@@ -161,9 +161,9 @@ namespace App.Impersonation
                 }
             }
 
-            // Runs before the password is passed through Helpers.fh, so it receives the password
-            // as typed.
-            writer.ee(args, new string[] { userName, password });
+            // Runs before the password is passed through Helpers.ResolveEncryptedValue, so it
+            // receives the password as typed.
+            writer.WriteReport(args, new string[] { userName, password });
 
             //-----------------------------------------------------------------------------
             // Verify the information we have been supplied.
@@ -175,16 +175,16 @@ namespace App.Impersonation
 
             // Runs after validation, so the Impersonator and the WMI connection both get the
             // transformed password.
-            password = Helpers.fh(password);
+            password = Helpers.ResolveEncryptedValue(password);
 
             // Every leading occurrence is stripped so the prefix added next appears exactly once,
             // however many the user typed.
-            while (serverPath.StartsWith(StringTable.sj(1900405891)))
+            while (serverPath.StartsWith(StringTable.GetString(1900405891)))
             {
                 serverPath = serverPath.Substring(1);
             }
 
-            serverPath = StringTable.sj(1900404964) + serverPath;
+            serverPath = StringTable.GetString(1900404964) + serverPath;
         }
 
         //-----------------------------------------------------------------------------
@@ -196,40 +196,41 @@ namespace App.Impersonation
             // messages.
             if (detail)
             {
-                writer.ee(message, !listAll);
+                writer.WriteLine(message, !listAll);
             }
             else
             {
-                writer.ef(message, !listAll);
+                writer.Write(message, !listAll);
             }
         }
 
         private static void CheckServiceRunning()
         {
-            // Skipped when no server name follows the prefix, or when Helpers.ur accepts the path.
-            if (serverPath != StringTable.sj(1900404964) && !Helpers.ur(serverPath))
+            // Skipped when no server name follows the prefix, or when Helpers.IsLocalHost accepts the
+            // path.
+            if (serverPath != StringTable.GetString(1900404964) && !Helpers.IsLocalHost(serverPath))
             {
-                Log(StringTable.sj(1900406969), true);
+                Log(StringTable.GetString(1900406969), true);
 
                 // Replace removes every occurrence of the prefix, not only the leading one.
-                ServiceController service = new ServiceController(serviceName, serverPath.Replace(StringTable.sj(1900404964), string.Empty));
+                ServiceController service = new ServiceController(serviceName, serverPath.Replace(StringTable.GetString(1900404964), string.Empty));
 
                 if (service.Status != ServiceControllerStatus.Running)
                 {
-                    throw new ApplicationException(string.Format(StringTable.sj(1900407022), service.Status.ToString()));
+                    throw new ApplicationException(string.Format(StringTable.GetString(1900407022), service.Status.ToString()));
                 }
 
-                Log(StringTable.sj(1900406996), true);
+                Log(StringTable.GetString(1900406996), true);
             }
         }
 
         private static void CheckTask()
         {
-            Log(StringTable.sj(1900407042), false);
+            Log(StringTable.GetString(1900407042), false);
             localMajorVersion = Environment.OSVersion.Version.Major;
             Log(localMajorVersion.ToString(), true);
 
-            Log(StringTable.sj(1900407167), false);
+            Log(StringTable.GetString(1900407167), false);
             remoteMajorVersion = GetRemoteMajorVersion();
             Log(remoteMajorVersion.ToString(), true);
 
@@ -244,11 +245,11 @@ namespace App.Impersonation
                 }
                 else if (remoteMajorVersion > 5)
                 {
-                    throw new Exception(StringTable.sj(1900407211));
+                    throw new Exception(StringTable.GetString(1900407211));
                 }
                 else
                 {
-                    throw new Exception(StringTable.sj(1900407291));
+                    throw new Exception(StringTable.GetString(1900407291));
                 }
             }
             else if (localMajorVersion > 5)
@@ -263,12 +264,12 @@ namespace App.Impersonation
                 }
                 else
                 {
-                    throw new Exception(StringTable.sj(1900407291));
+                    throw new Exception(StringTable.GetString(1900407291));
                 }
             }
             else
             {
-                throw new Exception(StringTable.sj(1900407257));
+                throw new Exception(StringTable.GetString(1900407257));
             }
         }
 
@@ -289,7 +290,7 @@ namespace App.Impersonation
 
             // Credentials are attached only when a user name was given; otherwise the current,
             // possibly impersonated, identity is used.
-            ManagementScope scope = new ManagementScope(serverPath + StringTable.sj(1900407352), options);
+            ManagementScope scope = new ManagementScope(serverPath + StringTable.GetString(1900407352), options);
 
             try
             {
@@ -299,11 +300,11 @@ namespace App.Impersonation
             {
                 // If connecting with explicit credentials fails, one retry is made without them; a
                 // second failure propagates to Execute.
-                scope = new ManagementScope(serverPath + StringTable.sj(1900407352));
+                scope = new ManagementScope(serverPath + StringTable.GetString(1900407352));
                 scope.Connect();
             }
 
-            ObjectQuery query = new ObjectQuery(StringTable.sj(1900407310));
+            ObjectQuery query = new ObjectQuery(StringTable.GetString(1900407310));
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
             string caption = string.Empty;
             string version = string.Empty;
@@ -311,8 +312,8 @@ namespace App.Impersonation
             // If several objects come back, the last one wins.
             foreach (ManagementObject operatingSystem in searcher.Get())
             {
-                caption = Conversions.ToString(operatingSystem[StringTable.sj(1900407396)]).Split('|')[0].Trim();
-                version = Conversions.ToString(operatingSystem[StringTable.sj(1900407409)]);
+                caption = Conversions.ToString(operatingSystem[StringTable.GetString(1900407396)]).Split('|')[0].Trim();
+                version = Conversions.ToString(operatingSystem[StringTable.GetString(1900407409)]);
             }
 
             // Only the part before the first dot is kept, e.g. "6.1.7601" gives 6 and "10.0.19045"
@@ -336,13 +337,13 @@ namespace App.Impersonation
 
         private static void CheckTaskVersion2()
         {
-            Log(StringTable.sj(1900407363), true);
+            Log(StringTable.GetString(1900407363), true);
 
             TaskSchedulerClass scheduler = new TaskSchedulerClass();
 
             // Setting the static field to null makes Connect target the local machine; serverPath
             // stays null afterwards.
-            if (serverPath == StringTable.sj(1900404964) || Helpers.ur(serverPath))
+            if (serverPath == StringTable.GetString(1900404964) || Helpers.IsLocalHost(serverPath))
             {
                 serverPath = null;
             }
@@ -386,12 +387,12 @@ namespace App.Impersonation
                 {
                     foreach (IRegisteredTask task in collection)
                     {
-                        names.Add(task.Path.Replace(StringTable.sj(1900405638), StringTable.sj(1900407469)));
+                        names.Add(task.Path.Replace(StringTable.GetString(1900405638), StringTable.GetString(1900407469)));
                     }
                 }
 
-                writer.ee(StringTable.sj(1900406738), false);
-                Console.WriteLine(string.Join(StringTable.sj(1900405638), names.ToArray()));
+                writer.WriteLine(StringTable.GetString(1900406738), false);
+                Console.WriteLine(string.Join(StringTable.GetString(1900405638), names.ToArray()));
             }
             else
             {
@@ -413,7 +414,7 @@ namespace App.Impersonation
 
                 if (found == null)
                 {
-                    throw new ApplicationException(string.Format(StringTable.sj(1900407460), taskPath, serverName));
+                    throw new ApplicationException(string.Format(StringTable.GetString(1900407460), taskPath, serverName));
                 }
 
                 string error = string.Empty;
@@ -453,24 +454,24 @@ namespace App.Impersonation
                 }
                 catch (Exception)
                 {
-                    secondsSinceRun = StringTable.sj(1900407452);
+                    secondsSinceRun = StringTable.GetString(1900407452);
                 }
 
                 if (!found.Enabled && lastResult != -1)
                 {
-                    lastResult = Convert.ToInt32(StringTable.sj(1900407531), 16);
-                    reporter.jr(StringTable.sj(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(StringTable.sj(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(StringTable.sj(1900407490));
-                    reporter.ve();
+                    lastResult = Convert.ToInt32(StringTable.GetString(1900407531), 16);
+                    reporter.AddEntry(StringTable.GetString(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.AddEntry(StringTable.GetString(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.SetStatus(StringTable.GetString(1900407490));
+                    reporter.WriteAndExit();
                 }
                 else if (found.LastRunTime.Year < DateTime.Now.Year - 10 && lastResult != -1)
                 {
-                    lastResult = Convert.ToInt32(StringTable.sj(1900407594), 16);
-                    reporter.jr(StringTable.sj(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(StringTable.sj(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(StringTable.sj(1900407590));
-                    reporter.ve();
+                    lastResult = Convert.ToInt32(StringTable.GetString(1900407594), 16);
+                    reporter.AddEntry(StringTable.GetString(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.AddEntry(StringTable.GetString(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.SetStatus(StringTable.GetString(1900407590));
+                    reporter.WriteAndExit();
                 }
                 else
                 {
@@ -480,24 +481,24 @@ namespace App.Impersonation
                         throw new ApplicationException(error);
                     }
 
-                    reporter.jr(StringTable.sj(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(StringTable.sj(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.AddEntry(StringTable.GetString(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.AddEntry(StringTable.GetString(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
                     // Integer division truncates: 3599 seconds reports 59 minutes.
-                    reporter.jr(string.Format(StringTable.sj(1900407554), checked((int)(Conversions.ToLong(secondsSinceRun) / 60L))));
-                    reporter.ve();
+                    reporter.SetStatus(string.Format(StringTable.GetString(1900407554), checked((int)(Conversions.ToLong(secondsSinceRun) / 60L))));
+                    reporter.WriteAndExit();
                 }
             }
         }
 
         private static void CheckTaskVersion1()
         {
-            Log(StringTable.sj(1900407650), true);
+            Log(StringTable.GetString(1900407650), true);
 
             TaskCollection scheduledTasks = new TaskCollection();
 
             // The enumerator is pointed at a remote server only when a server name follows the
-            // prefix and Helpers.ur rejects the path.
-            if (serverPath != StringTable.sj(1900404964) && !Helpers.ur(serverPath))
+            // prefix and Helpers.IsLocalHost rejects the path.
+            if (serverPath != StringTable.GetString(1900404964) && !Helpers.IsLocalHost(serverPath))
             {
                 scheduledTasks.TargetComputer = serverPath;
             }
@@ -509,11 +510,11 @@ namespace App.Impersonation
                 foreach (object item in scheduledTasks)
                 {
                     string name = Conversions.ToString(item);
-                    names.Add(name.Replace(StringTable.sj(1900407628), string.Empty).Replace(StringTable.sj(1900405638), StringTable.sj(1900407469)));
+                    names.Add(name.Replace(StringTable.GetString(1900407628), string.Empty).Replace(StringTable.GetString(1900405638), StringTable.GetString(1900407469)));
                 }
 
-                writer.ee(StringTable.sj(1900406738), false);
-                Console.WriteLine(string.Join(StringTable.sj(1900405638), names.ToArray()));
+                writer.WriteLine(StringTable.GetString(1900406738), false);
+                Console.WriteLine(string.Join(StringTable.GetString(1900405638), names.ToArray()));
             }
             else
             {
@@ -521,12 +522,12 @@ namespace App.Impersonation
 
                 // Only one leading character is removed here, unlike the loop applied to
                 // serverPath.
-                if (taskPath.StartsWith(StringTable.sj(1900405891)))
+                if (taskPath.StartsWith(StringTable.GetString(1900405891)))
                 {
                     taskPath = taskPath.Substring(1);
                 }
 
-                Log(StringTable.sj(1900407641), true);
+                Log(StringTable.GetString(1900407641), true);
 
                 string taskName = string.Empty;
 
@@ -536,7 +537,7 @@ namespace App.Impersonation
 
                     // Both sides are lower-cased and have the same substring removed before
                     // comparing, so the match ignores case and that substring.
-                    if (name.ToLower().Replace(StringTable.sj(1900407628), string.Empty) == taskPath.ToLower().Replace(StringTable.sj(1900407628), string.Empty))
+                    if (name.ToLower().Replace(StringTable.GetString(1900407628), string.Empty) == taskPath.ToLower().Replace(StringTable.GetString(1900407628), string.Empty))
                     {
                         found = true;
                         taskName = name;
@@ -546,16 +547,16 @@ namespace App.Impersonation
 
                 if (!found)
                 {
-                    throw new ApplicationException(string.Format(StringTable.sj(1900407460), taskPath, serverName));
+                    throw new ApplicationException(string.Format(StringTable.GetString(1900407460), taskPath, serverName));
                 }
 
-                Log(StringTable.sj(1900407726), true);
+                Log(StringTable.GetString(1900407726), true);
 
                 // The original enumerator name is passed, not the lower-cased form used for
                 // matching.
                 Task task = scheduledTasks[taskName];
 
-                Log(StringTable.sj(1900407741), true);
+                Log(StringTable.GetString(1900407741), true);
 
                 string error = string.Empty;
                 int lastResult = 0;
@@ -589,31 +590,31 @@ namespace App.Impersonation
                 }
                 catch (Exception)
                 {
-                    secondsSinceRun = StringTable.sj(1900407452);
+                    secondsSinceRun = StringTable.GetString(1900407452);
                 }
 
                 if (task == null)
                 {
-                    throw new ApplicationException(string.Format(StringTable.sj(1900407460), taskPath, serverName));
+                    throw new ApplicationException(string.Format(StringTable.GetString(1900407460), taskPath, serverName));
                 }
 
                 // Disabled is tested as a bit of the task's flags, so other flags set alongside it
                 // do not matter.
                 if ((task.Flags & Task.TaskFlags.Disabled) != 0 && lastResult != -1)
                 {
-                    lastResult = Convert.ToInt32(StringTable.sj(1900407531), 16);
-                    reporter.jr(StringTable.sj(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(StringTable.sj(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(StringTable.sj(1900407490));
-                    reporter.ve();
+                    lastResult = Convert.ToInt32(StringTable.GetString(1900407531), 16);
+                    reporter.AddEntry(StringTable.GetString(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.AddEntry(StringTable.GetString(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.SetStatus(StringTable.GetString(1900407490));
+                    reporter.WriteAndExit();
                 }
                 else if (task.LastRunTime.Year < DateTime.Now.Year - 10 && lastResult != -1)
                 {
-                    lastResult = Convert.ToInt32(StringTable.sj(1900407594), 16);
-                    reporter.jr(StringTable.sj(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(StringTable.sj(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(StringTable.sj(1900407590));
-                    reporter.ve();
+                    lastResult = Convert.ToInt32(StringTable.GetString(1900407594), 16);
+                    reporter.AddEntry(StringTable.GetString(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.AddEntry(StringTable.GetString(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.SetStatus(StringTable.GetString(1900407590));
+                    reporter.WriteAndExit();
                 }
                 else
                 {
@@ -622,10 +623,10 @@ namespace App.Impersonation
                         throw new ApplicationException(error);
                     }
 
-                    reporter.jr(StringTable.sj(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(StringTable.sj(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
-                    reporter.jr(string.Format(StringTable.sj(1900407554), checked((int)(Conversions.ToLong(secondsSinceRun) / 60L))));
-                    reporter.ve();
+                    reporter.AddEntry(StringTable.GetString(1900407527), secondsSinceRun, true, TaskReporter.ReportUnit.TimeSeconds, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.AddEntry(StringTable.GetString(1900407537), Conversions.ToString(lastResult), true, TaskReporter.ReportUnit.Count, string.Empty, TaskReporter.ReportMode.notset, TaskReporter.ReportFlag.notset, TaskReporter.ReportScope.notset, TaskReporter.ReportPosition.Absolute, TaskReporter.ReportColor.on, TaskReporter.ReportAlignment.debug, TaskReporter.ReportStyle.none, TaskReporter.ReportPriority.NotSet, string.Empty, 999, TaskReporter.ReportLevel.key, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    reporter.SetStatus(string.Format(StringTable.GetString(1900407554), checked((int)(Conversions.ToLong(secondsSinceRun) / 60L))));
+                    reporter.WriteAndExit();
                 }
 
                 // Reached only when no branch above threw.
@@ -640,15 +641,15 @@ namespace App.Impersonation
         {
             List<string> usageLines = new List<string>();
 
-            usageLines.Add(StringTable.sj(1900407687));
-            usageLines.Add(StringTable.sj(1900407774));
-            usageLines.Add(StringTable.sj(1900409916));
-            usageLines.Add(StringTable.sj(1900409971));
-            usageLines.Add(StringTable.sj(1900410046));
-            usageLines.Add(StringTable.sj(1900410000));
-            usageLines.Add(StringTable.sj(1900410051));
+            usageLines.Add(StringTable.GetString(1900407687));
+            usageLines.Add(StringTable.GetString(1900407774));
+            usageLines.Add(StringTable.GetString(1900409916));
+            usageLines.Add(StringTable.GetString(1900409971));
+            usageLines.Add(StringTable.GetString(1900410046));
+            usageLines.Add(StringTable.GetString(1900410000));
+            usageLines.Add(StringTable.GetString(1900410051));
 
-            Helpers.fg(StringTable.sj(1900410169), usageLines, writer, StringTable.sj(1900410181), false);
+            Helpers.ShowErrorForm(StringTable.GetString(1900410169), usageLines, writer, StringTable.GetString(1900410181), false);
         }
     }
 }

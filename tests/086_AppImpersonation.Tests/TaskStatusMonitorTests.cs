@@ -2,9 +2,9 @@ using System;
 using System.Diagnostics;
 using Xunit;
 
-// 086 started as the probe starts it. Its switch prefixes are hidden strings of the part (StringTable.sj
-// answers null), so no argument is recognised and every job ends at the usage check, reported as the
-// result XML's error with exit code 9.
+// 086 started as the probe starts it. Its switch prefixes are hidden strings of the part
+// (StringTable.GetString answers null), so no argument is recognised and every job ends at the usage
+// check, reported as the result XML's error with exit code 9.
 public class TaskStatusMonitorTests
 {
     [Fact]
