@@ -129,7 +129,7 @@ namespace CustomSensors.Bootstrap
             /// <summary>
             /// Obtiene o establece el identificador del canal (999 si no se indica).
             /// </summary>
-            public int Precision;
+            public int ChannelId;
 
             /// <summary>
             /// Obtiene o establece el valor del canal.
@@ -139,7 +139,7 @@ namespace CustomSensors.Bootstrap
             /// <summary>
             /// Obtiene o establece true si el valor del canal es entero.
             /// </summary>
-            public bool Visible;
+            public bool IsInteger;
 
             /// <summary>
             /// Obtiene o establece el tipo de unidad del canal.
@@ -169,7 +169,7 @@ namespace CustomSensors.Bootstrap
             /// <summary>
             /// Obtiene o establece el modo de notificación de cambios del canal.
             /// </summary>
-            public CountScope Selection;
+            public CountScope NotifyChanged;
 
             /// <summary>
             /// Obtiene o establece el modo del valor del canal (absoluto o diferencia).
@@ -179,22 +179,22 @@ namespace CustomSensors.Bootstrap
             /// <summary>
             /// Obtiene o establece el modo de decimales del valor del canal.
             /// </summary>
-            public DecimalMode Multiplier;
+            public DecimalMode DecimalMode;
 
             /// <summary>
             /// Obtiene o establece el tamaño de volumen del canal.
             /// </summary>
-            public VolumeFactor Divisor;
+            public VolumeFactor VolumeSize;
 
             /// <summary>
             /// Obtiene o establece el tamaño de velocidad del canal.
             /// </summary>
-            public SpeedFactor Rounding;
+            public SpeedFactor SpeedSize;
 
             /// <summary>
             /// Obtiene o establece el fichero de value lookup del canal.
             /// </summary>
-            public string Tag;
+            public string ValueLookup;
 
             /// <summary>
             /// Instancia la clase inicalizando los campos.
@@ -206,20 +206,20 @@ namespace CustomSensors.Bootstrap
                 Name = string.Empty;
                 // 999 is the sentinel that WriteReport checks to skip the customid element, so 999
                 // itself can never be emitted as an id.
-                Precision = 999;
+                ChannelId = 999;
                 Value = string.Empty;
-                Visible = true;
+                IsInteger = true;
                 Kind = MeasureKind.Custom;
                 CustomLabel = string.Empty;
                 Scale = ByteUnit.notset;
                 Unit = BitUnit.notset;
                 TimeBase = TimeUnit.notset;
-                Selection = CountScope.NotSet;
+                NotifyChanged = CountScope.NotSet;
                 Mode = ValueMode.Absolute;
-                Multiplier = DecimalMode.Default;
-                Divisor = VolumeFactor.One;
-                Rounding = SpeedFactor.None;
-                Tag = string.Empty;
+                DecimalMode = DecimalMode.Default;
+                VolumeSize = VolumeFactor.One;
+                SpeedSize = SpeedFactor.None;
+                ValueLookup = string.Empty;
             }
         }
 
@@ -250,7 +250,7 @@ namespace CustomSensors.Bootstrap
         /// Obtiene el nombre del canal indicado de la lista.
         /// </summary>
         /// <param name="index">index de la lista de canales</param>
-        public string GetEntryValue(int index)
+        public string GetEntryName(int index)
         {
             // An index outside 0..Count-1 throws ArgumentOutOfRangeException from the list.
             return entries[index].Name;
@@ -261,7 +261,7 @@ namespace CustomSensors.Bootstrap
         /// </summary>
         /// <param name="index">index de la lista de canales</param>
         /// <param name="name">nombre del canal</param>
-        public void SetEntryValue(int index, string name)
+        public void SetEntryName(int index, string name)
         {
             entries[index].Name = name;
         }
@@ -287,17 +287,17 @@ namespace CustomSensors.Bootstrap
         /// <param name="unit">VolSize del canal</param>
         /// <param name="timeBase">SpeedTime del canal</param>
         /// <param name="mode">Mode del canal</param>
-        /// <param name="multiplier">DecimalMode del canal</param>
-        /// <param name="divisor">VolumeSize del canal</param>
-        /// <param name="rounding">SpeedSize del canal</param>
-        /// <param name="selection">NotifyChanged del canal</param>
-        /// <param name="tag">ValueLookup del canal</param>
-        /// <param name="precision">identificador del canal en TELBETO</param>
-        public void AddEntry(string name, string value, bool isInteger, MeasureKind kind, string customLabel, ByteUnit scale, BitUnit unit, TimeUnit timeBase, ValueMode mode, DecimalMode multiplier, VolumeFactor divisor, SpeedFactor rounding, CountScope selection, string tag, int precision)
+        /// <param name="decimalMode">DecimalMode del canal</param>
+        /// <param name="volumeSize">VolumeSize del canal</param>
+        /// <param name="speedSize">SpeedSize del canal</param>
+        /// <param name="notifyChanged">NotifyChanged del canal</param>
+        /// <param name="valueLookup">ValueLookup del canal</param>
+        /// <param name="channelId">identificador del canal en TELBETO</param>
+        public void AddEntry(string name, string value, bool isInteger, MeasureKind kind, string customLabel, ByteUnit scale, BitUnit unit, TimeUnit timeBase, ValueMode mode, DecimalMode decimalMode, VolumeFactor volumeSize, SpeedFactor speedSize, CountScope notifyChanged, string valueLookup, int channelId)
         {
             ReportEntry entry = new ReportEntry();
             entry.Name = name;
-            entry.Precision = precision;
+            entry.ChannelId = channelId;
             if (isInteger)
             {
                 // Integer values drop every '.' and ',' so grouping separators vanish. For
@@ -313,23 +313,22 @@ namespace CustomSensors.Bootstrap
                 entry.Value = value.Replace(',', '.');
             }
 
-            // Visible carries the isInteger flag. WriteReport writes float 0 when it is true and 1
-            // when it is false.
-            entry.Visible = isInteger;
+            // WriteReport writes float 0 when IsInteger is true and 1 when it is false.
+            entry.IsInteger = isInteger;
             entry.Kind = kind;
             entry.CustomLabel = customLabel;
             entry.Scale = scale;
             entry.Unit = unit;                 
             entry.TimeBase = timeBase;
             entry.Mode = mode;                    
-            entry.Multiplier = multiplier;
-            entry.Divisor = divisor;
-            entry.Rounding = rounding;
-            entry.Selection = selection;
-            entry.Tag = tag;
-            // A non-empty Tag overrides the kind argument and forces Custom, so the unit written
-            // is always "Custom" together with CustomLabel.
-            if (!string.IsNullOrEmpty(entry.Tag))
+            entry.DecimalMode = decimalMode;
+            entry.VolumeSize = volumeSize;
+            entry.SpeedSize = speedSize;
+            entry.NotifyChanged = notifyChanged;
+            entry.ValueLookup = valueLookup;
+            // A non-empty ValueLookup overrides the kind argument and forces Custom, so the unit
+            // written is always "Custom" together with CustomLabel.
+            if (!string.IsNullOrEmpty(entry.ValueLookup))
             {
                 entry.Kind = MeasureKind.Custom;
             }
@@ -413,10 +412,10 @@ namespace CustomSensors.Bootstrap
                     writer.WriteEndElement();
 
                     // The customid element is written only for ids other than the 999 default.
-                    if (entry.Precision != 999)
+                    if (entry.ChannelId != 999)
                     {
                         writer.WriteStartElement("customid");
-                        writer.WriteValue(entry.Precision);
+                        writer.WriteValue(entry.ChannelId);
                         writer.WriteEndElement();
                     }
 
@@ -460,33 +459,33 @@ namespace CustomSensors.Bootstrap
                         writer.WriteValue(entry.Mode.ToString());
                         writer.WriteEndElement();
                     }
-                    if (entry.Multiplier != DecimalMode.Default)
+                    if (entry.DecimalMode != DecimalMode.Default)
                     {
                         writer.WriteStartElement("decimalmode");
                         // decimalmode and volumesize are written as the numeric enum value, not
                         // the name.
-                        writer.WriteValue(((int)entry.Multiplier).ToString());
+                        writer.WriteValue(((int)entry.DecimalMode).ToString());
                         writer.WriteEndElement();
                     }
-                    if (entry.Divisor != VolumeFactor.One)
+                    if (entry.VolumeSize != VolumeFactor.One)
                     {
                         writer.WriteStartElement("volumesize");
-                        writer.WriteValue(((int)entry.Divisor).ToString());
+                        writer.WriteValue(((int)entry.VolumeSize).ToString());
                         writer.WriteEndElement();
                     }
-                    // speedsize is written whenever Rounding is set, so only SpeedFactor.None
+                    // speedsize is written whenever SpeedSize is set, so only SpeedFactor.None
                     // writes no element.
-                    if (entry.Rounding != SpeedFactor.None)
+                    if (entry.SpeedSize != SpeedFactor.None)
                     {
                         writer.WriteStartElement("speedsize");
-                        writer.WriteValue(((int)entry.Rounding).ToString());
+                        writer.WriteValue(((int)entry.SpeedSize).ToString());
                         writer.WriteEndElement();
                     }
 
                     // The float element is always present, with 0 for integer entries and 1
                     // otherwise.
                     writer.WriteStartElement("float");
-                    if (entry.Visible)
+                    if (entry.IsInteger)
                     {
                         writer.WriteValue("0");
                     }
@@ -496,10 +495,10 @@ namespace CustomSensors.Bootstrap
                     }
                     writer.WriteEndElement();
 
-                    if (entry.Selection != CountScope.NotSet)
+                    if (entry.NotifyChanged != CountScope.NotSet)
                     {
                         writer.WriteStartElement("notifychanged");
-                        writer.WriteValue(entry.Selection.ToString());
+                        writer.WriteValue(entry.NotifyChanged.ToString());
                         writer.WriteEndElement();
                     }
 
@@ -514,10 +513,10 @@ namespace CustomSensors.Bootstrap
                     }
                     writer.WriteValue(entry.Value);
                     writer.WriteEndElement();
-                    if (!string.IsNullOrEmpty(entry.Tag))
+                    if (!string.IsNullOrEmpty(entry.ValueLookup))
                     {
                         writer.WriteStartElement("valuelookup");
-                        writer.WriteValue(entry.Tag);
+                        writer.WriteValue(entry.ValueLookup);
                         writer.WriteEndElement();
                     }
 
