@@ -9,7 +9,7 @@ namespace App.Startup
     {
         private static readonly ConsoleApplicationBase application = new ConsoleApplicationBase();
 
-        internal static ConsoleApplicationBase kx()
+        internal static ConsoleApplicationBase GetApplication()
         {
             return application;
         }

@@ -37,19 +37,18 @@ namespace App.Startup
             catch (Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                var lConnectionError = ex;
                 // Once a certificate result has been printed, a later exception is not reported a
                 // second time. This happens when the callback returned false and GetResponse then
                 // failed.
                 if (!mResultShown)
-                    ResultPrinter.ci(lConnectionError, mReport, false);
+                    ResultPrinter.ReportException(ex, mReport, false);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
         }
 
         static void Main2()
         {
-            ReadOnlyCollection<string> lCommandLine = ApplicationContext.kx().CommandLineArgs;
+            ReadOnlyCollection<string> lCommandLine = ApplicationContext.GetApplication().CommandLineArgs;
             if (lCommandLine is null)
             {
                 ShowHelp();
@@ -57,22 +56,22 @@ namespace App.Startup
 
             foreach (var lArg in lCommandLine)
             {
-                if ((lArg.ToLower() ?? "") == (StringDecoder.db(-15090771) ?? ""))
+                if ((lArg.ToLower() ?? "") == (StringDecoder.GetString(-15090771) ?? ""))
                 {
                     mUseSsl3 = true;
                 }
 
-                if ((lArg.ToLower() ?? "") == (StringDecoder.db(-15090791) ?? ""))
+                if ((lArg.ToLower() ?? "") == (StringDecoder.GetString(-15090791) ?? ""))
                 {
                     mUseTls = true;
                 }
 
-                if ((lArg.ToLower() ?? "") == (StringDecoder.db(-15090803) ?? ""))
+                if ((lArg.ToLower() ?? "") == (StringDecoder.GetString(-15090803) ?? ""))
                 {
                     mSkipDomainCheck = true;
                 }
 
-                if ((lArg.ToLower() ?? "") == (StringDecoder.db(-15090796) ?? ""))
+                if ((lArg.ToLower() ?? "") == (StringDecoder.GetString(-15090796) ?? ""))
                 {
                     mSerialOnly = true;
                 }
@@ -84,11 +83,11 @@ namespace App.Startup
                 {
                     var lArgKey = lArg.Substring(0, 3);
 
-                    if ((lArgKey ?? "") == (StringDecoder.db(-15091600) ?? "") | (lArgKey ?? "") == (StringDecoder.db(-15091606) ?? ""))
+                    if ((lArgKey ?? "") == (StringDecoder.GetString(-15091600) ?? "") | (lArgKey ?? "") == (StringDecoder.GetString(-15091606) ?? ""))
                     {
                         mUrl = lArg.Substring(3);
                     }
-                    else if ((lArgKey ?? "") == (StringDecoder.db(-15091612) ?? "") | (lArgKey ?? "") == (StringDecoder.db(-15091618) ?? ""))
+                    else if ((lArgKey ?? "") == (StringDecoder.GetString(-15091612) ?? "") | (lArgKey ?? "") == (StringDecoder.GetString(-15091618) ?? ""))
                     {
                         // On a non-numeric value TryParse writes 0, replacing the default of 10
                         // seconds.
@@ -102,36 +101,36 @@ namespace App.Startup
                     // the prefix keeps its original case.
                     var lArgKey = lArg.ToLower().Substring(0, 4);
 
-                    if ((lArgKey ?? "") == (StringDecoder.db(-15091640) ?? "") | (lArgKey ?? "") == (StringDecoder.db(-15091645) ?? ""))
+                    if ((lArgKey ?? "") == (StringDecoder.GetString(-15091640) ?? "") | (lArgKey ?? "") == (StringDecoder.GetString(-15091645) ?? ""))
                     {
                         mProxyHost = lArg.Substring(4);
                     }
-                    else if ((lArgKey ?? "") == (StringDecoder.db(-15091650) ?? "") | (lArgKey ?? "") == (StringDecoder.db(-15091671) ?? ""))
+                    else if ((lArgKey ?? "") == (StringDecoder.GetString(-15091650) ?? "") | (lArgKey ?? "") == (StringDecoder.GetString(-15091671) ?? ""))
                     {
                         mProxyUser = lArg.Substring(4);
                     }
-                    else if ((lArgKey ?? "") == (StringDecoder.db(-15091676) ?? "") | (lArgKey ?? "") == (StringDecoder.db(-15091681) ?? ""))
+                    else if ((lArgKey ?? "") == (StringDecoder.GetString(-15091676) ?? "") | (lArgKey ?? "") == (StringDecoder.GetString(-15091681) ?? ""))
                     {
                         mProxyPassword = lArg.Substring(4);
                     }
-                    else if ((lArgKey ?? "") == (StringDecoder.db(-15091702) ?? "") | (lArgKey ?? "") == (StringDecoder.db(-15091707) ?? ""))
+                    else if ((lArgKey ?? "") == (StringDecoder.GetString(-15091702) ?? "") | (lArgKey ?? "") == (StringDecoder.GetString(-15091707) ?? ""))
                     {
                         // A port of 0 means none was given. The host-only WebProxy constructor is
                         // then used below.
                         int.TryParse(lArg.Substring(4), out mProxyPort);
                     }
-                    else if ((lArgKey ?? "") == (StringDecoder.db(-15091472) ?? "") | (lArgKey ?? "") == (StringDecoder.db(-15091477) ?? ""))
+                    else if ((lArgKey ?? "") == (StringDecoder.GetString(-15091472) ?? "") | (lArgKey ?? "") == (StringDecoder.GetString(-15091477) ?? ""))
                     {
                         mExpectedSerial = lArg.Substring(4);
                     }
-                    else if ((lArgKey ?? "") == (StringDecoder.db(-15091482) ?? "") | (lArgKey ?? "") == (StringDecoder.db(-15091503) ?? ""))
+                    else if ((lArgKey ?? "") == (StringDecoder.GetString(-15091482) ?? "") | (lArgKey ?? "") == (StringDecoder.GetString(-15091503) ?? ""))
                     {
                         mExpectedThumbprint = lArg.Substring(4);
                     }
                 }
             }
 
-            mReport.cb(lCommandLine, new string[] { mProxyUser, mProxyPassword });
+            mReport.WriteReport(lCommandLine, new string[] { mProxyUser, mProxyPassword });
             if ((mUrl ?? "") == (string.Empty ?? ""))
             {
                 ShowHelp();
@@ -167,7 +166,7 @@ namespace App.Startup
 
                 // When the user equals this value, no credentials are attached to the proxy at
                 // all.
-                if ((mProxyUser.ToLower() ?? "") != (StringDecoder.db(-15091508) ?? ""))
+                if ((mProxyUser.ToLower() ?? "") != (StringDecoder.GetString(-15091508) ?? ""))
                 {
                     // determine credentials
                     if ((mProxyUser ?? "") == (string.Empty ?? ""))
@@ -196,14 +195,14 @@ namespace App.Startup
             }
 
             lWebRequest.KeepAlive = false;
-            lWebRequest.Headers.Add(StringDecoder.db(-15091513), StringDecoder.db(-15091043));
+            lWebRequest.Headers.Add(StringDecoder.GetString(-15091513), StringDecoder.GetString(-15091043));
             // Seconds are converted to milliseconds, so 10 becomes 10000. A value above 2147483
             // overflows, and the checked context throws into Run's handler.
             lWebRequest.Timeout = checked(mTimeout * 1000);
-            lWebRequest.Method = StringDecoder.db(-15091530);
-            lWebRequest.ContentType = StringDecoder.db(-15091552);
-            lWebRequest.Headers.Add(HttpRequestHeader.CacheControl, StringDecoder.db(-15091553));
-            lWebRequest.UserAgent = StringDecoder.db(-15091569);
+            lWebRequest.Method = StringDecoder.GetString(-15091530);
+            lWebRequest.ContentType = StringDecoder.GetString(-15091552);
+            lWebRequest.Headers.Add(HttpRequestHeader.CacheControl, StringDecoder.GetString(-15091553));
+            lWebRequest.UserAgent = StringDecoder.GetString(-15091569);
             // The response itself is never read. The certificate result is produced by
             // ValidateServerCertificate during the TLS handshake, before this call returns.
             lWebRequest.GetResponse();
@@ -212,7 +211,7 @@ namespace App.Startup
             // http address. The exception lets Run report that no certificate was checked.
             if (!mResultShown)
             {
-                throw new Exception(StringDecoder.db(-15091434));
+                throw new Exception(StringDecoder.GetString(-15091434));
             }
         }
 
@@ -231,7 +230,7 @@ namespace App.Startup
                 if (lStatus.Status == X509ChainStatusFlags.Revoked)
                 {
                     mResultShown = true;
-                    ResultPrinter.ci(StringDecoder.db(-15091221), mReport, false, false);
+                    ResultPrinter.ExitWithError(StringDecoder.GetString(-15091221), mReport, false, false);
                     return false;
                 }
             }
@@ -239,27 +238,27 @@ namespace App.Startup
             if (!mSkipDomainCheck)
             {
                 var pDomains = new List<string>();
-                mReport.cb(StringDecoder.db(-15091262), true);
+                mReport.WriteLine(StringDecoder.GetString(-15091262), true);
 
                 // Get common name.
                 var pSubjects = pCert.Subject.Split(',');
                 foreach (var pSubject in pSubjects)
                 {
-                    if (pSubject.Trim().StartsWith(StringDecoder.db(-15091295)))
+                    if (pSubject.Trim().StartsWith(StringDecoder.GetString(-15091295)))
                     {
                         // Only the first matching subject part is used, and its value is the text
                         // between the first and second '='.
                         pDomains.Add(pSubject.Split('=')[1]);
-                        mReport.cb(pSubject.Trim(), true);
+                        mReport.WriteLine(pSubject.Trim(), true);
                         break;
                     }
                 }
 
                 // Get SAN
-                mReport.cb(StringDecoder.db(-15091301), true);
+                mReport.WriteLine(StringDecoder.GetString(-15091301), true);
                 foreach (var pExtension in ((X509Certificate2)pCert).Extensions)
                 {
-                    if ((pExtension.Oid.Value ?? "") == (StringDecoder.db(-15090057) ?? ""))
+                    if ((pExtension.Oid.Value ?? "") == (StringDecoder.GetString(-15090057) ?? ""))
                     {
                         // Extension as ASN encoded data.
                         var lEncodedData = new System.Security.Cryptography.AsnEncodedData(pExtension.Oid, pExtension.RawData);
@@ -270,10 +269,10 @@ namespace App.Startup
                         // Parse each entry.
                         foreach (var lEntry in lFormatedData.Split(','))
                         {
-                            if (lEntry.Contains(StringDecoder.db(-15090073)))
+                            if (lEntry.Contains(StringDecoder.GetString(-15090073)))
                             {
                                 pDomains.Add(lEntry.Split('=')[1]);
-                                mReport.cb(lEntry.Trim(), true);
+                                mReport.WriteLine(lEntry.Trim(), true);
                             }
                         }
 
@@ -282,16 +281,16 @@ namespace App.Startup
                 }
 
                 var lUri = new System.Uri(mUrl);
-                mReport.cb(StringDecoder.db(-15090081) + lUri.Host.ToLower(), true);
+                mReport.WriteLine(StringDecoder.GetString(-15090081) + lUri.Host.ToLower(), true);
 
                 bool lFoundMatch = false;
                 foreach (var PDomain in pDomains)
                 {
                     string lDomain = PDomain;
-                    lDomain = lDomain.Replace(StringDecoder.db(-15090101), "").Replace(StringDecoder.db(-15090108), "").Trim();
+                    lDomain = lDomain.Replace(StringDecoder.GetString(-15090101), "").Replace(StringDecoder.GetString(-15090108), "").Trim();
                     if (lUri.Host.ToLower().EndsWith(lDomain.ToLower()))
                     {
-                        mReport.cb(StringDecoder.db(-15090116) + lDomain, true);
+                        mReport.WriteLine(StringDecoder.GetString(-15090116) + lDomain, true);
                         lFoundMatch = true;
                         break;
                     }
@@ -301,12 +300,12 @@ namespace App.Startup
                 // below.
                 if (!lFoundMatch)
                 {
-                    ResultPrinter.ci(StringDecoder.db(-15090135), mReport, false, false);
+                    ResultPrinter.ExitWithError(StringDecoder.GetString(-15090135), mReport, false, false);
                 }
             }
             else
             {
-                mReport.cb(StringDecoder.db(-15089948), true);
+                mReport.WriteLine(StringDecoder.GetString(-15089948), true);
             }
 
             // get expiration date
@@ -325,7 +324,7 @@ namespace App.Startup
                 // same way.
                 if ((mExpectedSerial ?? "") != (pCert.GetSerialNumberString() ?? ""))
                 {
-                    cWarnings.Add(string.Format(StringDecoder.db(-15089983), pCert.GetSerialNumberString()));
+                    cWarnings.Add(string.Format(StringDecoder.GetString(-15089983), pCert.GetSerialNumberString()));
                 }
             }
 
@@ -335,22 +334,22 @@ namespace App.Startup
                 // value must match that form exactly.
                 if ((mExpectedThumbprint ?? "") != (pCert.GetCertHashString() ?? ""))
                 {
-                    cWarnings.Add(string.Format(StringDecoder.db(-15090022), pCert.GetCertHashString()));
+                    cWarnings.Add(string.Format(StringDecoder.GetString(-15090022), pCert.GetCertHashString()));
                 }
             }
 
             // output
             if (mSerialOnly)
             {
-                ResultPrinter.ci(0, string.Format(StringDecoder.db(-15089808), pCert.GetSerialNumberString(), pCert.GetCertHashString()), ResultPrinter.ResultLevel.ok, false, mReport);
+                ResultPrinter.ExitWithCode(0, string.Format(StringDecoder.GetString(-15089808), pCert.GetSerialNumberString(), pCert.GetCertHashString()), ResultPrinter.ResultLevel.ok, false, mReport);
             }
             else if (cWarnings.Count > 0)
             {
-                ResultPrinter.ci(lDiffDays, string.Join(StringDecoder.db(-15089834), cWarnings.ToArray()), ResultPrinter.ResultLevel.warning, false, mReport);
+                ResultPrinter.ExitWithCode(lDiffDays, string.Join(StringDecoder.GetString(-15089834), cWarnings.ToArray()), ResultPrinter.ResultLevel.warning, false, mReport);
             }
             else
             {
-                ResultPrinter.ci(lDiffDays, string.Format(StringDecoder.db(-15089841), lDiffDays), ResultPrinter.ResultLevel.ok, false, mReport);
+                ResultPrinter.ExitWithCode(lDiffDays, string.Format(StringDecoder.GetString(-15089841), lDiffDays), ResultPrinter.ResultLevel.ok, false, mReport);
             }
 
             mResultShown = true;
@@ -362,17 +361,17 @@ namespace App.Startup
         static void ShowHelp()
         {
             var pContent = new List<string>();
-            pContent.Add(StringDecoder.db(-15089894));
-            pContent.Add(StringDecoder.db(-15089694));
-            pContent.Add(StringDecoder.db(-15089748));
-            pContent.Add(StringDecoder.db(-15090571));
-            pContent.Add(StringDecoder.db(-15090627));
-            pContent.Add(StringDecoder.db(-15090446));
-            pContent.Add(StringDecoder.db(-15090482));
-            pContent.Add(StringDecoder.db(-15090560));
-            pContent.Add(StringDecoder.db(-15090371));
-            pContent.Add(StringDecoder.db(-15090189));
-            ResultPrinter.ci(StringDecoder.db(-15090250), pContent, mReport, StringDecoder.db(-15097274), false);
+            pContent.Add(StringDecoder.GetString(-15089894));
+            pContent.Add(StringDecoder.GetString(-15089694));
+            pContent.Add(StringDecoder.GetString(-15089748));
+            pContent.Add(StringDecoder.GetString(-15090571));
+            pContent.Add(StringDecoder.GetString(-15090627));
+            pContent.Add(StringDecoder.GetString(-15090446));
+            pContent.Add(StringDecoder.GetString(-15090482));
+            pContent.Add(StringDecoder.GetString(-15090560));
+            pContent.Add(StringDecoder.GetString(-15090371));
+            pContent.Add(StringDecoder.GetString(-15090189));
+            ResultPrinter.ShowErrorForm(StringDecoder.GetString(-15090250), pContent, mReport, StringDecoder.GetString(-15097274), false);
         }
     }
 

@@ -11,12 +11,12 @@ namespace App.Startup
         internal readonly PingSweep.ReportWriter Trace = new PingSweep.ReportWriter();
 
         /// <summary>Starts the trace with the command line; maskedValues are hidden in it.</summary>
-        public void cb(ReadOnlyCollection<string> args, string[] maskedValues)
+        public void WriteReport(ReadOnlyCollection<string> args, string[] maskedValues)
         {
             Trace.WriteReport(args, maskedValues);
         }
 
-        public void cb(string text, bool toConsole)
+        public void WriteLine(string text, bool toConsole)
         {
             Trace.WriteLine(text, toConsole);
         }

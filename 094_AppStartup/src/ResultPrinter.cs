@@ -19,26 +19,26 @@ namespace App.Startup
         }
 
         /// <summary>Reports the exception's message as an error (exit code 9).</summary>
-        public static void ci(Exception ex, ReportWriter report, bool keepRunning)
+        public static void ReportException(Exception ex, ReportWriter report, bool keepRunning)
         {
-            ci(ex.Message, report, false, keepRunning);
+            ExitWithError(ex.Message, report, false, keepRunning);
         }
 
         /// <summary>Reports an error (exit code 9); the process goes on only with keepRunning.</summary>
-        public static void ci(string message, ReportWriter report, bool invertOutput, bool keepRunning)
+        public static void ExitWithError(string message, ReportWriter report, bool invertOutput, bool keepRunning)
         {
-            report?.cb(message, false);
+            report?.WriteLine(message, false);
             Globals.HandleError(message, keepRunning);
         }
 
         /// <summary>The usage help: the Usage dialog, or an error line when run by the probe.</summary>
-        public static void ci(string usage, List<string> lines, ReportWriter report, string explanation, bool showExtraButton)
+        public static void ShowErrorForm(string usage, List<string> lines, ReportWriter report, string explanation, bool showExtraButton)
         {
             Globals.ShowHelp(usage, lines, explanation);
         }
 
         /// <summary>The result line "value:message"; the exit code is the level.</summary>
-        public static void ci(int value, string message, ResultLevel level, bool keepRunning, ReportWriter report)
+        public static void ExitWithCode(int value, string message, ResultLevel level, bool keepRunning, ReportWriter report)
         {
             ConsoleHost.ReportStatus(value, message, (ConsoleHost.ExitStatus)level, keepRunning, report?.Trace);
         }

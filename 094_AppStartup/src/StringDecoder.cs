@@ -4,7 +4,7 @@ namespace App.Startup
 {
     internal static class StringDecoder
     {
-        internal static string db(int id)
+        internal static string GetString(int id)
         {
             return null;
         }
