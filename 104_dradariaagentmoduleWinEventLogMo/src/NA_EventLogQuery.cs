@@ -80,12 +80,12 @@ namespace dradaria.agent.module.WinEventLogModule
                 // In the security log, records of level 0 or 4 are matched by keyword bits when
                 // the pseudo types 1001 or 1002 are configured. The level itself is tried only if
                 // no keyword test matched.
-                if (bIsSecurityLog && (entryType == 0 || entryType == 4)) // some events do not have the 1002/1001 keywords
+                if (bIsSecurityLog && (entryType == WinEventLog.NEW_EVENTLOG_NONE_TYPE || entryType == WinEventLog.NEW_EVENTLOG_INFORMATION_TYPE)) // some events do not have the 1002/1001 keywords
                 {
-                    if (m_arrNewEventType.Contains(1001))
+                    if (m_arrNewEventType.Contains(WinEventLog.NEW_EVENTLOG_AUDIT_SUCCESS))
                         rv = (keywords & 0x20000000000000) == 0x20000000000000;
 
-                    if (!rv && m_arrNewEventType.Contains(1002))
+                    if (!rv && m_arrNewEventType.Contains(WinEventLog.NEW_EVENTLOG_AUDIT_FAILURE))
                         rv = (keywords & 0x10000000000000) == 0x10000000000000;
                 }
             }

@@ -144,31 +144,31 @@ namespace dradaria.agent.module.WinEventLogModule
                                 if (item.Equals("critical", StringComparison.OrdinalIgnoreCase) ||
                                     item.Equals("Error", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    logItem.AddNewEventType(1);//critical
-                                    logItem.AddNewEventType(2);//error
+                                    logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_CRITICAL_TYPE);//critical
+                                    logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_ERROR_TYPE);//error
                                 }
                                 else if (item.Equals("Warning", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    logItem.AddNewEventType(3);
+                                    logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_WARNING_TYPE);
                                 }
                                 else if (item.Equals("Information", StringComparison.OrdinalIgnoreCase))
                                 {
                                     // Information is the only severity that also adds old-style
                                     // codes (4 and 0) in the new format. Every other name here
                                     // fills only the new-style list.
-                                    logItem.AddNewEventType(4);
-                                    logItem.AddNewEventType(0);
-                                    logItem.AddOldEventType(4);
-                                    logItem.AddOldEventType(0);
+                                    logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_INFORMATION_TYPE);
+                                    logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_NONE_TYPE);
+                                    logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_INFORMATION_TYPE);
+                                    logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_NONE_TYPE);
 
                                 }
                                 else if (item.Equals("Success", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    logItem.AddNewEventType(1001);//1001 is success
+                                    logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_AUDIT_SUCCESS);//1001 is success
                                 }
                                 else if (item.Equals("Failure", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    logItem.AddNewEventType(1002);
+                                    logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_AUDIT_FAILURE);
                                 }
                                 else
                                 {
@@ -185,24 +185,24 @@ namespace dradaria.agent.module.WinEventLogModule
                                 string item = itypes[index1].Trim();
                                 if (item.Equals("Error", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    logItem.AddOldEventType(1);//1 is error
+                                    logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_ERROR_TYPE);//1 is error
                                 }
                                 else if (item.Equals("Warning", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    logItem.AddOldEventType(2);
+                                    logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_WARNING_TYPE);
                                 }
                                 else if (item.Equals("Information", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    logItem.AddOldEventType(4);//4 is information
-                                    logItem.AddOldEventType(0);//0 is also information
+                                    logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_INFORMATION_TYPE);//4 is information
+                                    logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_NONE_TYPE);//0 is also information
                                 }
                                 else if (item.Equals("Success", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    logItem.AddOldEventType(8);//8 is success
+                                    logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_AUDIT_SUCCESS);//8 is success
                                 }
                                 else if (item.Equals("Failure", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    logItem.AddOldEventType(16);//16 is failure
+                                    logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_AUDIT_FAILURE);//16 is failure
                                 }
                                 else
                                 {
@@ -313,38 +313,38 @@ namespace dradaria.agent.module.WinEventLogModule
                             string item = i.Trim();
                             if (item.Equals("critical", StringComparison.OrdinalIgnoreCase))
                             {
-                                logItem.AddNewEventType(1);//critical
+                                logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_CRITICAL_TYPE);//critical
                             }
                             else if (item.Equals("Error", StringComparison.OrdinalIgnoreCase))
                             {
-                                logItem.AddNewEventType(2);//error
-                                logItem.AddOldEventType(1);
+                                logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_ERROR_TYPE);//error
+                                logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_ERROR_TYPE);
                             }
                             else if (item.Equals("Warning", StringComparison.OrdinalIgnoreCase))
                             {
-                                logItem.AddNewEventType(3);
-                                logItem.AddOldEventType(2);
+                                logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_WARNING_TYPE);
+                                logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_WARNING_TYPE);
                             }
                             else if (item.Equals("Information", StringComparison.OrdinalIgnoreCase))
                             {
-                                logItem.AddNewEventType(4);//information
-                                logItem.AddNewEventType(0);//log all
-                                logItem.AddOldEventType(4);//information
-                                logItem.AddOldEventType(0);//log all
+                                logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_INFORMATION_TYPE);//information
+                                logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_NONE_TYPE);//log all
+                                logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_INFORMATION_TYPE);//information
+                                logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_NONE_TYPE);//log all
                             }
                             else if (item.Equals("Verbose", StringComparison.OrdinalIgnoreCase))
                             {
-                                logItem.AddNewEventType(5);
+                                logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_VERBOSE_TYPE);
                             }
                             else if (item.Equals("Success", StringComparison.OrdinalIgnoreCase))
                             {
-                                logItem.AddNewEventType(1001);
-                                logItem.AddOldEventType(8);
+                                logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_AUDIT_SUCCESS);
+                                logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_AUDIT_SUCCESS);
                             }
                             else if (item.Equals("Failure", StringComparison.OrdinalIgnoreCase))
                             {
-                                logItem.AddNewEventType(1002);
-                                logItem.AddOldEventType(16);
+                                logItem.AddNewEventType(WinEventLog.NEW_EVENTLOG_AUDIT_FAILURE);
+                                logItem.AddOldEventType(WinEventLog.OLD_EVENTLOG_AUDIT_FAILURE);
                             }
                             else
                             {
