@@ -88,9 +88,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 }
                 catch (MissingParameterException pe)
                 {
-                    DTOResponse dr = null;
-                    dr = new DTOResponse(taskParams.TaskID.ToString(), taskParams.ScanTime, "201 " + pe.Message);
-                    return dr;
+                    return new DTOResponse(taskParams.TaskID.ToString(), taskParams.ScanTime, "201 " + pe.Message);
                 }
                 catch (Exception E)
                 {
@@ -123,9 +121,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     }
                     catch (MissingParameterException pe)
                     {
-                        DTOResponse retRsp = null;
-                        retRsp = new DTOResponse(taskParams.TaskID.ToString(), taskParams.ScanTime, "201 " + pe.Message);
-                        return retRsp;
+                        return new DTOResponse(taskParams.TaskID.ToString(), taskParams.ScanTime, "201 " + pe.Message);
                     }
                     catch (Exception E)
                     {
@@ -141,9 +137,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 // an exception other than MissingParameterException.
                 reason = "No data could be retrieved";
                 if (Logger.IsWarnEnabled) { Logger.WarnFormat("{0}", reason); }
-                DTOResponse dt = null;
-                dt = new DTOResponse(taskParams.TaskID.ToString(), taskParams.ScanTime, "201 " + reason);
-                return dt;
+                return new DTOResponse(taskParams.TaskID.ToString(), taskParams.ScanTime, "201 " + reason);
             }
 
             public DTOResponse GetResponse(IVMwareSession session, EvteToParams taskParams, AgentLog Logger)

@@ -277,8 +277,7 @@ namespace dradaria.agent.module.EvteToServiceModule {
             try {
                 vParams.ValidateParams(taskParameter.getTaskParameter(), Logger);
                 vDetails = new EvteToPhysicalDriveScanDetails(taskParameter.TaskID);
-                DTOResponse response = vDetails.GenerateResponse(this.m_session, vParams, Logger);
-                return response;
+                return vDetails.GenerateResponse(this.m_session, vParams, Logger);
             } catch (MissingParameterException mpEx) {
                 String errorMsg = mpEx.Message;
                 if (Logger.IsErrorEnabled) {
