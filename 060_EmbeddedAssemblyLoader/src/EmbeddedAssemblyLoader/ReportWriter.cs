@@ -26,12 +26,12 @@ namespace EmbeddedAssemblyLoader
             this.writerSettings.OmitXmlDeclaration = true;
         }
 
-        public string GetValue(int index)
+        public string GetName(int index)
         {
             return this.rows[index].Name;
         }
 
-        public void SetValue(int index, string value)
+        public void SetName(int index, string value)
         {
             this.rows[index].Name = value;
         }
@@ -41,12 +41,12 @@ namespace EmbeddedAssemblyLoader
             return this.rows.Count;
         }
 
-        public void AddRow(string name, string value, bool visible, ValueKind kind, string customUnit, ByteUnit byteScale, BitUnit bitScale, TimeUnit timeScale, ValueMode mode, ChartStyle style, LayoutMode layout, GroupMode group, AutoScaleMode autoScaling, string label, int position)
+        public void AddRow(string name, string value, bool isInteger, ValueKind kind, string customUnit, ByteUnit byteScale, BitUnit bitScale, TimeUnit timeScale, ValueMode mode, ChartStyle style, LayoutMode layout, GroupMode group, AutoScaleMode autoScaling, string label, int channelId)
         {
             var row = new ReportRow();
             row.Name = name;
-            row.Position = position;
-            if (visible)
+            row.ChannelId = channelId;
+            if (isInteger)
             {
                 row.Value = value.Replace(StringDecryptor.DecryptString(1409098164), string.Empty).Replace(StringDecryptor.DecryptString(1409098301), string.Empty);
             }
@@ -54,7 +54,7 @@ namespace EmbeddedAssemblyLoader
             {
                 row.Value = value.Replace(',', '.');
             }
-            row.Visible = visible;
+            row.IsInteger = isInteger;
             row.Kind = kind;
             row.CustomUnit = customUnit;
             row.ByteScale = byteScale;
@@ -121,10 +121,10 @@ namespace EmbeddedAssemblyLoader
                         writer.WriteStartElement(StringDecryptor.DecryptString(1409098314));
                         writer.WriteValue(row.Name);
                         writer.WriteEndElement();
-                        if (row.Position != 999)
+                        if (row.ChannelId != 999)
                         {
                             writer.WriteStartElement(StringDecryptor.DecryptString(1409098324));
-                            writer.WriteValue(row.Position);
+                            writer.WriteValue(row.ChannelId);
                             writer.WriteEndElement();
                         }
 
@@ -198,7 +198,7 @@ namespace EmbeddedAssemblyLoader
                         }
 
                         writer.WriteStartElement(StringDecryptor.DecryptString(1409101067));
-                        if (row.Visible)
+                        if (row.IsInteger)
                         {
                             writer.WriteValue(StringDecryptor.DecryptString(1409101079));
                         }
@@ -293,9 +293,9 @@ namespace EmbeddedAssemblyLoader
         public sealed class ReportRow
         {
             public string Name;
-            public int Position;
+            public int ChannelId;
             public string Value;
-            public bool Visible;
+            public bool IsInteger;
             public ValueKind Kind;
             public string CustomUnit;
             public ByteUnit ByteScale;
@@ -311,9 +311,9 @@ namespace EmbeddedAssemblyLoader
             public ReportRow()
             {
                 this.Name = string.Empty;
-                this.Position = 999;
+                this.ChannelId = 999;
                 this.Value = string.Empty;
-                this.Visible = true;
+                this.IsInteger = true;
                 this.Kind = ValueKind.Custom;
                 this.CustomUnit = string.Empty;
                 this.ByteScale = ByteUnit.notset;
