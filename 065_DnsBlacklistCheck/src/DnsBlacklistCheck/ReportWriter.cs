@@ -14,11 +14,11 @@ namespace DnsBlacklistCheck
 		{
 			public string Name;
 
-			public int Priority;
+			public int ChannelId;
 
 			public string Value;
 
-			public bool IsEnabled;
+			public bool IsInteger;
 
 			public SensorUnit Unit;
 
@@ -63,9 +63,9 @@ namespace DnsBlacklistCheck
 			public ReportEntry()
 			{
 				Name = string.Empty;
-				Priority = 999;
+				ChannelId = 999;
 				Value = string.Empty;
-				IsEnabled = true;
+				IsInteger = true;
 				Unit = SensorUnit.Custom;
 				CustomUnitText = string.Empty;
 				Scale = ValueScale.notset;
@@ -211,7 +211,7 @@ namespace DnsBlacklistCheck
 			writerSettings.Indent = Debugger.IsAttached || logger.HasFilePath();
 		}
 
-		public void AddEntry(string name, string value, bool isEnabled, SensorUnit unit, string customUnitText, ValueScale scale, DataUnit dataScale, TimeInterval intervalUnit, ValueMode valueMode, PrecisionLevel precision, RoundingLevel rounding, InvertMode inverted, UpdateMode resetMode, string label, int priority, CategoryAlignment category, string sourceId, string sourceType, string sourceGroup, string sourceName, string tag, string description)
+		public void AddEntry(string name, string value, bool isInteger, SensorUnit unit, string customUnitText, ValueScale scale, DataUnit dataScale, TimeInterval intervalUnit, ValueMode valueMode, PrecisionLevel precision, RoundingLevel rounding, InvertMode inverted, UpdateMode resetMode, string label, int channelId, CategoryAlignment category, string sourceId, string sourceType, string sourceGroup, string sourceName, string tag, string description)
 		{
 			name = RemoveNullChars(name);
 			value = RemoveNullChars(value);
@@ -222,11 +222,11 @@ namespace DnsBlacklistCheck
 				ReportEntry entry = new ReportEntry
 				{
 					Name = name,
-					Priority = priority
+					ChannelId = channelId
 				};
-				// Enabled values have both strings removed. Disabled values have the second one,
+				// Integer values have both strings removed. Other values have the second one,
 				// which SaveToFile appends after each CSV field, replaced by the first.
-				if (isEnabled)
+				if (isInteger)
 				{
 					entry.Value = value.Replace(StringDecoder.Decode(1312604889), string.Empty).Replace(StringDecoder.Decode(1312606045), string.Empty);
 				}
@@ -234,7 +234,7 @@ namespace DnsBlacklistCheck
 				{
 					entry.Value = value.Replace(StringDecoder.Decode(1312606045), StringDecoder.Decode(1312604889));
 				}
-				entry.IsEnabled = isEnabled;
+				entry.IsInteger = isInteger;
 				entry.Unit = unit;
 				entry.CustomUnitText = customUnitText;
 				entry.Scale = scale;
@@ -394,12 +394,12 @@ namespace DnsBlacklistCheck
 					xmlWriter.WriteStartElement(StringDecoder.Decode(1312605843));
 					xmlWriter.WriteValue(item.Name);
 					xmlWriter.WriteEndElement();
-					// 999 is the constructor default, so an explicit priority of 999 is also left
+					// 999 is the constructor default, so an explicit channelId of 999 is also left
 					// out of the XML.
-					if (item.Priority != 999)
+					if (item.ChannelId != 999)
 					{
 						xmlWriter.WriteStartElement(StringDecoder.Decode(1312605837));
-						xmlWriter.WriteValue(item.Priority);
+						xmlWriter.WriteValue(item.ChannelId);
 						xmlWriter.WriteEndElement();
 					}
 					// Custom units write two elements, the unit marker and the custom text. Every
@@ -467,10 +467,10 @@ namespace DnsBlacklistCheck
 						xmlWriter.WriteValue(level.ToString());
 						xmlWriter.WriteEndElement();
 					}
-					// The enabled state is written for every entry, unlike the optional elements
+					// The integer flag is written for every entry, unlike the optional elements
 					// around it.
 					xmlWriter.WriteStartElement(StringDecoder.Decode(1312606672));
-					if (item.IsEnabled)
+					if (item.IsInteger)
 					{
 						xmlWriter.WriteValue(StringDecoder.Decode(1312606668));
 					}
