@@ -8,7 +8,7 @@ internal partial class Module1
     /// boundary.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool nki(std.RandomAccessIteratorAvt* left, std.RandomAccessIteratorAvt* _Right)
+    internal unsafe static bool IteratorsDiffer(std.RandomAccessIteratorAvt* left, std.RandomAccessIteratorAvt* _Right)
     {
         int differs;
         if (!nlx(left, _Right))
@@ -27,17 +27,17 @@ internal partial class Module1
     /// Initializes the iterator in place to point at _Ptr inside the container _Pvector and returns
     /// the same pointer. The cast only works while the two iterator types share one layout.
     /// </summary>
-    internal unsafe static std.IteratorAyg* nkj(std.IteratorAyg* iterator, Storage_Connect_Params** _Ptr, std._Container_base_aux* _Pvector)
+    internal unsafe static std.IteratorAyg* BindIterator(std.IteratorAyg* iterator, Storage_Connect_Params** _Ptr, std._Container_base_aux* _Pvector)
     {
         nlz((std.RandomAccessIteratorAvu*)iterator, _Ptr, _Pvector);
         return iterator;
     }
 
     /// <summary>
-    /// Inequality test built on nma, with the same one-byte bool marshaling as nki.
+    /// Inequality test built on nma, with the same one-byte bool marshaling as the first IteratorsDiffer.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool nkm(std.RandomAccessIteratorAvu* left, std.RandomAccessIteratorAvu* _Right)
+    internal unsafe static bool IteratorsDiffer(std.RandomAccessIteratorAvu* left, std.RandomAccessIteratorAvu* _Right)
     {
         int differs;
         if (!nma(left, _Right))
@@ -53,19 +53,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Initializes the iterator in place through nmc, under the same layout requirement as nkj.
+    /// Initializes the iterator in place through nmc, under the same layout requirement as the first BindIterator.
     /// </summary>
-    internal unsafe static std.IteratorAyi* nkn(std.IteratorAyi* iterator, Storage_Disconnect_Params** _Ptr, std._Container_base_aux* _Pvector)
+    internal unsafe static std.IteratorAyi* BindIterator(std.IteratorAyi* iterator, Storage_Disconnect_Params** _Ptr, std._Container_base_aux* _Pvector)
     {
         nmc((std.RandomAccessIteratorAvv*)iterator, _Ptr, _Pvector);
         return iterator;
     }
 
     /// <summary>
-    /// Inequality test built on nmd, with the same one-byte bool marshaling as nki.
+    /// Inequality test built on nmd, with the same one-byte bool marshaling as the first IteratorsDiffer.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool nkq(std.RandomAccessIteratorAvv* left, std.RandomAccessIteratorAvv* _Right)
+    internal unsafe static bool IteratorsDiffer(std.RandomAccessIteratorAvv* left, std.RandomAccessIteratorAvv* _Right)
     {
         int differs;
         if (!nmd(left, _Right))
@@ -81,19 +81,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Initializes the iterator in place through nmf, under the same layout requirement as nkj.
+    /// Initializes the iterator in place through nmf, under the same layout requirement as the first BindIterator.
     /// </summary>
-    internal unsafe static std.IteratorAyk* nkr(std.IteratorAyk* iterator, Snapshot_GetFlexCloneStatus** _Ptr, std._Container_base_aux* _Pvector)
+    internal unsafe static std.IteratorAyk* BindIterator(std.IteratorAyk* iterator, Snapshot_GetFlexCloneStatus** _Ptr, std._Container_base_aux* _Pvector)
     {
         nmf((std.RandomAccessIteratorAvw*)iterator, _Ptr, _Pvector);
         return iterator;
     }
 
     /// <summary>
-    /// Inequality test built on nmg, with the same one-byte bool marshaling as nki.
+    /// Inequality test built on nmg, with the same one-byte bool marshaling as the first IteratorsDiffer.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool nku(std.RandomAccessIteratorAvw* left, std.RandomAccessIteratorAvw* _Right)
+    internal unsafe static bool IteratorsDiffer(std.RandomAccessIteratorAvw* left, std.RandomAccessIteratorAvw* _Right)
     {
         int differs;
         if (!nmg(left, _Right))
@@ -109,19 +109,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Initializes the iterator in place through nmi, under the same layout requirement as nkj.
+    /// Initializes the iterator in place through nmi, under the same layout requirement as the first BindIterator.
     /// </summary>
-    internal unsafe static std.IteratorAym* nkv(std.IteratorAym* iterator, _SnapshotDeleteParam** _Ptr, std._Container_base_aux* _Pvector)
+    internal unsafe static std.IteratorAym* BindIterator(std.IteratorAym* iterator, _SnapshotDeleteParam** _Ptr, std._Container_base_aux* _Pvector)
     {
         nmi((std.RandomAccessIteratorAvx*)iterator, _Ptr, _Pvector);
         return iterator;
     }
 
     /// <summary>
-    /// Inequality test built on nmj, with the same one-byte bool marshaling as nki.
+    /// Inequality test built on nmj, with the same one-byte bool marshaling as the first IteratorsDiffer.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool nky(std.RandomAccessIteratorAvx* left, std.RandomAccessIteratorAvx* _Right)
+    internal unsafe static bool IteratorsDiffer(std.RandomAccessIteratorAvx* left, std.RandomAccessIteratorAvx* _Right)
     {
         int differs;
         if (!nmj(left, _Right))
@@ -137,19 +137,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Initializes the iterator in place through nmk, under the same layout requirement as nkj.
+    /// Initializes the iterator in place through nmk, under the same layout requirement as the first BindIterator.
     /// </summary>
-    internal unsafe static std.IteratorAyo* nkz(std.IteratorAyo* iterator, _SnapshotDeleteResult** _Ptr, std._Container_base_aux* _Pvector)
+    internal unsafe static std.IteratorAyo* BindIterator(std.IteratorAyo* iterator, _SnapshotDeleteResult** _Ptr, std._Container_base_aux* _Pvector)
     {
         nmk((std.RandomAccessIteratorAvy*)iterator, _Ptr, _Pvector);
         return iterator;
     }
 
     /// <summary>
-    /// Inequality test built on nml, with the same one-byte bool marshaling as nki.
+    /// Inequality test built on nml, with the same one-byte bool marshaling as the first IteratorsDiffer.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool nla(std.RandomAccessIteratorAvy* left, std.RandomAccessIteratorAvy* _Right)
+    internal unsafe static bool IteratorsDiffer(std.RandomAccessIteratorAvy* left, std.RandomAccessIteratorAvy* _Right)
     {
         int differs;
         if (!nml(left, _Right))
@@ -165,19 +165,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Initializes the iterator in place through nmn, under the same layout requirement as nkj.
+    /// Initializes the iterator in place through nmn, under the same layout requirement as the first BindIterator.
     /// </summary>
-    internal unsafe static std.IteratorAyp* nlb(std.IteratorAyp* iterator, _SnapshotRenameParam** _Ptr, std._Container_base_aux* _Pvector)
+    internal unsafe static std.IteratorAyp* BindIterator(std.IteratorAyp* iterator, _SnapshotRenameParam** _Ptr, std._Container_base_aux* _Pvector)
     {
         nmn((std.RandomAccessIteratorAvz*)iterator, _Ptr, _Pvector);
         return iterator;
     }
 
     /// <summary>
-    /// Inequality test built on nmo, with the same one-byte bool marshaling as nki.
+    /// Inequality test built on nmo, with the same one-byte bool marshaling as the first IteratorsDiffer.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool nle(std.RandomAccessIteratorAvz* left, std.RandomAccessIteratorAvz* _Right)
+    internal unsafe static bool IteratorsDiffer(std.RandomAccessIteratorAvz* left, std.RandomAccessIteratorAvz* _Right)
     {
         int differs;
         if (!nmo(left, _Right))
@@ -193,19 +193,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Initializes the iterator in place through nmp, under the same layout requirement as nkj.
+    /// Initializes the iterator in place through nmp, under the same layout requirement as the first BindIterator.
     /// </summary>
-    internal unsafe static std.IteratorAyr* nlf(std.IteratorAyr* iterator, _SnapshotRenameResult** _Ptr, std._Container_base_aux* _Pvector)
+    internal unsafe static std.IteratorAyr* BindIterator(std.IteratorAyr* iterator, _SnapshotRenameResult** _Ptr, std._Container_base_aux* _Pvector)
     {
         nmp((std.RandomAccessIteratorAwa*)iterator, _Ptr, _Pvector);
         return iterator;
     }
 
     /// <summary>
-    /// Inequality test built on nmq, with the same one-byte bool marshaling as nki.
+    /// Inequality test built on nmq, with the same one-byte bool marshaling as the first IteratorsDiffer.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool nlg(std.RandomAccessIteratorAwa* left, std.RandomAccessIteratorAwa* _Right)
+    internal unsafe static bool IteratorsDiffer(std.RandomAccessIteratorAwa* left, std.RandomAccessIteratorAwa* _Right)
     {
         int differs;
         if (!nmq(left, _Right))
@@ -224,7 +224,7 @@ internal partial class Module1
     /// Returns the largest element count for a list of 8-byte entries. The allocator argument is
     /// not read, so any pointer, including null, gives the same result.
     /// </summary>
-    internal unsafe static ulong nlh(std.PointerSwapR* allocator)
+    internal unsafe static ulong MaxElementCount(std.PointerSwapR* allocator)
     {
         // 2305843009213693951 is 2^61 - 1, which is ulong.MaxValue divided by 8, so the largest
         // element count whose byte size still fits in 64 bits when each element is an 8-byte
@@ -246,9 +246,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same element-count limit as nlh; the allocator argument is ignored here too.
+    /// Same element-count limit as the first MaxElementCount; the allocator argument is ignored here too.
     /// </summary>
-    internal unsafe static ulong nli(std.NodeRelocator* allocator)
+    internal unsafe static ulong MaxElementCount(std.NodeRelocator* allocator)
     {
         ulong limit = 2305843009213693951UL;
         ulong chosen;
@@ -265,9 +265,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same element-count limit as nlh; the allocator argument is ignored.
+    /// Same element-count limit as the first MaxElementCount; the allocator argument is ignored.
     /// </summary>
-    internal unsafe static ulong nlj(std.ListRelocator* allocator)
+    internal unsafe static ulong MaxElementCount(std.ListRelocator* allocator)
     {
         ulong limit = 2305843009213693951UL;
         ulong chosen;
@@ -284,9 +284,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same element-count limit as nlh; the allocator argument is ignored.
+    /// Same element-count limit as the first MaxElementCount; the allocator argument is ignored.
     /// </summary>
-    internal unsafe static ulong nlk(std.TreeRelocator* allocator)
+    internal unsafe static ulong MaxElementCount(std.TreeRelocator* allocator)
     {
         ulong limit = 2305843009213693951UL;
         ulong chosen;
@@ -303,9 +303,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same element-count limit as nlh; the allocator argument is ignored.
+    /// Same element-count limit as the first MaxElementCount; the allocator argument is ignored.
     /// </summary>
-    internal unsafe static ulong nll(std.MapRelocator* allocator)
+    internal unsafe static ulong MaxElementCount(std.MapRelocator* allocator)
     {
         ulong limit = 2305843009213693951UL;
         ulong chosen;
@@ -322,9 +322,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same element-count limit as nlh; the allocator argument is ignored.
+    /// Same element-count limit as the first MaxElementCount; the allocator argument is ignored.
     /// </summary>
-    internal unsafe static ulong nlm(std.SetRelocator* allocator)
+    internal unsafe static ulong MaxElementCount(std.SetRelocator* allocator)
     {
         ulong limit = 2305843009213693951UL;
         ulong chosen;
@@ -341,9 +341,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same element-count limit as nlh; the allocator argument is ignored.
+    /// Same element-count limit as the first MaxElementCount; the allocator argument is ignored.
     /// </summary>
-    internal unsafe static ulong nln(std.DequeRelocator* allocator)
+    internal unsafe static ulong MaxElementCount(std.DequeRelocator* allocator)
     {
         ulong limit = 2305843009213693951UL;
         ulong chosen;
@@ -360,9 +360,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same element-count limit as nlh; the allocator argument is ignored.
+    /// Same element-count limit as the first MaxElementCount; the allocator argument is ignored.
     /// </summary>
-    internal unsafe static ulong nlo(std.StringRelocator* allocator)
+    internal unsafe static ulong MaxElementCount(std.StringRelocator* allocator)
     {
         ulong limit = 2305843009213693951UL;
         ulong chosen;
@@ -382,56 +382,56 @@ internal partial class Module1
     /// Moves the iterator by _Off elements in place and returns the same pointer, so calls can be
     /// chained. A negative _Off moves it backwards.
     /// </summary>
-    internal unsafe static std.IteratorAya* nlp(std.IteratorAya* iterator, long _Off)
+    internal unsafe static std.IteratorAya* AdvanceIterator(std.IteratorAya* iterator, long _Off)
     {
         nnl((std.RandomAccessIteratorAvr*)iterator, _Off);
         std.IteratorAya* result = iterator;
         return result;
     }
 
-    internal unsafe static std.IteratorAyc* nls(std.IteratorAyc* iterator, long _Off)
+    internal unsafe static std.IteratorAyc* AdvanceIterator(std.IteratorAyc* iterator, long _Off)
     {
         nnm((std.RandomAccessIteratorAvs*)iterator, _Off);
         std.IteratorAyc* result = iterator;
         return result;
     }
 
-    internal unsafe static std.IteratorAye* nlv(std.IteratorAye* iterator, long _Off)
+    internal unsafe static std.IteratorAye* AdvanceIterator(std.IteratorAye* iterator, long _Off)
     {
         nnn((std.RandomAccessIteratorAvt*)iterator, _Off);
         std.IteratorAye* result = iterator;
         return result;
     }
 
-    internal unsafe static std.IteratorAyg* nly(std.IteratorAyg* iterator, long _Off)
+    internal unsafe static std.IteratorAyg* AdvanceIterator(std.IteratorAyg* iterator, long _Off)
     {
         nno((std.RandomAccessIteratorAvu*)iterator, _Off);
         std.IteratorAyg* result = iterator;
         return result;
     }
 
-    internal unsafe static std.IteratorAyi* nmb(std.IteratorAyi* iterator, long _Off)
+    internal unsafe static std.IteratorAyi* AdvanceIterator(std.IteratorAyi* iterator, long _Off)
     {
         nnp((std.RandomAccessIteratorAvv*)iterator, _Off);
         std.IteratorAyi* result = iterator;
         return result;
     }
 
-    internal unsafe static std.IteratorAyk* nme(std.IteratorAyk* iterator, long _Off)
+    internal unsafe static std.IteratorAyk* AdvanceIterator(std.IteratorAyk* iterator, long _Off)
     {
         nnq((std.RandomAccessIteratorAvw*)iterator, _Off);
         std.IteratorAyk* result = iterator;
         return result;
     }
 
-    internal unsafe static std.IteratorAym* nmh(std.IteratorAym* iterator, long _Off)
+    internal unsafe static std.IteratorAym* AdvanceIterator(std.IteratorAym* iterator, long _Off)
     {
         nnr((std.RandomAccessIteratorAvx*)iterator, _Off);
         std.IteratorAym* result = iterator;
         return result;
     }
 
-    internal unsafe static std.IteratorAyp* nmm(std.IteratorAyp* iterator, long _Off)
+    internal unsafe static std.IteratorAyp* AdvanceIterator(std.IteratorAyp* iterator, long _Off)
     {
         nns((std.RandomAccessIteratorAvz*)iterator, _Off);
         std.IteratorAyp* result = iterator;
@@ -439,128 +439,128 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reuses the base-iterator setup from nnb through a pointer cast and returns the same
+    /// Reuses the base-iterator setup from InitializeIterator through a pointer cast and returns the same
     /// iterator, so both types must keep one layout.
     /// </summary>
-    internal unsafe static std.IteratorAys* nmr(std.IteratorAys* iterator)
+    internal unsafe static std.IteratorAys* InitializeIterator(std.IteratorAys* iterator)
     {
-        nnb((std.IteratorAzc*)iterator);
+        InitializeIterator((std.IteratorAzc*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAyt* nms(std.IteratorAyt* iterator)
+    internal unsafe static std.IteratorAyt* InitializeIterator(std.IteratorAyt* iterator)
     {
-        nnc((std.IteratorAzd*)iterator);
+        InitializeIterator((std.IteratorAzd*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAyu* nmt(std.IteratorAyu* iterator)
+    internal unsafe static std.IteratorAyu* InitializeIterator(std.IteratorAyu* iterator)
     {
-        nnd((std.IteratorAze*)iterator);
+        InitializeIterator((std.IteratorAze*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAyv* nmu(std.IteratorAyv* iterator)
+    internal unsafe static std.IteratorAyv* InitializeIterator(std.IteratorAyv* iterator)
     {
-        nne((std.IteratorAzf*)iterator);
+        InitializeIterator((std.IteratorAzf*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAyw* nmv(std.IteratorAyw* iterator)
+    internal unsafe static std.IteratorAyw* InitializeIterator(std.IteratorAyw* iterator)
     {
-        nnf((std.IteratorAzg*)iterator);
+        InitializeIterator((std.IteratorAzg*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAyx* nmw(std.IteratorAyx* iterator)
+    internal unsafe static std.IteratorAyx* InitializeIterator(std.IteratorAyx* iterator)
     {
-        nng((std.IteratorAzh*)iterator);
+        InitializeIterator((std.IteratorAzh*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAyy* nmx(std.IteratorAyy* iterator)
+    internal unsafe static std.IteratorAyy* InitializeIterator(std.IteratorAyy* iterator)
     {
-        nnh((std.IteratorAzi*)iterator);
+        InitializeIterator((std.IteratorAzi*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAyz* nmy(std.IteratorAyz* iterator)
+    internal unsafe static std.IteratorAyz* InitializeIterator(std.IteratorAyz* iterator)
     {
-        nni((std.IteratorAzj*)iterator);
+        InitializeIterator((std.IteratorAzj*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAza* nmz(std.IteratorAza* iterator)
+    internal unsafe static std.IteratorAza* InitializeIterator(std.IteratorAza* iterator)
     {
-        nnj((std.IteratorAzk*)iterator);
+        InitializeIterator((std.IteratorAzk*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAzb* nna(std.IteratorAzb* iterator)
+    internal unsafe static std.IteratorAzb* InitializeIterator(std.IteratorAzb* iterator)
     {
-        nnk((std.IteratorAzl*)iterator);
+        InitializeIterator((std.IteratorAzl*)iterator);
         return iterator;
     }
 
     /// <summary>
-    /// Sets up the shared iterator base via kbf and returns the same pointer. Every nn* overload
-    /// from nnb to nnk follows this pattern.
+    /// Sets up the shared iterator base via kbf and returns the same pointer. Every InitializeIterator
+    /// overload follows this pattern.
     /// </summary>
-    internal unsafe static std.IteratorAzc* nnb(std.IteratorAzc* iterator)
+    internal unsafe static std.IteratorAzc* InitializeIterator(std.IteratorAzc* iterator)
     {
         kbf((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAzd* nnc(std.IteratorAzd* iterator)
+    internal unsafe static std.IteratorAzd* InitializeIterator(std.IteratorAzd* iterator)
     {
         kbf((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAze* nnd(std.IteratorAze* iterator)
+    internal unsafe static std.IteratorAze* InitializeIterator(std.IteratorAze* iterator)
     {
         kbf((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAzf* nne(std.IteratorAzf* iterator)
+    internal unsafe static std.IteratorAzf* InitializeIterator(std.IteratorAzf* iterator)
     {
         kbf((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAzg* nnf(std.IteratorAzg* iterator)
+    internal unsafe static std.IteratorAzg* InitializeIterator(std.IteratorAzg* iterator)
     {
         kbf((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAzh* nng(std.IteratorAzh* iterator)
+    internal unsafe static std.IteratorAzh* InitializeIterator(std.IteratorAzh* iterator)
     {
         kbf((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAzi* nnh(std.IteratorAzi* iterator)
+    internal unsafe static std.IteratorAzi* InitializeIterator(std.IteratorAzi* iterator)
     {
         kbf((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAzj* nni(std.IteratorAzj* iterator)
+    internal unsafe static std.IteratorAzj* InitializeIterator(std.IteratorAzj* iterator)
     {
         kbf((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAzk* nnj(std.IteratorAzk* iterator)
+    internal unsafe static std.IteratorAzk* InitializeIterator(std.IteratorAzk* iterator)
     {
         kbf((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.IteratorAzl* nnk(std.IteratorAzl* iterator)
+    internal unsafe static std.IteratorAzl* InitializeIterator(std.IteratorAzl* iterator)
     {
         kbf((std._Iterator_base_aux*)iterator);
         return iterator;
@@ -817,21 +817,21 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Calls the tagged overload of nrf, which simply reads the raw element pointer out of the
+    /// Calls the tagged overload of UncheckedIterator, which simply reads the raw element pointer out of the
     /// iterator.
     /// </summary>
-    internal unsafe static Storage_Volume** nrf(Storage_Volume*** _It)
+    internal unsafe static Storage_Volume** UncheckedIterator(Storage_Volume*** _It)
     {
         Storage_Volume** first;
         std._Unchanged_checked_iterator_base_type_tag tag = default(std._Unchanged_checked_iterator_base_type_tag);
-        first = nrf(_It, tag);
+        first = UncheckedIterator(_It, tag);
         return first;
     }
 
     /// <summary>
     /// The range arguments are not read; the given category pointer is returned unchanged.
     /// </summary>
-    internal unsafe static std.random_access_iterator_tag* nrg(std.random_access_iterator_tag* category, Storage_Volume*** first, Storage_Volume*** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, Storage_Volume*** first, Storage_Volume*** last)
     {
         std.random_access_iterator_tag* result = category;
         return result;
@@ -841,7 +841,7 @@ internal partial class Module1
     /// Returns a default tag that selects the scalar-pointer overloads; first and last are not
     /// read.
     /// </summary>
-    internal unsafe static std._Scalar_ptr_iterator_tag nrh(Storage_Volume*** first, Storage_Volume*** last)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(Storage_Volume*** first, Storage_Volume*** last)
     {
         std._Scalar_ptr_iterator_tag category, source = default(std._Scalar_ptr_iterator_tag);
         category = source;
@@ -852,229 +852,229 @@ internal partial class Module1
     /// Fills _Count slots starting at _First with _Val through nuh. The allocator and tags only
     /// choose this overload and are not used.
     /// </summary>
-    internal unsafe static void nrj(Storage_Volume** _First, ulong _Count, Storage_Volume** _Val, std.PointerSwapR* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static void UninitializedFill(Storage_Volume** _First, ulong _Count, Storage_Volume** _Val, std.PointerSwapR* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         nuh(_First, _Count, _Val);
     }
 
-    internal unsafe static SnapMirror_Relationship** nrk(SnapMirror_Relationship*** _It)
+    internal unsafe static SnapMirror_Relationship** UncheckedIterator(SnapMirror_Relationship*** _It)
     {
         SnapMirror_Relationship** first;
         std._Unchanged_checked_iterator_base_type_tag tag = default(std._Unchanged_checked_iterator_base_type_tag);
-        first = nrk(_It, tag);
+        first = UncheckedIterator(_It, tag);
         return first;
     }
 
-    internal unsafe static std.random_access_iterator_tag* nrl(std.random_access_iterator_tag* category, SnapMirror_Relationship*** first, SnapMirror_Relationship*** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, SnapMirror_Relationship*** first, SnapMirror_Relationship*** last)
     {
         std.random_access_iterator_tag* result = category;
         return result;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag nrm(SnapMirror_Relationship*** first, SnapMirror_Relationship*** last)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(SnapMirror_Relationship*** first, SnapMirror_Relationship*** last)
     {
         std._Scalar_ptr_iterator_tag category, source = default(std._Scalar_ptr_iterator_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void nro(SnapMirror_Relationship** _First, ulong _Count, SnapMirror_Relationship** _Val, std.NodeRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static void UninitializedFill(SnapMirror_Relationship** _First, ulong _Count, SnapMirror_Relationship** _Val, std.NodeRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         nui(_First, _Count, _Val);
     }
 
-    internal unsafe static Storage_Volume_Snapshot** nrp(Storage_Volume_Snapshot*** _It)
+    internal unsafe static Storage_Volume_Snapshot** UncheckedIterator(Storage_Volume_Snapshot*** _It)
     {
         Storage_Volume_Snapshot** first;
         std._Unchanged_checked_iterator_base_type_tag tag = default(std._Unchanged_checked_iterator_base_type_tag);
-        first = nrp(_It, tag);
+        first = UncheckedIterator(_It, tag);
         return first;
     }
 
-    internal unsafe static std.random_access_iterator_tag* nrq(std.random_access_iterator_tag* category, Storage_Volume_Snapshot*** first, Storage_Volume_Snapshot*** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, Storage_Volume_Snapshot*** first, Storage_Volume_Snapshot*** last)
     {
         std.random_access_iterator_tag* result = category;
         return result;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag nrr(Storage_Volume_Snapshot*** first, Storage_Volume_Snapshot*** last)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(Storage_Volume_Snapshot*** first, Storage_Volume_Snapshot*** last)
     {
         std._Scalar_ptr_iterator_tag category, source = default(std._Scalar_ptr_iterator_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void nrt(Storage_Volume_Snapshot** _First, ulong _Count, Storage_Volume_Snapshot** _Val, std.ListRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static void UninitializedFill(Storage_Volume_Snapshot** _First, ulong _Count, Storage_Volume_Snapshot** _Val, std.ListRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         nuj(_First, _Count, _Val);
     }
 
-    internal unsafe static Storage_Connect_Params** nru(Storage_Connect_Params*** _It)
+    internal unsafe static Storage_Connect_Params** UncheckedIterator(Storage_Connect_Params*** _It)
     {
         Storage_Connect_Params** first;
         std._Unchanged_checked_iterator_base_type_tag tag = default(std._Unchanged_checked_iterator_base_type_tag);
-        first = nru(_It, tag);
+        first = UncheckedIterator(_It, tag);
         return first;
     }
 
-    internal unsafe static std.random_access_iterator_tag* nrv(std.random_access_iterator_tag* category, Storage_Connect_Params*** first, Storage_Connect_Params*** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, Storage_Connect_Params*** first, Storage_Connect_Params*** last)
     {
         std.random_access_iterator_tag* result = category;
         return result;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag nrw(Storage_Connect_Params*** first, Storage_Connect_Params*** last)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(Storage_Connect_Params*** first, Storage_Connect_Params*** last)
     {
         std._Scalar_ptr_iterator_tag category, source = default(std._Scalar_ptr_iterator_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void nry(Storage_Connect_Params** _First, ulong _Count, Storage_Connect_Params** _Val, std.TreeRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static void UninitializedFill(Storage_Connect_Params** _First, ulong _Count, Storage_Connect_Params** _Val, std.TreeRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         nuk(_First, _Count, _Val);
     }
 
-    internal unsafe static Storage_Disconnect_Params** nrz(Storage_Disconnect_Params*** _It)
+    internal unsafe static Storage_Disconnect_Params** UncheckedIterator(Storage_Disconnect_Params*** _It)
     {
         Storage_Disconnect_Params** first;
         std._Unchanged_checked_iterator_base_type_tag tag = default(std._Unchanged_checked_iterator_base_type_tag);
-        first = nrz(_It, tag);
+        first = UncheckedIterator(_It, tag);
         return first;
     }
 
-    internal unsafe static std.random_access_iterator_tag* nsa(std.random_access_iterator_tag* category, Storage_Disconnect_Params*** first, Storage_Disconnect_Params*** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, Storage_Disconnect_Params*** first, Storage_Disconnect_Params*** last)
     {
         std.random_access_iterator_tag* result = category;
         return result;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag nsb(Storage_Disconnect_Params*** first, Storage_Disconnect_Params*** last)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(Storage_Disconnect_Params*** first, Storage_Disconnect_Params*** last)
     {
         std._Scalar_ptr_iterator_tag category, source = default(std._Scalar_ptr_iterator_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void nsd(Storage_Disconnect_Params** _First, ulong _Count, Storage_Disconnect_Params** _Val, std.MapRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static void UninitializedFill(Storage_Disconnect_Params** _First, ulong _Count, Storage_Disconnect_Params** _Val, std.MapRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         nul(_First, _Count, _Val);
     }
 
-    internal unsafe static Snapshot_GetFlexCloneStatus** nse(Snapshot_GetFlexCloneStatus*** _It)
+    internal unsafe static Snapshot_GetFlexCloneStatus** UncheckedIterator(Snapshot_GetFlexCloneStatus*** _It)
     {
         Snapshot_GetFlexCloneStatus** first;
         std._Unchanged_checked_iterator_base_type_tag tag = default(std._Unchanged_checked_iterator_base_type_tag);
-        first = nse(_It, tag);
+        first = UncheckedIterator(_It, tag);
         return first;
     }
 
-    internal unsafe static std.random_access_iterator_tag* pelnetia(std.random_access_iterator_tag* category, Snapshot_GetFlexCloneStatus*** first, Snapshot_GetFlexCloneStatus*** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, Snapshot_GetFlexCloneStatus*** first, Snapshot_GetFlexCloneStatus*** last)
     {
         std.random_access_iterator_tag* result = category;
         return result;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag nsg(Snapshot_GetFlexCloneStatus*** first, Snapshot_GetFlexCloneStatus*** last)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(Snapshot_GetFlexCloneStatus*** first, Snapshot_GetFlexCloneStatus*** last)
     {
         std._Scalar_ptr_iterator_tag category, source = default(std._Scalar_ptr_iterator_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void nsi(Snapshot_GetFlexCloneStatus** _First, ulong _Count, Snapshot_GetFlexCloneStatus** _Val, std.SetRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static void UninitializedFill(Snapshot_GetFlexCloneStatus** _First, ulong _Count, Snapshot_GetFlexCloneStatus** _Val, std.SetRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         num(_First, _Count, _Val);
     }
 
-    internal unsafe static _SnapshotDeleteParam** nsj(_SnapshotDeleteParam*** _It)
+    internal unsafe static _SnapshotDeleteParam** UncheckedIterator(_SnapshotDeleteParam*** _It)
     {
         _SnapshotDeleteParam** first;
         std._Unchanged_checked_iterator_base_type_tag tag = default(std._Unchanged_checked_iterator_base_type_tag);
-        first = nsj(_It, tag);
+        first = UncheckedIterator(_It, tag);
         return first;
     }
 
-    internal unsafe static std.random_access_iterator_tag* nsk(std.random_access_iterator_tag* category, _SnapshotDeleteParam*** first, _SnapshotDeleteParam*** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, _SnapshotDeleteParam*** first, _SnapshotDeleteParam*** last)
     {
         std.random_access_iterator_tag* result = category;
         return result;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag nsl(_SnapshotDeleteParam*** first, _SnapshotDeleteParam*** last)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(_SnapshotDeleteParam*** first, _SnapshotDeleteParam*** last)
     {
         std._Scalar_ptr_iterator_tag category, source = default(std._Scalar_ptr_iterator_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void nsn(_SnapshotDeleteParam** _First, ulong _Count, _SnapshotDeleteParam** _Val, std.DequeRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static void UninitializedFill(_SnapshotDeleteParam** _First, ulong _Count, _SnapshotDeleteParam** _Val, std.DequeRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         nun(_First, _Count, _Val);
     }
 
-    internal unsafe static _SnapshotDeleteResult** nso(_SnapshotDeleteResult*** _It)
+    internal unsafe static _SnapshotDeleteResult** UncheckedIterator(_SnapshotDeleteResult*** _It)
     {
         _SnapshotDeleteResult** first;
         std._Unchanged_checked_iterator_base_type_tag tag = default(std._Unchanged_checked_iterator_base_type_tag);
-        first = nso(_It, tag);
+        first = UncheckedIterator(_It, tag);
         return first;
     }
 
-    internal unsafe static std.random_access_iterator_tag* nsp(std.random_access_iterator_tag* category, _SnapshotDeleteResult*** first, _SnapshotDeleteResult*** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, _SnapshotDeleteResult*** first, _SnapshotDeleteResult*** last)
     {
         std.random_access_iterator_tag* result = category;
         return result;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag nsq(_SnapshotDeleteResult*** first, _SnapshotDeleteResult*** last)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(_SnapshotDeleteResult*** first, _SnapshotDeleteResult*** last)
     {
         std._Scalar_ptr_iterator_tag category, source = default(std._Scalar_ptr_iterator_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static _SnapshotRenameParam** nss(_SnapshotRenameParam*** _It)
+    internal unsafe static _SnapshotRenameParam** UncheckedIterator(_SnapshotRenameParam*** _It)
     {
         _SnapshotRenameParam** first;
         std._Unchanged_checked_iterator_base_type_tag tag = default(std._Unchanged_checked_iterator_base_type_tag);
-        first = nss(_It, tag);
+        first = UncheckedIterator(_It, tag);
         return first;
     }
 
-    internal unsafe static std.random_access_iterator_tag* nst(std.random_access_iterator_tag* category, _SnapshotRenameParam*** first, _SnapshotRenameParam*** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, _SnapshotRenameParam*** first, _SnapshotRenameParam*** last)
     {
         std.random_access_iterator_tag* result = category;
         return result;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag nsu(_SnapshotRenameParam*** first, _SnapshotRenameParam*** last)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(_SnapshotRenameParam*** first, _SnapshotRenameParam*** last)
     {
         std._Scalar_ptr_iterator_tag category, source = default(std._Scalar_ptr_iterator_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void nsw(_SnapshotRenameParam** _First, ulong _Count, _SnapshotRenameParam** _Val, std.StringRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static void UninitializedFill(_SnapshotRenameParam** _First, ulong _Count, _SnapshotRenameParam** _Val, std.StringRelocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         nuo(_First, _Count, _Val);
     }
 
-    internal unsafe static _SnapshotRenameResult** nsx(_SnapshotRenameResult*** _It)
+    internal unsafe static _SnapshotRenameResult** UncheckedIterator(_SnapshotRenameResult*** _It)
     {
         _SnapshotRenameResult** first;
         std._Unchanged_checked_iterator_base_type_tag tag = default(std._Unchanged_checked_iterator_base_type_tag);
-        first = nsx(_It, tag);
+        first = UncheckedIterator(_It, tag);
         return first;
     }
 
-    internal unsafe static std.random_access_iterator_tag* nsy(std.random_access_iterator_tag* category, _SnapshotRenameResult*** first, _SnapshotRenameResult*** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* category, _SnapshotRenameResult*** first, _SnapshotRenameResult*** last)
     {
         std.random_access_iterator_tag* result = category;
         return result;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag nsz(_SnapshotRenameResult*** first, _SnapshotRenameResult*** last)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(_SnapshotRenameResult*** first, _SnapshotRenameResult*** last)
     {
         std._Scalar_ptr_iterator_tag category, source = default(std._Scalar_ptr_iterator_tag);
         category = source;
@@ -1085,163 +1085,163 @@ internal partial class Module1
     /// Does nothing, because the elements are raw pointers and have no destructors to run; _First
     /// and _Last are not read.
     /// </summary>
-    internal unsafe static void nph(Storage_Volume** _First, Storage_Volume** _Last, std.PointerSwapR* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+    internal unsafe static void DestroyRange(Storage_Volume** _First, Storage_Volume** _Last, std.PointerSwapR* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
     {
     }
 
     /// <summary>
-    /// Returns a default move tag that selects the copy path in nup and the related helpers.
+    /// Returns a default move tag that selects the copy path in UninitializedCopy and the related helpers.
     /// </summary>
-    internal unsafe static std._Undefined_move_tag ntd(Storage_Volume*** iterator)
+    internal unsafe static std._Undefined_move_tag MoveCategory(Storage_Volume*** iterator)
     {
         std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void npn(SnapMirror_Relationship** _First, SnapMirror_Relationship** _Last, std.NodeRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+    internal unsafe static void DestroyRange(SnapMirror_Relationship** _First, SnapMirror_Relationship** _Last, std.NodeRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
     {
     }
 
-    internal unsafe static std._Undefined_move_tag nth(SnapMirror_Relationship*** iterator)
-    {
-        std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
-        category = source;
-        return category;
-    }
-
-    internal unsafe static void npt(Storage_Volume_Snapshot** _First, Storage_Volume_Snapshot** _Last, std.ListRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
-    {
-    }
-
-    internal unsafe static std._Undefined_move_tag ntl(Storage_Volume_Snapshot*** iterator)
+    internal unsafe static std._Undefined_move_tag MoveCategory(SnapMirror_Relationship*** iterator)
     {
         std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void npz(Storage_Connect_Params** _First, Storage_Connect_Params** _Last, std.TreeRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+    internal unsafe static void DestroyRange(Storage_Volume_Snapshot** _First, Storage_Volume_Snapshot** _Last, std.ListRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
     {
     }
 
-    internal unsafe static std._Undefined_move_tag ntp(Storage_Connect_Params*** iterator)
-    {
-        std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
-        category = source;
-        return category;
-    }
-
-    internal unsafe static void nqf(Storage_Disconnect_Params** _First, Storage_Disconnect_Params** _Last, std.MapRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
-    {
-    }
-
-    internal unsafe static std._Undefined_move_tag ntt(Storage_Disconnect_Params*** iterator)
+    internal unsafe static std._Undefined_move_tag MoveCategory(Storage_Volume_Snapshot*** iterator)
     {
         std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void nql(Snapshot_GetFlexCloneStatus** _First, Snapshot_GetFlexCloneStatus** _Last, std.SetRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+    internal unsafe static void DestroyRange(Storage_Connect_Params** _First, Storage_Connect_Params** _Last, std.TreeRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
     {
     }
 
-    internal unsafe static std._Undefined_move_tag ntx(Snapshot_GetFlexCloneStatus*** iterator)
-    {
-        std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
-        category = source;
-        return category;
-    }
-
-    internal unsafe static void nqr(_SnapshotDeleteParam** _First, _SnapshotDeleteParam** _Last, std.DequeRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
-    {
-    }
-
-    internal unsafe static std._Undefined_move_tag nub(_SnapshotDeleteParam*** iterator)
+    internal unsafe static std._Undefined_move_tag MoveCategory(Storage_Connect_Params*** iterator)
     {
         std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void nqx(_SnapshotDeleteResult** _First, _SnapshotDeleteResult** _Last, std.AllocatorAzp* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+    internal unsafe static void DestroyRange(Storage_Disconnect_Params** _First, Storage_Disconnect_Params** _Last, std.MapRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
     {
     }
 
-    internal unsafe static void nqy(_SnapshotRenameParam** _First, _SnapshotRenameParam** _Last, std.StringRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
-    {
-    }
-
-    internal unsafe static std._Undefined_move_tag nuf(_SnapshotRenameParam*** iterator)
+    internal unsafe static std._Undefined_move_tag MoveCategory(Storage_Disconnect_Params*** iterator)
     {
         std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
         category = source;
         return category;
     }
 
-    internal unsafe static void nre(_SnapshotRenameResult** _First, _SnapshotRenameResult** _Last, std.AllocatorAzs* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+    internal unsafe static void DestroyRange(Snapshot_GetFlexCloneStatus** _First, Snapshot_GetFlexCloneStatus** _Last, std.SetRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+    {
+    }
+
+    internal unsafe static std._Undefined_move_tag MoveCategory(Snapshot_GetFlexCloneStatus*** iterator)
+    {
+        std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
+        category = source;
+        return category;
+    }
+
+    internal unsafe static void DestroyRange(_SnapshotDeleteParam** _First, _SnapshotDeleteParam** _Last, std.DequeRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+    {
+    }
+
+    internal unsafe static std._Undefined_move_tag MoveCategory(_SnapshotDeleteParam*** iterator)
+    {
+        std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
+        category = source;
+        return category;
+    }
+
+    internal unsafe static void DestroyRange(_SnapshotDeleteResult** _First, _SnapshotDeleteResult** _Last, std.AllocatorAzp* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+    {
+    }
+
+    internal unsafe static void DestroyRange(_SnapshotRenameParam** _First, _SnapshotRenameParam** _Last, std.StringRelocator* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
+    {
+    }
+
+    internal unsafe static std._Undefined_move_tag MoveCategory(_SnapshotRenameParam*** iterator)
+    {
+        std._Undefined_move_tag category, source = default(std._Undefined_move_tag);
+        category = source;
+        return category;
+    }
+
+    internal unsafe static void DestroyRange(_SnapshotRenameResult** _First, _SnapshotRenameResult** _Last, std.AllocatorAzs* _Al, std._Scalar_ptr_iterator_tag pointerCategory)
     {
     }
 
     /// <summary>
     /// Reads the element pointer stored in the iterator. _It must not be null.
     /// </summary>
-    internal unsafe static Storage_Volume** nrf(Storage_Volume*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static Storage_Volume** UncheckedIterator(Storage_Volume*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         Storage_Volume** first = *_It;
         return first;
     }
 
-    internal unsafe static SnapMirror_Relationship** nrk(SnapMirror_Relationship*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static SnapMirror_Relationship** UncheckedIterator(SnapMirror_Relationship*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         SnapMirror_Relationship** first = *_It;
         return first;
     }
 
-    internal unsafe static Storage_Volume_Snapshot** nrp(Storage_Volume_Snapshot*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static Storage_Volume_Snapshot** UncheckedIterator(Storage_Volume_Snapshot*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         Storage_Volume_Snapshot** first = *_It;
         return first;
     }
 
-    internal unsafe static Storage_Connect_Params** nru(Storage_Connect_Params*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static Storage_Connect_Params** UncheckedIterator(Storage_Connect_Params*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         Storage_Connect_Params** first = *_It;
         return first;
     }
 
-    internal unsafe static Storage_Disconnect_Params** nrz(Storage_Disconnect_Params*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static Storage_Disconnect_Params** UncheckedIterator(Storage_Disconnect_Params*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         Storage_Disconnect_Params** first = *_It;
         return first;
     }
 
-    internal unsafe static Snapshot_GetFlexCloneStatus** nse(Snapshot_GetFlexCloneStatus*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static Snapshot_GetFlexCloneStatus** UncheckedIterator(Snapshot_GetFlexCloneStatus*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         Snapshot_GetFlexCloneStatus** first = *_It;
         return first;
     }
 
-    internal unsafe static _SnapshotDeleteParam** nsj(_SnapshotDeleteParam*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static _SnapshotDeleteParam** UncheckedIterator(_SnapshotDeleteParam*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         _SnapshotDeleteParam** first = *_It;
         return first;
     }
 
-    internal unsafe static _SnapshotDeleteResult** nso(_SnapshotDeleteResult*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static _SnapshotDeleteResult** UncheckedIterator(_SnapshotDeleteResult*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         _SnapshotDeleteResult** first = *_It;
         return first;
     }
 
-    internal unsafe static _SnapshotRenameParam** nss(_SnapshotRenameParam*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static _SnapshotRenameParam** UncheckedIterator(_SnapshotRenameParam*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         _SnapshotRenameParam** first = *_It;
         return first;
     }
 
-    internal unsafe static _SnapshotRenameResult** nsx(_SnapshotRenameResult*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static _SnapshotRenameResult** UncheckedIterator(_SnapshotRenameResult*** _It, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         _SnapshotRenameResult** first = *_It;
         return first;
@@ -1251,19 +1251,19 @@ internal partial class Module1
     /// Copies the range [_First, _Last) to _Dest through nvv and returns the end of the copied
     /// range at the destination. The tags only choose this overload.
     /// </summary>
-    internal unsafe static Storage_Volume** nup(Storage_Volume** _First, Storage_Volume** _Last, Storage_Volume** _Dest, std.PointerSwapR* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static Storage_Volume** UninitializedCopy(Storage_Volume** _First, Storage_Volume** _Last, Storage_Volume** _Dest, std.PointerSwapR* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         Storage_Volume** end = nvv(_First, _Last, _Dest, _Al);
         return end;
     }
 
-    internal unsafe static SnapMirror_Relationship** nur(SnapMirror_Relationship** _First, SnapMirror_Relationship** _Last, SnapMirror_Relationship** _Dest, std.NodeRelocator* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static SnapMirror_Relationship** UninitializedCopy(SnapMirror_Relationship** _First, SnapMirror_Relationship** _Last, SnapMirror_Relationship** _Dest, std.NodeRelocator* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         SnapMirror_Relationship** end = nvw(_First, _Last, _Dest, _Al);
         return end;
     }
 
-    internal unsafe static Storage_Volume_Snapshot** nut(Storage_Volume_Snapshot** _First, Storage_Volume_Snapshot** _Last, Storage_Volume_Snapshot** _Dest, std.ListRelocator* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
+    internal unsafe static Storage_Volume_Snapshot** UninitializedCopy(Storage_Volume_Snapshot** _First, Storage_Volume_Snapshot** _Last, Storage_Volume_Snapshot** _Dest, std.ListRelocator* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag rangeCategory)
     {
         Storage_Volume_Snapshot** end = nvx(_First, _Last, _Dest, _Al);
         return end;
