@@ -49,7 +49,7 @@ namespace EvteToClient
             Close();
         }
 
-        private void textBox1_TextChanged(Object sender, EventArgs e)
+        private void textBoxSearchText_TextChanged(Object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
             // Whitespace-only text keeps Start disabled, but the search uses the untrimmed text,
@@ -279,7 +279,7 @@ namespace EvteToClient
             this.textBoxSearchText.Name = "textBoxSearchText";
             this.textBoxSearchText.Size = new System.Drawing.Size(554, 20);
             this.textBoxSearchText.TabIndex = 1;
-            this.textBoxSearchText.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.textBoxSearchText.TextChanged += new System.EventHandler(this.textBoxSearchText_TextChanged);
             // 
             // checkBoxMatchCase
             // 

@@ -55,7 +55,7 @@ namespace EvteToClient
             this.copyAsTextToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tvHierarchy = new TreeViewComponent.RTreeView();
             this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripSeparator();
-            this.copyAsTextToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyTreeAsTextToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
@@ -157,7 +157,7 @@ namespace EvteToClient
             this.cbTreeViewChoice.Name = "cbTreeViewChoice";
             this.cbTreeViewChoice.Size = new System.Drawing.Size(145, 21);
             this.cbTreeViewChoice.TabIndex = 18;
-            this.cbTreeViewChoice.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cbTreeViewChoice.SelectedIndexChanged += new System.EventHandler(this.cbTreeViewChoice_SelectedIndexChanged);
             // 
             // rbTreeView
             // 
@@ -291,7 +291,7 @@ namespace EvteToClient
             this.toolStripMenuItemDeselectAll.Name = "toolStripMenuItemDeselectAll";
             this.toolStripMenuItemDeselectAll.Size = new System.Drawing.Size(162, 22);
             this.toolStripMenuItemDeselectAll.Text = "Deselect All";
-            this.toolStripMenuItemDeselectAll.Click += new System.EventHandler(this.toolStripMenuItemDesectAll_Click);
+            this.toolStripMenuItemDeselectAll.Click += new System.EventHandler(this.toolStripMenuItemDeselectAll_Click);
             // 
             // toolStripMenuItem1
             // 
@@ -416,7 +416,7 @@ namespace EvteToClient
             this.contextMenuStripTreeView.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.findTextInNodeToolStripMenuItem,
             this.toolStripMenuItem5,
-            this.copyAsTextToolStripMenuItem1});
+            this.copyTreeAsTextToolStripMenuItem});
             this.contextMenuStripTreeView.Name = "contextMenuStripTreeView";
             this.contextMenuStripTreeView.Size = new System.Drawing.Size(168, 76);
             this.contextMenuStripTreeView.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStripTreeView_Opening);
@@ -478,12 +478,12 @@ namespace EvteToClient
             this.toolStripMenuItem5.Name = "toolStripMenuItem5";
             this.toolStripMenuItem5.Size = new System.Drawing.Size(164, 6);
             // 
-            // copyAsTextToolStripMenuItem1
+            // copyTreeAsTextToolStripMenuItem
             // 
-            this.copyAsTextToolStripMenuItem1.Name = "copyAsTextToolStripMenuItem1";
-            this.copyAsTextToolStripMenuItem1.Size = new System.Drawing.Size(167, 22);
-            this.copyAsTextToolStripMenuItem1.Text = "Copy as Text";
-            this.copyAsTextToolStripMenuItem1.Click += new System.EventHandler(this.copyAsTextToolStripMenuItem1_Click);
+            this.copyTreeAsTextToolStripMenuItem.Name = "copyTreeAsTextToolStripMenuItem";
+            this.copyTreeAsTextToolStripMenuItem.Size = new System.Drawing.Size(167, 22);
+            this.copyTreeAsTextToolStripMenuItem.Text = "Copy as Text";
+            this.copyTreeAsTextToolStripMenuItem.Click += new System.EventHandler(this.copyTreeAsTextToolStripMenuItem_Click);
             // 
             // frmMain
             // 
@@ -546,6 +546,6 @@ namespace EvteToClient
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem4;
         private System.Windows.Forms.ToolStripMenuItem copyAsTextToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem5;
-        private System.Windows.Forms.ToolStripMenuItem copyAsTextToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem copyTreeAsTextToolStripMenuItem;
     }
 }

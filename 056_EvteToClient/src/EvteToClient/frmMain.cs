@@ -517,10 +517,10 @@ namespace EvteToClient
 
             IServiceInstance inst = AdminProxy.GetServiceInstance(servername, username, password, useHttp, 443, new int[] { 5989 }, null);
             
-            string publicMethodStr = this.cbTreeViewChoice.SelectedItem.ToString();
+            string treeViewChoice = this.cbTreeViewChoice.SelectedItem.ToString();
             // Parsing ignores case here, unlike the counter parsing in ShowPerfCounters.
-            EvteToTreeView publicMethodEnum = (EvteToTreeView)Enum.Parse(typeof(EvteToTreeView), publicMethodStr, true);
-            IVMwareNodeData[] nodes = inst.GetTreeNodes(publicMethodEnum);
+            EvteToTreeView treeView = (EvteToTreeView)Enum.Parse(typeof(EvteToTreeView), treeViewChoice, true);
+            IVMwareNodeData[] nodes = inst.GetTreeNodes(treeView);
 
             List<Dictionary<string, string>> tablevalues = new List<Dictionary<string,string>>();
             foreach (IVMwareNodeData node in nodes)
@@ -536,11 +536,11 @@ namespace EvteToClient
             }
             // For example the choice "VMs" gives the table name "evteto_treeview_VMs", with
             // NodeUUID declared as its key column.
-            string publicMethod = "evteto_treeview_" + publicMethodEnum.ToString();
+            string tableName = "evteto_treeview_" + treeView.ToString();
             // Column names come from the first row, and every row has the same five keys. An empty
             // node list throws here and is reported by btnStart_Click.
             string[] keys = new List<string>(tablevalues[0].Keys).ToArray();
-            T_CimData table = CimHelper.MakeTable(publicMethod, keys, new CimKey[] { new CimKey("NodeUUID", true) }, tablevalues);
+            T_CimData table = CimHelper.MakeTable(tableName, keys, new CimKey[] { new CimKey("NodeUUID", true) }, tablevalues);
 
             // Build TreeView
             this.richTxtMessages.Hide();
@@ -685,7 +685,7 @@ namespace EvteToClient
             }
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbTreeViewChoice_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }
@@ -703,7 +703,7 @@ namespace EvteToClient
             }
         }
 
-        private void toolStripMenuItemDesectAll_Click(object sender, EventArgs e)
+        private void toolStripMenuItemDeselectAll_Click(object sender, EventArgs e)
         {
             for (int newIndex = 0; newIndex < chk_lbCimClasses.Items.Count; newIndex++)
             {
@@ -835,7 +835,7 @@ namespace EvteToClient
             Clipboard.SetData(DataFormats.Text, cimListOldStyle);
         }
 
-        private void copyAsTextToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void copyTreeAsTextToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // level starts at -1 so root nodes get depth 0 after FindNode's increment.
             // startCpyTreeCtrl keeps the first node from getting a leading line break.
