@@ -594,7 +594,7 @@ internal partial class Module1
     /// the buffer type. A source of 255 or more characters makes wcscpy_s fail and return nonzero
     /// instead of writing past the buffer.
     /// </summary>
-    internal unsafe static int CopyToBuffer(b.CharBuffer255* _Dest, ushort* _Source)
+    internal unsafe static int CopyToBuffer(CppImplementationDetails.CharBuffer255* _Dest, ushort* _Source)
     {
         int result = wcscpy_s((ushort*)_Dest, 255UL, _Source);
         return result;
@@ -605,7 +605,7 @@ internal partial class Module1
     /// terminator must fit in 260; for example, 200 existing characters leave room for at most 59
     /// more.
     /// </summary>
-    internal unsafe static int AppendToPathBuffer(b.PathBuffer260* _Dest, ushort* _Source)
+    internal unsafe static int AppendToPathBuffer(CppImplementationDetails.PathBuffer260* _Dest, ushort* _Source)
     {
         int result = wcscat_s((ushort*)_Dest, 260UL, _Source);
         return result;
@@ -614,7 +614,7 @@ internal partial class Module1
     /// <summary>
     /// Same copy as the CopyToBuffer above, but with a 256-character limit.
     /// </summary>
-    internal unsafe static int CopyToBuffer(b.CharBuffer256* _Dest, ushort* _Source)
+    internal unsafe static int CopyToBuffer(CppImplementationDetails.CharBuffer256* _Dest, ushort* _Source)
     {
         int result = wcscpy_s((ushort*)_Dest, 256UL, _Source);
         return result;

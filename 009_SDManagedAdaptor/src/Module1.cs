@@ -11,16 +11,16 @@ internal partial class Module1
 	/// values set in one domain are not seen in another.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static CppRuntime.Progress.State ActiveState;
+	internal static CrtImplementationDetails.Progress.State ActiveState;
 
 	[FixedAddressValueType]
 	internal static bool IsReady;
 
 	[FixedAddressValueType]
-	internal static CppRuntime.Progress.State PendingState;
+	internal static CrtImplementationDetails.Progress.State PendingState;
 
 	[FixedAddressValueType]
-	internal static CppRuntime.Progress.State FinalState;
+	internal static CrtImplementationDetails.Progress.State FinalState;
 
 	/// <summary>
 	/// RetryCount and MaxRetries are plain statics shared by every thread in the app domain.
@@ -34,7 +34,7 @@ internal partial class Module1
 	internal static int MaxRetries;
 
 	[FixedAddressValueType]
-	internal static CppRuntime.Progress.State ResetState;
+	internal static CrtImplementationDetails.Progress.State ResetState;
 
 	/// <summary>
 	/// Holds the per-app-domain exit list together with the begin and end pointers that follow.

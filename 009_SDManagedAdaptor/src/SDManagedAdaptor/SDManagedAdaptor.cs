@@ -729,25 +729,25 @@ internal partial class Module1
 
     internal static void ResetLoadProgress()
     {
-        Module1.jub = CppRuntime.Progress.State.Unknown;
+        Module1.jub = CrtImplementationDetails.Progress.State.Unknown;
     }
 
     internal static void ResetInitProgress()
     {
-        Module1.juj = CppRuntime.Progress.State.Unknown;
+        Module1.juj = CrtImplementationDetails.Progress.State.Unknown;
     }
 
     internal static void ResetRegisterProgress()
     {
-        Module1.jur = CppRuntime.Progress.State.Unknown;
+        Module1.jur = CrtImplementationDetails.Progress.State.Unknown;
     }
 
     internal static void ResetUnloadProgress()
     {
-        Module1.jug = CppRuntime.Progress.State.Unknown;
+        Module1.jug = CrtImplementationDetails.Progress.State.Unknown;
     }
 
-    internal unsafe static void ReportAppDomainInitFailure(CppRuntime.LanguageSupport* languageSupport)
+    internal unsafe static void ReportAppDomainInitFailure(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
         // The message is stored in the handle before pqy runs, so the failure is reported with
         // this text.
@@ -756,7 +756,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void SubscribeUnloadEvents(CppRuntime.LanguageSupport* languageSupport)
+    internal unsafe static void SubscribeUnloadEvents(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
         // The message is stored before the unload handler is registered, so a failure during
         // registration reports this text.
@@ -811,7 +811,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal unsafe static void CompleteUnloadAfterFailure(CppRuntime.LanguageSupport* languageSupport, Exception innerException)
+    internal unsafe static void CompleteUnloadAfterFailure(CrtImplementationDetails.LanguageSupport* languageSupport, Exception innerException)
     {
         try
         {
@@ -838,7 +838,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal unsafe static void TryLoadNativeModule(CppRuntime.LanguageSupport* languageSupport)
+    internal unsafe static void TryLoadNativeModule(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
         bool flag = false;
         // The increment of Module1.juu sits in the finally of an empty try inside a constrained
@@ -882,14 +882,14 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static CppRuntime.LanguageSupport* InitializeNativeHandle(CppRuntime.LanguageSupport* languageSupport)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* InitializeNativeHandle(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
         // Returns the same pointer so the call can be chained.
         Module1.AllocateHandleSlot((BkwRecord*)languageSupport);
         return languageSupport;
     }
 
-    internal unsafe static void ReleaseNativeHandle(CppRuntime.LanguageSupport* languageSupport)
+    internal unsafe static void ReleaseNativeHandle(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
         Module1.FreeHandleSlot((BkwRecord*)languageSupport);
     }
@@ -1169,7 +1169,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(CppRuntime.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]
