@@ -807,17 +807,17 @@ namespace SDCLI
         [FixedAddressValueType]
         internal static int bok;
         [FixedAddressValueType]
-        internal static b.Progress.State bon;
+        internal static CrtImplementationDetails.Progress.State bon;
         [FixedAddressValueType]
         internal static bool bop;
         [FixedAddressValueType]
-        internal static b.Progress.State bos;
+        internal static CrtImplementationDetails.Progress.State bos;
         [FixedAddressValueType]
         internal static int bou;
         [FixedAddressValueType]
-        internal static b.Progress.State box;
+        internal static CrtImplementationDetails.Progress.State box;
         [FixedAddressValueType]
-        internal static b.Progress.State bpa;
+        internal static CrtImplementationDetails.Progress.State bpa;
         /// <summary>
         /// This count, together with the begin and end pointers that follow, describes the exit
         /// list kept for each application domain. The callbacks stored between begin and end run
