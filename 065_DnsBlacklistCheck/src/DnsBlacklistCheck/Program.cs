@@ -180,9 +180,9 @@ namespace DnsBlacklistCheck
             }
             catch (SocketException ex)
             {
-                // 11001 is the Winsock "host not found" code, which here means the address is not
-                // listed; any other socket error propagates.
-                if (ex.ErrorCode == 11001)
+                // The Winsock "host not found" code (11001) here means the address is not listed;
+                // any other socket error propagates.
+                if (ex.ErrorCode == (int)SocketError.HostNotFound)
                 {
                     return false;
                 }
