@@ -5,9 +5,9 @@ namespace PingSweep
 	/// </summary>
 	internal static class AppContext
 	{
-		private static readonly MyServices2.InstanceHolder<ConsoleAppHost> application = new MyServices2.InstanceHolder<ConsoleAppHost>();
+		private static readonly MyProject.InstanceHolder<ConsoleAppHost> application = new MyProject.InstanceHolder<ConsoleAppHost>();
 
-		internal static ConsoleAppHost ka()
+		internal static ConsoleAppHost GetApplication()
 		{
 			return application.GetInstance();
 		}

@@ -8,7 +8,7 @@ namespace PingSweep
 	/// </summary>
 	internal static class AssemblyLocator
 	{
-		internal static Assembly ey(string name)
+		internal static Assembly FindEmbeddedAssembly(string name)
 		{
 			return null;
 		}

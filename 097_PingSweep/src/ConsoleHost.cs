@@ -226,8 +226,7 @@ namespace PingSweep
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ex2 = ex;
-				result = ex2.Message;
+				result = ex.Message;
 				ProjectData.ClearProjectError();
 			}
 			return result;
@@ -375,7 +374,7 @@ namespace PingSweep
 		public static string BuildTempPath(string val)
 		{
 			FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(Assembly.GetCallingAssembly().Location);
-			string text = Path.Combine(MyServices2.GetComputer().FileSystem.SpecialDirectories.Temp, versionInfo.CompanyName);
+			string text = Path.Combine(MyProject.GetComputer().FileSystem.SpecialDirectories.Temp, versionInfo.CompanyName);
 			if (!Directory.Exists(text))
 			{
 				Directory.CreateDirectory(text);

@@ -112,7 +112,7 @@ namespace PingSweep
 			private static Assembly LoadAssembly(string name)
 			{
 				// Falls back to a normal load when the locator returns null.
-				return AssemblyLocator.ey(name) ?? Assembly.Load(name);
+				return AssemblyLocator.FindEmbeddedAssembly(name) ?? Assembly.Load(name);
 			}
 
 			private readonly string assemblyName;

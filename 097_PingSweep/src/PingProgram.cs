@@ -25,10 +25,9 @@ namespace PingSweep
 				PingProgram.targetReachable = PingProgram.CheckTargetReachable();
 				PingProgram.RunTrace();
 			}
-			catch (Exception projectError)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
+				ProjectData.SetProjectError(ex);
 				ConsoleHost.ReportException(ex, PingProgram.log, false);
 				ProjectData.ClearProjectError();
 			}
@@ -36,7 +35,7 @@ namespace PingSweep
 
 		private static void ParseArguments()
 		{
-			ReadOnlyCollection<string> enumerable = AppContext.ka().CommandLineArgs;
+			ReadOnlyCollection<string> enumerable = AppContext.GetApplication().CommandLineArgs;
 			if (enumerable == null)
 			{
 				// ShowUsage is not shown to stop the program, so the loop below still runs on a
@@ -240,7 +239,6 @@ namespace PingSweep
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex3 = projectError;
 				throw;
 			}
 			if (flag)

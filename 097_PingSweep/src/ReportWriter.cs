@@ -80,9 +80,9 @@ namespace PingSweep
                     stringBuilder.AppendLine(DateTime.Now.ToString());
                     stringBuilder.AppendLine(string.Format("OS: {0} ({1}) - Lang: {2}", new object[]
                     {
-                        MyServices2.GetComputer().Info.OSFullName,
-                        MyServices2.GetComputer().Info.OSVersion,
-                        MyServices2.GetComputer().Info.InstalledUICulture
+                        MyProject.GetComputer().Info.OSFullName,
+                        MyProject.GetComputer().Info.OSVersion,
+                        MyProject.GetComputer().Info.InstalledUICulture
                     }));
                     stringBuilder.AppendLine("Binaries:");
                     stringBuilder.AppendLine(string.Format("{0} version {1}.{2}.{3}", new object[]
@@ -133,7 +133,7 @@ namespace PingSweep
 
                     stringBuilder.AppendLine(text);
                     stringBuilder.AppendLine("Log:");
-                    MyServices2.GetComputer().FileSystem.WriteAllText(filePath, stringBuilder.ToString(), false);
+                    MyProject.GetComputer().FileSystem.WriteAllText(filePath, stringBuilder.ToString(), false);
                 }
                 catch (Exception ex)
                 {
@@ -159,7 +159,7 @@ namespace PingSweep
                 {
                     if (HasFilePath())
                     {
-                        MyServices2.GetComputer().FileSystem.WriteAllText(filePath, (a + Environment.NewLine), true);
+                        MyProject.GetComputer().FileSystem.WriteAllText(filePath, (a + Environment.NewLine), true);
                     }
                 }
                 catch (Exception ex)
@@ -186,7 +186,7 @@ namespace PingSweep
                 {
                     if (HasFilePath())
                     {
-                        MyServices2.GetComputer().FileSystem.WriteAllText(filePath, a, true);
+                        MyProject.GetComputer().FileSystem.WriteAllText(filePath, a, true);
                     }
                 }
                 catch (Exception ex)

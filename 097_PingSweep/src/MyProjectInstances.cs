@@ -14,7 +14,7 @@ namespace PingSweep
 	[GeneratedCode("MyTemplate", "11.0.0.0")]
 	[StandardModule]
 	[HideModuleName]
-	internal sealed class MyServices2
+	internal sealed class MyProject
 	{
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		[MyGroupCollection("System.Web.Services.Protocols.SoapHttpClientProtocol", "Create__Instance__", "Dispose__Instance__", "")]
