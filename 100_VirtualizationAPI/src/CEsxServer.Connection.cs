@@ -308,7 +308,7 @@ namespace VirtualizationAPI
                         bool bExist = false;
 
                         // Unit number 7 is reserved
-                        if (unitNumber == 7)
+                        if (unitNumber == m_nReservedUnitNumber)
                             continue;
 
                         // In case of there is no virtual disks existing in current controller key and unit number.
@@ -323,7 +323,7 @@ namespace VirtualizationAPI
                         }
 
                         // in case of unit number <> 7, adding ControllerInfo into m_ControllerList
-                        if (unitNumber != 7)
+                        if (unitNumber != m_nReservedUnitNumber)
                         {
                             // Default for all controllers except bus = 1 of parallel or SAS controller:
                             bool bSCSIAdapterShared = false;
@@ -510,7 +510,7 @@ namespace VirtualizationAPI
                 // Up to three rounds of rescan, read and search, each followed by a WAITING_TIME
                 // sleep, so a volume that is never found costs three full waits before false is
                 // returned.
-                for (int k = 0; k < 3; k++)
+                for (int k = 0; k < RETRY_COUNT; k++)
                 {
                     // The adapters are rescanned before the storage device info is read, so a
                     // volume presented since the last round shows up in this round's list.
