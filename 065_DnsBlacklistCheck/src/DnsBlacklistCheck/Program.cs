@@ -32,7 +32,7 @@ namespace DnsBlacklistCheck
 
         private static void SplitArgs()
         {
-            var args = ServiceContainers.GetForms().CommandLineArgs;
+            var args = ServiceContainers.GetApplication().CommandLineArgs;
             if (args == null)
             {
                 bUse();

@@ -95,7 +95,7 @@ namespace DnsBlacklistCheck
 
 		private static readonly ThreadStaticHolder<ComputerService> computerHolder = new ThreadStaticHolder<ComputerService>();
 
-		private static readonly ThreadStaticHolder<ConsoleApp> formsHolder = new ThreadStaticHolder<ConsoleApp>();
+		private static readonly ThreadStaticHolder<ConsoleApp> applicationHolder = new ThreadStaticHolder<ConsoleApp>();
 
 		private static readonly ThreadStaticHolder<User> userHolder = new ThreadStaticHolder<User>();
 
@@ -108,9 +108,9 @@ namespace DnsBlacklistCheck
 		}
 
 		[DebuggerHidden]
-		internal static ConsoleApp GetForms()
+		internal static ConsoleApp GetApplication()
 		{
-			return formsHolder.GetInstance();
+			return applicationHolder.GetInstance();
 		}
 
 		[DebuggerHidden]
