@@ -426,8 +426,8 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
 
         /// <remarks/>
         public void ApplianceConfigAsync(int SessionID, object userState) {
-            // Unlike the other operations, no OnApplianceConfigOperationCompleted handler is
-            // shown; the delegate here refers to it by name and must exist for this to compile.
+            // Unlike the other operations, the OnApplianceConfigOperationCompleted handler is not
+            // in this file but in ServerMMSService.ApplianceAndAssetDiscovery.cs.
             if ((this.ApplianceConfigOperationCompleted == null)) {
                 this.ApplianceConfigOperationCompleted = new System.Threading.SendOrPostCallback(this.OnApplianceConfigOperationCompleted);
             }
