@@ -34,19 +34,19 @@ public sealed class ExportJob
         return cancelRequested;
     }
 
-    public void SetCancelRequested(bool v)
+    public void SetCancelRequested(bool value)
     {
-        cancelRequested = v;
+        cancelRequested = value;
     }
 
-    public bool CollectPerformance(ScanOptions m, ArrayList n)
+    public bool CollectPerformance(ScanOptions options, ArrayList results)
     {
         // Cleared on each call, so it holds only this run's messages.
         ErrorLog = string.Empty;
         Exception exception = null;
         bool connected = false;
         string[] exArgs = new String[3];
-        exArgs[0] = m.environmentName + "\\datasets.exml";
+        exArgs[0] = options.environmentName + "\\datasets.exml";
         exArgs[1] = string.Empty;
         exArgs[2] = string.Empty;
         ClientSession objManager = new ClientSession("?host={1}&username={2}&password={3}&port=443&exml={0}", exArgs);
@@ -55,7 +55,7 @@ public sealed class ExportJob
         try
         {
             if (ProgressBar != null)
-                ProgressBar.ShowProgress("Connecting to VMServer " + m.environmentName + "... status");
+                ProgressBar.ShowProgress("Connecting to VMServer " + options.environmentName + "... status");
 
             objManager.Connect();
 
@@ -81,7 +81,7 @@ public sealed class ExportJob
 
             Trace.TraceInformation("In Core SD done");
 
-            GetDecendentMoRefDataStore(m, decendentMoRefs);
+            GetDecendentMoRefDataStore(options, decendentMoRefs);
 
             if (ProgressBar != null)
                 ProgressBar.ShowProgress("Disconnecting ...");
@@ -89,7 +89,7 @@ public sealed class ExportJob
             objManager.Disconnect();
             Trace.TraceInformation("In Core Disconnecting");
 
-            RetentionForMetricSeries(m);
+            RetentionForMetricSeries(options);
         }
         catch (Exception ex)
         {
@@ -110,7 +110,7 @@ public sealed class ExportJob
     /// not cleared here. Excluded is only ever set to true in this method, so the order of the checks
     /// does not change the result.
     /// </summary>
-    private void RetentionForMetricSeries(ScanOptions m)
+    private void RetentionForMetricSeries(ScanOptions options)
     {
         foreach (ExportEntry item in Entities)
         {
@@ -122,37 +122,37 @@ public sealed class ExportJob
             // Called on every entry before GetKind(), GetCpuUsage(), MemoryUsage and DiskUsage are read.
             item.ComputeAverages();
 
-            if (m.isVerbose)
+            if (options.isVerbose)
             {
                 // errorCount picks one rule. With 0, any GetKind() other than "Virtual Machine" sets Excluded
                 // whatever GetCpuUsage() is.
-                if (m.errorCount == 0 && (item.GetKind() != "Virtual Machine" || item.GetKind() == "Virtual Machine" && item.GetCpuUsage() < (decimal)m.warningThreshold))
+                if (options.errorCount == 0 && (item.GetKind() != "Virtual Machine" || item.GetKind() == "Virtual Machine" && item.GetCpuUsage() < (decimal)options.warningThreshold))
                 {
                     item.Excluded = true;
                 }
 
-                if (m.errorCount == 1 && (item.GetKind() != "Physical Disk" || item.GetKind() == "Physical Disk" && item.GetCpuUsage() < (decimal)m.warningThreshold))
+                if (options.errorCount == 1 && (item.GetKind() != "Physical Disk" || item.GetKind() == "Physical Disk" && item.GetCpuUsage() < (decimal)options.warningThreshold))
                 {
                     item.Excluded = true;
                 }
 
-                if (m.errorCount == 2 && item.GetCpuUsage() < (decimal)m.warningThreshold)
+                if (options.errorCount == 2 && item.GetCpuUsage() < (decimal)options.warningThreshold)
                 {
                     item.Excluded = true;
                 }
             }
-            if (m.isLocked)
+            if (options.isLocked)
             {
                 // Only a strictly greater value sets Excluded; a value equal to the mark leaves it
                 // unchanged.
-                if (item.MemoryUsage > m.lowWaterMark)
+                if (item.MemoryUsage > options.lowWaterMark)
                 {
                     item.Excluded = true;
                 }
             }
-            if (m.isCompleted)
+            if (options.isCompleted)
             {
-                if (item.DiskUsage > m.highWaterMark)
+                if (item.DiskUsage > options.highWaterMark)
                 {
                     item.Excluded = true;
                 }
@@ -160,7 +160,7 @@ public sealed class ExportJob
         }
     }
 
-    private void GetDecendentMoRefDataStore(ScanOptions m, ArrayList decendentMoRefs)
+    private void GetDecendentMoRefDataStore(ScanOptions options, ArrayList decendentMoRefs)
     {
         // The counter is 1-based so it can be shown as "i of Count"; the element is read at i - 1.
         // Cancellation is checked before each machine, and entries already added stay in Entities.
@@ -198,21 +198,21 @@ public sealed class ExportJob
 
                 }
 
-                if (m.isVerbose)
+                if (options.isVerbose)
                 {
-                    getCounters(m.warningThreshold, objProcess, "cpu", false);
+                    getCounters(options.warningThreshold, objProcess, "cpu", false);
                 }
 
                 Trace.TraceInformation("In Core SD CPU done");
-                if (m.isLocked)
+                if (options.isLocked)
                 {
-                    getCounters(m.criticalThreshold, objProcess, "mem", true);
+                    getCounters(options.criticalThreshold, objProcess, "mem", true);
                 }
 
                 Trace.TraceInformation("In Core SD Mem done");
-                if (m.isCompleted)
+                if (options.isCompleted)
                 {
-                    getCounters(m.cleanupDays, objProcess, "virtualDisk", true);
+                    getCounters(options.cleanupDays, objProcess, "virtualDisk", true);
                 }
 
                 Entities.Add(objProcess);
@@ -227,15 +227,15 @@ public sealed class ExportJob
         }
     }
 
-    private void getCounters(int v, ExportEntry objProcess, String category, bool extendedFilter)
+    private void getCounters(int days, ExportEntry objProcess, String category, bool extendedFilter)
     {
-        // v is a day count. Zero skips the category, and v = 7 queries from seven days ago up to
+        // Zero days skips the category, and days = 7 queries from seven days ago up to
         // now.
-        if (v == 0)
+        if (days == 0)
             return;
 
         DateTime dateTime2 = DateTime.Now;
-        DateTime BeginTime = dateTime2.AddDays(-v);
+        DateTime BeginTime = dateTime2.AddDays(-days);
         PerfQuerySpec perfQuerySpec = new PerfQuerySpec();
         perfQuerySpec.endTime = dateTime2;
         perfQuerySpec.endTimeSpecified = true;
@@ -245,8 +245,7 @@ public sealed class ExportJob
         // Only metrics whose instance is empty or whitespace are kept, and duplicates are dropped.
         PerfMetricId[] array = filterBycategory(this.service.QueryAvailablePerfMetric(this.serviceContent.perfManager, objProcess.Entity, BeginTime, true, dateTime2, true, 0, false), category);
         List<int> list = new List<int>();
-        PerfMetricId[] array2 = array;
-        foreach (PerfMetricId val in array2)
+        foreach (PerfMetricId val in array)
         {
             PerfCounterInfo[] array3 = this.service.QueryPerfCounter(this.serviceContent.perfManager, new int[1]
             {
@@ -290,8 +289,7 @@ public sealed class ExportJob
             PerfEntityMetric val2 = (PerfEntityMetric)array4[0];
             if (val2.value != null)
             {
-                PerfMetricSeries[] value = val2.value;
-                foreach (PerfMetricSeries val3 in value)
+                foreach (PerfMetricSeries val3 in val2.value)
                 {
                     PerfMetricIntSeries extSeries = val3 as PerfMetricIntSeries;
                     if (!(extSeries == null) && !objProcess.Series.ContainsKey(val3.id.counterId))
@@ -303,11 +301,10 @@ public sealed class ExportJob
         }
     }
 
-    private PerfMetricId[] filterBycategory(PerfMetricId[] v, string systemName)
+    private PerfMetricId[] filterBycategory(PerfMetricId[] metrics, string systemName)
     {
         List<PerfMetricId> list = new List<PerfMetricId>();
-        PerfMetricId[] array = v;
-        foreach (PerfMetricId val in array)
+        foreach (PerfMetricId val in metrics)
         {
             if (!list.Contains(val) && string.IsNullOrEmpty(val.instance.Trim()))
             {
@@ -320,11 +317,9 @@ public sealed class ExportJob
     private PerfMetricId[] filterByPerfCounterInfo(PerfMetricId[] sourceMetrix, int[] counterIdArry)
     {
         List<PerfMetricId> list = new List<PerfMetricId>();
-        PerfMetricId[] array = sourceMetrix;
-        foreach (PerfMetricId val in array)
+        foreach (PerfMetricId val in sourceMetrix)
         {
-            int[] array2 = counterIdArry;
-            foreach (int num in array2)
+            foreach (int num in counterIdArry)
             {
                 if (val.counterId == num)
                 {
