@@ -15,7 +15,7 @@ namespace SensorRuntime
     {
         private static readonly FileLogger logger = new FileLogger();
 
-        internal static void ia()
+        internal static void Run()
         {
             try
             {

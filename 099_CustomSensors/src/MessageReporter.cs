@@ -1,8 +1,8 @@
 namespace SensorRuntime
 {
     /// <summary>
-    /// The runtime's result writer for the XML sensors: hs prints an error result (the telbeto XML
-    /// of 049 Lordalix.Xml) and writes it to the logger.
+    /// The runtime's result writer for the XML sensors: WriteError prints an error result (the
+    /// telbeto XML of 049 Lordalix.Xml) and writes it to the logger.
     /// </summary>
     internal sealed class MessageReporter
     {
@@ -13,7 +13,7 @@ namespace SensorRuntime
             this.logger = logger;
         }
 
-        internal void hs(string message)
+        internal void WriteError(string message)
         {
             global::Lordalix.Xml.Telbeto result = new global::Lordalix.Xml.Telbeto(message, true);
             if (this.logger != null)

@@ -9,37 +9,37 @@ namespace SensorRuntime
         public delegate void CloseHandler();
 
         /// <summary>Calls the handler when the dialog closes.</summary>
-        internal void gz(CloseHandler handler)
+        internal void SetCloseHandler(CloseHandler handler)
         {
             this.FormClosed += (sender, e) => handler();
         }
 
-        internal void gz(string caption)
+        internal void SetCaption(string caption)
         {
             this.Caption = caption;
         }
 
         /// <summary>The usage form has no extra button to show.</summary>
-        internal void gz(bool showExtraButton)
+        internal void SetShowExtraButton(bool showExtraButton)
         {
         }
 
-        internal void hi(string explanation)
+        internal void SetExplanation(string explanation)
         {
             this.Explanation = explanation;
         }
 
-        internal void hj(string parameters)
+        internal void SetParameters(string parameters)
         {
             this.Parameters = parameters;
         }
 
-        internal void hk(string texts)
+        internal void SetParameterTexts(string texts)
         {
             this.ParametersExpl = texts;
         }
 
-        internal void hl(string details)
+        internal void SetReturnValue(string details)
         {
             this.ReturnValue = details;
         }

@@ -2,9 +2,9 @@
 // answers null; no decoder is written.
 namespace SensorRuntime
 {
-    internal static class p
+    internal static class StringTable
     {
-        internal static string db(int id)
+        internal static string GetString(int id)
         {
             return null;
         }

@@ -40,7 +40,7 @@ namespace SensorRuntime
         {
             if (object.ReferenceEquals(resourceManager, null))
             {
-                global::System.Resources.ResourceManager manager = new System.Resources.ResourceManager(p.db(-1609706030), typeof(ResourceStrings).Assembly);
+                global::System.Resources.ResourceManager manager = new System.Resources.ResourceManager(StringTable.GetString(-1609706030), typeof(ResourceStrings).Assembly);
                 resourceManager = manager;
             }
             return resourceManager;
@@ -110,7 +110,7 @@ namespace SensorRuntime
                 while (enumerator.MoveNext())
                 {
                     string argument = enumerator.Current;
-                    if (argument.ToLower().StartsWith(p.db(-1609704566)))
+                    if (argument.ToLower().StartsWith(StringTable.GetString(-1609704566)))
                     {
                         this.logPath = argument.Substring(7);
                         break;
@@ -130,58 +130,58 @@ namespace SensorRuntime
                         Directory.CreateDirectory(Path.GetDirectoryName(this.logPath));
                     }
                     global::System.Diagnostics.FileVersionInfo versionInfo = global::System.Diagnostics.FileVersionInfo.GetVersionInfo(Assembly.GetEntryAssembly().Location);
-                    global::System.Text.StringBuilder report = new global::System.Text.StringBuilder(p.db(-1609704548));
+                    global::System.Text.StringBuilder report = new global::System.Text.StringBuilder(StringTable.GetString(-1609704548));
                     report.AppendLine();
                     report.AppendLine(global::System.DateTime.Now.ToString());
-                    report.AppendLine(string.Format(p.db(-1609704530), MyServices2.GetPrimary().Info.OSFullName, MyServices2.GetPrimary().Info.OSVersion, MyServices2.GetPrimary().Info.InstalledUICulture));
-                    report.AppendLine(p.db(-1609704516));
-                    report.AppendLine(string.Format(p.db(-1609704497), versionInfo.ProductName, versionInfo.ProductMajorPart, versionInfo.ProductMinorPart, versionInfo.ProductBuildPart));
+                    report.AppendLine(string.Format(StringTable.GetString(-1609704530), MyProject.GetComputer().Info.OSFullName, MyProject.GetComputer().Info.OSVersion, MyProject.GetComputer().Info.InstalledUICulture));
+                    report.AppendLine(StringTable.GetString(-1609704516));
+                    report.AppendLine(string.Format(StringTable.GetString(-1609704497), versionInfo.ProductName, versionInfo.ProductMajorPart, versionInfo.ProductMinorPart, versionInfo.ProductBuildPart));
                     if (this.DetectConsoleUnavailable())
                     {
-                        report.AppendLine(p.db(-1609704487));
+                        report.AppendLine(StringTable.GetString(-1609704487));
                     }
                     else
                     {
-                        report.AppendLine(p.db(-1609704450));
+                        report.AppendLine(StringTable.GetString(-1609704450));
                     }
-                    report.AppendLine(p.db(-1609704701));
+                    report.AppendLine(StringTable.GetString(-1609704701));
                     string[] argumentArray = new string[arguments.Count + 1];
                     arguments.CopyTo(argumentArray, 0);
-                    string joinedArguments = string.Join(p.db(-1609704658), argumentArray);
+                    string joinedArguments = string.Join(StringTable.GetString(-1609704658), argumentArray);
                     string[] values = hiddenValues;
                     for (int index = 0; index < values.Length; index++)
                     {
                         string value = values[index];
                         if (value.Length > 0)
                         {
-                            int position = value.IndexOf(p.db(-1609704666));
+                            int position = value.IndexOf(StringTable.GetString(-1609704666));
                             if (position == 0)
                             {
-                                joinedArguments = joinedArguments.Replace(value, p.db(-1609704642));
+                                joinedArguments = joinedArguments.Replace(value, StringTable.GetString(-1609704642));
                             }
                             else
                             {
                                 if (position == value.Length - 1)
                                 {
-                                    joinedArguments = joinedArguments.Replace(value, p.db(-1609704651));
+                                    joinedArguments = joinedArguments.Replace(value, StringTable.GetString(-1609704651));
                                 }
                                 else
                                 {
                                     if (position == -1)
                                     {
-                                        joinedArguments = joinedArguments.Replace(value, p.db(-1609704632));
+                                        joinedArguments = joinedArguments.Replace(value, StringTable.GetString(-1609704632));
                                     }
                                     else
                                     {
-                                        joinedArguments = joinedArguments.Replace(value, p.db(-1609704610));
+                                        joinedArguments = joinedArguments.Replace(value, StringTable.GetString(-1609704610));
                                     }
                                 }
                             }
                         }
                     }
                     report.AppendLine(joinedArguments);
-                    report.AppendLine(p.db(-1609704624));
-                    MyServices2.GetPrimary().FileSystem.WriteAllText(this.logPath, report.ToString(), false);
+                    report.AppendLine(StringTable.GetString(-1609704624));
+                    MyProject.GetComputer().FileSystem.WriteAllText(this.logPath, report.ToString(), false);
                 }
                 catch (global::System.Exception ex)
                 {
@@ -207,7 +207,7 @@ namespace SensorRuntime
             {
                 if (this.HasLogPath())
                 {
-                    MyServices2.GetPrimary().FileSystem.WriteAllText(this.logPath, text + Environment.NewLine, true);
+                    MyProject.GetComputer().FileSystem.WriteAllText(this.logPath, text + Environment.NewLine, true);
                 }
             }
             catch (global::System.Exception ex)
@@ -233,7 +233,7 @@ namespace SensorRuntime
             {
                 if (this.HasLogPath())
                 {
-                    MyServices2.GetPrimary().FileSystem.WriteAllText(this.logPath, text, true);
+                    MyProject.GetComputer().FileSystem.WriteAllText(this.logPath, text, true);
                 }
             }
             catch (global::System.Exception ex)
@@ -270,7 +270,7 @@ namespace SensorRuntime
             {
                 return null;
             }
-            return entry.dq();
+            return entry.LoadAssembly();
         }
         private static void EnsureMap()
         {
@@ -288,7 +288,7 @@ namespace SensorRuntime
                 System.Threading.Monitor.Enter(EmbeddedAssemblyResolver.ownAssembly, ref lockTaken);
                 if (EmbeddedAssemblyResolver.assemblyMap == null)
                 {
-                    string[] entries = p.db(-1609706007).Split(new char[] { ':' });
+                    string[] entries = StringTable.GetString(-1609706007).Split(new char[] { ':' });
                     Dictionary<string, EmbeddedAssemblyResolver.AssemblyEntry> map = new Dictionary<string, EmbeddedAssemblyResolver.AssemblyEntry>(3, StringComparer.Ordinal);
                     for (int entryIndex = 0; entryIndex != entries.Length; entryIndex++)
                     {
@@ -394,11 +394,11 @@ namespace SensorRuntime
         }
         public static void LoadConfigLines(ref global::System.Collections.ObjectModel.ReadOnlyCollection<string> arguments)
         {
-            if (arguments.Contains(p.db(-1609704606)) & arguments.Contains(p.db(-1609704587)))
+            if (arguments.Contains(StringTable.GetString(-1609704606)) & arguments.Contains(StringTable.GetString(-1609704587)))
             {
                 global::System.Reflection.Assembly entryAssembly = global::System.Reflection.Assembly.GetEntryAssembly();
                 string directory = Path.GetDirectoryName(entryAssembly.Location);
-                string configPath = directory + p.db(-1609704824) + entryAssembly.GetName().Name + p.db(-1609704807);
+                string configPath = directory + StringTable.GetString(-1609704824) + entryAssembly.GetName().Name + StringTable.GetString(-1609704807);
                 if (File.Exists(configPath))
                 {
                     string content = File.ReadAllText(configPath);
@@ -423,9 +423,9 @@ namespace SensorRuntime
             }
             if (text == null)
             {
-                text = p.db(-1609704788);
+                text = StringTable.GetString(-1609704788);
             }
-            return text.Replace(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(global::System.Convert.ToChar(13)), string.Empty).Replace(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(global::System.Convert.ToChar(10)) + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(global::System.Convert.ToChar(10)), p.db(-1609704658)).Replace(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(global::System.Convert.ToChar(10)), p.db(-1609704658));
+            return text.Replace(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(global::System.Convert.ToChar(13)), string.Empty).Replace(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(global::System.Convert.ToChar(10)) + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(global::System.Convert.ToChar(10)), StringTable.GetString(-1609704658)).Replace(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(global::System.Convert.ToChar(10)), StringTable.GetString(-1609704658));
         }
         public static bool IsSoftwareInstalled(string name)
         {
@@ -438,21 +438,21 @@ namespace SensorRuntime
             separators[0] = ' ';
             string[] nameParts = lowerName.Split(separators);
             global::Microsoft.Win32.RegistryKey softwareKey = null;
-            global::Microsoft.Win32.RegistryKey uninstallKey = global::Microsoft.Win32.Registry.LocalMachine.OpenSubKey(p.db(-1609704744));
+            global::Microsoft.Win32.RegistryKey uninstallKey = global::Microsoft.Win32.Registry.LocalMachine.OpenSubKey(StringTable.GetString(-1609704744));
             string[] subKeyNames = uninstallKey.GetSubKeyNames();
             string[] keyNames = subKeyNames;
             for (int keyIndex = 0; keyIndex < keyNames.Length; keyIndex++)
             {
                 string keyName = keyNames[keyIndex];
-                softwareKey = global::Microsoft.Win32.Registry.LocalMachine.OpenSubKey(p.db(-1609704930) + keyName);
-                if (softwareKey.GetValue(p.db(-1609704891)) != null)
+                softwareKey = global::Microsoft.Win32.Registry.LocalMachine.OpenSubKey(StringTable.GetString(-1609704930) + keyName);
+                if (softwareKey.GetValue(StringTable.GetString(-1609704891)) != null)
                 {
                     bool allPartsFound = true;
                     string[] parts = nameParts;
                     for (int partIndex = 0; partIndex < parts.Length; partIndex++)
                     {
                         string part = parts[partIndex];
-                        if (softwareKey.GetValue(p.db(-1609704891)).ToString().ToLower().IndexOf(part) < 0)
+                        if (softwareKey.GetValue(StringTable.GetString(-1609704891)).ToString().ToLower().IndexOf(part) < 0)
                         {
                             allPartsFound = false;
                             break;
@@ -460,7 +460,7 @@ namespace SensorRuntime
                     }
                     if (allPartsFound)
                     {
-                        if (Operators.CompareString(minimumVersion, string.Empty, false) == 0 || (softwareKey.GetValue(p.db(-1609704877)) != null && HostChecks.CompareVersionText(softwareKey.GetValue(p.db(-1609704877)).ToString(), minimumVersion) >= 0))
+                        if (Operators.CompareString(minimumVersion, string.Empty, false) == 0 || (softwareKey.GetValue(StringTable.GetString(-1609704877)) != null && HostChecks.CompareVersionText(softwareKey.GetValue(StringTable.GetString(-1609704877)).ToString(), minimumVersion) >= 0))
                         {
                             softwareKey.Close();
                             uninstallKey.Close();
@@ -514,14 +514,14 @@ namespace SensorRuntime
         {
             if (HostChecks.IsConsoleUnavailable())
             {
-                string path = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), p.db(-1609704836));
+                string path = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), StringTable.GetString(-1609704836));
                 if (!File.Exists(path))
                 {
-                    HostChecks.ReportError(p.db(-1609705085), null, false, false);
+                    HostChecks.ReportError(StringTable.GetString(-1609705085), null, false, false);
                 }
                 if (new Version(FileVersionInfo.GetVersionInfo(path).FileVersion).CompareTo(minimumVersion) < 0)
                 {
-                    HostChecks.ReportError(string.Format(p.db(-1609705054), minimumVersion), null, false, false);
+                    HostChecks.ReportError(string.Format(StringTable.GetString(-1609705054), minimumVersion), null, false, false);
                 }
             }
         }
@@ -529,14 +529,14 @@ namespace SensorRuntime
         {
             if (HostChecks.IsConsoleUnavailable())
             {
-                string expectedFolder = p.db(-1609704977);
+                string expectedFolder = StringTable.GetString(-1609704977);
                 if (HostChecks.HasDescriptionMarker())
                 {
-                    expectedFolder = p.db(-1609704972);
+                    expectedFolder = StringTable.GetString(-1609704972);
                 }
                 if (!Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location).ToLower().EndsWith(expectedFolder.ToLower()))
                 {
-                    HostChecks.ReportError(string.Format(p.db(-1609705192), p.db(-1609705113), expectedFolder), null, true, false);
+                    HostChecks.ReportError(string.Format(StringTable.GetString(-1609705192), StringTable.GetString(-1609705113), expectedFolder), null, true, false);
                 }
             }
         }
@@ -544,11 +544,11 @@ namespace SensorRuntime
         public static string DecodeSecret(string text)
         {
             global::System.Diagnostics.FileVersionInfo versionInfo = global::System.Diagnostics.FileVersionInfo.GetVersionInfo(Assembly.GetCallingAssembly().Location);
-            if (Operators.CompareString(versionInfo.CompanyName.Trim(), p.db(-1609705089), false) != 0)
+            if (Operators.CompareString(versionInfo.CompanyName.Trim(), StringTable.GetString(-1609705089), false) != 0)
             {
                 return text;
             }
-            if (text.StartsWith(p.db(-1609705337)))
+            if (text.StartsWith(StringTable.GetString(-1609705337)))
             {
                 text = text.Substring(2);
                 return HostChecks.DecryptText(text).Trim();
@@ -563,7 +563,7 @@ namespace SensorRuntime
             string result;
             try
             {
-                key = Encoding.UTF8.GetBytes(p.db(-1609705316).Substring(0, 8));
+                key = Encoding.UTF8.GetBytes(StringTable.GetString(-1609705316).Substring(0, 8));
                 global::System.Security.Cryptography.DESCryptoServiceProvider provider = new global::System.Security.Cryptography.DESCryptoServiceProvider();
                 input = global::System.Convert.FromBase64String(encoded);
                 global::System.IO.MemoryStream output = new global::System.IO.MemoryStream();
@@ -583,20 +583,20 @@ namespace SensorRuntime
         }
         private static bool HasDescriptionMarker()
         {
-            return File.Exists(Assembly.GetEntryAssembly().Location) && FileVersionInfo.GetVersionInfo(Assembly.GetEntryAssembly().Location).FileDescription.ToLower().Contains(p.db(-1609705306));
+            return File.Exists(Assembly.GetEntryAssembly().Location) && FileVersionInfo.GetVersionInfo(Assembly.GetEntryAssembly().Location).FileDescription.ToLower().Contains(StringTable.GetString(-1609705306));
         }
         public static void ExitIfWrongProcess(bool skipCheck)
         {
             if (!skipCheck)
             {
                 global::System.Diagnostics.Process parentProcess = HostChecks.GetParentProcess(Process.GetCurrentProcess());
-                if (Operators.CompareString(parentProcess.ProcessName.Trim().ToLower(), p.db(-1609705284), false) != 0 & Operators.CompareString(parentProcess.ProcessName.Trim().ToLower(), p.db(-1609705295), false) != 0)
+                if (Operators.CompareString(parentProcess.ProcessName.Trim().ToLower(), StringTable.GetString(-1609705284), false) != 0 & Operators.CompareString(parentProcess.ProcessName.Trim().ToLower(), StringTable.GetString(-1609705295), false) != 0)
                 {
-                    global::System.Console.WriteLine(p.db(-1609705250));
+                    global::System.Console.WriteLine(StringTable.GetString(-1609705250));
                     if (!HostChecks.IsConsoleUnavailable())
                     {
                         global::System.Console.WriteLine();
-                        global::System.Console.WriteLine(p.db(-1609705465));
+                        global::System.Console.WriteLine(StringTable.GetString(-1609705465));
                         global::System.Console.ReadKey();
                     }
                     Environment.Exit(0);
@@ -620,15 +620,15 @@ namespace SensorRuntime
             if (showDialog)
             {
                 global::SensorRuntime.MessageReporter reporter = new global::SensorRuntime.MessageReporter(logger);
-                reporter.hs(message);
+                reporter.WriteError(message);
             }
             else
             {
                 if (logger != null)
                 {
-                    logger.WriteLine(p.db(-1609705433), false);
+                    logger.WriteLine(StringTable.GetString(-1609705433), false);
                     logger.WriteLine(message, false);
-                    logger.WriteLine(string.Format(p.db(-1609705415), HostChecks.ReportLevel.custom_error), false);
+                    logger.WriteLine(string.Format(StringTable.GetString(-1609705415), HostChecks.ReportLevel.custom_error), false);
                 }
                 global::System.Console.WriteLine(message);
             }
@@ -636,7 +636,7 @@ namespace SensorRuntime
             if (!HostChecks.IsConsoleUnavailable())
             {
                 global::System.Console.WriteLine();
-                global::System.Console.WriteLine(p.db(-1609705465));
+                global::System.Console.WriteLine(StringTable.GetString(-1609705465));
                 global::System.Console.ReadKey();
             }
             if (keepRunning)
@@ -663,7 +663,7 @@ namespace SensorRuntime
                 message = HostChecks.SanitizeText(message);
                 if (HostChecks.HasDescriptionMarker())
                 {
-                    HostChecks.ReportError(p.db(-1609705404), logger, false, false);
+                    HostChecks.ReportError(StringTable.GetString(-1609705404), logger, false, false);
                 }
                 else
                 {
@@ -678,11 +678,11 @@ namespace SensorRuntime
                     }
                     if (logger != null)
                     {
-                        logger.WriteLine(p.db(-1609705353), false);
-                        logger.WriteLine(string.Format(p.db(-1609703546), value, message), false);
-                        logger.WriteLine(string.Format(p.db(-1609705415), level), false);
+                        logger.WriteLine(StringTable.GetString(-1609705353), false);
+                        logger.WriteLine(string.Format(StringTable.GetString(-1609703546), value, message), false);
+                        logger.WriteLine(string.Format(StringTable.GetString(-1609705415), level), false);
                     }
-                    global::System.Console.WriteLine(string.Format(p.db(-1609703546), value, message));
+                    global::System.Console.WriteLine(string.Format(StringTable.GetString(-1609703546), value, message));
                     global::System.Console.ResetColor();
                     if (keepRunning)
                     {
@@ -724,7 +724,7 @@ namespace SensorRuntime
             global::System.Diagnostics.FileVersionInfo versionInfo = global::System.Diagnostics.FileVersionInfo.GetVersionInfo(Assembly.GetEntryAssembly().Location);
             if (!resourceName.StartsWith(versionInfo.ProductName))
             {
-                resourceName = versionInfo.ProductName.Replace(p.db(-1609704658), string.Empty) + p.db(-1609703528) + resourceName;
+                resourceName = versionInfo.ProductName.Replace(StringTable.GetString(-1609704658), string.Empty) + StringTable.GetString(-1609703528) + resourceName;
             }
             global::System.Reflection.Assembly entryAssembly = Assembly.GetEntryAssembly();
             global::System.IO.Stream stream = entryAssembly.GetManifestResourceStream(resourceName);
@@ -733,12 +733,12 @@ namespace SensorRuntime
         public static string GetTempFilePath(string fileName)
         {
             global::System.Diagnostics.FileVersionInfo versionInfo = global::System.Diagnostics.FileVersionInfo.GetVersionInfo(Assembly.GetCallingAssembly().Location);
-            string path = Path.Combine(MyServices2.GetPrimary().FileSystem.SpecialDirectories.Temp, versionInfo.CompanyName);
+            string path = Path.Combine(MyProject.GetComputer().FileSystem.SpecialDirectories.Temp, versionInfo.CompanyName);
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);
             }
-            path = Path.Combine(path, string.Format(p.db(-1609703536), versionInfo.ProductName, fileName));
+            path = Path.Combine(path, string.Format(StringTable.GetString(-1609703536), versionInfo.ProductName, fileName));
             return path;
         }
         public static void ShowReportDialog(string title, global::System.Collections.Generic.List<string> lines, global::SensorRuntime.FileLogger logger, global::System.Collections.Generic.List<string> details, bool dialogOption)
@@ -749,7 +749,7 @@ namespace SensorRuntime
         {
             if (HostChecks.IsConsoleUnavailable())
             {
-                string format = p.db(-1609703490);
+                string format = StringTable.GetString(-1609703490);
                 string source = title;
                 char[] separators = new char[1];
                 separators[0] = '[';
@@ -774,10 +774,10 @@ namespace SensorRuntime
                         }
                         else
                         {
-                            int separatorIndex = line.IndexOf(p.db(-1609703483));
+                            int separatorIndex = line.IndexOf(StringTable.GetString(-1609703483));
                             if (separatorIndex > 0)
                             {
-                                if (Operators.CompareString(line.Substring(0, separatorIndex).Trim(), p.db(-1609703528), false) == 0)
+                                if (Operators.CompareString(line.Substring(0, separatorIndex).Trim(), StringTable.GetString(-1609703528), false) == 0)
                                 {
                                     labels.AppendLine();
                                 }
@@ -800,19 +800,19 @@ namespace SensorRuntime
                 }
                 global::System.Diagnostics.FileVersionInfo versionInfo = global::System.Diagnostics.FileVersionInfo.GetVersionInfo(Assembly.GetEntryAssembly().Location);
                 global::SensorRuntime.ReportDialog dialog = new global::SensorRuntime.ReportDialog();
-                dialog.gz(new global::SensorRuntime.ReportDialog.CloseHandler(HostChecks.RaiseExitHandlers));
-                dialog.gz(string.Format(p.db(-1609703462), new object[]
+                dialog.SetCloseHandler(new global::SensorRuntime.ReportDialog.CloseHandler(HostChecks.RaiseExitHandlers));
+                dialog.SetCaption(string.Format(StringTable.GetString(-1609703462), new object[]
                 {
                     versionInfo.ProductName,
                     versionInfo.ProductMajorPart,
                     versionInfo.ProductMinorPart,
                     versionInfo.ProductBuildPart
                 }));
-                dialog.hi(string.Format(p.db(-1609703456), versionInfo.ProductName, title));
-                dialog.hj(labels.ToString());
-                dialog.hk(values.ToString());
-                dialog.hl(details);
-                dialog.gz(dialogOption);
+                dialog.SetExplanation(string.Format(StringTable.GetString(-1609703456), versionInfo.ProductName, title));
+                dialog.SetParameters(labels.ToString());
+                dialog.SetParameterTexts(values.ToString());
+                dialog.SetReturnValue(details);
+                dialog.SetShowExtraButton(dialogOption);
                 dialog.ShowDialog();
                 global::System.Environment.Exit(-1);
             }
@@ -823,7 +823,7 @@ namespace SensorRuntime
             {
                 if (Environment.GetEnvironmentVariable(HostChecks.EnvironmentVariable.telbeto_version.ToString()) == null)
                 {
-                    HostChecks.ReportError(p.db(-1609703438), null, false, false);
+                    HostChecks.ReportError(StringTable.GetString(-1609703438), null, false, false);
                 }
             }
         }
@@ -848,7 +848,7 @@ namespace SensorRuntime
                 }).Length == 4)
                 {
                     global::System.Net.IPAddress[] parsedAddresses = new global::System.Net.IPAddress[1];
-                    parsedAddresses[0] = global::System.Net.IPAddress.Parse(host.Replace(p.db(-1609703615), string.Empty));
+                    parsedAddresses[0] = global::System.Net.IPAddress.Parse(host.Replace(StringTable.GetString(-1609703615), string.Empty));
                     hostAddresses = parsedAddresses;
                 }
                 else
@@ -904,7 +904,7 @@ namespace SensorRuntime
         [global::System.STAThread()]
         private static void Main()
         {
-            global::SensorRuntime.AppStarter.ia();
+            global::SensorRuntime.AppStarter.Run();
         }
     }
 }
@@ -919,31 +919,31 @@ namespace SensorRuntime
 {
     [global::Microsoft.VisualBasic.CompilerServices.StandardModule(), global::Microsoft.VisualBasic.HideModuleName()]
     [global::System.CodeDom.Compiler.GeneratedCode("MyTemplate", "8.0.0.0")]
-    internal sealed class MyServices2
+    internal sealed class MyProject
     {
-        private static readonly MyServices2.ContextHolder<HostComputer> computerHolder = new MyServices2.ContextHolder<HostComputer>();
-        private static readonly MyServices2.ContextHolder<ApplicationHost> applicationHolder = new MyServices2.ContextHolder<ApplicationHost>();
-        private static readonly MyServices2.ContextHolder<global::Microsoft.VisualBasic.ApplicationServices.User> userHolder = new MyServices2.ContextHolder<global::Microsoft.VisualBasic.ApplicationServices.User>();
-        private static readonly MyServices2.ContextHolder<MyServices2.WebServiceGroup> webServicesHolder = new MyServices2.ContextHolder<MyServices2.WebServiceGroup>();
+        private static readonly MyProject.ContextHolder<HostComputer> computerHolder = new MyProject.ContextHolder<HostComputer>();
+        private static readonly MyProject.ContextHolder<ApplicationHost> applicationHolder = new MyProject.ContextHolder<ApplicationHost>();
+        private static readonly MyProject.ContextHolder<global::Microsoft.VisualBasic.ApplicationServices.User> userHolder = new MyProject.ContextHolder<global::Microsoft.VisualBasic.ApplicationServices.User>();
+        private static readonly MyProject.ContextHolder<MyProject.WebServiceGroup> webServicesHolder = new MyProject.ContextHolder<MyProject.WebServiceGroup>();
         [global::System.Diagnostics.DebuggerHidden()]
-        internal static HostComputer GetPrimary()
+        internal static HostComputer GetComputer()
         {
-            return MyServices2.computerHolder.GetInstance();
+            return MyProject.computerHolder.GetInstance();
         }
         [global::System.Diagnostics.DebuggerHidden()]
         internal static ApplicationHost GetApplication()
         {
-            return MyServices2.applicationHolder.GetInstance();
+            return MyProject.applicationHolder.GetInstance();
         }
         [global::System.Diagnostics.DebuggerHidden()]
         internal static global::Microsoft.VisualBasic.ApplicationServices.User GetUser()
         {
-            return MyServices2.userHolder.GetInstance();
+            return MyProject.userHolder.GetInstance();
         }
         [global::System.Diagnostics.DebuggerHidden()]
-        internal static MyServices2.WebServiceGroup GetWebServices()
+        internal static MyProject.WebServiceGroup GetWebServices()
         {
-            return MyServices2.webServicesHolder.GetInstance();
+            return MyProject.webServicesHolder.GetInstance();
         }
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never), global::Microsoft.VisualBasic.MyGroupCollection("System.Web.Services.Protocols.SoapHttpClientProtocol", "Create__Instance__", "Dispose__Instance__", "")]
         internal sealed class WebServiceGroup
