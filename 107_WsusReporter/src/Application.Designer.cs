@@ -45,36 +45,33 @@ namespace WsusReporter
 			catch (FileNotFoundException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				FileNotFoundException fnf = ex;
-				ErrorReporter.hg(ResourceText.ol(560139884) + fnf.FileName + ResourceText.ol(560139896), logger);
+				ErrorReporter.ExitWithError(ResourceText.GetString(560139884) + ex.FileName + ResourceText.GetString(560139896), logger);
 				ProjectData.ClearProjectError();
 			}
 			catch (WebException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				WebException I = ex;
-				if (I.Message.Contains(ResourceText.ol(560139994)))
+				if (ex.Message.Contains(ResourceText.GetString(560139994)))
 				{
-					ErrorReporter.hg(string.Format(ResourceText.ol(560140004), serverName, serverPort), logger);
+					ErrorReporter.ExitWithError(string.Format(ResourceText.GetString(560140004), serverName, serverPort), logger);
 				}
 				else
 				{
-					ErrorReporter.hf(I, logger);
+					ErrorReporter.ReportException(ex, logger);
 				}
 				ProjectData.ClearProjectError();
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception I = ex;
-				ErrorReporter.hf(I, logger);
+				ErrorReporter.ReportException(ex, logger);
 				ProjectData.ClearProjectError();
 			}
 		}
 
 		private static void ParseArguments()
 		{
-			var coll = ApplicationHost.dz().CommandLineArgs;
+			var coll = ApplicationHost.GetApplication().CommandLineArgs;
 			if (coll is null)
 			{
 				ShowUsage();
@@ -83,13 +80,13 @@ namespace WsusReporter
 			foreach (string arg in coll)
 			{
 				// help
-				if (arg == ResourceText.ol(560140054))
+				if (arg == ResourceText.GetString(560140054))
 				{
 					ShowUsage();
 					ExitProgram();
 				}
 
-				if (arg.ToLower() == ResourceText.ol(560140067))
+				if (arg.ToLower() == ResourceText.GetString(560140067))
 				{
 					useSecureConnection = true;
 				}
@@ -98,11 +95,11 @@ namespace WsusReporter
 				if (arg.Length > 4)
 				{
 					string prefix = arg.Substring(0, 4);
-					if (prefix == ResourceText.ol(560140076) || prefix == ResourceText.ol(560140089))
+					if (prefix == ResourceText.GetString(560140076) || prefix == ResourceText.GetString(560140089))
 					{
 						serverName = arg.Substring(4);
 					}
-					else if (prefix == ResourceText.ol(560140098) || prefix == ResourceText.ol(560140111))
+					else if (prefix == ResourceText.GetString(560140098) || prefix == ResourceText.GetString(560140111))
 					{
 						int.TryParse(arg.Substring(4), out serverPort);
 					}
@@ -112,32 +109,32 @@ namespace WsusReporter
 				if (arg.Length > 3)
 				{
 					string key = arg.ToLower().Substring(0, 3);
-					if (key == ResourceText.ol(560140120) || key == ResourceText.ol(560140130))
+					if (key == ResourceText.GetString(560140120) || key == ResourceText.GetString(560140130))
 					{
 						userName = arg.Substring(3);
 					}
-					else if (key == ResourceText.ol(560140140) || key == ResourceText.ol(560140150))
+					else if (key == ResourceText.GetString(560140140) || key == ResourceText.GetString(560140150))
 					{
 						password = arg.Substring(3);
 					}
-					else if (key == ResourceText.ol(560140160) || key == ResourceText.ol(560140170))
+					else if (key == ResourceText.GetString(560140160) || key == ResourceText.GetString(560140170))
 					{
 						int.TryParse(arg.Substring(3), out staleDays);
 					}
-					else if (key == ResourceText.ol(560140180) || key == ResourceText.ol(560140190))
+					else if (key == ResourceText.GetString(560140180) || key == ResourceText.GetString(560140190))
 					{
 						int.TryParse(arg.Substring(3), out reportFilter);
 					}
 				}
 			}
 
-			logger.co(coll, new[] { userName, password });
+			logger.WriteReport(coll, new[] { userName, password });
 			if (serverName == string.Empty)
 			{
 				ShowUsage();
 			}
 
-			if (serverName.StartsWith(ResourceText.ol(560138205)) | serverName.StartsWith(ResourceText.ol(560140200)))
+			if (serverName.StartsWith(ResourceText.GetString(560138205)) | serverName.StartsWith(ResourceText.GetString(560140200)))
 			{
 				serverName = serverName.Substring(2);
 			}
@@ -147,7 +144,7 @@ namespace WsusReporter
 				reportFilter = -1;
 			}
 
-			password = ErrorReporter.hc(password);
+			password = ErrorReporter.ResolveEncryptedValue(password);
 		}
 
 		private static void ExitProgram()
@@ -161,7 +158,7 @@ namespace WsusReporter
 			if (userName != string.Empty)
 			{
 				reporter = new ServerSession(userName, password);
-				reporter.ns();
+				reporter.BeginImpersonation();
 			}
 
 			ServicePointManager.ServerCertificateValidationCallback = ValidateServerCertificate;
@@ -195,56 +192,56 @@ namespace WsusReporter
 			}
 
 			if (IsIncluded(1))
-				sheet.eq(ResourceText.ol(560140211), Conversions.ToString(summary.ApprovedUpdateCount), true);
+				sheet.AddEntry(ResourceText.GetString(560140211), Conversions.ToString(summary.ApprovedUpdateCount), true);
 			if (IsIncluded(5))
-				sheet.eq(ResourceText.ol(560140232), Conversions.ToString(summary.ComputerTargetsWithUpdateErrorsCount), true);
+				sheet.AddEntry(ResourceText.GetString(560140232), Conversions.ToString(summary.ComputerTargetsWithUpdateErrorsCount), true);
 			if (IsIncluded(4))
-				sheet.eq(ResourceText.ol(560140270), Conversions.ToString(summary.ComputerTargetsNeedingUpdatesCount), true);
+				sheet.AddEntry(ResourceText.GetString(560140270), Conversions.ToString(summary.ComputerTargetsNeedingUpdatesCount), true);
 			if (IsIncluded(0))
-				sheet.eq(string.Format(ResourceText.ol(560138257), staleDays), Conversions.ToString(cdwLS), true);
+				sheet.AddEntry(string.Format(ResourceText.GetString(560138257), staleDays), Conversions.ToString(cdwLS), true);
 			if (IsIncluded(3))
-				sheet.eq(ResourceText.ol(560138303), Conversions.ToString(summary.ComputerTargetCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138303), Conversions.ToString(summary.ComputerTargetCount), true);
 			if (IsIncluded(2))
-				sheet.eq(ResourceText.ol(560138328), Conversions.ToString(summary.ComputersUpToDateCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138328), Conversions.ToString(summary.ComputersUpToDateCount), true);
 			if (IsIncluded(7))
-				sheet.eq(ResourceText.ol(560138357), Conversions.ToString(summary.DeclinedUpdateCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138357), Conversions.ToString(summary.DeclinedUpdateCount), true);
 			if (IsIncluded(8))
-				sheet.eq(ResourceText.ol(560138381), Conversions.ToString(summary.ExpiredUpdateCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138381), Conversions.ToString(summary.ExpiredUpdateCount), true);
 			if (IsIncluded(6))
-				sheet.eq(ResourceText.ol(560138402), Conversions.ToString(summary.CriticalOrSecurityUpdatesNotApprovedForInstallCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138402), Conversions.ToString(summary.CriticalOrSecurityUpdatesNotApprovedForInstallCount), true);
 			if (IsIncluded(9))
-				sheet.eq(ResourceText.ol(560138453), Conversions.ToString(summary.NotApprovedUpdateCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138453), Conversions.ToString(summary.NotApprovedUpdateCount), true);
 			if (IsIncluded(10))
-				sheet.eq(ResourceText.ol(560138481), Conversions.ToString(summary.UpdateCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138481), Conversions.ToString(summary.UpdateCount), true);
 			if (IsIncluded(18))
-				sheet.eq(ResourceText.ol(560138500), Conversions.ToString(nauc), true);
+				sheet.AddEntry(ResourceText.GetString(560138500), Conversions.ToString(nauc), true);
 			if (IsIncluded(11))
-				sheet.eq(ResourceText.ol(560138534), Conversions.ToString(summary.UpdatesNeededByComputersCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138534), Conversions.ToString(summary.UpdatesNeededByComputersCount), true);
 			if (IsIncluded(12))
-				sheet.eq(ResourceText.ol(560138571), Conversions.ToString(summary.UpdatesNeedingFilesCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138571), Conversions.ToString(summary.UpdatesNeedingFilesCount), true);
 			if (IsIncluded(13))
-				sheet.eq(ResourceText.ol(560138598), Conversions.ToString(summary.UpdatesUpToDateCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138598), Conversions.ToString(summary.UpdatesUpToDateCount), true);
 			if (IsIncluded(14))
-				sheet.eq(ResourceText.ol(560138624), Conversions.ToString(summary.UpdatesWithClientErrorsCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138624), Conversions.ToString(summary.UpdatesWithClientErrorsCount), true);
 			if (IsIncluded(15))
-				sheet.eq(ResourceText.ol(560138658), Conversions.ToString(summary.UpdatesWithServerErrorsCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138658), Conversions.ToString(summary.UpdatesWithServerErrorsCount), true);
 			if (IsIncluded(16))
-				sheet.eq(ResourceText.ol(560138692), Conversions.ToString(summary.UpdatesWithStaleUpdateApprovalsCount), true);
+				sheet.AddEntry(ResourceText.GetString(560138692), Conversions.ToString(summary.UpdatesWithStaleUpdateApprovalsCount), true);
 			if (IsIncluded(17))
-				sheet.eq(ResourceText.ol(560138737), Conversions.ToString(summary.UpdatesWithServerErrorsCount), true);
-			sheet.er(ResourceText.ol(560136503));
+				sheet.AddEntry(ResourceText.GetString(560138737), Conversions.ToString(summary.UpdatesWithServerErrorsCount), true);
+			sheet.SetStatus(ResourceText.GetString(560136503));
 
 			if (reporter is object)
 			{
-				reporter.nt();
+				reporter.EndImpersonation();
 			}
 
-			if (sheet.ep() == 1)
+			if (sheet.EntryCount() == 1)
 			{
-				sheet.eo(0, ResourceText.ol(560139353));
+				sheet.FormatEntry(0, ResourceText.GetString(560139353));
 			}
 
-			sheet.eu();
+			sheet.WriteAndExit();
 		}
 
 		private static bool IsIncluded(int rf)
@@ -261,10 +258,10 @@ namespace WsusReporter
 
 		private static void LoadAdministrationAssembly()
 		{
-			string WSUSAPIfn = Path.Combine(ApplicationHost.dy().FileSystem.SpecialDirectories.ProgramFiles, ResourceText.ol(560138797));
+			string WSUSAPIfn = Path.Combine(ApplicationHost.GetComputer().FileSystem.SpecialDirectories.ProgramFiles, ResourceText.GetString(560138797));
 			if (File.Exists(WSUSAPIfn) == false)
 			{
-				throw new FileNotFoundException(ResourceText.ol(560138867), WSUSAPIfn);
+				throw new FileNotFoundException(ResourceText.GetString(560138867), WSUSAPIfn);
 			}
 
 			Assembly.LoadFile(WSUSAPIfn);
@@ -272,22 +269,22 @@ namespace WsusReporter
 
 		private static Assembly ResolveAssembly(object sender, ResolveEventArgs args)
 		{
-			logger.cq(ResourceText.ol(560138886) + Path.GetFileNameWithoutExtension(args.Name), true);
+			logger.WriteLine(ResourceText.GetString(560138886) + Path.GetFileNameWithoutExtension(args.Name), true);
 
 			AssemblyName[] AN = Assembly.GetExecutingAssembly().GetReferencedAssemblies();
 			foreach (AssemblyName ev in AN)
 			{
 				if (Path.GetFileNameWithoutExtension(args.Name) == ev.Name)
 				{
-					logger.cq(ResourceText.ol(560138907), true);
-					string w10Path = Path.Combine(ApplicationHost.dy().FileSystem.SpecialDirectories.ProgramFiles, ResourceText.ol(560138939));
+					logger.WriteLine(ResourceText.GetString(560138907), true);
+					string w10Path = Path.Combine(ApplicationHost.GetComputer().FileSystem.SpecialDirectories.ProgramFiles, ResourceText.GetString(560138939));
 					if (Directory.Exists(w10Path) == false)
 					{
-						logger.cq(ResourceText.ol(560138965) + w10Path + ResourceText.ol(560138976), true);
-						throw new FileNotFoundException(ResourceText.ol(560139001));
+						logger.WriteLine(ResourceText.GetString(560138965) + w10Path + ResourceText.GetString(560138976), true);
+						throw new FileNotFoundException(ResourceText.GetString(560139001));
 					}
 
-					return Assembly.LoadFrom(string.Format(ResourceText.ol(560139086), w10Path, ev.Name));
+					return Assembly.LoadFrom(string.Format(ResourceText.GetString(560139086), w10Path, ev.Name));
 				}
 			}
 
@@ -302,18 +299,18 @@ namespace WsusReporter
 		private static void ShowUsage()
 		{
 			var options = new List<string>();
-			options.Add(ResourceText.ol(560139104));
-			options.Add(ResourceText.ol(560139159));
-			options.Add(ResourceText.ol(560139216));
-			options.Add(ResourceText.ol(560139253));
-			options.Add(ResourceText.ol(560141369));
-			options.Add(ResourceText.ol(560141429));
-			options.Add(ResourceText.ol(560141480));
-			options.Add(ResourceText.ol(560141536));
-			options.Add(ResourceText.ol(560141571));
-			options.Add(ResourceText.ol(560141637));
+			options.Add(ResourceText.GetString(560139104));
+			options.Add(ResourceText.GetString(560139159));
+			options.Add(ResourceText.GetString(560139216));
+			options.Add(ResourceText.GetString(560139253));
+			options.Add(ResourceText.GetString(560141369));
+			options.Add(ResourceText.GetString(560141429));
+			options.Add(ResourceText.GetString(560141480));
+			options.Add(ResourceText.GetString(560141536));
+			options.Add(ResourceText.GetString(560141571));
+			options.Add(ResourceText.GetString(560141637));
 
-			ErrorReporter.hn(ResourceText.ol(560141712), options, logger, ResourceText.ol(560141788));
+			ErrorReporter.ShowErrorForm(ResourceText.GetString(560141712), options, logger, ResourceText.GetString(560141788));
 		}
 		#endregion
 	}

@@ -2,18 +2,18 @@ using Microsoft.VisualBasic.Devices;
 
 namespace WsusReporter
 {
-    /// <summary>The program's My.Computer (dy) and My.Application (dz).</summary>
+    /// <summary>The program's My.Computer and My.Application.</summary>
     internal static class ApplicationHost
     {
         private static readonly Computer computer = new Computer();
         private static readonly ConsoleReportApp application = new ConsoleReportApp();
 
-        internal static Computer dy()
+        internal static Computer GetComputer()
         {
             return computer;
         }
 
-        internal static ConsoleReportApp dz()
+        internal static ConsoleReportApp GetApplication()
         {
             return application;
         }

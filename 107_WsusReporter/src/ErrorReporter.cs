@@ -10,24 +10,24 @@ namespace WsusReporter
     /// </summary>
     internal static class ErrorReporter
     {
-        internal static void hf(Exception exception, Logger logger)
+        internal static void ReportException(Exception exception, Logger logger)
         {
             logger.ReportError(exception.Message, false);
         }
 
-        internal static void hg(string message, Logger logger)
+        internal static void ExitWithError(string message, Logger logger)
         {
             logger.ReportError(message, false);
         }
 
         /// <summary>Resolves a passhash argument.</summary>
-        internal static string hc(string value)
+        internal static string ResolveEncryptedValue(string value)
         {
             return Globals.FormatString(value);
         }
 
         /// <summary>Shows the usage help and ends the program.</summary>
-        internal static void hn(string usage, List<string> lines, Logger logger, string explanation)
+        internal static void ShowErrorForm(string usage, List<string> lines, Logger logger, string explanation)
         {
             Globals.ShowHelp(usage, lines, explanation);
         }

@@ -19,7 +19,7 @@ namespace WsusReporter
         }
 
         /// <summary>Adds a channel; integer values drop their group separators.</summary>
-        internal void eq(string name, string value, bool isInteger)
+        internal void AddEntry(string name, string value, bool isInteger)
         {
             if (isInteger)
             {
@@ -32,19 +32,19 @@ namespace WsusReporter
         }
 
         /// <summary>Sets the result text.</summary>
-        internal void er(string text)
+        internal void SetStatus(string text)
         {
             result.Text = text;
         }
 
         /// <summary>Number of channels.</summary>
-        internal int ep()
+        internal int EntryCount()
         {
             return result.Results.Count;
         }
 
         /// <summary>Makes the result text from a channel: "name (value)", then ". text" when given.</summary>
-        internal void eo(int index, string text)
+        internal void FormatEntry(int index, string text)
         {
             Result channel = result.Results[index];
             result.Text = string.Format("{0} ({1})", channel.Channel, channel.Value);
@@ -55,9 +55,9 @@ namespace WsusReporter
         }
 
         /// <summary>Prints the result XML and ends the program with exit code 0.</summary>
-        internal void eu()
+        internal void WriteAndExit()
         {
-            logger.cq(result.ToString(), false);
+            logger.WriteLine(result.ToString(), false);
             result.Print();
             Environment.Exit(0);
         }

@@ -4,7 +4,7 @@ namespace WsusReporter
 {
     internal static class ResourceText
     {
-        internal static string ol(int id)
+        internal static string GetString(int id)
         {
             return null;
         }

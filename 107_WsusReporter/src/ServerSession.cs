@@ -4,7 +4,7 @@ namespace WsusReporter
 {
     /// <summary>
     /// The program's impersonation session: the shared runtime's impersonator (051,
-    /// App.Impersonation.Impersonator); ns begins it, nt ends it.
+    /// App.Impersonation.Impersonator).
     /// </summary>
     internal sealed class ServerSession
     {
@@ -15,12 +15,12 @@ namespace WsusReporter
             impersonator = new Impersonator(userName, password);
         }
 
-        internal void ns()
+        internal void BeginImpersonation()
         {
             impersonator.Impersonate();
         }
 
-        internal void nt()
+        internal void EndImpersonation()
         {
             impersonator.Revert();
         }
