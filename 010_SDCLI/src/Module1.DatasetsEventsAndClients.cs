@@ -7,7 +7,7 @@ unsafe static partial class Module1
 
     static internal std.le* ConstructIterator(std.le* iterator)
     {
-        brs(((std._Iterator_base_aux*)iterator));
+        ResetIteratorBase(((std._Iterator_base_aux*)iterator));
         return iterator;
     }
 
@@ -15,7 +15,7 @@ unsafe static partial class Module1
     {
         // The iterator must be attached to a container before it can move. Otherwise the
         // invalid-parameter handler runs.
-        if (!brw(((std._Iterator_base_aux*)iterator)))
+        if (!IteratorBaseIsValid(((std._Iterator_base_aux*)iterator)))
         {
             _invalid_parameter_noinfo();
         }
@@ -40,7 +40,7 @@ unsafe static partial class Module1
     static internal std.ay* AdvanceAccessPointIterator(std.ay* iterator, int _Off)
     {
         // An iterator with no owning container is passed to the invalid-parameter handler.
-        if (!brw(((std._Iterator_base_aux*)iterator)))
+        if (!IteratorBaseIsValid(((std._Iterator_base_aux*)iterator)))
         {
             _invalid_parameter_noinfo();
         }
@@ -292,23 +292,23 @@ unsafe static partial class Module1
 
     static internal void SnapShotEventsLock(CSnapShotEvents* events)
     {
-        brj(((ATL.gd*)((nint)events + 4)));
+        InternalAddRef(((ATL.gd*)((nint)events + 4)));
     }
 
     static internal void SnapShotEventsUnlock(CSnapShotEvents* events)
     {
-        brk(((ATL.gd*)((nint)events + 4)));
+        InternalRelease(((ATL.gd*)((nint)events + 4)));
     }
 
     static internal int SnapShotEventsQueryInterface(CSnapShotEvents* events, _GUID* iid, void** ppvObject)
     {
-        int hr = brh(((void*)(events)), bzn(), iid, ppvObject);
+        int hr = InternalQueryInterface(((void*)(events)), bzn(), iid, ppvObject);
         return hr;
     }
 
     static internal ATL.gd* ConstructObjectRoot(ATL.gd* root)
     {
-        bre(((ATL.CComObjectRootBase*)(root)));
+        ConstructObjectRootBase(((ATL.CComObjectRootBase*)(root)));
         return root;
     }
 
@@ -337,17 +337,17 @@ unsafe static partial class Module1
 
     static internal void SnapShotEvents2Lock(CSnapShotEvents2* events)
     {
-        brj(((ATL.gd*)((nint)events + 4)));
+        InternalAddRef(((ATL.gd*)((nint)events + 4)));
     }
 
     static internal void SnapShotEvents2Unlock(CSnapShotEvents2* events)
     {
-        brk(((ATL.gd*)((nint)events + 4)));
+        InternalRelease(((ATL.gd*)((nint)events + 4)));
     }
 
     static internal int SnapShotEvents2QueryInterface(CSnapShotEvents2* events, _GUID* iid, void** ppvObject)
     {
-        int hr = brh(((void*)(events)), bzw(), iid, ppvObject);
+        int hr = InternalQueryInterface(((void*)(events)), bzw(), iid, ppvObject);
         return hr;
     }
 
@@ -547,22 +547,22 @@ unsafe static partial class Module1
 
     static internal int VirtualDiskEventsQueryInterface(CVirtualDiskEvents* events, _GUID* iid, void** ppvObject)
     {
-        int hr = brh(((void*)(events)), ccd(), iid, ppvObject);
+        int hr = InternalQueryInterface(((void*)(events)), ccd(), iid, ppvObject);
         return hr;
     }
 
     static internal ATL.hk* ConstructLockingObjectRoot(ATL.hk* root)
     {
-        bre(((ATL.CComObjectRootBase*)(root)));
+        ConstructObjectRootBase(((ATL.CComObjectRootBase*)(root)));
         // The critical section lives at +4 inside the root. It is set up here and released again
         // in the matching destroy routine.
-        bqg(((ATL.CComAutoDeleteCriticalSection*)((nint)root + 4)));
+        ConstructAutoDeleteCriticalSection(((ATL.CComAutoDeleteCriticalSection*)((nint)root + 4)));
         return root;
     }
 
     static internal void DestroyLockingObjectRoot(ATL.hk* root)
     {
-        bqh(((ATL.CComAutoDeleteCriticalSection*)((nint)root + 4)));
+        TermAutoDeleteCriticalSection(((ATL.CComAutoDeleteCriticalSection*)((nint)root + 4)));
     }
 
     static internal _IVirtualDiskEvents* ConstructIVirtualDiskEvents(_IVirtualDiskEvents* events)

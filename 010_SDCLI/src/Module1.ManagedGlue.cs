@@ -332,13 +332,13 @@ internal partial class Module1
 
 	internal unsafe static System.UInt32 HkCallFirst(ATL.hk* p)
 	{
-		uint returnValue = bqj((int*)p);
+		uint returnValue = ThreadSafeIncrement((int*)p);
 		return returnValue;
 	}
 
 	internal unsafe static System.UInt32 HkCallSecond(ATL.hk* p)
 	{
-		uint returnValue = bqk((int*)p);
+		uint returnValue = ThreadSafeDecrement((int*)p);
 		return returnValue;
 	}
 
@@ -1035,7 +1035,7 @@ internal partial class Module1
 	{
 		// Both iterators must be valid and belong to the same container, otherwise
 		// _invalid_parameter_noinfo is raised before comparing.
-		if (!brw((std._Iterator_base_aux*)(p)) || !brv((std._Iterator_base_aux*)(p), (std._Iterator_base_aux*)(_Right)))
+		if (!IteratorBaseIsValid((std._Iterator_base_aux*)(p)) || !IteratorBaseEquals((std._Iterator_base_aux*)(p), (std._Iterator_base_aux*)(_Right)))
 		{
 			_invalid_parameter_noinfo();
 		}

@@ -361,14 +361,14 @@ internal partial class Module1
 
     internal unsafe static uint cse(CComObject* p)
     {
-        uint s = brj((CComObjectRootEx*)((nint)p + 4));
+        uint s = InternalAddRef((CComObjectRootEx*)((nint)p + 4));
         return s;
     }
 
     internal unsafe static uint csf(CComObject* p)
     {
         CComObject* s;
-        uint t = brk((CComObjectRootEx*)((nint)p + 4));
+        uint t = InternalRelease((CComObjectRootEx*)((nint)p + 4));
         uint v;
         if (t == 0u)
         {
@@ -456,14 +456,14 @@ internal partial class Module1
 
     internal unsafe static uint cso(CComObject_1* p)
     {
-        uint s = brj((CComObjectRootEx*)((nint)p + 4));
+        uint s = InternalAddRef((CComObjectRootEx*)((nint)p + 4));
         return s;
     }
 
     internal unsafe static uint csp(CComObject_1* p)
     {
         CComObject_1* s;
-        uint t = brk((CComObjectRootEx*)((nint)p + 4));
+        uint t = InternalRelease((CComObjectRootEx*)((nint)p + 4));
         uint v;
         if (t == 0u)
         {
@@ -663,7 +663,7 @@ internal partial class Module1
 
     internal unsafe static _Iterator_base_impl* cti(_Iterator_base_impl* p)
     {
-        brs((_Iterator_base_aux*)p);
+        ResetIteratorBase((_Iterator_base_aux*)p);
         return p;
     }
 
@@ -1068,7 +1068,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        brt((_Iterator_base_aux*)p, (_Container_base_aux*)_Plist);
+        BindIteratorBase((_Iterator_base_aux*)p, (_Container_base_aux*)_Plist);
         return p;
     }
 
@@ -1078,7 +1078,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static value_type_5* cwb(_Compressed_pair_37.const_iterator* p)
     {
-        if (!brw((_Iterator_base_aux*)p))
+        if (!IteratorBaseIsValid((_Iterator_base_aux*)p))
         {
             _invalid_parameter_noinfo();
         }
@@ -1116,7 +1116,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        brt((_Iterator_base_aux*)p, (_Container_base_aux*)_Plist);
+        BindIteratorBase((_Iterator_base_aux*)p, (_Container_base_aux*)_Plist);
         return p;
     }
 
@@ -1126,7 +1126,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static value_type_6* cwf(_Compressed_pair_23.const_iterator* p)
     {
-        if (!brw((_Iterator_base_aux*)p))
+        if (!IteratorBaseIsValid((_Iterator_base_aux*)p))
         {
             _invalid_parameter_noinfo();
         }
@@ -1155,7 +1155,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        brt((_Iterator_base_aux*)p, (_Container_base_aux*)_Plist);
+        BindIteratorBase((_Iterator_base_aux*)p, (_Container_base_aux*)_Plist);
         return p;
     }
 
@@ -1165,7 +1165,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static value_type_7* cwi(_Compressed_pair_22.const_iterator* p)
     {
-        if (!brw((_Iterator_base_aux*)p))
+        if (!IteratorBaseIsValid((_Iterator_base_aux*)p))
         {
             _invalid_parameter_noinfo();
         }

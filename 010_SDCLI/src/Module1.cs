@@ -51,10 +51,10 @@ internal partial class Module1 {
 
 	internal static unsafe sbyte* AtlW2AHelper(sbyte* lpa, ushort* lpw, int nChars) => AtlW2AHelper(lpa, lpw, nChars, 0U);
 
-	internal static unsafe int bqc(_GUID* rguid1) => *(int*)rguid1 == 0 && *(int*)((nint)rguid1 + 4) == 0 && *(int*)((nint)rguid1 + 8) == 192 && 
+	internal static unsafe int IsEqualUnknown(_GUID* rguid1) => *(int*)rguid1 == 0 && *(int*)((nint)rguid1 + 4) == 0 && *(int*)((nint)rguid1 + 8) == 192 && 
 		*(int*)((nint)rguid1 + 12) == 1174405120 ? 1 : 0;
 
-	internal static unsafe int bqe(ATL.CComCriticalSection* p) {
+	internal static unsafe int InitCriticalSection(ATL.CComCriticalSection* p) {
 		int num;
 		try {
 			InitializeCriticalSection((_RTL_CRITICAL_SECTION*)p);
@@ -67,12 +67,12 @@ internal partial class Module1 {
 		return num;
 	}
 
-	internal static unsafe int bqf(ATL.CComCriticalSection* p) {
+	internal static unsafe int DeleteCriticalSectionLock(ATL.CComCriticalSection* p) {
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)p);
 		return 0;
 	}
 
-	internal static unsafe ATL.CComAutoDeleteCriticalSection* bqg(ATL.CComAutoDeleteCriticalSection* p) {
+	internal static unsafe ATL.CComAutoDeleteCriticalSection* ConstructAutoDeleteCriticalSection(ATL.CComAutoDeleteCriticalSection* p) {
 		bqd((ATL.CComCriticalSection*)p);
 		*(sbyte*)((nint)p + 24) = 0;
 		return p;
@@ -82,16 +82,16 @@ internal partial class Module1 {
 	/// The flag at offset 24 records whether initialization succeeded; deletion runs only when it
 	/// is set and clears it first, so the section is never deleted twice.
 	/// </summary>
-	internal static unsafe void bqh(ATL.CComAutoDeleteCriticalSection* p) {
+	internal static unsafe void TermAutoDeleteCriticalSection(ATL.CComAutoDeleteCriticalSection* p) {
 		if (*(sbyte*)((nint)p + 24) == 0) {
 			return;
 		}
 		*(sbyte*)((nint)p + 24) = 0;
-		bqf((ATL.CComCriticalSection*)p);
+		DeleteCriticalSectionLock((ATL.CComCriticalSection*)p);
 	}
 
-	internal static unsafe int bqi(ATL.CComAutoDeleteCriticalSection* p) {
-		var num = bqe((ATL.CComCriticalSection*)p);
+	internal static unsafe int InitAutoDeleteCriticalSection(ATL.CComAutoDeleteCriticalSection* p) {
+		var num = InitCriticalSection((ATL.CComCriticalSection*)p);
 		// The flag is set only on success, so a failed init is never followed by a delete.
 		if (num >= 0) {
 			*(sbyte*)((nint)p + 24) = 1;
@@ -99,15 +99,15 @@ internal partial class Module1 {
 		return num;
 	}
 
-	internal static unsafe uint bqj(int* p) => (uint)InterlockedIncrement(p);
+	internal static unsafe uint ThreadSafeIncrement(int* p) => (uint)InterlockedIncrement(p);
 
-	internal static unsafe uint bqk(int* p) => (uint)InterlockedDecrement(p);
+	internal static unsafe uint ThreadSafeDecrement(int* p) => (uint)InterlockedDecrement(p);
 
 	/// <summary>
 	/// Non-atomic increment, unlike the interlocked version; callers must be single-threaded for
 	/// the count.
 	/// </summary>
-	internal static unsafe uint bql(int* p) {
+	internal static unsafe uint SingleThreadIncrement(int* p) {
 		var pNum = p;
 		var num = *p + 1;
 		*pNum = num;
@@ -115,7 +115,7 @@ internal partial class Module1 {
 		return (uint)num2;
 	}
 
-	internal static unsafe uint bqm(int* p) {
+	internal static unsafe uint SingleThreadDecrement(int* p) {
 		var pNum = p;
 		var num = *p - 1;
 		*pNum = num;
@@ -123,39 +123,39 @@ internal partial class Module1 {
 		return (uint)num2;
 	}
 
-	internal static unsafe int bqn(ATL.CComModule* p) => (int)bqj((int*)((nint)p + 20));
+	internal static unsafe int LockModule(ATL.CComModule* p) => (int)ThreadSafeIncrement((int*)((nint)p + 20));
 
-	internal static unsafe int bqo(ATL.CComModule* p) => (int)bqk((int*)((nint)p + 20));
+	internal static unsafe int UnlockModule(ATL.CComModule* p) => (int)ThreadSafeDecrement((int*)((nint)p + 20));
 
 	[SpecialName]
-	internal static unsafe ATL.CComBSTR* bqp(ATL.CComBSTR* p, ATL.CComBSTR* src) {
-		*(int*)p = (int)bqr(src);
+	internal static unsafe ATL.CComBSTR* AssignComBstr(ATL.CComBSTR* p, ATL.CComBSTR* src) {
+		*(int*)p = (int)CopyComBstr(src);
 		return p;
 	}
 
-	internal static unsafe void bqq(ATL.CComBSTR* p) => SysFreeString(*(int*)p);
+	internal static unsafe void FreeComBstr(ATL.CComBSTR* p) => SysFreeString(*(int*)p);
 
 	/// <summary>
 	/// Copies by allocating a new BSTR of the same length, so the copy owns its own buffer and must
 	/// be freed separately.
 	/// </summary>
-	internal static unsafe ushort* bqr(ATL.CComBSTR* p) => SysAllocStringLen(*(int*)p, SysStringLen(*(int*)p));
+	internal static unsafe ushort* CopyComBstr(ATL.CComBSTR* p) => SysAllocStringLen(*(int*)p, SysStringLen(*(int*)p));
 
 	[SpecialName]
-	internal static unsafe ATL.CComVariant* bqs(ATL.CComVariant* p, ATL.CComVariant* varSrc) {
+	internal static unsafe ATL.CComVariant* AssignComVariant(ATL.CComVariant* p, ATL.CComVariant* varSrc) {
 		*(short*)p = 0;
-		bqu(p, (tagVARIANT*)varSrc);
+		InternalCopyComVariant(p, (tagVARIANT*)varSrc);
 		return p;
 	}
 
-	internal static unsafe int bqt(ATL.CComVariant* p, tagVARIANT* pSrc) => VariantCopy((tagVARIANT*)p, pSrc);
+	internal static unsafe int CopyComVariant(ATL.CComVariant* p, tagVARIANT* pSrc) => VariantCopy((tagVARIANT*)p, pSrc);
 
 	/// <summary>
 	/// On copy failure the variant becomes an error variant holding the failing HRESULT instead of
 	/// staying partly filled.
 	/// </summary>
-	internal static unsafe void bqu(ATL.CComVariant* p, tagVARIANT* pSrc) {
-		var num = bqt(p, pSrc);
+	internal static unsafe void InternalCopyComVariant(ATL.CComVariant* p, tagVARIANT* pSrc) {
+		var num = CopyComVariant(p, pSrc);
 		if (num >= 0) {
 			return;
 		}
@@ -163,18 +163,18 @@ internal partial class Module1 {
 		*(int*)((nint)p + 8) = num;
 	}
 
-	internal static unsafe ATL.CRegKey* bqv(ATL.CRegKey* p) {
+	internal static unsafe ATL.CRegKey* ConstructRegKey(ATL.CRegKey* p) {
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe void bqw(ATL.CRegKey* p) => bqx(p);
+	internal static unsafe void DestroyRegKey(ATL.CRegKey* p) => CloseRegKey(p);
 
 	/// <summary>
 	/// The handle is zeroed after closing so a repeated close returns 0 without calling RegCloseKey
 	/// again.
 	/// </summary>
-	internal static unsafe int bqx(ATL.CRegKey* p) {
+	internal static unsafe int CloseRegKey(ATL.CRegKey* p) {
 		var num = 0;
 		if (*(int*)p != 0) {
 			num = RegCloseKey(*(int*)p);
@@ -187,79 +187,79 @@ internal partial class Module1 {
 	/// The byte count includes the terminating null: a 4-character string writes (4 + 1) * 2 = 10
 	/// bytes.
 	/// </summary>
-	internal static unsafe int brb(ATL.CRegKey* p, ushort* lpszValue, ushort* lpszValueName) => RegSetValueExW(*(int*)p, lpszValueName, 0U, 1U, (byte*)
+	internal static unsafe int SetRegKeyStringValue(ATL.CRegKey* p, ushort* lpszValue, ushort* lpszValueName) => RegSetValueExW(*(int*)p, lpszValueName, 0U, 1U, (byte*)
 		lpszValue, (uint)(((int)lstrlenW(lpszValue) + 1) * 2));
 
-	internal static unsafe ATL.CComObjectRootBase* bre(ATL.CComObjectRootBase* p) {
+	internal static unsafe ATL.CComObjectRootBase* ConstructObjectRootBase(ATL.CComObjectRootBase* p) {
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe int brf(ATL.CComObjectRootBase* p) => 0;
+	internal static unsafe int ObjectRootFinalConstruct(ATL.CComObjectRootBase* p) => 0;
 
-	internal static unsafe void brg(ATL.CComObjectRootBase* p) {
+	internal static unsafe void ObjectRootFinalRelease(ATL.CComObjectRootBase* p) {
 	}
 
-	internal static unsafe int brh(void* pThis, ATL._ATL_INTMAP_ENTRY* pEntries, _GUID* iid, void** ppvObject) => brc(pThis, pEntries, iid, ppvObject);
+	internal static unsafe int InternalQueryInterface(void* pThis, ATL._ATL_INTMAP_ENTRY* pEntries, _GUID* iid, void** ppvObject) => brc(pThis, pEntries, iid, ppvObject);
 
-	internal static unsafe void bri(ATL.CComObjectRootBase* p, void* s) {
+	internal static unsafe void ObjectRootSetVoid(ATL.CComObjectRootBase* p, void* s) {
 	}
 
-	internal static unsafe uint brj(ATL.gd* p) {
-		var num = bql((int*)p);
+	internal static unsafe uint InternalAddRef(ATL.gd* p) {
+		var num = SingleThreadIncrement((int*)p);
 		return num;
 	}
 
-	internal static unsafe uint brk(ATL.gd* p) {
-		var num = bqm((int*)p);
+	internal static unsafe uint InternalRelease(ATL.gd* p) {
+		var num = SingleThreadDecrement((int*)p);
 		return num;
 	}
 
 	internal static unsafe int brl(ATL.gd* p) => 0;
 
-	internal static unsafe void brn(ATL.CComTypeInfoHolder.stringdispid* p) => bqq((ATL.CComBSTR*)p);
+	internal static unsafe void ReleaseStringDispId(ATL.CComTypeInfoHolder.stringdispid* p) => FreeComBstr((ATL.CComBSTR*)p);
 
-	internal static unsafe std._Aux_cont* bro(std._Aux_cont* p, std._Container_base_aux* _Pcont) {
+	internal static unsafe std._Aux_cont* SetAuxContainerBase(std._Aux_cont* p, std._Container_base_aux* _Pcont) {
 		*(int*)p = (int)_Pcont;
 		return p;
 	}
 
-	internal static unsafe std._Container_base_aux* brp(std._Aux_cont* p) => (std._Container_base_aux*)*(int*)p;
+	internal static unsafe std._Container_base_aux* GetAuxContainer(std._Aux_cont* p) => (std._Container_base_aux*)*(int*)p;
 
-	internal static unsafe std._Container_base_aux* brq(std._Container_base_aux* p) => p;
+	internal static unsafe std._Container_base_aux* InitContainerBase(std._Container_base_aux* p) => p;
 
 	[SpecialName]
-	internal static unsafe std._Container_base_aux* brq(std._Container_base_aux* p, std._Container_base_aux* s) => p;
+	internal static unsafe std._Container_base_aux* AssignContainerBase(std._Container_base_aux* p, std._Container_base_aux* s) => p;
 
-	internal static unsafe void brr(std._Container_base_aux* p) {
+	internal static unsafe void ResetContainerBase(std._Container_base_aux* p) {
 	}
 
-	internal static unsafe std._Iterator_base_aux* brs(std._Iterator_base_aux* p) {
+	internal static unsafe std._Iterator_base_aux* ResetIteratorBase(std._Iterator_base_aux* p) {
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe void brt(std._Iterator_base_aux* p, std._Container_base_aux* _Pcont) => *(int*)p = *(int*)_Pcont;
+	internal static unsafe void BindIteratorBase(std._Iterator_base_aux* p, std._Container_base_aux* _Pcont) => *(int*)p = *(int*)_Pcont;
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool brv(std._Iterator_base_aux* p, std._Iterator_base_aux* _Other) => *(int*)p == *(int*)_Other;
+	internal static unsafe bool IteratorBaseEquals(std._Iterator_base_aux* p, std._Iterator_base_aux* _Other) => *(int*)p == *(int*)_Other;
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool brw(std._Iterator_base_aux* p) => *(int*)p != 0;
+	internal static unsafe bool IteratorBaseIsValid(std._Iterator_base_aux* p) => *(int*)p != 0;
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool brx(std._Iterator_base_secure* p) => *(int*)p != 0;
+	internal static unsafe bool SecureIteratorIsValid(std._Iterator_base_secure* p) => *(int*)p != 0;
 
 	internal static unsafe void* @new(uint __unnamed000, void* _Where) => _Where;
 
 	internal static unsafe void delete(void* p, void* s) {
 	}
 
-	internal static unsafe sbyte* bsd(std.logic_error* p) => dpa((std.gj*)((nint)p + 12));
+	internal static unsafe sbyte* ExceptionWhat(std.logic_error* p) => dpa((std.gj*)((nint)p + 12));
 
-	internal static unsafe sbyte* bsm(std.runtime_error* p) => dpa((std.gj*)((nint)p + 12));
+	internal static unsafe sbyte* ExceptionWhat(std.runtime_error* p) => dpa((std.gj*)((nint)p + 12));
 
-	internal static void bss(int hr) {
+	internal static void ThrowIfComFailed(int hr) {
 		if (hr < 0) {
 			_com_issue_error(hr);
 		}
@@ -270,32 +270,32 @@ internal partial class Module1 {
 	/// string.
 	/// </summary>
 	[SpecialName]
-	internal static unsafe _bstr_t* bst(_bstr_t* p, _bstr_t* s) {
+	internal static unsafe _bstr_t* AssignBstrWrapper(_bstr_t* p, _bstr_t* s) {
 		*(int*)p = *(int*)s;
-		bsw(p);
+		AddRefBstrWrapper(p);
 		return p;
 	}
 
-	internal static unsafe void bsu(_bstr_t* p) => bsx(p);
+	internal static unsafe void DestroyBstrWrapper(_bstr_t* p) => ReleaseBstrWrapper(p);
 
-	internal static unsafe ushort* bsv(_bstr_t* p) => *(int*)p != 0 ? *btc((_bstr_t.Data_t*)*(int*)p) : null;
+	internal static unsafe ushort* GetBstrWrapperString(_bstr_t* p) => *(int*)p != 0 ? *GetBstrDataString((_bstr_t.Data_t*)*(int*)p) : null;
 
-	internal static unsafe void bsw(_bstr_t* p) {
+	internal static unsafe void AddRefBstrWrapper(_bstr_t* p) {
 		if (*(int*)p == 0) {
 			return;
 		}
-		bsz((_bstr_t.Data_t*)*(int*)p);
+		AddRefBstrData((_bstr_t.Data_t*)*(int*)p);
 	}
 
 	/// <summary>
 	/// Releases this wrapper's reference and clears the pointer so the data block is freed only
 	/// when the last wrapper lets go.
 	/// </summary>
-	internal static unsafe void bsx(_bstr_t* p) {
+	internal static unsafe void ReleaseBstrWrapper(_bstr_t* p) {
 		if (*(int*)p == 0) {
 			return;
 		}
-		bta((_bstr_t.Data_t*)*(int*)p);
+		ReleaseBstrData((_bstr_t.Data_t*)*(int*)p);
 		*(int*)p = 0;
 	}
 
@@ -304,7 +304,7 @@ internal partial class Module1 {
 	/// byte and allocation failure raises out-of-memory; without it the block takes ownership of
 	/// the passed BSTR.
 	/// </summary>
-	internal static unsafe _bstr_t.Data_t* bsy(_bstr_t.Data_t* p, ushort* bstr, [MarshalAs(UnmanagedType.U1)] bool fCopy) {
+	internal static unsafe _bstr_t.Data_t* ConstructBstrData(_bstr_t.Data_t* p, ushort* bstr, [MarshalAs(UnmanagedType.U1)] bool fCopy) {
 		*(int*)((nint)p + 4) = 0;
 		*(int*)((nint)p + 8) = 1;
 		if (fCopy && bstr != null) {
@@ -318,7 +318,7 @@ internal partial class Module1 {
 		return p;
 	}
 
-	internal static unsafe uint bsz(_bstr_t.Data_t* p) {
+	internal static unsafe uint AddRefBstrData(_bstr_t.Data_t* p) {
 		InterlockedIncrement((int*)((nint)p + 8));
 		return (uint)(*(uint*)((nint)p + 8));
 	}
@@ -326,29 +326,29 @@ internal partial class Module1 {
 	/// <summary>
 	/// Deletion happens only when the decremented count reaches zero.
 	/// </summary>
-	internal static unsafe uint bta(_bstr_t.Data_t* p) {
+	internal static unsafe uint ReleaseBstrData(_bstr_t.Data_t* p) {
 		var num = (uint)InterlockedDecrement((int*)((nint)p + 8));
 		if (num == 0U && p != null) {
-			btb(p, 1U);
+			DeleteBstrData(p, 1U);
 		}
 		return num;
 	}
 
-	internal static unsafe void* btb(_bstr_t.Data_t* p, uint s) {
-		bte(p);
+	internal static unsafe void* DeleteBstrData(_bstr_t.Data_t* p, uint s) {
+		DestroyBstrData(p);
 		if ((s & 1U) != 0U) {
 			delete(p);
 		}
 		return p;
 	}
 
-	internal static unsafe ushort** btc(_bstr_t.Data_t* p) => (ushort**)p;
+	internal static unsafe ushort** GetBstrDataString(_bstr_t.Data_t* p) => (ushort**)p;
 
-	internal static unsafe void* btd(uint sz) => @new(sz);
+	internal static unsafe void* NewBstrData(uint sz) => @new(sz);
 
-	internal static unsafe void bte(_bstr_t.Data_t* p) => btf(p);
+	internal static unsafe void DestroyBstrData(_bstr_t.Data_t* p) => FreeBstrData(p);
 
-	internal static unsafe void btf(_bstr_t.Data_t* p) {
+	internal static unsafe void FreeBstrData(_bstr_t.Data_t* p) {
 		if (*(int*)p != 0) {
 			SysFreeString(*(int*)p);
 		}
@@ -362,9 +362,9 @@ internal partial class Module1 {
 	/// copy is raised as a COM error instead of being returned.
 	/// </summary>
 	[SpecialName]
-	internal static unsafe _variant_t* btg(_variant_t* p, _variant_t* varSrc) {
+	internal static unsafe _variant_t* AssignVariantWrapper(_variant_t* p, _variant_t* varSrc) {
 		VariantInit((tagVARIANT*)p);
-		bss(VariantCopy((tagVARIANT*)p, (tagVARIANT*)varSrc));
+		ThrowIfComFailed(VariantCopy((tagVARIANT*)p, (tagVARIANT*)varSrc));
 		return p;
 	}
 
@@ -609,7 +609,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe DatasetsNative._tagSnapshotContents* bvu(std.bb* p) {
-		if (!brw((std._Iterator_base_aux*)p)) {
+		if (!IteratorBaseIsValid((std._Iterator_base_aux*)p)) {
 			_invalid_parameter_noinfo();
 		}
 		// Dereferencing requires the iterator to be bound to a container and to point strictly
@@ -625,7 +625,7 @@ internal partial class Module1 {
 	internal static unsafe bool bvv(std.bb* p, std.bb* _Right) {
 		// Comparing or subtracting iterators requires both to be bound to the same container;
 		// iterators from different vectors are rejected rather than compared by address.
-		if (!brw((std._Iterator_base_aux*)p) || !brv((std._Iterator_base_aux*)p, (std._Iterator_base_aux*)_Right)) {
+		if (!IteratorBaseIsValid((std._Iterator_base_aux*)p) || !IteratorBaseEquals((std._Iterator_base_aux*)p, (std._Iterator_base_aux*)_Right)) {
 			_invalid_parameter_noinfo();
 		}
 		return *(int*)((nint)p + 4) == *(int*)((nint)_Right + 4);
@@ -671,13 +671,13 @@ internal partial class Module1 {
 		if (_Pvector == null || *(uint*)((nint)_Pvector + 12) > (uint)(nint)_Ptr || (uint)(nint)_Ptr > *(uint*)((nint)_Pvector + 16)) {
 			_invalid_parameter_noinfo();
 		}
-		brt((std._Iterator_base_aux*)p, _Pvector);
+		BindIteratorBase((std._Iterator_base_aux*)p, _Pvector);
 		*(int*)((nint)p + 4) = (int)_Ptr;
 		return p;
 	}
 
 	internal static unsafe std.bb* bwp(std.bb* p) {
-		if (!brw((std._Iterator_base_aux*)p)) {
+		if (!IteratorBaseIsValid((std._Iterator_base_aux*)p)) {
 			_invalid_parameter_noinfo();
 		}
 		// Incrementing past the end is rejected before the 24-byte step, so the iterator can reach
@@ -690,7 +690,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe int bwq(std.bb* p, std.bb* _Right) {
-		if (!brw((std._Iterator_base_aux*)p) || !brv((std._Iterator_base_aux*)p, (std._Iterator_base_aux*)_Right)) {
+		if (!IteratorBaseIsValid((std._Iterator_base_aux*)p) || !IteratorBaseEquals((std._Iterator_base_aux*)p, (std._Iterator_base_aux*)_Right)) {
 			_invalid_parameter_noinfo();
 		}
 		// Elements are 24 bytes, so the byte distance is divided by 24; for example a 72-byte gap
@@ -704,7 +704,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe int bwt(std.ay* p, std.ay* _Right) {
-		if (!brw((std._Iterator_base_aux*)p) || !brv((std._Iterator_base_aux*)p, (std._Iterator_base_aux*)_Right)) {
+		if (!IteratorBaseIsValid((std._Iterator_base_aux*)p) || !IteratorBaseEquals((std._Iterator_base_aux*)p, (std._Iterator_base_aux*)_Right)) {
 			_invalid_parameter_noinfo();
 		}
 		// Access-point elements are 32 bytes, so shifting right by 5 converts the byte distance to
@@ -725,7 +725,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe std.kz* bwv(std.kz* p) {
-		brs((std._Iterator_base_aux*)p);
+		ResetIteratorBase((std._Iterator_base_aux*)p);
 		return p;
 	}
 
@@ -764,7 +764,7 @@ internal partial class Module1 {
 		if (_Pvector == null || *(uint*)((nint)_Pvector + 12) > (uint)(nint)_Ptr || (uint)(nint)_Ptr > *(uint*)((nint)_Pvector + 16)) {
 			_invalid_parameter_noinfo();
 		}
-		brt((std._Iterator_base_aux*)p, _Pvector);
+		BindIteratorBase((std._Iterator_base_aux*)p, _Pvector);
 		*(int*)((nint)p + 4) = (int)_Ptr;
 		return p;
 	}
