@@ -106,7 +106,7 @@ internal partial class Module1
 	internal unsafe static ATL.CComVariant* AssignComVariant(ATL.CComVariant* self, ATL.CComVariant* varSrc)
 	{
 		*(short*)self = 0;
-		kaf((ATL.CComVariant*)self, (tagVARIANT*)varSrc);
+		InternalCopyComVariant((ATL.CComVariant*)self, (tagVARIANT*)varSrc);
 		return self;
 	}
 
@@ -166,10 +166,10 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseBstrWrapper(BstrWrapper* self)
 	{
-		// An empty wrapper holds a null data pointer and never reaches kau.
+		// An empty wrapper holds a null data pointer and never reaches ReleaseBstrData.
 		if (*(long*)self != 0L)
 		{
-			kau((BstrWrapper.Data_t*) (*(ulong*)self));
+			ReleaseBstrData((BstrWrapper.Data_t*) (*(ulong*)self));
 		}
 	}
 
