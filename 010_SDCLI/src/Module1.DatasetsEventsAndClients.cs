@@ -233,7 +233,7 @@ unsafe static partial class Module1
 
     static internal void* DeleteAccessPoint(DatasetsNative._tagDatasetAccessPoint* accessPoint, uint flags)
     {
-        btn(accessPoint);
+        DestroyAccessPointRecord(accessPoint);
         // Bit 0 of the flags decides whether storage is freed as well. A flags value of 0 only
         // runs the cleanup step, which is why the destroy helpers pass 0 for elements that live
         // inside a container's buffer.
@@ -248,7 +248,7 @@ unsafe static partial class Module1
 
     static internal void* DeleteSnapshotContents(DatasetsNative._tagSnapshotContents* contents, uint flags)
     {
-        btt(contents);
+        FreeSnapshotContents(contents);
         // As with access points, only bit 0 releases memory. With 0 the record is cleaned up in
         // place.
         if ((flags & 1) != 0)

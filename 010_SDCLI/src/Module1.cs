@@ -368,14 +368,14 @@ internal partial class Module1 {
 		return p;
 	}
 
-	internal static unsafe DatasetsNative._tagDatasetAccessPoint* btm(DatasetsNative._tagDatasetAccessPoint* p) {
+	internal static unsafe DatasetsNative._tagDatasetAccessPoint* ConstructAccessPointRecord(DatasetsNative._tagDatasetAccessPoint* p) {
 		dpc((std.ek*)((nint)p + 4));
 		return p;
 	}
 
-	internal static unsafe void btn(DatasetsNative._tagDatasetAccessPoint* p) => dpd((std.ek*)((nint)p + 4));
+	internal static unsafe void DestroyAccessPointRecord(DatasetsNative._tagDatasetAccessPoint* p) => dpd((std.ek*)((nint)p + 4));
 
-	internal static unsafe void* bto(std.ek* p, uint s) {
+	internal static unsafe void* DeleteString(std.ek* p, uint s) {
 		dpd(p);
 		if ((s & 1U) != 0U) {
 			delete(p);
@@ -387,7 +387,7 @@ internal partial class Module1 {
 	/// Each of the six owned pointers is released only when non-zero and then zeroed, so running
 	/// this twice on the same record frees nothing twice.
 	/// </summary>
-	internal static unsafe void btt(DatasetsNative._tagSnapshotContents* p) {
+	internal static unsafe void FreeSnapshotContents(DatasetsNative._tagSnapshotContents* p) {
 		if (0 != *(int*)p) {
 			delete(*(int*)p);
 			*(int*)p = 0;
@@ -395,21 +395,21 @@ internal partial class Module1 {
 		if (0 != *(int*)((nint)p + 4)) {
 			var entry = (std.ek*)*(int*)((nint)p + 4);
 			if (entry != null) {
-				bto(entry, 1U);
+				DeleteString(entry, 1U);
 			}
 			*(int*)((nint)p + 4) = 0;
 		}
 		if (0 != *(int*)((nint)p + 8)) {
 			var entry = (std.ek*)*(int*)((nint)p + 8);
 			if (entry != null) {
-				bto(entry, 1U);
+				DeleteString(entry, 1U);
 			}
 			*(int*)((nint)p + 8) = 0;
 		}
 		if (0 != *(int*)((nint)p + 12)) {
 			var entry = (std.ek*)*(int*)((nint)p + 12);
 			if (entry != null) {
-				bto(entry, 1U);
+				DeleteString(entry, 1U);
 			}
 			*(int*)((nint)p + 12) = 0;
 		}
@@ -420,66 +420,66 @@ internal partial class Module1 {
 		if (0 != *(int*)((nint)p + 20)) {
 			var entry = (std.ek*)*(int*)((nint)p + 20);
 			if (entry != null) {
-				bto(entry, 1U);
+				DeleteString(entry, 1U);
 			}
 			*(int*)((nint)p + 20) = 0;
 		}
 	}
 
-	internal static unsafe ATL.gs* btx(ATL.gs* p) {
+	internal static unsafe ATL.gs* ComPtrInit(ATL.gs* p) {
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe ATL.gt* btz(ATL.gs* p) => (ATL.gt*)*(int*)p;
+	internal static unsafe ATL.gt* ComPtrMember(ATL.gs* p) => (ATL.gt*)*(int*)p;
 
-	internal static unsafe ATL.gv* bua(ATL.gv* p) {
+	internal static unsafe ATL.gv* ComPtrInit(ATL.gv* p) {
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe IConnectionPointContainer** buc(ATL.gv* p) => (IConnectionPointContainer**)p;
+	internal static unsafe IConnectionPointContainer** ComPtrAddress(ATL.gv* p) => (IConnectionPointContainer**)p;
 
-	internal static unsafe ATL.gw* bud(ATL.gv* p) => (ATL.gw*)*(int*)p;
+	internal static unsafe ATL.gw* ComPtrMember(ATL.gv* p) => (ATL.gw*)*(int*)p;
 
-	internal static unsafe ATL.gx* bue(ATL.gx* p) {
+	internal static unsafe ATL.gx* ComPtrInit(ATL.gx* p) {
 		*(int*)p = 0;
 		return p;
 	}
 
-	internal static unsafe IConnectionPoint** bug(ATL.gx* p) => (IConnectionPoint**)p;
+	internal static unsafe IConnectionPoint** ComPtrAddress(ATL.gx* p) => (IConnectionPoint**)p;
 
-	internal static unsafe ATL.gy* buh(ATL.gx* p) => (ATL.gy*)*(int*)p;
+	internal static unsafe ATL.gy* ComPtrMember(ATL.gx* p) => (ATL.gy*)*(int*)p;
 
 	/// <summary>
 	/// Size is the last pointer (16) minus begin (12) in bytes, divided by the 32-byte element
 	/// size; 64 bytes of used storage gives 2.
 	/// </summary>
-	internal static unsafe uint bul(std.im* p) => (uint)(*(int*)((nint)p + 16) - *(int*)((nint)p + 12) >> 5);
+	internal static unsafe uint VectorSize(std.im* p) => (uint)(*(int*)((nint)p + 16) - *(int*)((nint)p + 12) >> 5);
 
-	internal static unsafe DatasetsNative._tagDatasetAccessPoint* bum(std.im* p, uint _Pos) {
+	internal static unsafe DatasetsNative._tagDatasetAccessPoint* VectorAt(std.im* p, uint _Pos) {
 		// Indexed access is bounds-checked against size, not capacity, so slots reserved but not
 		// yet filled are rejected.
-		if (_Pos >= bul(p)) {
+		if (_Pos >= VectorSize(p)) {
 			_invalid_parameter_noinfo();
 		}
 		return (DatasetsNative._tagDatasetAccessPoint*)(*(int*)((nint)p + 12) + (int)(_Pos * 32U));
 	}
 
-	internal static unsafe std.iu* bup(std.gq* p, std.iu* s) {
-		bvt(s, (DatasetsNative._tagSnapshotContents*)*(int*)((nint)p + 12), (std._Container_base_aux*)p);
+	internal static unsafe std.iu* VectorBegin(std.gq* p, std.iu* s) {
+		BindIterator(s, (DatasetsNative._tagSnapshotContents*)*(int*)((nint)p + 12), (std._Container_base_aux*)p);
 		return s;
 	}
 
-	internal static unsafe std.iu* buq(std.gq* p, std.iu* s) {
-		bvt(s, (DatasetsNative._tagSnapshotContents*)*(int*)((nint)p + 16), (std._Container_base_aux*)p);
+	internal static unsafe std.iu* VectorEnd(std.gq* p, std.iu* s) {
+		BindIterator(s, (DatasetsNative._tagSnapshotContents*)*(int*)((nint)p + 16), (std._Container_base_aux*)p);
 		return s;
 	}
 
-	internal static unsafe DatasetsNative._tagSnapshotContents* bus(std.iu* p) => bvu((std.bb*)p);
+	internal static unsafe DatasetsNative._tagSnapshotContents* DereferenceIterator(std.iu* p) => DereferenceIterator((std.bb*)p);
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool buu(std.bb* p, std.bb* _Right) => !bvv(p, _Right);
+	internal static unsafe bool IteratorsDiffer(std.bb* p, std.bb* _Right) => !IteratorsEqual(p, _Right);
 
 	internal static unsafe void buv(std.jd* p) => bve((std.kl*)p);
 
@@ -489,10 +489,10 @@ internal partial class Module1 {
 	/// Capacity measures from begin (12) to the end of storage (20); a never-allocated vector has
 	/// null begin and reports 0 instead of subtracting nulls.
 	/// </summary>
-	internal static unsafe uint bux(std.im* p) => *(int*)((nint)p + 12) == 0 ? 0U : (uint)(*(int*)((nint)p + 20) - *(int*)((nint)p + 12) >> 5);
+	internal static unsafe uint VectorCapacity(std.im* p) => *(int*)((nint)p + 12) == 0 ? 0U : (uint)(*(int*)((nint)p + 20) - *(int*)((nint)p + 12) >> 5);
 
-	internal static unsafe std.kk* buy(std.im* p, std.kk* s) {
-		bwr(s, (DatasetsNative._tagDatasetAccessPoint*)*(int*)((nint)p + 16), (std._Container_base_aux*)p);
+	internal static unsafe std.kk* VectorEnd(std.im* p, std.kk* s) {
+		BindIterator(s, (DatasetsNative._tagDatasetAccessPoint*)*(int*)((nint)p + 16), (std._Container_base_aux*)p);
 		return s;
 	}
 
@@ -501,7 +501,7 @@ internal partial class Module1 {
 	/// is allocated; a zero capacity returns false and leaves it that way.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bva(std.im* p, uint _Capacity) {
+	internal static unsafe bool VectorAllocate(std.im* p, uint _Capacity) {
 		*(int*)((nint)p + 12) = 0;
 		*(int*)((nint)p + 16) = 0;
 		*(int*)((nint)p + 20) = 0;
@@ -511,10 +511,10 @@ internal partial class Module1 {
 		// A request above the maximum element count takes the length-error path instead of
 		// allocating; otherwise the last pointer starts at begin (empty) and the storage end sits
 		// capacity * 32 bytes further.
-		if (bvz(p) < _Capacity) {
+		if (VectorMaxSize(p) < _Capacity) {
 			bwc();
 		} else {
-			*(int*)((nint)p + 12) = (int)bwf((std.ja*)((nint)p + 8), _Capacity);
+			*(int*)((nint)p + 12) = (int)AllocatorAllocate((std.ja*)((nint)p + 8), _Capacity);
 			*(int*)((nint)p + 16) = *(int*)((nint)p + 12);
 			*(int*)((nint)p + 20) = *(int*)((nint)p + 12) + (int)_Capacity * 32;
 		}
@@ -525,51 +525,51 @@ internal partial class Module1 {
 	/// Elements in [begin, last) are destroyed before the whole storage block is freed using the
 	/// capacity count, then all three pointers are cleared so a second call does nothing.
 	/// </summary>
-	internal static unsafe void bvb(std.im* p) {
+	internal static unsafe void VectorFree(std.im* p) {
 		if (*(int*)((nint)p + 12) != 0) {
-			bwa(p, (DatasetsNative._tagDatasetAccessPoint*)*(int*)((nint)p + 12), (DatasetsNative._tagDatasetAccessPoint*)*(int*)((nint)p + 16));
-			bwe((std.ja*)((nint)p + 8), (DatasetsNative._tagDatasetAccessPoint*)*(int*)((nint)p + 12), (uint)(*(int*)((nint)p + 20) - *(int*)((nint)p + 12) >> 5));
+			VectorDestroyRange(p, (DatasetsNative._tagDatasetAccessPoint*)*(int*)((nint)p + 12), (DatasetsNative._tagDatasetAccessPoint*)*(int*)((nint)p + 16));
+			AllocatorDeallocate((std.ja*)((nint)p + 8), (DatasetsNative._tagDatasetAccessPoint*)*(int*)((nint)p + 12), (uint)(*(int*)((nint)p + 20) - *(int*)((nint)p + 12) >> 5));
 		}
 		*(int*)((nint)p + 12) = 0;
 		*(int*)((nint)p + 16) = 0;
 		*(int*)((nint)p + 20) = 0;
 	}
 
-	internal static unsafe DatasetsNative._tagDatasetAccessPoint* bvc(std.im* p, DatasetsNative._tagDatasetAccessPoint* _Ptr, uint _Count, DatasetsNative._tagDatasetAccessPoint* _Val) {
+	internal static unsafe DatasetsNative._tagDatasetAccessPoint* VectorFillUninitialized(std.im* p, DatasetsNative._tagDatasetAccessPoint* _Ptr, uint _Count, DatasetsNative._tagDatasetAccessPoint* _Val) {
 		bxg(_Ptr, _Count, _Val, (std.ja*)((nint)p + 8));
 		return (DatasetsNative._tagDatasetAccessPoint*)((nint)_Ptr + (int)(_Count * 32U));
 	}
 
-	internal static unsafe std.ja* bvf(std.ja* p) => p;
+	internal static unsafe std.ja* InitAllocator(std.ja* p) => p;
 
 	[SpecialName]
-	internal static unsafe std.ja* bvf(std.ja* p, std.ja* s) => p;
+	internal static unsafe std.ja* AssignAllocator(std.ja* p, std.ja* s) => p;
 
 	[SpecialName]
-	internal static unsafe std.je* bvg(std.je* p, std.je* s) => p;
+	internal static unsafe std.je* AssignAllocator(std.je* p, std.je* s) => p;
 
 	[SpecialName]
-	internal static unsafe std.ji* bvh(std.ji* p, std.ji* s) => p;
+	internal static unsafe std.ji* AssignAllocator(std.ji* p, std.ji* s) => p;
 
 	[SpecialName]
-	internal static unsafe std.jm* bvi(std.jm* p, std.jm* s) => p;
+	internal static unsafe std.jm* AssignAllocator(std.jm* p, std.jm* s) => p;
 
 	[SpecialName]
-	internal static unsafe std.jq* bvj(std.jq* p, std.jq* s) => p;
+	internal static unsafe std.jq* AssignAllocator(std.jq* p, std.jq* s) => p;
 
 	[SpecialName]
-	internal static unsafe std.ju* bvk(std.ju* p, std.ju* s) => p;
+	internal static unsafe std.ju* AssignAllocator(std.ju* p, std.ju* s) => p;
 
 	/// <summary>
 	/// Same capacity rule for the 24-byte snapshot-contents elements; 240 bytes of storage gives
 	/// 10.
 	/// </summary>
-	internal static unsafe uint bvl(std.gq* p) => *(int*)((nint)p + 12) == 0 ? 0U : (uint)((*(int*)((nint)p + 20) - *(int*)((nint)p + 12)) / 24);
+	internal static unsafe uint VectorCapacity(std.gq* p) => *(int*)((nint)p + 12) == 0 ? 0U : (uint)((*(int*)((nint)p + 20) - *(int*)((nint)p + 12)) / 24);
 
-	internal static unsafe uint bvm(std.gq* p) => (uint)((*(int*)((nint)p + 16) - *(int*)((nint)p + 12)) / 24);
+	internal static unsafe uint VectorSize(std.gq* p) => (uint)((*(int*)((nint)p + 16) - *(int*)((nint)p + 12)) / 24);
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bvo(std.gq* p, uint _Capacity) {
+	internal static unsafe bool VectorAllocate(std.gq* p, uint _Capacity) {
 		*(int*)((nint)p + 12) = 0;
 		*(int*)((nint)p + 16) = 0;
 		*(int*)((nint)p + 20) = 0;
@@ -578,37 +578,37 @@ internal partial class Module1 {
 		}
 		// Same pattern for 24-byte elements: begin and last start equal, and the storage end is
 		// begin plus capacity * 24.
-		if (bwg(p) < _Capacity) {
+		if (VectorMaxSize(p) < _Capacity) {
 			bwj();
 		} else {
-			*(int*)((nint)p + 12) = (int)bwm((std.jy*)((nint)p + 8), _Capacity);
+			*(int*)((nint)p + 12) = (int)AllocatorAllocate((std.jy*)((nint)p + 8), _Capacity);
 			*(int*)((nint)p + 16) = *(int*)((nint)p + 12);
 			*(int*)((nint)p + 20) = *(int*)((nint)p + 12) + (int)_Capacity * 24;
 		}
 		return true;
 	}
 
-	internal static unsafe DatasetsNative._tagSnapshotContents* bvp(std.gq* p, DatasetsNative._tagSnapshotContents* _Ptr, uint _Count, DatasetsNative._tagSnapshotContents* _Val) {
+	internal static unsafe DatasetsNative._tagSnapshotContents* VectorFillUninitialized(std.gq* p, DatasetsNative._tagSnapshotContents* _Ptr, uint _Count, DatasetsNative._tagSnapshotContents* _Val) {
 		bxh(_Ptr, _Count, _Val, (std.jy*)((nint)p + 8));
 		return (DatasetsNative._tagSnapshotContents*)((nint)_Ptr + (int)(_Count * 24U));
 	}
 
-	internal static unsafe std.jy* bvs(std.jy* p) => p;
+	internal static unsafe std.jy* InitAllocator(std.jy* p) => p;
 
 	[SpecialName]
-	internal static unsafe std.jy* bvs(std.jy* p, std.jy* s) => p;
+	internal static unsafe std.jy* AssignAllocator(std.jy* p, std.jy* s) => p;
 
-	internal static unsafe std.iu* bvt(std.iu* p, DatasetsNative._tagSnapshotContents* _Ptr, std._Container_base_aux* _Pvector) {
-		bwo((std.bb*)p, _Ptr, _Pvector);
+	internal static unsafe std.iu* BindIterator(std.iu* p, DatasetsNative._tagSnapshotContents* _Ptr, std._Container_base_aux* _Pvector) {
+		BindIterator((std.bb*)p, _Ptr, _Pvector);
 		return p;
 	}
 
-	internal static unsafe std.iu* but(std.iu* p) {
-		bwp((std.bb*)p);
+	internal static unsafe std.iu* IncrementIterator(std.iu* p) {
+		IncrementIterator((std.bb*)p);
 		return p;
 	}
 
-	internal static unsafe DatasetsNative._tagSnapshotContents* bvu(std.bb* p) {
+	internal static unsafe DatasetsNative._tagSnapshotContents* DereferenceIterator(std.bb* p) {
 		if (!IteratorBaseIsValid((std._Iterator_base_aux*)p)) {
 			_invalid_parameter_noinfo();
 		}
@@ -622,7 +622,7 @@ internal partial class Module1 {
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bvv(std.bb* p, std.bb* _Right) {
+	internal static unsafe bool IteratorsEqual(std.bb* p, std.bb* _Right) {
 		// Comparing or subtracting iterators requires both to be bound to the same container;
 		// iterators from different vectors are rejected rather than compared by address.
 		if (!IteratorBaseIsValid((std._Iterator_base_aux*)p) || !IteratorBaseEquals((std._Iterator_base_aux*)p, (std._Iterator_base_aux*)_Right)) {
@@ -632,39 +632,39 @@ internal partial class Module1 {
 	}
 
 	[SpecialName]
-	internal static unsafe std.kc* bvw(std.kc* p, std.kc* s) => p;
+	internal static unsafe std.kc* AssignAllocator(std.kc* p, std.kc* s) => p;
 
-	internal static unsafe void bvx(std.kx* p, std._Aux_cont* _Ptr, uint __unnamed001) => delete(_Ptr);
+	internal static unsafe void AllocatorDeallocate(std.kx* p, std._Aux_cont* _Ptr, uint __unnamed001) => delete(_Ptr);
 
-	internal static unsafe std.kk* bvy(std.im* p, std.kk* s) {
-		bwr(s, (DatasetsNative._tagDatasetAccessPoint*)*(int*)((nint)p + 12), (std._Container_base_aux*)p);
+	internal static unsafe std.kk* VectorBegin(std.im* p, std.kk* s) {
+		BindIterator(s, (DatasetsNative._tagDatasetAccessPoint*)*(int*)((nint)p + 12), (std._Container_base_aux*)p);
 		return s;
 	}
 
-	internal static unsafe uint bvz(std.im* p) {
-		var num = bwx((std.ja*)((nint)p + 8));
+	internal static unsafe uint VectorMaxSize(std.im* p) {
+		var num = AllocatorMaxSize((std.ja*)((nint)p + 8));
 		return num;
 	}
 
-	internal static unsafe void bwa(std.im* p, DatasetsNative._tagDatasetAccessPoint* _First, DatasetsNative._tagDatasetAccessPoint* _Last) => bxi(_First, _Last, (std.ja*)((nint)p + 8));
+	internal static unsafe void VectorDestroyRange(std.im* p, DatasetsNative._tagDatasetAccessPoint* _First, DatasetsNative._tagDatasetAccessPoint* _Last) => bxi(_First, _Last, (std.ja*)((nint)p + 8));
 
-	internal static unsafe void bwe(std.ja* p, DatasetsNative._tagDatasetAccessPoint* _Ptr, uint __unnamed001) => delete(_Ptr);
+	internal static unsafe void AllocatorDeallocate(std.ja* p, DatasetsNative._tagDatasetAccessPoint* _Ptr, uint __unnamed001) => delete(_Ptr);
 
-	internal static unsafe DatasetsNative._tagDatasetAccessPoint* bwf(std.ja* p, uint _Count) => bxn(_Count, 0);
+	internal static unsafe DatasetsNative._tagDatasetAccessPoint* AllocatorAllocate(std.ja* p, uint _Count) => bxn(_Count, 0);
 
-	internal static unsafe uint bwg(std.gq* p) {
-		var num = bwy((std.jy*)((nint)p + 8));
+	internal static unsafe uint VectorMaxSize(std.gq* p) {
+		var num = AllocatorMaxSize((std.jy*)((nint)p + 8));
 		return num;
 	}
 
-	internal static unsafe void bwh(std.gq* p, DatasetsNative._tagSnapshotContents* _First, DatasetsNative._tagSnapshotContents* _Last) => bxo(_First, _Last, (std.jy*)((nint)p + 8));
+	internal static unsafe void VectorDestroyRange(std.gq* p, DatasetsNative._tagSnapshotContents* _First, DatasetsNative._tagSnapshotContents* _Last) => bxo(_First, _Last, (std.jy*)((nint)p + 8));
 
-	internal static unsafe void bwl(std.jy* p, DatasetsNative._tagSnapshotContents* _Ptr, uint __unnamed001) => delete(_Ptr);
+	internal static unsafe void AllocatorDeallocate(std.jy* p, DatasetsNative._tagSnapshotContents* _Ptr, uint __unnamed001) => delete(_Ptr);
 
-	internal static unsafe DatasetsNative._tagSnapshotContents* bwm(std.jy* p, uint _Count) => bxt(_Count, 0);
+	internal static unsafe DatasetsNative._tagSnapshotContents* AllocatorAllocate(std.jy* p, uint _Count) => bxt(_Count, 0);
 
-	internal static unsafe std.bb* bwo(std.bb* p, DatasetsNative._tagSnapshotContents* _Ptr, std._Container_base_aux* _Pvector) {
-		bwu((std.ky*)p);
+	internal static unsafe std.bb* BindIterator(std.bb* p, DatasetsNative._tagSnapshotContents* _Ptr, std._Container_base_aux* _Pvector) {
+		InitializeIterator((std.ky*)p);
 		// Construction accepts any pointer from the vector's begin (offset 12) through its
 		// last-element end (offset 16) inclusive, so an end iterator is valid; a null owning
 		// vector or a pointer outside that range hits the invalid-parameter handler.
@@ -676,7 +676,7 @@ internal partial class Module1 {
 		return p;
 	}
 
-	internal static unsafe std.bb* bwp(std.bb* p) {
+	internal static unsafe std.bb* IncrementIterator(std.bb* p) {
 		if (!IteratorBaseIsValid((std._Iterator_base_aux*)p)) {
 			_invalid_parameter_noinfo();
 		}
@@ -689,7 +689,7 @@ internal partial class Module1 {
 		return p;
 	}
 
-	internal static unsafe int bwq(std.bb* p, std.bb* _Right) {
+	internal static unsafe int IteratorDistance(std.bb* p, std.bb* _Right) {
 		if (!IteratorBaseIsValid((std._Iterator_base_aux*)p) || !IteratorBaseEquals((std._Iterator_base_aux*)p, (std._Iterator_base_aux*)_Right)) {
 			_invalid_parameter_noinfo();
 		}
@@ -698,12 +698,12 @@ internal partial class Module1 {
 		return (*(int*)((nint)p + 4) - *(int*)((nint)_Right + 4)) / 24;
 	}
 
-	internal static unsafe std.kk* bwr(std.kk* p, DatasetsNative._tagDatasetAccessPoint* _Ptr, std._Container_base_aux* _Pvector) {
-		bxb((std.ay*)p, _Ptr, _Pvector);
+	internal static unsafe std.kk* BindIterator(std.kk* p, DatasetsNative._tagDatasetAccessPoint* _Ptr, std._Container_base_aux* _Pvector) {
+		BindIterator((std.ay*)p, _Ptr, _Pvector);
 		return p;
 	}
 
-	internal static unsafe int bwt(std.ay* p, std.ay* _Right) {
+	internal static unsafe int IteratorDistance(std.ay* p, std.ay* _Right) {
 		if (!IteratorBaseIsValid((std._Iterator_base_aux*)p) || !IteratorBaseEquals((std._Iterator_base_aux*)p, (std._Iterator_base_aux*)_Right)) {
 			_invalid_parameter_noinfo();
 		}
@@ -713,52 +713,52 @@ internal partial class Module1 {
 	}
 
 	[SpecialName]
-	internal static unsafe DatasetsNative._tagDatasetAccessPoint* btm(DatasetsNative._tagDatasetAccessPoint* p, DatasetsNative._tagDatasetAccessPoint* s) {
+	internal static unsafe DatasetsNative._tagDatasetAccessPoint* AssignAccessPointRecord(DatasetsNative._tagDatasetAccessPoint* p, DatasetsNative._tagDatasetAccessPoint* s) {
 		*(int*)p = *(int*)s;
 		dpc((std.ek*)((nint)p + 4), (std.ek*)((nint)s + 4));
 		return p;
 	}
 
-	internal static unsafe std.ky* bwu(std.ky* p) {
-		bwv((std.kz*)p);
+	internal static unsafe std.ky* InitializeIterator(std.ky* p) {
+		InitializeIterator((std.kz*)p);
 		return p;
 	}
 
-	internal static unsafe std.kz* bwv(std.kz* p) {
+	internal static unsafe std.kz* InitializeIterator(std.kz* p) {
 		ResetIteratorBase((std._Iterator_base_aux*)p);
 		return p;
 	}
 
-	internal static unsafe std._Aux_cont* bww(std.kx* p, uint _Count) {
+	internal static unsafe std._Aux_cont* AllocatorAllocate(std.kx* p, uint _Count) {
 		var num = bxu(_Count, 0);
 		return num;
 	}
 
-	internal static unsafe uint bwx(std.ja* p) {
+	internal static unsafe uint AllocatorMaxSize(std.ja* p) {
 		// Maximum element count for 32-byte elements; 134217727 * 32 stays just under 2^32 bytes.
 		// The zero check keeps the result from ever being 0.
 		var num = 134217727U;
 		return 0U >= num ? 1U : num;
 	}
 
-	internal static unsafe uint bwy(std.jy* p) {
+	internal static unsafe uint AllocatorMaxSize(std.jy* p) {
 		// Maximum element count for 24-byte elements; 178956970 * 24 stays just under 2^32 bytes.
 		var num = 178956970U;
 		return 0U >= num ? 1U : num;
 	}
 
-	internal static unsafe std.iu* bwz(std.iu* p, int _Off) {
+	internal static unsafe std.iu* AdvanceIterator(std.iu* p, int _Off) {
 		bxe((std.bb*)p, _Off);
 		return p;
 	}
 
-	internal static unsafe std.kk* bxa(std.kk* p, int _Off) {
+	internal static unsafe std.kk* AdvanceIterator(std.kk* p, int _Off) {
 		bxf((std.ay*)p, _Off);
 		return p;
 	}
 
-	internal static unsafe std.ay* bxb(std.ay* p, DatasetsNative._tagDatasetAccessPoint* _Ptr, std._Container_base_aux* _Pvector) {
-		bxc((std.la*)p);
+	internal static unsafe std.ay* BindIterator(std.ay* p, DatasetsNative._tagDatasetAccessPoint* _Ptr, std._Container_base_aux* _Pvector) {
+		InitializeIterator((std.la*)p);
 		// Same range check as the snapshot-contents iterator: begin <= pointer <= last, with the
 		// end position allowed, and a null owning vector rejected.
 		if (_Pvector == null || *(uint*)((nint)_Pvector + 12) > (uint)(nint)_Ptr || (uint)(nint)_Ptr > *(uint*)((nint)_Pvector + 16)) {
@@ -769,7 +769,7 @@ internal partial class Module1 {
 		return p;
 	}
 
-	internal static unsafe std.la* bxc(std.la* p) {
+	internal static unsafe std.la* InitializeIterator(std.la* p) {
 		bxd((std.le*)p);
 		return p;
 	}
