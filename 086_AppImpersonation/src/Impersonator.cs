@@ -14,16 +14,16 @@ public sealed partial class Impersonator
     private System.Security.Principal.WindowsImpersonationContext impersonationContext = null;
 
     [System.Runtime.InteropServices.DllImport("advapi32.dll", EntryPoint = "LogonUser", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-    private static extern bool LogonUser([System.Runtime.InteropServices.MarshalAs(UnmanagedType.VBByRefStr)] ref string p0, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.VBByRefStr)] ref string p1, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.VBByRefStr)] ref string p2, int p3, int p4, ref IntPtr p5);
+    private static extern bool LogonUser([System.Runtime.InteropServices.MarshalAs(UnmanagedType.VBByRefStr)] ref string userName, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.VBByRefStr)] ref string domain, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.VBByRefStr)] ref string password, int logonType, int logonProvider, ref IntPtr token);
 
     [System.Runtime.InteropServices.DllImport("advapi32.dll", EntryPoint = "DuplicateToken", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-    private static extern bool DuplicateToken(IntPtr p0, int p1, ref IntPtr p2);
+    private static extern bool DuplicateToken(IntPtr token, int impersonationLevel, ref IntPtr duplicateToken);
 
     [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "CloseHandle", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-    private static extern bool CloseHandle(IntPtr p0);
+    private static extern bool CloseHandle(IntPtr handle);
 
     [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "FormatMessage")]
-    private static extern int FormatMessage(int p0, ref IntPtr p1, int p2, int p3, ref string p4, int p5, ref IntPtr p6);
+    private static extern int FormatMessage(int flags, ref IntPtr source, int messageId, int languageId, ref string buffer, int size, ref IntPtr arguments);
 
     public string GetUserName()
     {
@@ -101,20 +101,20 @@ public sealed partial class Impersonator
         }
     }
 
-    private string FormatUserName(string a, string b)
+    private string FormatUserName(string user, string domainName)
     {
         // With no domain, only the bare user name is shown.
-        if (b == null)
+        if (domainName == null)
         {
-            return a;
+            return user;
         }
         else
         {
-            return string.Format(StringTable.GetString(1900408542), b, a);
+            return string.Format(StringTable.GetString(1900408542), domainName, user);
         }
     }
 
-    private string GetWin32ErrorMessage(int a)
+    private string GetWin32ErrorMessage(int errorCode)
     {
         int FORMAT_MESSAGE_ALLOCATE_BUFFER = 0x100;
         int FORMAT_MESSAGE_IGNORE_INSERTS = 0x200;
@@ -127,13 +127,13 @@ public sealed partial class Impersonator
         IntPtr ptrlpSource = IntPtr.Zero;
         IntPtr prtArguments = IntPtr.Zero;
 
-        var returnVal = FormatMessage(dwFlags, ref ptrlpSource, a, 0, ref lpMsgBuf, messageSize, ref prtArguments);
+        var returnVal = FormatMessage(dwFlags, ref ptrlpSource, errorCode, 0, ref lpMsgBuf, messageSize, ref prtArguments);
 
         // A zero return means no system text exists for this code, so it throws rather than
         // returning an empty message.
         if (0 == returnVal)
         {
-            throw new Exception(StringTable.GetString(1900408616) + a.ToString() + StringTable.GetString(1900408601));
+            throw new Exception(StringTable.GetString(1900408616) + errorCode.ToString() + StringTable.GetString(1900408601));
         }
 
         return lpMsgBuf;
@@ -145,9 +145,9 @@ public sealed partial class Impersonator
         /// Holds the raw Win32 code, separate from the formatted message.
         /// </summary>
         public readonly int ErrorCode;
-        public ImpersonationException(int a, string b, string c) : base(string.Format(StringTable.GetString(1900408462), c, a, b))
+        public ImpersonationException(int errorCode, string message, string account) : base(string.Format(StringTable.GetString(1900408462), account, errorCode, message))
         {
-            this.ErrorCode = a;
+            this.ErrorCode = errorCode;
         }
     }
 }
