@@ -157,7 +157,7 @@ namespace dradaria.agent.module.backup
                     // false.
                     m_LocalURI = Utility.IsLocalHost(m_TargetURI);
                     if (logger.IsDebugEnabled) logger.DebugFormat("BackupModule: TargetURI: {0}", (String)t[Keys.ASIGRA_URI]);
-                    if (logger.IsDebugEnabled) logger.DebugFormat("BackupModule: Is the local machine: {0}", (String)(m_LocalURI ? "True" : "False"));
+                    if (logger.IsDebugEnabled) logger.DebugFormat("BackupModule: Is the local machine: {0}", m_LocalURI ? "True" : "False");
                 }
 
                 if (t.ContainsKey(Keys.ASIGRA_PORT))
