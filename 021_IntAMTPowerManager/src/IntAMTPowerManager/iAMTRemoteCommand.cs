@@ -227,7 +227,7 @@ namespace IntAMTPowerManager
             return AMTConstants.INTEL_PT_STATUS.POWER_UNK;
          }
          //returned state value masked into the power state range
-         return (AMTConstants.INTEL_PT_STATUS)((uint)powerState & 0x000F | 0x0000F0);
+         return (AMTConstants.INTEL_PT_STATUS)(powerState & 0x000F | 0x0000F0);
       }
 
       /// <summary>
