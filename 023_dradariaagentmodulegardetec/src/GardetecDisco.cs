@@ -160,16 +160,16 @@ namespace dradaria.agent.module.gardetec
 			        T_Data tData = new T_Data();
 			        // If the task ID could not be parsed, this throws and escapes, since it sits
 			        // outside the try.
-			        tData.TaskID = (int?)( Int32.Parse(sTaskID) );
+			        tData.TaskID = Int32.Parse(sTaskID);
 			        tData.LocalScanTime = sCurrentTime;
-			        tData.DataDelay = (int?)(0);
+			        tData.DataDelay = 0;
 			        tData.ErrorMessage = sInValidDetails;
 			        msgaryRet = new T_Data[1];
 			        msgaryRet[ 0 ] = tData;
 		        } //end if
 		        // msgaryRet can be null here when no jobs matched, so the response then carries no
 		        // records.
-		        resp = new DTOResponse(msgaryRet, (Int32)Convert.ToInt32(sTaskID));
+		        resp = new DTOResponse(msgaryRet, Convert.ToInt32(sTaskID));
             }
             if (Logger.IsDebugEnabled)
             {
@@ -309,9 +309,9 @@ namespace dradaria.agent.module.gardetec
 					        while(reader.Read()) 
 					        {
 						        T_Data tempArrayEle = new T_Data();
-						        tempArrayEle.TaskID = (Int32?)(int.Parse(taskId));
+						        tempArrayEle.TaskID = int.Parse(taskId);
 						        tempArrayEle.LocalScanTime = Utility.GetCurrentTimeString();
-						        tempArrayEle.DataDelay = (Int32?)(0);
+						        tempArrayEle.DataDelay = 0;
 
 						        ArrayList detailEntry = new ArrayList();
 
