@@ -231,7 +231,6 @@ namespace PingSweep
 			catch (PingException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				PingException ex2 = ex;
 				// A ping failure counts as unreachable and does not abort the run.
 				flag = false;
 				ProjectData.ClearProjectError();
