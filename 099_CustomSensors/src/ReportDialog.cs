@@ -9,37 +9,37 @@ namespace SensorRuntime
         public delegate void CloseHandler();
 
         /// <summary>Calls the handler when the dialog closes.</summary>
-        internal void SetCloseHandler(CloseHandler handler)
+        internal void SetFrmCallback(CloseHandler handler)
         {
             this.FormClosed += (sender, e) => handler();
         }
 
-        internal void SetCaption(string caption)
+        internal void SetMessageTitle(string caption)
         {
             this.Caption = caption;
         }
 
         /// <summary>The usage form has no extra button to show.</summary>
-        internal void SetShowExtraButton(bool showExtraButton)
+        internal void SetClipboardText(bool showExtraButton)
         {
         }
 
-        internal void SetExplanation(string explanation)
+        internal void SetMessageCaption(string explanation)
         {
             this.Explanation = explanation;
         }
 
-        internal void SetParameters(string parameters)
+        internal void SetHeaders(string parameters)
         {
             this.Parameters = parameters;
         }
 
-        internal void SetParameterTexts(string texts)
+        internal void SetValues(string texts)
         {
             this.ParametersExpl = texts;
         }
 
-        internal void SetReturnValue(string details)
+        internal void SetVersions(string details)
         {
             this.ReturnValue = details;
         }

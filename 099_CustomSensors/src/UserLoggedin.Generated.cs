@@ -800,19 +800,19 @@ namespace SensorRuntime
                 }
                 global::System.Diagnostics.FileVersionInfo versionInfo = global::System.Diagnostics.FileVersionInfo.GetVersionInfo(Assembly.GetEntryAssembly().Location);
                 global::SensorRuntime.ReportDialog dialog = new global::SensorRuntime.ReportDialog();
-                dialog.SetCloseHandler(new global::SensorRuntime.ReportDialog.CloseHandler(HostChecks.RaiseExitHandlers));
-                dialog.SetCaption(string.Format(StringTable.GetString(-1609703462), new object[]
+                dialog.SetFrmCallback(new global::SensorRuntime.ReportDialog.CloseHandler(HostChecks.RaiseExitHandlers));
+                dialog.SetMessageTitle(string.Format(StringTable.GetString(-1609703462), new object[]
                 {
                     versionInfo.ProductName,
                     versionInfo.ProductMajorPart,
                     versionInfo.ProductMinorPart,
                     versionInfo.ProductBuildPart
                 }));
-                dialog.SetExplanation(string.Format(StringTable.GetString(-1609703456), versionInfo.ProductName, title));
-                dialog.SetParameters(labels.ToString());
-                dialog.SetParameterTexts(values.ToString());
-                dialog.SetReturnValue(details);
-                dialog.SetShowExtraButton(dialogOption);
+                dialog.SetMessageCaption(string.Format(StringTable.GetString(-1609703456), versionInfo.ProductName, title));
+                dialog.SetHeaders(labels.ToString());
+                dialog.SetValues(values.ToString());
+                dialog.SetVersions(details);
+                dialog.SetClipboardText(dialogOption);
                 dialog.ShowDialog();
                 global::System.Environment.Exit(-1);
             }
