@@ -5,7 +5,7 @@ namespace SensorRuntime
         private sealed partial class AssemblyEntry
         {
             /// <summary>Loads the assembly embedded under the entry's resource name, once.</summary>
-            internal global::System.Reflection.Assembly LoadAssembly()
+            internal global::System.Reflection.Assembly GetAssembly()
             {
                 if (this.loadedAssembly == null)
                 {

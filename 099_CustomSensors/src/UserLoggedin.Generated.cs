@@ -270,7 +270,7 @@ namespace SensorRuntime
             {
                 return null;
             }
-            return entry.LoadAssembly();
+            return entry.GetAssembly();
         }
         private static void EnsureMap()
         {
