@@ -44,8 +44,7 @@ namespace PingSweep
 		{
 			if (EmbeddedAssemblyResolver.entries == null)
 			{
-				Assembly obj = EmbeddedAssemblyResolver.ownAssembly;
-				lock (obj)
+				lock (EmbeddedAssemblyResolver.ownAssembly)
 				{
 					if (EmbeddedAssemblyResolver.entries == null)
 					{
@@ -58,17 +57,15 @@ namespace PingSweep
 						int num = 0;
 						while (num <= upperBound)
 						{
-							string text = array[num];
-							string[] array2 = text.Split(new char[] { '|' });
+							string[] array2 = array[num].Split(new char[] { '|' });
 							EmbeddedAssemblyResolver.EmbeddedAssemblyEntry entry = new EmbeddedAssemblyResolver.EmbeddedAssemblyEntry(array2[0]);
 							int num2 = 1;
 							int upperBound2 = array2.GetUpperBound(0);
 							while (num2 <= upperBound2)
 							{
-								string text2 = array2[num2];
 								// Add throws on a duplicate name, so each name may appear only
 								// once in the table.
-								dictionary.Add(text2, entry);
+								dictionary.Add(array2[num2], entry);
 								num2++;
 							}
 							num++;
@@ -101,8 +98,7 @@ namespace PingSweep
 					{
 						if (this.assembly == null)
 						{
-							string text = this.assemblyName;
-							this.assembly = EmbeddedAssemblyEntry.LoadAssembly(text);
+							this.assembly = EmbeddedAssemblyEntry.LoadAssembly(this.assemblyName);
 						}
 					}
 				}
