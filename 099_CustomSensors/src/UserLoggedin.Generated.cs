@@ -276,11 +276,11 @@ namespace SensorRuntime
         {
             if (EmbeddedAssemblyResolver.assemblyMap == null)
             {
-                initializer();
+                BuildMap();
             }
         }
 
-        private static void initializer()
+        private static void BuildMap()
         {
             bool lockTaken = false;
             try
@@ -750,10 +750,9 @@ namespace SensorRuntime
             if (HostChecks.IsConsoleUnavailable())
             {
                 string format = StringTable.GetString(-1609703490);
-                string source = title;
                 char[] separators = new char[1];
                 separators[0] = '[';
-                HostChecks.ReportError(string.Format(format, source.Split(separators)[0]), logger, false, false);
+                HostChecks.ReportError(string.Format(format, title.Split(separators)[0]), logger, false, false);
             }
             else
             {
