@@ -37,7 +37,7 @@ namespace XenServerRRDSensor
             // Frequency also sets the length of the requested data window and the tolerance of the
             // clock check.
             Config.Instance.Items.Add(new ConfigItemInteger("Frequency", "freq", "The frequency, with which the sensor is called(in seconds)", 60) { Minimum = 5, Maximum = 86400 });
-            Config.Instance.Items.Add(new ConfigItem("https", "https", "True, if https is to be  used. False if http is to be used. Default is false", (object)"false"));
+            Config.Instance.Items.Add(new ConfigItem("https", "https", "True, if https is to be  used. False if http is to be used. Default is false", "false"));
             try
             {
                 var errorText = "";

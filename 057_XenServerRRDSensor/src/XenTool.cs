@@ -301,7 +301,7 @@ namespace XenServerRRDSensor
             {
                 var ts = DateTime.Now.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 var currentUTC = (int)ts.TotalSeconds;
-                start = (int)(currentUTC - (int)Config.Instance["Frequency"]);
+                start = currentUTC - (int)Config.Instance["Frequency"];
             }
             else
             {
