@@ -1513,9 +1513,9 @@ namespace TorraNix
                 decimal futureCachedSizeInGb = futureCachedSizeInMb / (decimal)1024;
 
                 decimal assignedCacheSizeInGb = allocatedCacheSizeInMBs / (decimal)1024;
-                ulong assignedCacheSizeInKb = (ulong)(allocatedCacheSizeInMBs * 1024);
-                ulong assignedCacheSizeInBytes = (ulong)(assignedCacheSizeInKb * 1024);
-                ulong assignedCacheSizeInBytesSafety = (ulong)(assignedCacheSizeInBytes - 104857600);
+                ulong assignedCacheSizeInKb = allocatedCacheSizeInMBs * 1024;
+                ulong assignedCacheSizeInBytes = assignedCacheSizeInKb * 1024;
+                ulong assignedCacheSizeInBytesSafety = assignedCacheSizeInBytes - 104857600;
                 decimal assignedCacheSizeInKbSafety = assignedCacheSizeInBytesSafety / (decimal)1024;
                 decimal assignedCacheSizeInMbSafety = assignedCacheSizeInKbSafety / (decimal)1024;
                 decimal assignedCacheSizeInGbSafety = assignedCacheSizeInMbSafety / (decimal)1024;
