@@ -29,9 +29,9 @@ namespace Lordalix
             config.Items.Add(new ConfigItem("Action", "act", "The Action, the sensor is supposed to perform", true));
             // Port is limited to the valid TCP range 1 to 65535 and defaults to 443, the HTTPS
             // port.
-            config.Items.Add((ConfigItem)new ConfigItemInteger("Port", "port", "The port of the server", 443) { Minimum = 1, Maximum = 65535 });
-            config.Items.Add((ConfigItem)new ConfigItemInteger("HTTPS", "https", "Use secure connection via HTTPS", 0x1));
-            config.Items.Add((ConfigItem)new ConfigItemInteger("Timeout", "timeout", "Timeout limit", 60));
+            config.Items.Add(new ConfigItemInteger("Port", "port", "The port of the server", 443) { Minimum = 1, Maximum = 65535 });
+            config.Items.Add(new ConfigItemInteger("HTTPS", "https", "Use secure connection via HTTPS", 0x1));
+            config.Items.Add(new ConfigItemInteger("Timeout", "timeout", "Timeout limit", 60));
             config.Items.Add(new ConfigItem("Debug", "debug", "Path to debug log", false));
 
             // parse the command line arguments
