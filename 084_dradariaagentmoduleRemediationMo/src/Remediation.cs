@@ -1489,7 +1489,7 @@ namespace dradaria.agent.module.RemediationModule
                             {
                                 uint ret = (uint)product.InvokeMethod(ACTION_UNINSTALL, null);
 
-                                if ((uint)ret != 0)
+                                if (ret != 0)
                                 {
                                     if (Logger.IsDebugEnabled) Logger.Debug("Failed to uninstall (.NET version), \"Uninstall\" returned: " + ret.ToString());
                                     throw new GenericException(NLocalMsg.Get_Exception_String("AG_ERR_REME_008", "AG_ERR_CMN_003", ":", ret.ToString()));
