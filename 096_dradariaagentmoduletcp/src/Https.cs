@@ -143,7 +143,7 @@ namespace dradaria.agent.module.tcp
 
             try
             {
-                Hashtable context = (Hashtable)taskParameter.getTaskParameter();
+                Hashtable context = taskParameter.getTaskParameter();
                 taskId = context[Keys.TASK_ID].ToString();
 
                 if (Logger.IsDebugEnabled)

@@ -34,7 +34,7 @@ namespace dradaria.agent.module.tcp
 
             try
             {
-                context = (Hashtable)taskParmeter.getTaskParameter();
+                context = taskParmeter.getTaskParameter();
                 taskId = context[Keys.TASK_ID].ToString();
 
                 dto = new TcpDto(taskId);
