@@ -285,11 +285,11 @@ namespace PingSweep
 			}
 			if (allowMultipleExits)
 			{
-				Environment.ExitCode = 9;
+				Environment.ExitCode = (int)ExitStatus.custom_error;
 			}
 			else
 			{
-				Environment.Exit(9);
+				Environment.Exit((int)ExitStatus.custom_error);
 			}
 		}
 
