@@ -641,11 +641,11 @@ namespace SensorRuntime
             }
             if (keepRunning)
             {
-                Environment.ExitCode = 9;
+                Environment.ExitCode = (int)HostChecks.ReportLevel.custom_error;
             }
             else
             {
-                Environment.Exit(9);
+                Environment.Exit((int)HostChecks.ReportLevel.custom_error);
             }
         }
         public static void ReportStatus(int value, string message, HostChecks.ReportLevel level, bool keepRunning, global::SensorRuntime.FileLogger logger)
