@@ -52,7 +52,7 @@ using IntAMTPowerManager.util;
             if (!ParseCommandLine(args))
             {
                 DisplayInfo();
-                return 36;
+                return (int)AMTConstants.INTEL_PT_STATUS.PT_STATUS_INVALID_PARAMETER;
             }
 
             // The configuration file is consulted only when a host, user or password is missing.
@@ -81,7 +81,7 @@ using IntAMTPowerManager.util;
                 {
                     DisplayInfo();
                 }
-                return 2057;
+                return (int)AMTConstants.INTEL_PT_STATUS.PT_STATUS_DATA_MISSING;
             }
 
             // Display info in app.conf
@@ -124,7 +124,7 @@ using IntAMTPowerManager.util;
             {
                 proxy = new NAProxy(proxystring);
                 if (proxy == null || !proxy.IsValidProxy())
-                    return 235;
+                    return (int)AMTConstants.INTEL_PT_STATUS.PT_STATUS_PROXY_ERROR;
                 if (verbose
                     && ShowCred == ShowCredentialType.None )
                 {
@@ -168,15 +168,15 @@ using IntAMTPowerManager.util;
                         {
                             Console.WriteLine("ERROR: " + ex.Message);
                         }
-                        return 36;
+                        return (int)AMTConstants.INTEL_PT_STATUS.PT_STATUS_INVALID_PARAMETER;
                     }
                     retryNum++;
-                    if (doRetry && retryNum >= retryCount) return 236;
+                    if (doRetry && retryNum >= retryCount) return (int)AMTConstants.INTEL_PT_STATUS.PT_STATUS_CONNECT_FAILURE;
                 } while (doRetry);
             }
             else
             {
-                return 2057;
+                return (int)AMTConstants.INTEL_PT_STATUS.PT_STATUS_DATA_MISSING;
             }
             // Initialize can fail without throwing. A connect failure is then reported only
             // through RunStatus, so it is checked here separately.
@@ -187,7 +187,7 @@ using IntAMTPowerManager.util;
                 {
                     Console.WriteLine("ERROR: " + AMTConstants.INTEL_PT_STATUS.PT_STATUS_CONNECT_FAILURE.ToString());
                 }
-                return 236;
+                return (int)AMTConstants.INTEL_PT_STATUS.PT_STATUS_CONNECT_FAILURE;
             }
 
             // Execute command via RCS
