@@ -328,7 +328,7 @@ namespace dradaria.agent.module.IntelQSTModule
                 // Up to 12 temperature sensors are checked; only those whose bit is set in
                 // TempMonsConfigured are queried. For example, a mask of 0x5 checks sensors 0 and
                 // 2.
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < StructMaximums.QST_MAX_TEMP_MONITORS; i++)
                 {
                     if (Common.Utilities.BitSet(ProfileRsp.TempMonsConfigured, i))
                     {
@@ -484,7 +484,7 @@ namespace dradaria.agent.module.IntelQSTModule
           if (update == true)
           {
             // Up to 8 fan monitors are checked, selected by the FanMonitorsConfigured bitmask.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < StructMaximums.QST_MAX_FAN_MONITORS; i++)
             {
               if (Common.Utilities.BitSet(ProfileRsp.FanMonitorsConfigured, i))
               {
@@ -611,7 +611,7 @@ namespace dradaria.agent.module.IntelQSTModule
 
           if (update == true)
           {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < StructMaximums.QST_MAX_VOLT_MONITORS; i++)
             {
               if (Common.Utilities.BitSet(ProfileRsp.VoltMonitorsConfigured, i))
               {
@@ -762,7 +762,7 @@ namespace dradaria.agent.module.IntelQSTModule
           if (update == true)
           {
             // Up to 8 fan controllers are checked, selected by the FanCtrlConfigured bitmask.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < StructMaximums.QST_MAX_FAN_CONTROLLERS; i++)
             {
               if (Common.Utilities.BitSet(ProfileRsp.FanCtrlConfigured, i))
               {
