@@ -269,10 +269,9 @@ namespace PingSweep
 			{
 				if (trace != null)
 				{
-					ReportWriter tracerFileHandler = trace;
-					tracerFileHandler.WriteLine(StringDecoder.GetString(-1502147099), false);
-					tracerFileHandler.WriteLine(message, false);
-					tracerFileHandler.WriteLine(string.Format(StringDecoder.GetString(-1502147113), ExitStatus.custom_error), false);
+					trace.WriteLine(StringDecoder.GetString(-1502147099), false);
+					trace.WriteLine(message, false);
+					trace.WriteLine(string.Format(StringDecoder.GetString(-1502147113), ExitStatus.custom_error), false);
 				}
 				Console.WriteLine(message);
 			}
@@ -313,8 +312,7 @@ namespace PingSweep
 				}
 				else
 				{
-					ExitStatus errorLevel = level;
-					switch (errorLevel)
+					switch (level)
 					{
 					case ExitStatus.ok:
 						Console.ForegroundColor = ConsoleColor.Green;
@@ -325,10 +323,9 @@ namespace PingSweep
 					}
 					if (trace != null)
 					{
-						ReportWriter tracerFileHandler = trace;
-						tracerFileHandler.WriteLine(StringDecoder.GetString(-1502147467), false);
-						tracerFileHandler.WriteLine(string.Format(StringDecoder.GetString(-1502147482), resultNumber, resultLogMessage), false);
-						tracerFileHandler.WriteLine(string.Format(StringDecoder.GetString(-1502147113), level), false);
+							trace.WriteLine(StringDecoder.GetString(-1502147467), false);
+						trace.WriteLine(string.Format(StringDecoder.GetString(-1502147482), resultNumber, resultLogMessage), false);
+						trace.WriteLine(string.Format(StringDecoder.GetString(-1502147113), level), false);
 					}
 					Console.WriteLine(string.Format(StringDecoder.GetString(-1502147482), resultNumber, resultLogMessage));
 					Console.ResetColor();
@@ -496,19 +493,17 @@ namespace PingSweep
 					array = Dns.GetHostAddresses(server);
 				}
 				IPAddress[] hostAddresses = Dns.GetHostAddresses(Dns.GetHostName());
-				IPAddress[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < array.Length; i++)
 				{
-					IPAddress ipAddress = array2[i];
+					IPAddress ipAddress = array[i];
 					if (IPAddress.IsLoopback(ipAddress))
 					{
 						result = true;
 						return result;
 					}
-					IPAddress[] array3 = hostAddresses;
-					for (int j = 0; j < array3.Length; j++)
+					for (int j = 0; j < hostAddresses.Length; j++)
 					{
-						IPAddress iPAddress = array3[j];
+						IPAddress iPAddress = hostAddresses[j];
 						if (ipAddress.Equals(iPAddress))
 						{
 							result = true;
