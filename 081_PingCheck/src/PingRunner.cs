@@ -123,9 +123,8 @@ namespace PingCheck
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                DateTime date = delay;
                 ProjectData.ClearProjectError();
-                return date;
+                return delay;
             }
             return delay;
         }
