@@ -361,10 +361,9 @@ namespace CustomSensors.Network
                     publicQueuesByMachine = MessageQueue.GetPrivateQueuesByMachine(QueueMonitorProgram.hostName);
                 }
                 string str1 = string.Empty;
-                MessageQueue[] messageQueueArray = publicQueuesByMachine;
-                for (int i = 0; i < messageQueueArray.Length; i = checked(i + 1))
+                for (int i = 0; i < publicQueuesByMachine.Length; i = checked(i + 1))
                 {
-                    MessageQueue messageQueue = messageQueueArray[i];
+                    MessageQueue messageQueue = publicQueuesByMachine[i];
                     QueueMonitorProgram.logger.WriteLine(messageQueue.QueueName, true);
                     // EndsWith makes the queue name a suffix match, and the first queue that
                     // matches wins.
