@@ -51,63 +51,53 @@ namespace PingSweep
 						string current = enumerator.Current;
 						// Options are matched by a fixed-length prefix with the value appended
 						// directly; the prefix alone, with no value, is ignored.
-						bool flag = current.Length > 4;
-						if (flag)
+						if (current.Length > 4)
 						{
 							string a = current.Substring(0, 4);
-							bool flag2 = Operators.CompareString(a, StringDecoder.GetString(-1502149027), false) == 0 || Operators.CompareString(a, StringDecoder.GetString(-1502149046), false) == 0;
-							if (flag2)
+							if (Operators.CompareString(a, StringDecoder.GetString(-1502149027), false) == 0 || Operators.CompareString(a, StringDecoder.GetString(-1502149046), false) == 0)
 							{
 								PingProgram.routeFileName = current.Substring(4);
 							}
 							else
 							{
-								bool flag3 = Operators.CompareString(a, StringDecoder.GetString(-1502149065), false) == 0 || Operators.CompareString(a, StringDecoder.GetString(-1502149060), false) == 0;
-								if (flag3)
+								if (Operators.CompareString(a, StringDecoder.GetString(-1502149065), false) == 0 || Operators.CompareString(a, StringDecoder.GetString(-1502149060), false) == 0)
 								{
 									// An unparsable number leaves 0 in the field, not the default.
 									int.TryParse(current.Substring(4), out PingProgram.maxHops);
 								}
 								else
 								{
-									bool flag4 = Operators.CompareString(a, StringDecoder.GetString(-1502149079), false) == 0 || Operators.CompareString(a, StringDecoder.GetString(-1502149098), false) == 0;
-									if (flag4)
+									if (Operators.CompareString(a, StringDecoder.GetString(-1502149079), false) == 0 || Operators.CompareString(a, StringDecoder.GetString(-1502149098), false) == 0)
 									{
 										int.TryParse(current.Substring(4), out PingProgram.maxTimeouts);
 									}
 								}
 							}
 						}
-						bool flag5 = current.Length > 3;
-						if (flag5)
+						if (current.Length > 3)
 						{
 							string a2 = current.Substring(0, 3);
-							bool flag6 = Operators.CompareString(a2, StringDecoder.GetString(-1502149117), false) == 0 || Operators.CompareString(a2, StringDecoder.GetString(-1502149111), false) == 0;
-							if (flag6)
+							if (Operators.CompareString(a2, StringDecoder.GetString(-1502149117), false) == 0 || Operators.CompareString(a2, StringDecoder.GetString(-1502149111), false) == 0)
 							{
 								PingProgram.target = current.Substring(3);
 							}
 						}
 						// Two-character arguments are bare flags and carry no value.
-						bool flag7 = current.Length == 2;
-						if (flag7)
+						if (current.Length == 2)
 						{
-							bool flag8 = Operators.CompareString(current, StringDecoder.GetString(-1502148873), false) == 0;
-							if (flag8)
+							if (Operators.CompareString(current, StringDecoder.GetString(-1502148873), false) == 0)
 							{
 								PingProgram.reportAlways = true;
 							}
 							else
 							{
-								bool flag9 = Operators.CompareString(current, StringDecoder.GetString(-1502148866), false) == 0;
-								if (flag9)
+								if (Operators.CompareString(current, StringDecoder.GetString(-1502148866), false) == 0)
 								{
 									PingProgram.mismatchSeverity = ConsoleHost.ExitStatus.warning;
 								}
 								else
 								{
-									bool flag10 = Operators.CompareString(current, StringDecoder.GetString(-1502148891), false) == 0;
-									if (flag10)
+									if (Operators.CompareString(current, StringDecoder.GetString(-1502148891), false) == 0)
 									{
 										PingProgram.mismatchSeverity = ConsoleHost.ExitStatus.content_error;
 									}
@@ -118,8 +108,7 @@ namespace PingSweep
 				}
 				PingProgram.log.WriteReport(enumerable, new string[0]);
 				// Target and route file are both required; each defaults to empty.
-				bool flag11 = Operators.CompareString(PingProgram.target, string.Empty, false) == 0 | Operators.CompareString(PingProgram.routeFileName, string.Empty, false) == 0;
-				if (flag11)
+				if (Operators.CompareString(PingProgram.target, string.Empty, false) == 0 | Operators.CompareString(PingProgram.routeFileName, string.Empty, false) == 0)
 				{
 					PingProgram.ShowUsage();
 				}
@@ -127,8 +116,7 @@ namespace PingSweep
 				// below.
 				PingProgram.targetName = PingProgram.target;
 				IPAddress ipaddress;
-				bool flag12 = !IPAddress.TryParse(PingProgram.target, out ipaddress);
-				if (flag12)
+				if (!IPAddress.TryParse(PingProgram.target, out ipaddress))
 				{
 					// Only the first resolved address is used; the final hop is compared against
 					// it.
@@ -150,9 +138,7 @@ namespace PingSweep
 				try
 				{
 					string path = ConsoleHost.BuildTempPath(PingProgram.routeFileName);
-					bool flag = File.Exists(path);
-					bool flag2 = flag;
-					if (flag2)
+					if (File.Exists(path))
 					{
 						result = File.ReadAllLines(path);
 					}
@@ -181,8 +167,7 @@ namespace PingSweep
 		{
 			string path = ConsoleHost.BuildTempPath(PingProgram.routeFileName);
 			// A read-only route file is left untouched, so the saved baseline stays fixed.
-			bool flag = !File.Exists(path) || (File.GetAttributes(path) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly;
-			if (flag)
+			if (!File.Exists(path) || (File.GetAttributes(path) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
 			{
 				File.WriteAllLines(path, PingProgram.currentRoute);
 			}
@@ -192,8 +177,7 @@ namespace PingSweep
 		{
 			// Replies arrive in hop order, so the counter gives the hop number.
 			PingProgram.hopCounter = checked(PingProgram.hopCounter + 1);
-			bool flag = p.Address != null;
-			if (flag)
+			if (p.Address != null)
 			{
 				PingProgram.log.WriteLine(string.Format(StringDecoder.GetString(-1502148884), new object[]
 				{
@@ -244,8 +228,7 @@ namespace PingSweep
 			{
 				flag = (pingReply.Status == IPStatus.Success);
 			}
-			bool flag2 = flag;
-			if (flag2)
+			if (flag)
 			{
 				PingProgram.log.WriteLine(StringDecoder.GetString(-1502149290), true);
 			}
@@ -260,8 +243,7 @@ namespace PingSweep
 		{
 			PingProgram.log.WriteLine(StringDecoder.GetString(-1502149334), true);
 			PingSweeper.AddReplyHandler(new PingSweeper.PingReplyHandler(PingProgram.OnPingReply));
-			bool flag = PingProgram.targetReachable;
-			if (flag)
+			if (PingProgram.targetReachable)
 			{
 				// When the target answers, timeouts may run as long as hops, so silent hops do not
 				// stop the trace early.
@@ -271,8 +253,7 @@ namespace PingSweep
 			List<string> list = new List<string>();
 			foreach (IPAddress ipaddress in enumerable)
 			{
-				bool flag2 = ipaddress == null;
-				if (flag2)
+				if (ipaddress == null)
 				{
 					list.Add(StringDecoder.GetString(-1502148956));
 				}
@@ -288,15 +269,13 @@ namespace PingSweep
 			{
 				// The last hop must equal the resolved target address, or the target is reported
 				// unreachable.
-				bool flag3 = Operators.CompareString(list[list.Count - 1], PingProgram.target, false) != 0;
-				if (flag3)
+				if (Operators.CompareString(list[list.Count - 1], PingProgram.target, false) != 0)
 				{
 					string text = StringDecoder.GetString(-1502149345);
 					// Reports the last hop that answered, skipping trailing placeholder entries.
 					for (int i = list.Count - 1; i >= 0; i--)
 					{
-						bool flag4 = Operators.CompareString(list[i], StringDecoder.GetString(-1502148956), false) != 0;
-						if (flag4)
+						if (Operators.CompareString(list[i], StringDecoder.GetString(-1502148956), false) != 0)
 						{
 							text = list[i];
 							break;
@@ -307,16 +286,14 @@ namespace PingSweep
 				else
 				{
 					string text2 = string.Format(StringDecoder.GetString(-1502149156), PingProgram.currentRoute.Length, PingProgram.targetName);
-					bool flag5 = PingProgram.previousRoute.Length == 1 && Operators.CompareString(PingProgram.previousRoute[0], string.Empty, false) == 0;
-					if (flag5)
+					if (PingProgram.previousRoute.Length == 1 && Operators.CompareString(PingProgram.previousRoute[0], string.Empty, false) == 0)
 					{
 						ConsoleHost.ReportStatus(PingProgram.currentRoute.Length, text2, ConsoleHost.ExitStatus.ok, false, PingProgram.log);
 					}
 					else
 					{
 						// A different hop count counts as a change without comparing hop by hop.
-						bool flag6 = PingProgram.previousRoute.Length != PingProgram.currentRoute.Length;
-						if (flag6)
+						if (PingProgram.previousRoute.Length != PingProgram.currentRoute.Length)
 						{
 							ConsoleHost.ReportStatus(PingProgram.currentRoute.Length, text2, PingProgram.mismatchSeverity, false, null);
 						}
@@ -331,8 +308,7 @@ namespace PingSweep
 							for (int j = 0; j <= num; j++)
 							{
 								// Compares position by position; lengths are already equal here.
-								bool flag7 = Operators.CompareString(PingProgram.currentRoute[j], PingProgram.previousRoute[j], false) != 0;
-								if (flag7)
+								if (Operators.CompareString(PingProgram.currentRoute[j], PingProgram.previousRoute[j], false) != 0)
 								{
 									ConsoleHost.ReportStatus(PingProgram.currentRoute.Length, text2, PingProgram.mismatchSeverity, false, PingProgram.log);
 								}
