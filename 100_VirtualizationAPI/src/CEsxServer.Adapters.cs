@@ -432,7 +432,7 @@ namespace VirtualizationAPI
                     // string with no dot is converted whole. A non-numeric piece makes
                     // Convert.ToUInt32 throw, which reaches the catch below and is rethrown to the
                     // caller.
-                    String[] vals = ((HostHostBusAdapter)hostFibreChannelHBA).pci.Split('.');
+                    String[] vals = hostFibreChannelHBA.pci.Split('.');
                     if (vals.Length > 0)
                     {
                         portAttributes.nPortFcId = Convert.ToUInt32(vals[vals.Length - 1]);
@@ -443,17 +443,17 @@ namespace VirtualizationAPI
                     // Status matching is exact and case-sensitive. Only "online", "offline" and
                     // "fault" are mapped, and "fault" is reported as FC_PORTSTA_UNKNOWN_TARGET.
                     // Any other text, including a different casing, becomes FC_PORTSTA_UNKNOWN.
-                    if (((HostHostBusAdapter)hostFibreChannelHBA).status == "online")
+                    if (hostFibreChannelHBA.status == "online")
                         portAttributes.nPortState = (uint)EnumNPIVPortStatesFlag.FC_PORTSTA_ONLINE;
-                    else if (((HostHostBusAdapter)hostFibreChannelHBA).status == "offline")
+                    else if (hostFibreChannelHBA.status == "offline")
                         portAttributes.nPortState = (uint)EnumNPIVPortStatesFlag.FC_PORTSTA_OFFLINE;
-                    else if (((HostHostBusAdapter)hostFibreChannelHBA).status == "fault")
+                    else if (hostFibreChannelHBA.status == "fault")
                         portAttributes.nPortState = (uint)EnumNPIVPortStatesFlag.FC_PORTSTA_UNKNOWN_TARGET;
                     else
                         portAttributes.nPortState = (uint)EnumNPIVPortStatesFlag.FC_PORTSTA_UNKNOWN;
 
-                    portAttributes.strPortSymbolicName = ((HostHostBusAdapter)hostFibreChannelHBA).key;
-                    portAttributes.strOSDeviceName = ((HostHostBusAdapter)hostFibreChannelHBA).device;
+                    portAttributes.strPortSymbolicName = hostFibreChannelHBA.key;
+                    portAttributes.strOSDeviceName = hostFibreChannelHBA.device;
                     // The speed comes straight from the adapter value, cast to an unsigned 32-bit
                     // integer.
                     portAttributes.nPortSpeed = (UInt32)hostFibreChannelHBA.speed;
@@ -548,7 +548,7 @@ namespace VirtualizationAPI
                         // GetAdapterPortAttributes: the last dot-separated piece, so
                         // "0000:05:00.1" gives 1. A non-numeric piece throws and is rethrown from
                         // the catch.
-                        String[] vals = ((HostHostBusAdapter)hostFibreChannelHBA).pci.Split('.');
+                        String[] vals = hostFibreChannelHBA.pci.Split('.');
                         if (vals.Length > 0)
                         {
                             portAttributes.nPortFcId = Convert.ToUInt32(vals[vals.Length - 1]);
@@ -558,19 +558,19 @@ namespace VirtualizationAPI
                         // The state mapping matches GetAdapterPortAttributes exactly. Keep the two
                         // in step, or the same adapter will report different states depending on
                         // the lookup used.
-                        if (((HostHostBusAdapter)hostFibreChannelHBA).status == "online")
+                        if (hostFibreChannelHBA.status == "online")
                             portAttributes.nPortState = (uint)EnumNPIVPortStatesFlag.FC_PORTSTA_ONLINE;
-                        else if (((HostHostBusAdapter)hostFibreChannelHBA).status == "offline")
+                        else if (hostFibreChannelHBA.status == "offline")
                             portAttributes.nPortState = (uint)EnumNPIVPortStatesFlag.FC_PORTSTA_OFFLINE;
-                        else if (((HostHostBusAdapter)hostFibreChannelHBA).status == "fault")
+                        else if (hostFibreChannelHBA.status == "fault")
                             portAttributes.nPortState = (uint)EnumNPIVPortStatesFlag.FC_PORTSTA_UNKNOWN_TARGET;
                         else
                             portAttributes.nPortState = (uint)EnumNPIVPortStatesFlag.FC_PORTSTA_UNKNOWN;
 
                         // In this lookup the symbolic name is the PCI string, while
                         // GetAdapterPortAttributes uses the adapter key for the same field.
-                        portAttributes.strPortSymbolicName = ((HostHostBusAdapter)hostFibreChannelHBA).pci;
-                        portAttributes.strOSDeviceName = ((HostHostBusAdapter)hostFibreChannelHBA).device;
+                        portAttributes.strPortSymbolicName = hostFibreChannelHBA.pci;
+                        portAttributes.strOSDeviceName = hostFibreChannelHBA.device;
                         portAttributes.nPortSpeed = (UInt32)hostFibreChannelHBA.speed;
                         portAttributes.nNumberofDiscoveredPorts = 0;
 

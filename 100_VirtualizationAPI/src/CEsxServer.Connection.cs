@@ -173,8 +173,8 @@ namespace VirtualizationAPI
                             // to Count-1.
                             m_VdiskList.Add(iNumVd, vvd);
 
-                            vControllerKey = (int)vvd.controllerKey;
-                            vUnitNumber = (int)vvd.unitNumber;
+                            vControllerKey = vvd.controllerKey;
+                            vUnitNumber = vvd.unitNumber;
                             m_Log.TraceEvent(TraceEventType.Information, (int)EnumLogCategory.CAT_DEBUG, "CEsxServer::InitializeLSILogicAdapters() - Adding Virtual disk with controller key {0} unit number {1}", vControllerKey.ToString(), vUnitNumber.ToString());
                             iNumVd++;
 

@@ -182,7 +182,7 @@ namespace VirtualizationAPI
             }
             finally
             {
-                if (null != (RegistryKey)regKeys)
+                if (null != regKeys)
                 {
                     regKeys.Close();
                 }
@@ -223,7 +223,7 @@ namespace VirtualizationAPI
             }
             finally
             {
-                if (null != (RegistryKey)regKeys)
+                if (null != regKeys)
                 {
                     regKeys.Close();
                 }
@@ -604,7 +604,7 @@ namespace VirtualizationAPI
             }
             finally
             {
-                if (null != (RegistryKey)regKeys)
+                if (null != regKeys)
                 {
                     regKeys.Close();
                 }

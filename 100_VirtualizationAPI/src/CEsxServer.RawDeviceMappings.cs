@@ -166,8 +166,8 @@ namespace VirtualizationAPI
                                         }
 
 
-                                        deviceConfigSpec[0].device = (VirtualDevice)virtualDisk;
-                                        deviceConfigSpec[0].device.backing = (VirtualDeviceBackingInfo)virtualDiskRawDiskMapping;
+                                        deviceConfigSpec[0].device = virtualDisk;
+                                        deviceConfigSpec[0].device.backing = virtualDiskRawDiskMapping;
                                         vmConfigSpec.deviceChange = deviceConfigSpec;
                                         int iCheckRetry = 5;
                                         // Each pass re-reads the VM config and sends its
@@ -498,7 +498,7 @@ namespace VirtualizationAPI
                         // result, and later LUNs are not checked even if that match has no RDM.
                         for (int i = iMax - 1; !(i < 0); i--)
                         {
-                            ScsiLun scsiLun = (ScsiLun)scsiLuns[i];
+                            ScsiLun scsiLun = scsiLuns[i];
                             // NetApp disks are always accepted. IBM disks are accepted only if
                             // their model is a substring of the registry product list. LUNs that
                             // are not disks, or from other vendors, are skipped.

@@ -322,7 +322,7 @@ namespace VirtualizationAPI
                                     PropertyFilterSpec[] lPropFilterSpec = new PropertyFilterSpec[size];
                                     lPropFilterSpec = (PropertyFilterSpec[])Parameters[0];
                                     m_Log.TraceEvent(TraceEventType.Verbose, 5, "CEsxServer::ExecuteVIMAPI()-RETRIEVE PROPERTIES");
-                                    returnResult = (ObjectContent[])(m_VimService.RetrieveProperties(m_ServiceContent.propertyCollector, lPropFilterSpec));
+                                    returnResult = m_VimService.RetrieveProperties(m_ServiceContent.propertyCollector, lPropFilterSpec);
                                     break;
                                 case VIMSDKAPI.CREATEFILTER:
                                     m_Log.TraceEvent(TraceEventType.Verbose, 5, "CEsxServer::ExecuteVIMAPI()-CREATE FILTER:{0}", m_bCreatedFiltersCount);
