@@ -53,7 +53,7 @@ namespace EvteTo
             {
                 foreach (VimApi.ManagedObjectReference mor in _Guests)
                 {
-                    vms.Add((IVirtualMachine)_Server.MakeVM(mor));
+                    vms.Add(_Server.MakeVM(mor));
                 }
             }
             return vms.ToArray();
@@ -69,14 +69,14 @@ namespace EvteTo
             {
                 foreach (VimApi.ManagedObjectReference mor in _Guests)
                 {
-                    nodes.Add((IVMwareNode)_Server.MakeVM(mor));
+                    nodes.Add(_Server.MakeVM(mor));
                 }
             }
             if (_ResourcePools != null && _ResourcePools.Length > 0)
             {
                 foreach (VimApi.ManagedObjectReference mor in _ResourcePools)
                 {
-                    nodes.Add((IVMwareNode)_Server.MakeResourcePool(mor));
+                    nodes.Add(_Server.MakeResourcePool(mor));
                 }
             }
             return nodes;

@@ -280,7 +280,7 @@ namespace EvteTo
                 // contains that word.
                 if (mor.type.Contains(morType))
                 {
-                    arrayResults.Add((ManagedObjectReference)mor);
+                    arrayResults.Add(mor);
                 }
                 else if (mor.type.Contains("Folder"))
                 {

@@ -388,7 +388,7 @@ namespace EvteTo
                 {
                     if (m_CpuPerformanceDate.ContainsKey(cpuPerf))
                     {
-                        if ((DateTime.Now - (DateTime)m_CpuPerformanceDate[cpuPerf]) >= TimeSpan.FromSeconds(20))
+                        if ((DateTime.Now - m_CpuPerformanceDate[cpuPerf]) >= TimeSpan.FromSeconds(20))
                         {
                             m_CpuPerformance[cpuPerf] = _perfCountersManager.GetCpuPerformance(cpuPerf, NrMinutesBack, retries);
                             m_CpuPerformanceDate[cpuPerf] = DateTime.Now;
@@ -428,7 +428,7 @@ namespace EvteTo
                 {
                     if (m_MemoryPerformanceDate.ContainsKey(memPerf))
                     {
-                        if ((DateTime.Now - (DateTime)m_MemoryPerformanceDate[memPerf]) >= TimeSpan.FromSeconds(20))
+                        if ((DateTime.Now - m_MemoryPerformanceDate[memPerf]) >= TimeSpan.FromSeconds(20))
                         {
                             m_MemoryPerformance[memPerf] = _perfCountersManager.GetMemoryPerformance(memPerf, NrMinutesBack, retries);
                             m_MemoryPerformanceDate[memPerf] = DateTime.Now;
@@ -465,7 +465,7 @@ namespace EvteTo
                 {
                     if (m_DiskPerformanceDate.ContainsKey(diskPerf))
                     {
-                        if ((DateTime.Now - (DateTime)m_DiskPerformanceDate[diskPerf]) >= TimeSpan.FromSeconds(20))
+                        if ((DateTime.Now - m_DiskPerformanceDate[diskPerf]) >= TimeSpan.FromSeconds(20))
                         {
                             m_DiskPerformance[diskPerf] = _perfCountersManager.GetDiskPerformance(diskPerf, NrMinutesBack, retries);
                             m_DiskPerformanceDate[diskPerf] = DateTime.Now;
@@ -500,7 +500,7 @@ namespace EvteTo
                 {
                     if (m_PowerPerformanceDate.ContainsKey(powerPerf))
                     {
-                        if ((DateTime.Now - (DateTime)m_PowerPerformanceDate[powerPerf]) >= TimeSpan.FromSeconds(20))
+                        if ((DateTime.Now - m_PowerPerformanceDate[powerPerf]) >= TimeSpan.FromSeconds(20))
                         {
                             m_PowerPerformance[powerPerf] = _perfCountersManager.GetPowerPerformance(powerPerf, NrMinutesBack, retries);
                             m_PowerPerformanceDate[powerPerf] = DateTime.Now;
@@ -542,7 +542,7 @@ namespace EvteTo
                 {
                     if (m_NICPerformanceDate.ContainsKey(perfNwk))
                     {
-                        if ((DateTime.Now - (DateTime)m_NICPerformanceDate[perfNwk]) >= TimeSpan.FromSeconds(20))
+                        if ((DateTime.Now - m_NICPerformanceDate[perfNwk]) >= TimeSpan.FromSeconds(20))
                         {
                             updateValues = _perfCountersManager.GetNetworkPerformance(perfNwk, NrMinutesBack, retries);
                             if (updateValues != null)

@@ -30,7 +30,7 @@ namespace EvteTo.AssetClasses
 				return new EnumValues(-1, "");
 				}
 
-			int iVal = (int)Convert.ToInt32(s);
+			int iVal = Convert.ToInt32(s);
 
 			var v = Enum.GetValues(typeof(CimManager.EnabledState));
 			if (iVal > v.Length - 1)
@@ -257,7 +257,7 @@ namespace EvteTo.AssetClasses
 				iVal = 0;
 				}
 
-			string sVal = (string)Enum.GetName(typeof(CimManager.FanControlMode), iVal);
+			string sVal = Enum.GetName(typeof(CimManager.FanControlMode), iVal);
 
 			return sVal;
 			}
