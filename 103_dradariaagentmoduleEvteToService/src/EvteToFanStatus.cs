@@ -286,7 +286,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 }
 
                 // Rounds to the nearest whole number. For example, 1234.6 becomes "1235".
-                string fanSpeedStr = Math.Round(fanSpeed.HasValue ? (double)fanSpeed : (double)0).ToString();
+                string fanSpeedStr = Math.Round(fanSpeed.HasValue ? (double)fanSpeed : 0).ToString();
                 if (string.IsNullOrEmpty(fanSpeedStr))
                 {
                     cooked.CookedData = "0";
@@ -324,7 +324,7 @@ namespace dradaria.agent.module.EvteToServiceModule
 
                 // The numeric health code is translated for the server, and the raw description
                 // string is sent as a separate item.
-                int health_state = (int)selectedFan.GetHealthState().NumericValue;
+                int health_state = selectedFan.GetHealthState().NumericValue;
                 cooked = new T_Cooked();
                 cooked.ScanDetail = "VM183_HEALTH_STATE";
                 cooked.CookedData = mapEvteToHealthState(health_state);
@@ -343,7 +343,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 }
                 cookedList.Add(cooked);
 
-                int enabled_state = (int)selectedFan.GetEnabledState().NumericValue;
+                int enabled_state = selectedFan.GetEnabledState().NumericValue;
                 cooked = new T_Cooked();
                 cooked.ScanDetail = "VM183_STATE";
                 cooked.CookedData = mapEvteToEnabledState(enabled_state);
