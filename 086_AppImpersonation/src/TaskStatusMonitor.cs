@@ -13,10 +13,10 @@ namespace App.Impersonation
     internal static class TaskStatusMonitor
     {
         /// <summary>
-        /// Static fields initialise in textual order, so the helpers call runs before the writer
+        /// Static fields initialise in textual order, so the console check runs before the writer
         /// and reporter below are built.
         /// </summary>
-        private static bool helpersReady = Helpers.IsConsoleHidden();
+        private static bool consoleHidden = Helpers.IsConsoleHidden();
         private static ResultWriter writer = new ResultWriter();
         /// <summary>
         /// Must stay after the writer field, since the reporter is handed that writer instance at
