@@ -154,11 +154,11 @@ namespace WsusReporter
 
 		private static void RunReport()
 		{
-			ServerSession reporter = null;
+			ServerSession session = null;
 			if (userName != string.Empty)
 			{
-				reporter = new ServerSession(userName, password);
-				reporter.BeginImpersonation();
+				session = new ServerSession(userName, password);
+				session.BeginImpersonation();
 			}
 
 			ServicePointManager.ServerCertificateValidationCallback = ValidateServerCertificate;
@@ -231,9 +231,9 @@ namespace WsusReporter
 				sheet.AddEntry(ResourceText.GetString(560138737), Conversions.ToString(summary.UpdatesWithServerErrorsCount), true);
 			sheet.SetStatus(ResourceText.GetString(560136503));
 
-			if (reporter is object)
+			if (session is object)
 			{
-				reporter.EndImpersonation();
+				session.EndImpersonation();
 			}
 
 			if (sheet.EntryCount() == 1)
@@ -271,8 +271,7 @@ namespace WsusReporter
 		{
 			logger.WriteLine(ResourceText.GetString(560138886) + Path.GetFileNameWithoutExtension(args.Name), true);
 
-			AssemblyName[] AN = Assembly.GetExecutingAssembly().GetReferencedAssemblies();
-			foreach (AssemblyName ev in AN)
+			foreach (AssemblyName ev in Assembly.GetExecutingAssembly().GetReferencedAssemblies())
 			{
 				if (Path.GetFileNameWithoutExtension(args.Name) == ev.Name)
 				{
