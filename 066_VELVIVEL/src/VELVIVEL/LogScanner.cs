@@ -205,9 +205,9 @@ namespace VELVIVEL
         //------------------------------------------------------------------/
         private static void Execute()
         {
-            string filename = Path.GetDirectoryName(logFilePath);
+            string directory = Path.GetDirectoryName(logFilePath);
             var log = new List<string>();
-            var cimTcp = new ScanSession(filename, accountName, accountPassword, LogHelpers.IsConsoleHidden());
+            var session = new ScanSession(directory, accountName, accountPassword, LogHelpers.IsConsoleHidden());
             var sensorStatus = string.Empty;
             int val = -1;
 
@@ -221,7 +221,7 @@ namespace VELVIVEL
                     tracer.WriteLine(StringTable.GetString(-1906459472), true);
 
                     // Haal alle files op
-                    var files = Directory.GetFiles(filename, Path.GetFileName(logFilePath));
+                    var files = Directory.GetFiles(directory, Path.GetFileName(logFilePath));
 
                     if (files.Length == 0)
                     {
@@ -253,7 +253,7 @@ namespace VELVIVEL
             finally
             {
                 // The session is disposed even when no file matches or reading the file fails.
-                cimTcp.Dispose();
+                session.Dispose();
             }
 
             tracer.WriteLine(StringTable.GetString(-1906459360), true);
