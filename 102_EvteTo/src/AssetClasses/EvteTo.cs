@@ -409,7 +409,6 @@ namespace EvteTo.AssetClasses
 			{
 			get
 				{
-				bool wol = _pNic.wakeOnLanSupported;
 				return _pNic.wakeOnLanSupported.ToString();
 				}
 			}
@@ -423,7 +422,6 @@ namespace EvteTo.AssetClasses
 					{
 					if(_pNic.spec.ip != null)
 						{
-						bool b = _pNic.spec.ip.dhcp;
 						dhcp = _pNic.spec.ip.dhcp.ToString();
 						}
 					}
@@ -439,7 +437,6 @@ namespace EvteTo.AssetClasses
 				string _speedMb = "";
 				if(_pNic.linkSpeed != null)
 					{
-					int speedMb = _pNic.linkSpeed.speedMb;
 					_speedMb = _pNic.linkSpeed.speedMb.ToString();
 					}
 
@@ -454,7 +451,6 @@ namespace EvteTo.AssetClasses
 				bool duplex = false;
 				if(_pNic.linkSpeed != null)
 					{
-					bool ip = _pNic.linkSpeed.duplex;
 					duplex = _pNic.linkSpeed.duplex;
 					}
 				return duplex;
