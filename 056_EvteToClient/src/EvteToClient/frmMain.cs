@@ -372,7 +372,7 @@ namespace EvteToClient
             url += this.txtServerName.Text;
             post.Url = url;
             post.Type = PostSubmitter.GetPostTypeEnum.Get;
-            string buffer = post.Post();
+            post.Post();
 
             // A null subject means no certificate came back, which ends discovery before the port
             // 389 probe.

@@ -85,7 +85,6 @@ namespace TreeViewComponent
             Type nodeType = nodeObj.GetType();
             if (nodeType.IsArray)
             {
-                string subTypeStr = nodeType.ToString().Replace("[]", "");
                 for (int i = 0; i < ((Array)nodeObj).Length; ++i)
                 {
                     object c = ((Array)nodeObj).GetValue(i);
