@@ -257,7 +257,6 @@ namespace VirtualizationAPI
         /// </summary>
         public void VMMigrationThreadProc()
         {
-            object[] values = null;
             string[] endWaitProps = { "runtime.host" };
             string[] filterProps = { "runtime.host" };
             // The expected value "host" is matched with Contains against the host reference value
@@ -265,7 +264,7 @@ namespace VirtualizationAPI
             // not as an end condition. The return value is ignored.
             object[][] impossibleValus = { new object[]  { "host" } };
 
-            values = WaitForVMMigrationEvent(filterProps, endWaitProps, impossibleValus);
+            WaitForVMMigrationEvent(filterProps, endWaitProps, impossibleValus);
 
         }
 
