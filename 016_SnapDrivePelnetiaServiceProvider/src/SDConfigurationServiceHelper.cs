@@ -61,7 +61,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
                            SdProxyFactory.GetConfigurationProxy(stInput.hostname, 808))
                 {
                     // Makes a remote call on the node through the configuration proxy on port 808.
-                    response = (ch.Proxy as SDConfiguraiton).SDSetStorageConnection(stInput.request);
+                    response = ch.Proxy.SDSetStorageConnection(stInput.request);
 
                     SDAPIErrors SD = (SDAPIErrors)response.Result.SDError;
                     // Partial success from a node counts as acceptable. Only other errors add the
@@ -129,7 +129,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
                 using (SdChannel<SDConfiguraitonChannel> ch =
                            SdProxyFactory.GetConfigurationProxy(stInput.hostname, 808))
                 {
-                    response = (ch.Proxy as SDConfiguraiton).SDRemoveStorageConnection(stInput.request);
+                    response = ch.Proxy.SDRemoveStorageConnection(stInput.request);
 
                     SDAPIErrors SD1 = (SDAPIErrors)response.Result.SDError;
                     if (SD1 != SDAPIErrors.SUCCESS && SD1 != SDAPIErrors.STORAGE_CLUSTER_NODE_PARTIAL_SUCCESS)

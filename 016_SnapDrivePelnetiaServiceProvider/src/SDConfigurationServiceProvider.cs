@@ -89,7 +89,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
                 // The request text and the full exception text both go into the message, so the
                 // event log entry shows what was being saved when it failed.
                 response.result.Message = string.Format(SDResources.SDCONFIG_FAILEDTOPR_486, (request != null) ? request.ToString() : "null", ex.ToString());
-                response.result.SDError = (int)SDError.FAILURE;
+                response.result.SDError = SDError.FAILURE;
                 PelnetiaLogger.LogEvent(EventLogEntryType.Error, (ushort)EventId.SDEvent, (uint)EventId.SDSetStorageConnection_Failed, response.result.SDError.ToString(), response.result.Message);
                 return response;
             }
@@ -146,7 +146,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
                 var response = new SDGetStorageConnectionResponse();
                 response.result = new SDMessage();
                 response.result.Message = string.Format(SDResources.SDCONFIG_FAILEDTOPR_498, (request != null) ? request.ToString() : "null", ex.ToString());
-                response.result.SDError = (int)SDError.FAILURE;
+                response.result.SDError = SDError.FAILURE;
                 PelnetiaLogger.LogEvent(EventLogEntryType.Error, (ushort)EventId.SDEvent, (uint)EventId.SDGetStorageConnection_Failed, response.result.SDError.ToString(), response.result.Message);
                 return response;
             }
@@ -299,7 +299,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
                 // This cast assumes the first setting is an SDStorageConnectionSetting. Any other
                 // subtype throws InvalidCastException, which the caller's catch turns into a
                 // FAILURE response.
-                string storageSystemId = ((SDStorageConnectionSetting)request.SettingsToSave[0]).Name;
+                string storageSystemId = request.SettingsToSave[0].Name;
                 UsageManager.SendEmsMessage(storageSystemId, null, storageSystemNumber, nodeCount);
             }
             finally
@@ -336,7 +336,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
                     PelnetiaLogger.LogTrace("SDSetStorageConnection - FINISH Validation.");
                     //If invalid then save credentials in SnapDriveLegacy Setting file and return by default if forwarding request, Else  
                     //just Return if not forwarding request
-                    if (validateMessage == null || validateMessage.SDError != (int)SDError.SUCCESS)
+                    if (validateMessage == null || validateMessage.SDError != SDError.SUCCESS)
                     {
                         // For a forwarded request that fails validation, the setting is still
                         // saved to the legacy store, but only when the legacy product is not
@@ -346,7 +346,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
                         {
                             SDSetStorageConnectionResponse legacyResponse =
                                 StorageConnectionManager.SetStorageConnection(request, true);
-                            if (legacyResponse != null && legacyResponse.Result != null && legacyResponse.Result.SDError == (int)SDError.SUCCESS)
+                            if (legacyResponse != null && legacyResponse.Result != null && legacyResponse.Result.SDError == SDError.SUCCESS)
                             {       
                                 return legacyResponse;
                             }
@@ -469,7 +469,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
                 SDSetStorageConnectionResponse response = new SDSetStorageConnectionResponse();
                 response.result = new SDMessage();
                 response.result.Message = string.Format(SDResources.SDCONFIG_FAILEDTOPR_486, (request != null) ? request.ToString() : "null", ex.ToString());
-                response.result.SDError = (int)SDError.FAILURE;
+                response.result.SDError = SDError.FAILURE;
                 PelnetiaLogger.LogEvent(EventLogEntryType.Error, (ushort)EventId.SDEvent, (uint)EventId.SDSetStorageConnection_Failed, response.result.SDError.ToString(), response.result.Message);
                 return response;
             }

@@ -33,7 +33,7 @@ namespace SnapDrive.Pelnetia.ServiceProviders
 
                 // The tracking message is sent only after a confirmed SUCCESS. A null response or
                 // null message skips it.
-                if ((response != null) && (response.Message != null) && (response.Message.SDError == (int)SDError.SUCCESS))
+                if ((response != null) && (response.Message != null) && (response.Message.SDError == SDError.SUCCESS))
                 {
                     //ems message for product tracking.
                     SendEmsMessage(request);
