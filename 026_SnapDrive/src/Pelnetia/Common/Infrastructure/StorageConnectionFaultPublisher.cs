@@ -37,7 +37,7 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
                     comparand = thread;
                     StorageConnectionFaultEvent commandInvoke = (StorageConnectionFaultEvent)System.Delegate.Combine(comparand, value);
                     thread = System.Threading.Interlocked.CompareExchange(ref faultHandlers, commandInvoke, comparand);
-                } while ((object)thread != (object)comparand);
+                } while (thread != (object)comparand);
             }
             remove
             {
@@ -49,7 +49,7 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
                     comparand = thread;
                     StorageConnectionFaultEvent commandInvoke = (StorageConnectionFaultEvent)System.Delegate.Remove(comparand, value);
                     thread = System.Threading.Interlocked.CompareExchange(ref faultHandlers, commandInvoke, comparand);
-                } while ((object)thread != (object)comparand);
+                } while (thread != (object)comparand);
             }
         }
         public static event StorageConnectionFaultEvent StorageConnectionFaultEvt

@@ -32,10 +32,10 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure.Utils
                 sanMountFilesystem.Volume = vdInfo.szVolumeName;
                 sanMountFilesystem.DiskSerialNumber = vdInfo.szDiskSerialNum;
                 sanMountFilesystem.DiskIsShared = vdInfo.bShared;
-                sanMountFilesystem.PortNumber = (int?) vdInfo.SCSIPortNumber;
-                sanMountFilesystem.BusNumber = (int?) vdInfo.BusNumber;
-                sanMountFilesystem.TargetID = (int?) vdInfo.TargetId;
-                sanMountFilesystem.Lun = (int?) vdInfo.Lun;
+                sanMountFilesystem.PortNumber = vdInfo.SCSIPortNumber;
+                sanMountFilesystem.BusNumber = vdInfo.BusNumber;
+                sanMountFilesystem.TargetID = vdInfo.TargetId;
+                sanMountFilesystem.Lun = vdInfo.Lun;
                 sanMountFilesystem.DiskID = vdInfo.DiskID;
                 // Any non-empty storage system name marks the disk as one served by that system.
                 sanMountFilesystem.GaldaLorDisk = !string.IsNullOrEmpty(vdInfo.szFilerName);
@@ -121,7 +121,7 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure.Utils
                     return;
                 }
 
-                if( storageSystemId !=  (SDStorageSystemId)null )
+                if( storageSystemId != null)
                 {
                     PelnetiaLogger.LogTrace(string.Format("SDStorageSystemId: {0}", storageSystemId));
                     sanMountOnStorageSystem.StorageSystemId = storageSystemId;
