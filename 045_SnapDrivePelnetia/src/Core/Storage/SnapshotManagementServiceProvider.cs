@@ -84,7 +84,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                     PelnetiaLogger.LogTrace("Getting a connection from pool");
 
                     //call powershell script to create snapshots
-                    using (PelnetiaObjectHandle<StorageConnection> connectionHandle = PoolFactory.StorageConnectionPool.GetResource(storageSystemId as SDStorageSystemId))
+                    using (PelnetiaObjectHandle<StorageConnection> connectionHandle = PoolFactory.StorageConnectionPool.GetResource(storageSystemId))
                     {
                         StorageConnection connection = connectionHandle.Instance;
 
@@ -490,7 +490,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 PelnetiaLogger.LogTrace("Getting a connection from pool");
 
                 //all paths are on same storage sytem
-                using (PelnetiaObjectHandle<StorageConnection> connectionHandle = PoolFactory.StorageConnectionPool.GetResource(storageSystemId as SDStorageSystemId))
+                using (PelnetiaObjectHandle<StorageConnection> connectionHandle = PoolFactory.StorageConnectionPool.GetResource(storageSystemId))
                 {
                     if (null == connectionHandle || null == connectionHandle.Instance)
                     {

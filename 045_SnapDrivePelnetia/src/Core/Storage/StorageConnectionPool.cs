@@ -117,7 +117,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                            )
                         {
                            PelnetiaLogger.LogTrace(
-                              string.Format("Adding new setting of '{0}' to the storageConnection pool", ((SDNetworkResourceId)changeId).Name));
+                              string.Format("Adding new setting of '{0}' to the storageConnection pool", changeId.Name));
                         }
                      }
 
@@ -135,7 +135,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                         using (var resource = base.GetResource(changeId)
                           )
                         {
-                           PelnetiaLogger.LogTrace(string.Format("Modification of storage connection '{0}' in the storageConnection pool", ((SDNetworkResourceId)changeId).Name));
+                           PelnetiaLogger.LogTrace(string.Format("Modification of storage connection '{0}' in the storageConnection pool", changeId.Name));
                         }
                      }
                      break;

@@ -28,7 +28,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             {
                 PelnetiaLogger.LogBeginFunction();
                 GetVolumesResponse response = new GetVolumesResponse();
-                response.Result.SDError = (int)SDError.Success;
+                response.Result.SDError = SDError.Success;
 
                 try
                 {
@@ -36,7 +36,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                     // InvalidParam without a connection being taken.
                     if (request == null || !request.IsValid())
                     {
-                        response.Result.SDError = (int)SDError.InvalidParam;
+                        response.Result.SDError = SDError.InvalidParam;
                         response.Result.Message = SDResources.VOLUMEMA_ERRORTHEGE_468;
                         PelnetiaLogger.LogCriticalError("Error: The GetVolumes request is invalid.");
                         return response;
@@ -47,7 +47,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
 
                     if (null == storageSystemId || !storageSystemId.IsValid)
                     {
-                        response.Result.SDError = (int)SDError.InvalidParam;
+                        response.Result.SDError = SDError.InvalidParam;
                         response.Result.Message = String.Format(SDResources.CIFSSERV_ERRORTHECR_227, request.StorageSystemId);
                         PelnetiaLogger.LogCriticalError(String.Format("The credentials for Storagesystem {0} is not configured", request.StorageSystemId));
                         return response;
@@ -103,7 +103,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 }
                 catch (Exception exception)
                 {
-                    response.Result.SDError = (int)SDError.GenericError;
+                    response.Result.SDError = SDError.GenericError;
                     PelnetiaLogger.LogError("Error: Retrieving storage system volume information failed", exception);
                     PelnetiaException ne = new PelnetiaException(SDResources.VOLUMEMA_ERRORRETRI_469, exception);
                     response.Result.Message = ne.ToString();
@@ -129,7 +129,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             {
                 PelnetiaLogger.LogBeginFunction();
                 response = new ProvisionVolumeResponse();
-                response.Result.SDError = (int)SDError.Success;
+                response.Result.SDError = SDError.Success;
 
                 // Name, aggregate, size, junction path and storage system are all required. Empty
                 // strings are rejected the same way as null values.
@@ -149,7 +149,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 {
                     // In this method, a credentials lookup failure returns directly with
                     // InvalidPath and does not pass through the catch blocks below.
-                    response.Result.SDError = (int)SDError.InvalidPath;
+                    response.Result.SDError = SDError.InvalidPath;
                     response.Result.Message = String.Format(SDResources.CIFSSERV_ERRORTHECR_227, request.VolumeInfo.StorageSystem);
                     PelnetiaLogger.LogCriticalError(String.Format("Error: The credentials for Storagesystem {0} is not configured", request.VolumeInfo.StorageSystem));
                     return response;
@@ -268,7 +268,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                     try
                     {
                         PelnetiaLogger.LogTrace("invoking update-ncvol command");
-                        updateObjects = (IEnumerable<PSObject>)connection.PSInvoker.RunCommand(updateNewVol);
+                        updateObjects = connection.PSInvoker.RunCommand(updateNewVol);
                         PelnetiaLogger.LogTrace("invoking update-ncvol command - done");
 
                         // Only a null result counts as failure here. An empty result from
@@ -300,13 +300,13 @@ namespace SnapDrive.Pelnetia.Core.Storage
             catch (PelnetiaException exception)
             {
                 response.Result = (SDMessage)exception;
-                response.Result.SDError = (int)SDError.InvalidPath;
+                response.Result.SDError = SDError.InvalidPath;
             }
             catch (Exception exception)
             {
                 PelnetiaException ne = new PelnetiaException(SDResources.VOLUMEMA_FAILEDTOPR_475, exception);
                 response.Result = (SDMessage)ne;
-                response.Result.SDError = (int)SDError.InvalidPath;
+                response.Result.SDError = SDError.InvalidPath;
             }
             finally
             {
@@ -537,7 +537,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             try
             {
                 PelnetiaLogger.LogTrace(String.Format("invoking {0} command", invokeCommand.CommandText));
-                invokeObjects = (IEnumerable<PSObject>)connection.PSInvoker.RunCommand(invokeCommand);
+                invokeObjects = connection.PSInvoker.RunCommand(invokeCommand);
                 PelnetiaLogger.LogTrace(String.Format("invoking {0} command done", gC()));
 
                 // A null result is logged but not thrown. Only an exception from RunCommand stops
@@ -638,7 +638,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
 
                 response = new CreateVolumeCloneResponse();
                 response.Result = new SDMessage();
-                response.Result.SDError = (int)SDError.Success;
+                response.Result.SDError = SDError.Success;
 
                 if (request == null || string.IsNullOrEmpty(request.CloneVolume) || String.IsNullOrEmpty(request.ParentVolume)
                     || String.IsNullOrEmpty(request.StorageSystem))
@@ -653,7 +653,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 SDStorageSystemId storageSystemId = StorageSystemManager.GetStorageSystemId(request.StorageSystem);
                 if (null == storageSystemId || !storageSystemId.IsValid)
                 {
-                    response.Result.SDError = (int)SDError.InvalidPath;
+                    response.Result.SDError = SDError.InvalidPath;
                     response.Result.Message = String.Format(SDResources.CIFSSERV_ERRORTHECR_227, request.StorageSystem);
                     PelnetiaLogger.LogCriticalError(String.Format("Error: The credentials for Storagesystem {0} is not configured", request.StorageSystem));
                     return response;
@@ -762,13 +762,13 @@ namespace SnapDrive.Pelnetia.Core.Storage
             catch (PelnetiaException exception)
             {
                 response.Result = (SDMessage)exception;
-                response.Result.SDError = (int)SDError.InvalidPath;
+                response.Result.SDError = SDError.InvalidPath;
             }
             catch (Exception exception)
             {
                 PelnetiaException ne = new PelnetiaException(SDResources.VOLCLONE_FAILED, exception);
                 response.Result = (SDMessage)ne;
-                response.Result.SDError = (int)SDError.InvalidPath;
+                response.Result.SDError = SDError.InvalidPath;
             }
             finally
             {
@@ -789,7 +789,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 PelnetiaLogger.LogBeginFunction();
 
                 response = new SDGetRemoveVolumeResponse();
-                response.Result.SDError = (int)SDError.Success;
+                response.Result.SDError = SDError.Success;
 
                 if (request == null || string.IsNullOrEmpty(request.Name)
                     || string.IsNullOrEmpty(request.StorageSystem))
@@ -804,7 +804,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 SDStorageSystemId storageSystemId = StorageSystemManager.GetStorageSystemId(request.StorageSystem);
                 if (null == storageSystemId || !storageSystemId.IsValid)
                 {
-                    response.Result.SDError = (int)SDError.InvalidPath;
+                    response.Result.SDError = SDError.InvalidPath;
                     response.Result.Message = String.Format(SDResources.CIFSSERV_ERRORTHECR_227, request.StorageSystem);
                     PelnetiaLogger.LogCriticalError(String.Format("Error: The credentials for Storagesystem {0} is not configured", request.StorageSystem));
                     return response;
@@ -863,13 +863,13 @@ namespace SnapDrive.Pelnetia.Core.Storage
             catch (PelnetiaException exception)
             {
                 response.Result = (SDMessage)exception;
-                response.Result.SDError = (int)SDError.InvalidPath;
+                response.Result.SDError = SDError.InvalidPath;
             }
             catch (Exception exception)
             {
                 PelnetiaException ne = new PelnetiaException(SDResources.VOLUMEDEL_FAILEDTOREM, exception);
                 response.Result = (SDMessage)ne;
-                response.Result.SDError = (int)SDError.InvalidPath;
+                response.Result.SDError = SDError.InvalidPath;
             }
             finally
             {
@@ -890,7 +890,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 PelnetiaLogger.LogBeginFunction();
 
                 response = new SetVolumeStateResponse();
-                response.Result.SDError = (int)SDError.Success;
+                response.Result.SDError = SDError.Success;
 
                 if (request == null || string.IsNullOrEmpty(request.Name)
                     || string.IsNullOrEmpty(request.StorageSystem))
@@ -916,7 +916,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 SDStorageSystemId storageSystemId = StorageSystemManager.GetStorageSystemId(request.StorageSystem);
                 if (null == storageSystemId || !storageSystemId.IsValid)
                 {
-                    response.Result.SDError = (int)SDError.InvalidPath;
+                    response.Result.SDError = SDError.InvalidPath;
                     response.Result.Message = String.Format(SDResources.CIFSSERV_ERRORTHECR_227, request.StorageSystem);
                     PelnetiaLogger.LogCriticalError(String.Format("Error: The credentials for Storagesystem {0} is not configured", request.StorageSystem));
                     return response;
@@ -993,13 +993,13 @@ namespace SnapDrive.Pelnetia.Core.Storage
             catch (PelnetiaException exception)
             {
                 response.Result = (SDMessage)exception;
-                response.Result.SDError = (int)SDError.InvalidPath;
+                response.Result.SDError = SDError.InvalidPath;
             }
             catch (Exception exception)
             {
                 PelnetiaException ne = new PelnetiaException(SDResources.VOLUMESTATE_FAILEDTOSET, exception);
                 response.Result = (SDMessage)ne;
-                response.Result.SDError = (int)SDError.InvalidPath;
+                response.Result.SDError = SDError.InvalidPath;
             }
             finally
             {
@@ -1020,7 +1020,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 PelnetiaLogger.LogBeginFunction();
 
                 response = new DismountVolumeResponse();
-                response.Result.SDError = (int)SDError.Success;
+                response.Result.SDError = SDError.Success;
 
                 if (request == null || string.IsNullOrEmpty(request.Name)
                     || string.IsNullOrEmpty(request.StorageSystem))
@@ -1035,7 +1035,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 SDStorageSystemId storageSystemId = StorageSystemManager.GetStorageSystemId(request.StorageSystem);
                 if (null == storageSystemId || !storageSystemId.IsValid)
                 {
-                    response.Result.SDError = (int)SDError.InvalidPath;
+                    response.Result.SDError = SDError.InvalidPath;
                     response.Result.Message = String.Format(SDResources.CIFSSERV_ERRORTHECR_227, request.StorageSystem);
                     PelnetiaLogger.LogCriticalError(String.Format("Error: The credentials for Storagesystem {0} is not configured", request.StorageSystem));
                     return response;
@@ -1094,13 +1094,13 @@ namespace SnapDrive.Pelnetia.Core.Storage
             catch (PelnetiaException exception)
             {
                 response.Result = (SDMessage)exception;
-                response.Result.SDError = (int)SDError.InvalidPath;
+                response.Result.SDError = SDError.InvalidPath;
             }
             catch (Exception exception)
             {
                 PelnetiaException ne = new PelnetiaException(SDResources.VOLUMEDISM_FAILED, exception);
                 response.Result = (SDMessage)ne;
-                response.Result.SDError = (int)SDError.InvalidPath;
+                response.Result.SDError = SDError.InvalidPath;
             }
             finally
             {

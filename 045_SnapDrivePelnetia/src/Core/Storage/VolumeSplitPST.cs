@@ -181,7 +181,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
         protected override void RunAndSetOutput(StorageConnection connection, Command cmdVol,
             CloneSplitResultsWrapper responseWrapper, SDMessage sdMessage)
         {
-            IEnumerable<CloneSplitEstimateInfo> psResults = ((PSHelper)connection.PSInvoker).RunCommand<CloneSplitEstimateInfo>(cmdVol);
+            IEnumerable<CloneSplitEstimateInfo> psResults = connection.PSInvoker.RunCommand<CloneSplitEstimateInfo>(cmdVol);
 
             // Exactly one estimate is expected; none or several count as failure.
             if (psResults == null || psResults.Count() != 1)
@@ -208,7 +208,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             CloneSplitResultsWrapper responseWrapper, SDMessage sdMessage)
         {
             IEnumerable<JobStartResult> psResults =
-                ((PSHelper)connection.PSInvoker).RunCommand<JobStartResult>(cmdVol);
+                connection.PSInvoker.RunCommand<JobStartResult>(cmdVol);
 
             // Only a null result is checked; an empty sequence makes First() throw, which
             // WrappedInvoke turns into error 806.
@@ -219,7 +219,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 throw new PelnetiaException(SDResources.OPERATIO_THEOPERATI_43);
             }
                         
-            JobStartResult result = (JobStartResult)psResults.First();
+            JobStartResult result = psResults.First();
             responseWrapper.startResult = result;
             
             // A null or zero ErrorCode means the job started; the message then carries status and
@@ -259,7 +259,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             sdMessage.Message = string.Empty;
                         
             Collection<PSObject> psResults =
-                ((PSHelper)connection.PSInvoker).RunCommand(cmdVol);
+                connection.PSInvoker.RunCommand(cmdVol);
 
             if (psResults == null)
             {
@@ -282,7 +282,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
         protected override void RunAndSetOutput(StorageConnection connection, Command cmdVol,
             CloneSplitResultsWrapper responseWrapper, SDMessage sdMessage)
         {
-            IEnumerable<CloneSplitDetailInfo> psResults = ((PSHelper)connection.PSInvoker).RunCommand<CloneSplitDetailInfo>(cmdVol);
+            IEnumerable<CloneSplitDetailInfo> psResults = connection.PSInvoker.RunCommand<CloneSplitDetailInfo>(cmdVol);
 
             if (psResults == null)
             {

@@ -111,7 +111,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 // The identity is read only when the id object exists, so the null case formats
                 // the message with a null argument.
                 object identity = (null != storageSystemId) ? storageSystemId.Identity : null;
-                response.Result.SDError = (int)SDResult.NAF_E_INVALID_CREDENTIAL_FOR_STORAGESYSTEM;
+                response.Result.SDError = SDResult.NAF_E_INVALID_CREDENTIAL_FOR_STORAGESYSTEM;
                 response.Result.Message = string.Format(SDResources.CIFSSERV_ERRORTHECR_227, identity);
                 PelnetiaLogger.LogCriticalError(string.Format("The credentials for Storagesystem {0} is not configured", identity));
                 return response;
@@ -175,7 +175,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             PelnetiaLogger.LogTrace("Looking up StoragesystemId");
             if (null == storageSystemId || !storageSystemId.IsValid)
             {
-                response.Result.SDError = (int)SDResult.NAF_E_INVALID_CREDENTIAL_FOR_STORAGESYSTEM;
+                response.Result.SDError = SDResult.NAF_E_INVALID_CREDENTIAL_FOR_STORAGESYSTEM;
                 // The message formats the id object itself rather than its Identity, unlike the
                 // id-based GetVserverInfo.
                 response.Result.Message = string.Format(SDResources.CIFSSERV_ERRORTHECR_227, storageSystemId);
@@ -286,7 +286,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             GetVserverInfoResponse response = new GetVserverInfoResponse();
 
             // Success is set first. Each failure path below overwrites SDError with its own code.
-            response.Result.SDError = (int)SDResult.NAF_SUCCESS;
+            response.Result.SDError = SDResult.NAF_SUCCESS;
             try
             {
                 PelnetiaLogger.LogBeginFunction();
@@ -303,7 +303,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
 
                 if (null == storageSystemId || !storageSystemId.IsValid)
                 {
-                    response.Result.SDError = (int)SDResult.NAF_E_INVALID_CREDENTIAL_FOR_STORAGESYSTEM;
+                    response.Result.SDError = SDResult.NAF_E_INVALID_CREDENTIAL_FOR_STORAGESYSTEM;
                     response.Result.Message = string.Format(SDResources.CIFSSERV_ERRORTHECR_227, request.StorageSystem);
                     PelnetiaLogger.LogCriticalError(string.Format("The credentials for Storagesystem {0} is not configured", request.StorageSystem));
                     return response;
@@ -321,7 +321,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 // The thrown exception becomes Result, and SDError is then forced to
                 // NAF_E_MG_FAILED whatever code it carried.
                 response.Result = ex;
-                response.Result.SDError = (int)SDResult.NAF_E_MG_FAILED;
+                response.Result.SDError = SDResult.NAF_E_MG_FAILED;
 
                 return response;
             }
@@ -331,7 +331,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 // enumeration-failed message. They end with the same error code.
                 PelnetiaException sdException = new PelnetiaException(SDResources.VSERVERM_FAILEDTOEN_477, ex);
                 response.Result = sdException;
-                response.Result.SDError = (int)SDResult.NAF_E_MG_FAILED;
+                response.Result.SDError = SDResult.NAF_E_MG_FAILED;
                 return response;
             }
             finally
@@ -347,7 +347,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
         {
             GetVserverExportRuleResponse response = new GetVserverExportRuleResponse();
 
-            response.Result.SDError = (int)SDResult.NAF_SUCCESS;
+            response.Result.SDError = SDResult.NAF_SUCCESS;
             try
             {
                 PelnetiaLogger.LogBeginFunction();
@@ -387,7 +387,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             {
                 PelnetiaException sdException = new PelnetiaException(SDResources.VSERVERM_FAILEDTOEN_477, ex);
                 response.Result = sdException;
-                response.Result.SDError = (int)SDResult.NAF_E_MG_FAILED;
+                response.Result.SDError = SDResult.NAF_E_MG_FAILED;
                 return response;
             }
             finally
