@@ -897,7 +897,7 @@ namespace SnapDrive.Pelnetia.Common.Logging
             // The string array is passed as the insertion strings for the message resolved from
             // eventId in the message resource file. The cast keeps it a single object[] rather
             // than one element of a params array.
-            evntLog.WriteEvent(inst, (object[])args);
+            evntLog.WriteEvent(inst, args);
         }
 
         /// <summary>
