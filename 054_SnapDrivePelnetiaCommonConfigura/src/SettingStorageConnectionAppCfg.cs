@@ -71,7 +71,7 @@ namespace SnapDrive.Pelnetia.Common.Configuration
         /// <summary>
         /// Timeout
         /// </summary>
-        [ConfigurationProperty("Timeout", DefaultValue = (int)1000 * 60, IsRequired = true, IsKey = false)]
+        [ConfigurationProperty("Timeout", DefaultValue = 1000 * 60, IsRequired = true, IsKey = false)]
         [IntegerValidator(MinValue = 0, MaxValue = int.MaxValue, ExcludeRange = false)]
         public int Timeout
         {
