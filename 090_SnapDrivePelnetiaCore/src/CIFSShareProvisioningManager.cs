@@ -334,7 +334,7 @@ namespace SnapDrive.Pelnetia.Core
                         var inputRequest = new RemoveCIFSShareRequest(cifsShare.ShareName, storagesystem);
                         // The task is created cold and gets its request through the state object,
                         // so RemoveCIFSShareTask has to cast it back.
-                        var respTask = new Task<RemoveCIFSShareResponse>(RemoveCIFSShareTask, (object)inputRequest);
+                        var respTask = new Task<RemoveCIFSShareResponse>(RemoveCIFSShareTask, inputRequest);
                         removeTaskList.Add(respTask);
                     }
                 }

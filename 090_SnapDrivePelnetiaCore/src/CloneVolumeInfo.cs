@@ -23,7 +23,7 @@ namespace SnapDrive.Pelnetia.Core
         public CloneVolumeInfo()
         {
             this.FlexCloneResult = new SDMessage();
-            this.FlexCloneResult.SDError = (int)SDError.PARTIAL_RESOURCE_FAILURE;
+            this.FlexCloneResult.SDError = SDError.PARTIAL_RESOURCE_FAILURE;
         }
 
         public CloneVolumeInfo(ISDStorageSystemResource storageResource, SnapshotLocator snapLocator, string cloneNamePrefix)
@@ -34,7 +34,7 @@ namespace SnapDrive.Pelnetia.Core
             this.Prefix = cloneNamePrefix;
             this.CloneVolume = storageResource.Volume.Name + this.Suffix;
             this.CloneVolumeJunctionPath = storageResource.Volume.JunctionPath + this.Suffix;
-            this.CloneVserver = ((SDNetworkResourceId)storageResource.StorageSystemId).Identity;
+            this.CloneVserver = storageResource.StorageSystemId.Identity;
             // A null snapLocator leaves Snapshot null.
             this.Snapshot = (snapLocator != null) ? snapLocator.SnapshotName : null;
 
@@ -53,7 +53,7 @@ namespace SnapDrive.Pelnetia.Core
             }
 
             this.FlexCloneResult = new SDMessage();
-            this.FlexCloneResult.SDError = (int)SDError.PARTIAL_RESOURCE_FAILURE;
+            this.FlexCloneResult.SDError = SDError.PARTIAL_RESOURCE_FAILURE;
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ namespace SnapDrive.Pelnetia.Core
                 if ((found == false) 
                     || (response == null) 
                     || (response.Result == null) 
-                    || (response.Result.SDError != (int)SDError.SUCCESS))
+                    || (response.Result.SDError != SDError.SUCCESS))
                 {
                     PelnetiaLogger.LogError(string.Format("Flexclone - Failed [Volume: {0}]", volume));
                     success = false;

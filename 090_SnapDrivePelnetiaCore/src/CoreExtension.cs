@@ -95,7 +95,7 @@ namespace SnapDrive.Pelnetia.Core
         {
             try
             {
-                if (null != (object)objectToRelease)
+                if (null != objectToRelease)
                 {
                     objectToRelease = null;
                 }

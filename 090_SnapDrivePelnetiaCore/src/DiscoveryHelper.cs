@@ -83,7 +83,7 @@ namespace SnapDrive.Pelnetia.Core
                         // When the share lookup returns null, the null is still stored as the only
                         // parent, so consumers of parents must allow for a null entry.
                         List<SDStorageResource> storageResources = new List<SDStorageResource>();
-                         storageResources.Add((SDStorageResource)smbShare);
+                         storageResources.Add(smbShare);
                         fileSystem.parents = storageResources.ToArray();
                     }
                    

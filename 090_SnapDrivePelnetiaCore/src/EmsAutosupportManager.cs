@@ -169,7 +169,7 @@ namespace SnapDrive.Pelnetia.Core
                 else
                 {
                     response.Message = new SDMessage();
-                    response.Message.SDError = (int)SDError.SDK_ERR_UNEXPECTED;
+                    response.Message.SDError = SDError.SDK_ERR_UNEXPECTED;
                     response.Message.Message = PelnetiaException.GetErrorDescription(ex, false);
                 }
 

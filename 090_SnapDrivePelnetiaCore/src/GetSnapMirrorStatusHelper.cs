@@ -104,7 +104,7 @@ namespace SnapDrive.Pelnetia.Core
                             // call current SDW to enumerate snap mirror
                             SDSnapmirrorGetStatusRequest request = new SDSnapmirrorGetStatusRequest();
                             request.StorageVolumes = sdInputData.storageVolumes;
-                            getMirrorResponse = ((SDSnapRemote_v1_3)snapRemoteChannel.Proxy).SDSnapmirrorGetStatus(request);
+                            getMirrorResponse = snapRemoteChannel.Proxy.SDSnapmirrorGetStatus(request);
                             PelnetiaLogger.LogTrace("Enumerating snapmirror relationships from currentGen SDW - done");
 
                             if (getMirrorResponse != null)
@@ -392,7 +392,7 @@ namespace SnapDrive.Pelnetia.Core
                         status.StorageVolume = new StorageVolume();
                         // Assumes that StorageSystemId is an SDNetworkResourceId; any other type
                         // makes the cast throw InvalidCastException.
-                        status.StorageVolume.StorageSystemName = ((SDNetworkResourceId)itrStorageSystemMirror.StorageSystemId).Identity;
+                        status.StorageVolume.StorageSystemName = itrStorageSystemMirror.StorageSystemId.Identity;
                         status.StorageVolume.StorageVolumeName = itrVolume;
                         status.SnapMirrorRelationshipStatus = ReplicationHelper.GetSnapMirrorRelationshipStatus(filteredMirrors);
                         retList.Add(status);

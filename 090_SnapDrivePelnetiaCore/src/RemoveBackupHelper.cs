@@ -162,7 +162,7 @@ namespace SnapDrive.Pelnetia.Core
                     {
                         var failed = new SnapshotDeleteResult();
                         failed.Message = new SDMessage();
-                        failed.Message.SDError = (int)SDError.ERRNSF_FAILURE;
+                        failed.Message.SDError = SDError.ERRNSF_FAILURE;
                         failed.Message.Message = SDResources.REMOVEBA_ERRORREMOV_399 + Environment.NewLine;
                         deleteResults.Add(failed);
                         continue;
@@ -176,7 +176,7 @@ namespace SnapDrive.Pelnetia.Core
                         // input entry.
                         if (!removeTask.IsCompleted || delRes == null)
                         {
-                            result.Message.SDError = (int)SDError.ERRNSF_FAILURE;
+                            result.Message.SDError = SDError.ERRNSF_FAILURE;
                             result.Message.Message = SDResources.REMOVEBA_ERRORREMOV_399 + Environment.NewLine;
                         }
                         else
@@ -243,7 +243,7 @@ namespace SnapDrive.Pelnetia.Core
                     result.Message = new SDMessage();
                     if (delRes == null)
                     {
-                        result.Message.SDError = (int)SDError.ERRNSF_FAILURE;
+                        result.Message.SDError = SDError.ERRNSF_FAILURE;
                         result.Message.Message = SDResources.REMOVEBA_ERRORREMOV_399 + Environment.NewLine;
                         Logger.LogTrace(String.Format("Remove Snapshot error = {0}", result.Message.SDError));
                     }
@@ -301,7 +301,7 @@ namespace SnapDrive.Pelnetia.Core
                 {
                     //For any other exceptions
                     result.Message = new SDMessage();
-                    result.Message.SDError = (int)SDError.ERRNSF_FAILURE; //Failure
+                    result.Message.SDError = SDError.ERRNSF_FAILURE; //Failure
                     result.Message.Message = PelnetiaException.GetErrorDescription(ex, false);
                     Logger.LogTrace(String.Format("SDError: {0}; Message: {1}", result.Message.SDError, result.Message.Message));
                 }

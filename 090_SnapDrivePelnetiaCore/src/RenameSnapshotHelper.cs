@@ -555,7 +555,7 @@ namespace SnapDrive.Pelnetia.Core
                 // supported, so a mixed request is accepted or rejected as a whole based on that
                 // one system. First throws if every parameter was skipped while building the map,
                 // and the caller's catch turns that into an error response.
-                SDStorageSystemId sdStorageSystemId = StorageSystemManager.GetStorageSystemId(((KeyValuePair<string, List<string>>)storageSystemVolumeMap.First()).Key);
+                SDStorageSystemId sdStorageSystemId = StorageSystemManager.GetStorageSystemId(storageSystemVolumeMap.First().Key);
 
                 // A null system id or "Classic" mode is rejected here, and the exception goes to
                 // the caller's catch since this method has no catch of its own.

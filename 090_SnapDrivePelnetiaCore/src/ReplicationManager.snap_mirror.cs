@@ -50,10 +50,10 @@ namespace SnapDrive.Pelnetia.Core
                 List<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>> list = new List<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>>();
                 // Holds only the most recently created task; the list is what gets started and
                 // awaited.
-                Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>> task = (Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>)null;
+                Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>> task = null;
                 if (request != null && request.StorageVolumes != null && request.StorageVolumes.Length > 0)
                 {
-                    PelnetiaLogger.LogTrace("StorageVolumes are provided.", (Exception)null, (Dictionary<string, object>)null);
+                    PelnetiaLogger.LogTrace("StorageVolumes are provided.", null, null);
                     foreach (StorageVolume storageVolume in request.StorageVolumes)
                     {
                         // Volumes with no storage system name are dropped silently and reach
@@ -64,7 +64,7 @@ namespace SnapDrive.Pelnetia.Core
                             // A system that cannot be resolved to an id goes to the classic list
                             // along with non cluster-mode systems, so the classic query also
                             // receives unknown systems.
-                            if ((SDNetworkResourceId)storageSystemId == (SDNetworkResourceId)null || !StorageSystemManager.IsStorageSystemCMode(storageSystemId))
+                            if (storageSystemId == null || !StorageSystemManager.IsStorageSystemCMode(storageSystemId))
                                 storageVolumeList.Add(storageVolume);
                             else
                                 storageVolumeList2.Add(storageVolume);
@@ -73,10 +73,10 @@ namespace SnapDrive.Pelnetia.Core
                     // With no volumes resolving to cluster mode, no cluster query is built; if
                     // both lists are empty the task list stays empty and the response is built
                     // from no results.
-                    if (((IEnumerable<StorageVolume>)storageVolumeList2).Count<StorageVolume>() > 0)
+                    if (storageVolumeList2.Count<StorageVolume>() > 0)
                     {
-                        PelnetiaLogger.LogTrace(string.Format("Getting mirror relationship with {0} type on c-mode", (object)(string.IsNullOrEmpty(request.Filter) ? "any" : request.Filter)), (Exception)null, (Dictionary<string, object>)null);
-                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", (object)string.Join<string>(",", ((IEnumerable<StorageVolume>)storageVolumeList2).Select<StorageVolume, string>((Func<StorageVolume, string>)(vol => vol.StorageVolumeName)))), (Exception)null, (Dictionary<string, object>)null);
+                        PelnetiaLogger.LogTrace(string.Format("Getting mirror relationship with {0} type on c-mode", string.IsNullOrEmpty(request.Filter) ? "any" : request.Filter), null, null);
+                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", string.Join<string>(",", storageVolumeList2.Select<StorageVolume, string>(vol => vol.StorageVolumeName))), null, null);
                         GetMirrorInputData objectyGetMirrorInputData = new GetMirrorInputData();
                         objectyGetMirrorInputData.storageVolumes = storageVolumeList2.ToArray();
                         objectyGetMirrorInputData.Mode = "Cluster";
@@ -88,10 +88,10 @@ namespace SnapDrive.Pelnetia.Core
                         task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(new Func<object, ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors), objectyGetMirrorInputData);
                         list.Add(task);
                     }
-                    if (((IEnumerable<StorageVolume>)storageVolumeList).Count<StorageVolume>() > 0)
+                    if (storageVolumeList.Count<StorageVolume>() > 0)
                     {
-                        PelnetiaLogger.LogTrace("Getting all type of mirror relationship.", (Exception)null, (Dictionary<string, object>)null);
-                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", (object)string.Join<string>(",", ((IEnumerable<StorageVolume>)storageVolumeList).Select<StorageVolume, string>((Func<StorageVolume, string>)(vol => vol.StorageVolumeName)))), (Exception)null, (Dictionary<string, object>)null);
+                        PelnetiaLogger.LogTrace("Getting all type of mirror relationship.", null, null);
+                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", string.Join<string>(",", storageVolumeList.Select<StorageVolume, string>(vol => vol.StorageVolumeName))), null, null);
                         GetMirrorInputData objectyGetMirrorInputData = new GetMirrorInputData();
                         objectyGetMirrorInputData.storageVolumes = storageVolumeList.ToArray();
                         objectyGetMirrorInputData.Mode = "Classic";
@@ -101,7 +101,7 @@ namespace SnapDrive.Pelnetia.Core
                 }
                 else
                 {
-                    PelnetiaLogger.LogTrace("Getting all type of mirror relationship on all storage systems", (Exception)null, (Dictionary<string, object>)null);
+                    PelnetiaLogger.LogTrace("Getting all type of mirror relationship on all storage systems", null, null);
                     GetMirrorInputData objectyGetMirrorInputData = new GetMirrorInputData();
                     objectyGetMirrorInputData.Mode = "Cluster";
                     task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(new Func<object, ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors), objectyGetMirrorInputData);
@@ -110,7 +110,7 @@ namespace SnapDrive.Pelnetia.Core
                 // Every task must be started before WaitAll, since waiting on an unstarted task
                 // would block indefinitely. Parallel.ForEach only launches the tasks; the work
                 // runs on the task scheduler.
-                Parallel.ForEach<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>>((IEnumerable<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>>)list, (Action<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>>)(task1 => task1.Start()));
+                Parallel.ForEach<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>>(list, task1 => task1.Start());
                 // If any query throws, WaitAll raises an AggregateException, which the catch below
                 // turns into the error response for the whole call.
                 Task.WaitAll(list.ToArray());
@@ -182,13 +182,13 @@ namespace SnapDrive.Pelnetia.Core
                     // An empty graph, an empty system name or a missing graph value aborts the
                     // update with a storage layout error.
                     if (graphInfo == null || graphInfo.StorageSystemResourceGraph == null
-                        || ((IEnumerable<KeyValuePair<string, ResourceGraphInfo>>)graphInfo.StorageSystemResourceGraph).Count<KeyValuePair<string, ResourceGraphInfo>>() <= 0
-                        || string.IsNullOrEmpty(((IEnumerable<KeyValuePair<string, ResourceGraphInfo>>)graphInfo.StorageSystemResourceGraph).ElementAt<KeyValuePair<string, ResourceGraphInfo>>(0).Key)
-                        || ((IEnumerable<KeyValuePair<string, ResourceGraphInfo>>)graphInfo.StorageSystemResourceGraph).ElementAt<KeyValuePair<string, ResourceGraphInfo>>(0).Value == null)
+                        || graphInfo.StorageSystemResourceGraph.Count<KeyValuePair<string, ResourceGraphInfo>>() <= 0
+                        || string.IsNullOrEmpty(graphInfo.StorageSystemResourceGraph.ElementAt<KeyValuePair<string, ResourceGraphInfo>>(0).Key)
+                        || graphInfo.StorageSystemResourceGraph.ElementAt<KeyValuePair<string, ResourceGraphInfo>>(0).Value == null)
                     {
                         throw new PelnetiaException(SDResources.REPLICAT_STORAGELAY_421);
                     }
-                    KeyValuePair<string, ResourceGraphInfo> firstGraphEntry = ((IEnumerable<KeyValuePair<string, ResourceGraphInfo>>)graphInfo.StorageSystemResourceGraph).ElementAt<KeyValuePair<string, ResourceGraphInfo>>(0);
+                    KeyValuePair<string, ResourceGraphInfo> firstGraphEntry = graphInfo.StorageSystemResourceGraph.ElementAt<KeyValuePair<string, ResourceGraphInfo>>(0);
                     storageSystemName = firstGraphEntry.Key;
                     IEnumerable<string> volumeList = firstGraphEntry.Value.GetStorageVolumeList();
                     if (volumeList == null || volumeList.Count<string>() <= 0 || string.IsNullOrEmpty(volumeList.ElementAt<string>(0)))
@@ -197,11 +197,11 @@ namespace SnapDrive.Pelnetia.Core
                     }
                     storageVolumeName = volumeList.ElementAt<string>(0);
                 }
-                PelnetiaLogger.LogTrace(string.Format("Updating mirrors for storage system: {0}, volume: {1} : Filter: {2}", (object)storageSystemName, (object)storageVolumeName, (object)request.DisableVaultOrMirrorFilter.GetValueOrDefault(false)), (Exception)null, (Dictionary<string, object>)null);
+                PelnetiaLogger.LogTrace(string.Format("Updating mirrors for storage system: {0}, volume: {1} : Filter: {2}", storageSystemName, storageVolumeName, request.DisableVaultOrMirrorFilter.GetValueOrDefault(false)), null, null);
                 // This replaces the initial success response, so the final event depends on the
                 // SDError returned here.
                 response1 = ReplicationHelper.UpdateMirrorsForVolume(storageSystemName, storageVolumeName, request.SourceSnapshotName, isSourceLocation, request.DisableVaultOrMirrorFilter.GetValueOrDefault(false));
-                PelnetiaLogger.LogTrace("Invoking of update mirrors - done", (Exception)null, (Dictionary<string, object>)null);
+                PelnetiaLogger.LogTrace("Invoking of update mirrors - done", null, null);
             }
             catch (Exception ex)
             {

@@ -26,7 +26,7 @@ namespace SnapDrive.Pelnetia.Core
         {
             return
                 (
-                    resourcetype == ResourceType.NasFileSystem ? (IRestoreBackupStrategy)cifsRestoreBackupStrategy
+                    resourcetype == ResourceType.NasFileSystem ? cifsRestoreBackupStrategy
                     :
                     resourcetype == ResourceType.LUN ? (IRestoreBackupStrategy)sanRestoreBackupStrategy
                     :

@@ -38,7 +38,7 @@ namespace SnapDrive.Pelnetia.Core
         {
             SDSnapshotRestoreResponse1 response = new SDSnapshotRestoreResponse1();
             response.Message = new SDMessage();
-            response.Message.SDError = (int)NaServerResult.NA_SDAPI_SUCCESS;
+            response.Message.SDError = NaServerResult.NA_SDAPI_SUCCESS;
 
             try
             {
@@ -170,7 +170,7 @@ namespace SnapDrive.Pelnetia.Core
         {
             SDSnapshotRestoreResponse1 response = new SDSnapshotRestoreResponse1();
             response.Message = new SDMessage();
-            response.Message.SDError = (int)NaServerResult.NA_SDAPI_SUCCESS;
+            response.Message.SDError = NaServerResult.NA_SDAPI_SUCCESS;
 
             try
             {

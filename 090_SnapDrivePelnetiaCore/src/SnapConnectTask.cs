@@ -187,7 +187,7 @@ namespace SnapDrive.Pelnetia.Core
                         PelnetiaLogger.LogTrace(request.ToString());
 
                         CreateVolumeCloneResponse response = StorageServiceProviderFactory.VolumeManagementServiceProvider.CreateVolumeClone(request);
-                        if ((response == null) || (response.Result == null) || (response.Result.SDError != (int)SDError.SUCCESS))
+                        if ((response == null) || (response.Result == null) || (response.Result.SDError != SDError.SUCCESS))
                         {
                             PelnetiaLogger.LogError(string.Format("Failed to provision flex clone: {0}", request.ToString()));
                             if ((response != null) && (response.Result != null) && !string.IsNullOrEmpty(response.Result.Message))
@@ -255,7 +255,7 @@ namespace SnapDrive.Pelnetia.Core
                         {
                             PelnetiaLogger.LogError(string.Format("Flexclone not successful: {0}", volume ));
                             resourceCloneInfo.Result = new SDMessage();
-                            resourceCloneInfo.Result.SDError = (int)SDError.PARTIAL_RESOURCE_FAILURE;
+                            resourceCloneInfo.Result.SDError = SDError.PARTIAL_RESOURCE_FAILURE;
                             resourceCloneInfo.Result.Message = string.Format(Resources.SDResources.VOLCLONE_VOL_FAILED, volume);
                             if ((response != null) && (response.Result != null) && (!string.IsNullOrEmpty(response.Result.Message)))
                             {
@@ -271,7 +271,7 @@ namespace SnapDrive.Pelnetia.Core
                         // failure.
                         resourceCloneInfo.Result = SnapConnectStrategyManager.GetSnapConnectStrategy().CreateResource(storageSystem, resource, resourceCloneInfo, out newStorageResource);
                         if ((resourceCloneInfo.Result != null) 
-                            && (resourceCloneInfo.Result.SDError == (int)SDError.SUCCESS) 
+                            && (resourceCloneInfo.Result.SDError == SDError.SUCCESS) 
                             && (newStorageResource != null))
                         {
                             resourceCloneInfo.NewResource = newStorageResource;
@@ -300,7 +300,7 @@ namespace SnapDrive.Pelnetia.Core
                 SDSnapshotConnectResponse1 snapResponse = new SDSnapshotConnectResponse1();
 
                 snapResponse.Message = new SDMessage();
-                snapResponse.Message.SDError = (int)SDError.SUCCESS;
+                snapResponse.Message.SDError = SDError.SUCCESS;
                 snapResponse.ConnectedFromSnapshot = Request.SnapshotConnectParams.SnapshotToConnect[0];
 
                 List<ConnectedResource1> ConnectedResourceList = new List<ConnectedResource1>();
@@ -321,16 +321,16 @@ namespace SnapDrive.Pelnetia.Core
                         connectedResource.StorageResourceMapping.OriginalStorageResource = cloneResourceMap.Key;
 
                         if ((cloneResourceMap.Value.Result != null) 
-                            && (cloneResourceMap.Value.Result.SDError == (int)SDError.SUCCESS))
+                            && (cloneResourceMap.Value.Result.SDError == SDError.SUCCESS))
                         {
                             PelnetiaLogger.LogTrace(string.Format("snap connect successful - [Resource: {0}]", cloneResourceMap.Key));
                             connectedResource.StorageResourceMapping.NewStorageResource = cloneResourceMap.Value.NewResource;
                         }
                         else if ((cloneResourceMap.Value.Result == null) 
-                            || (cloneResourceMap.Value.Result.SDError != (int)SDError.SUCCESS))
+                            || (cloneResourceMap.Value.Result.SDError != SDError.SUCCESS))
                         {
                             string failedResource = string.Empty;
-                            snapResponse.Message.SDError = (int)SDError.PARTIAL_RESOURCE_FAILURE;
+                            snapResponse.Message.SDError = SDError.PARTIAL_RESOURCE_FAILURE;
 
                             failedResource += string.Format(SDResources.SNAPCONNECT_RESOURCES_FAILED,
                                                         cloneResourceMap.Key.ToString(), snapshotName);
@@ -366,7 +366,7 @@ namespace SnapDrive.Pelnetia.Core
                 {
                     snapResponse.ConnectedResources = ConnectedResourceList.ToArray();
                 }
-                if (snapResponse.Message.SDError != (int)SDError.SUCCESS)
+                if (snapResponse.Message.SDError != SDError.SUCCESS)
                 {
                     // The summary text replaces any earlier message, followed by one line per
                     // failed resource.

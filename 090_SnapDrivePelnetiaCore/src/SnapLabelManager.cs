@@ -26,7 +26,7 @@ namespace SnapDrive.Pelnetia.Core
         PelnetiaLogger.LogBeginFunction();
         response = new SDSnapshotSetAttributesResponse();
         response.Message = new SDMessage();
-        response.Message.SDError = (int)SDError.SD_API_LOCAL_SUCCESS;
+        response.Message.SDError = SDError.SD_API_LOCAL_SUCCESS;
 
         //List ProvidersResults
         var LabelManagerResults = new List<SDSnapshotSetAttributesResult>();
@@ -90,7 +90,7 @@ namespace SnapDrive.Pelnetia.Core
           // even if other snapshots were labelled.
           if (labelingFailedResults != null && labelingFailedResults.Count() > 0)
           {
-            response.Message.SDError = (int)SDError.SD_API_FAILED_TO_SET_SNAPSHOT_ATTRIBUTES;
+            response.Message.SDError = SDError.SD_API_FAILED_TO_SET_SNAPSHOT_ATTRIBUTES;
             // Failure messages are joined with new lines and appended to the message, two failures
             // giving "a" + NewLine + "b".
             response.Message.Message += labelingFailedResults.Select(result => result.Message.Message).

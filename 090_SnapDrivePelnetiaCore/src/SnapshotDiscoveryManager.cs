@@ -451,7 +451,7 @@ namespace SnapDrive.Pelnetia.Core
                     SDStorageSnapshot sdStorageSnap = new SDStorageSnapshot();
                     // Unlike AddSnapshotsToList, this reuses the returned snapshot object and sets
                     // AccessPoint on it directly instead of on a copy.
-                    sdStorageSnap.Snapshot = (SDSnapshot)snap;
+                    sdStorageSnap.Snapshot = snap;
                     sdStorageSnap.Snapshot.AccessPoint = request.StorageResource;
                     sdStorageSnap.SnapshotUniqueId = snap.SnapshotInstanceUuid;
                     sdStorageSnap.PercentUsed = (int)snap.PercentageOfUsedBlocks.Value;

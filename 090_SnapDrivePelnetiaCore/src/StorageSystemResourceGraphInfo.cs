@@ -145,7 +145,7 @@ namespace SnapDrive.Pelnetia.Core
         /// </summary>
         public UpdateSnapMirrorRequest GetUpdateRequest()
         {
-            UpdateSnapMirrorRequest req = new UpdateSnapMirrorRequest(((SDNetworkResourceId)this.StorageSystemId).Identity);
+            UpdateSnapMirrorRequest req = new UpdateSnapMirrorRequest(this.StorageSystemId.Identity);
             req.Destination = SnapMirror.Destination;
             req.DestinationCluster = SnapMirror.DestinationCluster;
             req.DestinationVolume = SnapMirror.DestinationVolume;

@@ -299,7 +299,7 @@ namespace SnapDrive.Pelnetia.Core.CifsShareFootprintHelper
 
 				if (batchInputRequest.StorageSystemToCifsShareMappings == null || !batchInputRequest.StorageSystemToCifsShareMappings.TryGetValue(targetStorageSystemId, out storageToShareMappings))
 				{
-					PelnetiaLogger.LogTrace(string.Format("GatherVolumeInformation: skipping storage system {0} since targetStorageSystemId not found in StorageSystemToCifsShareMappings map.", ((SDStorageSystemId)targetStorageSystemId).Identity));
+					PelnetiaLogger.LogTrace(string.Format("GatherVolumeInformation: skipping storage system {0} since targetStorageSystemId not found in StorageSystemToCifsShareMappings map.", targetStorageSystemId.Identity));
 					return;
 				}
 
@@ -313,13 +313,13 @@ namespace SnapDrive.Pelnetia.Core.CifsShareFootprintHelper
 				// to query.
 				if (!batchInputRequest.ShareToVolumesMappings.ContainsKey(targetStorageSystemId) || batchInputRequest.ShareToVolumesMappings[targetStorageSystemId].Count == 0)
 				{
-					PelnetiaLogger.LogTrace(string.Format("GatherVolumeInformation: skipping storage system {0} as there are no Cifs shares to process.", ((SDStorageSystemId)targetStorageSystemId).Identity));
+					PelnetiaLogger.LogTrace(string.Format("GatherVolumeInformation: skipping storage system {0} as there are no Cifs shares to process.", targetStorageSystemId.Identity));
 					return;
 				}
 				PelnetiaLogger.LogTrace(string.Format("batchInputRequest.ShareToVolumesMappings[targetStorageSystemId].Count = {0}", batchInputRequest.ShareToVolumesMappings[targetStorageSystemId].Count));
 
 				// Get all the volume names associated with the cifs shares on the storage system.
-				var request = new GetVolumesRequest(((SDStorageSystemId)targetStorageSystemId).Identity, batchInputRequest.ShareToVolumesMappings[targetStorageSystemId].Values.Select(vol => vol).Distinct());
+				var request = new GetVolumesRequest(targetStorageSystemId.Identity, batchInputRequest.ShareToVolumesMappings[targetStorageSystemId].Values.Select(vol => vol).Distinct());
 				// GetFlexCloneLevel is nullable, and unset means false.
 				request.GetFlexCloneLevel = batchInputRequest.GetFlexCloneLevel.HasValue ? (bool)batchInputRequest.GetFlexCloneLevel : false;
 
@@ -385,7 +385,7 @@ namespace SnapDrive.Pelnetia.Core.CifsShareFootprintHelper
 							SDStorageSystemDirectory sdStorageSystemDirectory = storageSystemToShareFootPrint.StorageSystemResource as SDStorageSystemDirectory;
 							if (sdStorageSystemDirectory == null)
 							{
-								throw new PelnetiaException(string.Format(SDResources.CIFSSHAR_INVALIDOBJ_366, ((object)sdStorageSystemDirectory).GetType(), ((object)sdStorageSystemDirectory).ToString()));
+								throw new PelnetiaException(string.Format(SDResources.CIFSSHAR_INVALIDOBJ_366, sdStorageSystemDirectory.GetType(), sdStorageSystemDirectory.ToString()));
 							}
 
 							string sdsystemPath = CifsShareUtils.GetDirectoryPath(storageSystemToShareFootPrint.HostResource.ResourceName).ToLower();
@@ -439,7 +439,7 @@ namespace SnapDrive.Pelnetia.Core.CifsShareFootprintHelper
 								PelnetiaLogger.LogTrace(string.Format("Getting nest junction path under {0}", nextJunctionPath));
 							}
 
-							string physicalPath = ((SDStorageResource)sdStorageSystemDirectory).ResourceName;
+							string physicalPath = sdStorageSystemDirectory.ResourceName;
 							PelnetiaLogger.LogTrace(string.Format("PhysicalPath: {0}", physicalPath));
 							string relativePhysicalPath = string.Empty;
 							PelnetiaLogger.LogTrace(string.Format("JunctionPath: {0}", volInfo.Volume.JunctionPath));
@@ -471,7 +471,7 @@ namespace SnapDrive.Pelnetia.Core.CifsShareFootprintHelper
 							// gives "/vol/v1".
 							string logicalPath = volInfo.Volume.FullPath + (relativePhysicalPath == "/" ? relativePhysicalPath : "");
 
-							((SDStorageResource)sdStorageSystemDirectory).ResourceName = logicalPath;
+							sdStorageSystemDirectory.ResourceName = logicalPath;
 							sdStorageSystemDirectory.Volume = volInfo.Volume;
 							sdStorageSystemDirectory.StorageSystemId = targetStorageSystemId;
 							sdStorageSystemDirectory.LogicalPath = logicalPath;
@@ -493,7 +493,7 @@ namespace SnapDrive.Pelnetia.Core.CifsShareFootprintHelper
 
 							// end collecting details of storage system dirrectory
 
-							PelnetiaLogger.LogInfo(string.Format("Cifs Share storage footprint details : {0}", ((object)sdStorageSystemDirectory).ToString()));
+							PelnetiaLogger.LogInfo(string.Format("Cifs Share storage footprint details : {0}", sdStorageSystemDirectory.ToString()));
 						}
 						else
 						{
@@ -552,7 +552,7 @@ namespace SnapDrive.Pelnetia.Core.CifsShareFootprintHelper
 							}
 							catch (Exception ex)
 							{
-								PelnetiaLogger.LogWarning(string.Format("BuildCifsSharesToStorageSystemPathsMap: caught exception for vserver '{0}'", ((SDStorageSystemId)mappings.Key).Identity), ex);
+								PelnetiaLogger.LogWarning(string.Format("BuildCifsSharesToStorageSystemPathsMap: caught exception for vserver '{0}'", mappings.Key.Identity), ex);
 							}
 							// The share map for a system is released even after a failure. The
 							// graphs themselves were already placed in Convert's result by then.
@@ -609,7 +609,7 @@ namespace SnapDrive.Pelnetia.Core.CifsShareFootprintHelper
 						}
 						catch (Exception ex)
 						{
-							PelnetiaLogger.LogWarning(string.Format("BuildCifsSharesToStorageSystemPathsMap: caught exception for vserver '{0}'", ((SDStorageSystemId)storageSystemId).Identity), ex);
+							PelnetiaLogger.LogWarning(string.Format("BuildCifsSharesToStorageSystemPathsMap: caught exception for vserver '{0}'", storageSystemId.Identity), ex);
 						}
 					}
 				}
@@ -647,7 +647,7 @@ namespace SnapDrive.Pelnetia.Core.CifsShareFootprintHelper
 					// contribute no shares and raise no error.
 					if (!batchInputRequest.StorageSystemToCifsShareMappings.TryGetValue(storageSystemId, out concurrentResources) || concurrentResources == null)
 					{
-						PelnetiaLogger.LogTrace(string.Format("Convert: skipping storage system {0} since it is not found in StorageSystemToCifsShareMappings map.", ((SDStorageSystemId)storageSystemId).Identity));
+						PelnetiaLogger.LogTrace(string.Format("Convert: skipping storage system {0} since it is not found in StorageSystemToCifsShareMappings map.", storageSystemId.Identity));
 						continue;
 					}
 
@@ -706,7 +706,7 @@ namespace SnapDrive.Pelnetia.Core.CifsShareFootprintHelper
 
 					if (null == storageSystemId)
 					{
-						throw new PelnetiaException(string.Format(SDResources.CIFSSHAR_FAILEDTOGE_369, ((object)cifsServerId).ToString()));
+						throw new PelnetiaException(string.Format(SDResources.CIFSSHAR_FAILEDTOGE_369, cifsServerId.ToString()));
 					}
 
 					// The lookup and insert of the per-system map happen together under this lock,

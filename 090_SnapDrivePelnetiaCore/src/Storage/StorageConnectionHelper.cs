@@ -111,7 +111,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             if (operationResults.Count > GetSuccessfulCount(operationResults) &&
                             GetSuccessfulCount(operationResults) != 0)
             {
-                overallResult.SDError = (int)SDError.SD_API_PARTIAL_SUCCESS;
+                overallResult.SDError = SDError.SD_API_PARTIAL_SUCCESS;
                 overallResult.Message = string.Format(fmt, GetSuccessfulCount(operationResults), operationResults.Count);
             }
         }
@@ -121,7 +121,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             if (operationResults.Count > GetSuccessfulCount(operationResults) &&
                             GetSuccessfulCount(operationResults) != 0)
             {
-                overallResult.SDError = (int)SDError.SD_API_PARTIAL_SUCCESS;
+                overallResult.SDError = SDError.SD_API_PARTIAL_SUCCESS;
                 overallResult.Message = string.Format(fmt, GetSuccessfulCount(operationResults), operationResults.Count);
             }
         }
@@ -170,7 +170,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
             if (operationResults.Count > GetSuccessfulCount(operationResults) 
                       && GetSuccessfulCount(operationResults) != 0)
             {
-                overallResult.SDError = (int)SDError.SD_API_PARTIAL_SUCCESS;
+                overallResult.SDError = SDError.SD_API_PARTIAL_SUCCESS;
                 overallResult.Message = msg103;
             }
 
@@ -254,7 +254,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
 
                 // Legacy failures always make the overall status partial success, even when every
                 // other setting failed.
-                overallResultStatus.SDError = (int)SDError.SD_API_PARTIAL_SUCCESS;
+                overallResultStatus.SDError = SDError.SD_API_PARTIAL_SUCCESS;
 
                 if (string.IsNullOrEmpty(overallResultStatus.Message))
                     overallResultStatus.Message = message;

@@ -61,7 +61,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
 
                         // item.Data must be a SDConfigurationStorageConnectionSetting. Any other
                         // type throws here, and the loop stops at the catch below.
-                        SDConfigurationSettingResult failedSetting = new SDConfigurationSettingResult(message, (SDConfigurationStorageConnectionSetting)item.Data);
+                        SDConfigurationSettingResult failedSetting = new SDConfigurationSettingResult(message, item.Data);
                         currentResult.Add(failedSetting);
                     }
                 }
@@ -157,7 +157,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                         message.SDError = 902;
                         message.Message = errorMessage;
 
-                        SDConfigurationSettingResult failedSetting = new SDConfigurationSettingResult(message, (SDConfigurationStorageConnectionSetting)item.Data);
+                        SDConfigurationSettingResult failedSetting = new SDConfigurationSettingResult(message, item.Data);
                         currentResult.Add(failedSetting);
                     }
                 }
@@ -231,7 +231,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 // The entry with this reserved name is left out of the list, so callers never see
                 // it and the no-argument remove never deletes it.
                 var validStorageConnectionsLegacy = (from item in loadStorageConnectionLegacy
-                                                    where ((SDStorageConnectionSetting)item).Name != DEFAULT_LEGACY_STORAGE_CONNECTION_NAME
+                                                    where item.Name != DEFAULT_LEGACY_STORAGE_CONNECTION_NAME
                                                      select item).ToList();
 
                 // An empty list is returned here rather than null. Null means the tool is not
@@ -258,7 +258,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                         item.Password = " ";
                     }
 
-                    PelnetiaLogger.LogTrace("GetStorageConnectionLegacy() - Got SDW transport/storage connection: " + ((SDStorageConnectionSetting)item).Name);
+                    PelnetiaLogger.LogTrace("GetStorageConnectionLegacy() - Got SDW transport/storage connection: " + item.Name);
                 }
                 return validStorageConnectionsLegacy;
             }

@@ -238,7 +238,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                         try
                         {
                             var  networkResourceId  =  StorageConnectionHelper.ResolveNetworkResourceId(setting.Name);
-                            param = new SDStorageSystemId(networkResourceId, setting.Credential.UserName, setting.Credential.Password,  setting.Protocol,  (int)setting.Port,  setting.Timeout);
+                            param = new SDStorageSystemId(networkResourceId, setting.Credential.UserName, setting.Credential.Password,  setting.Protocol, setting.Port,  setting.Timeout);
                             PelnetiaLogger.LogTrace(string.Format("Resolved network resource id for Storage System : {0} is : {1}", setting.Name, param.ToString()), null, null);
                             // Constructing the connection is the actual check. If it throws, the
                             // catch blocks below record this setting as failed.
