@@ -133,9 +133,9 @@ namespace SnapDrive.Client.PSModule
                     WriteDebug("Webservice Mode. The Webservice API will be invoked");
                     // Remote mode uses port 808. The response is cast to the v1 disconnect
                     // response type.
-                    using (SDSnapshot_v1_1Proxy proxy = (SDSnapshot_v1_1Proxy)SdProxyFactory.GetSdSnapshotProxy(Host, 808))
+                    using (SDSnapshot_v1_1Proxy proxy = SdProxyFactory.GetSdSnapshotProxy(Host, 808))
                     {
-                        wsResponse = (SDSnapshotDisconnectResponse1)proxy.SDSnapshotDisconnect(disconnectRequest);
+                        wsResponse = proxy.SDSnapshotDisconnect(disconnectRequest);
                     }
                 }
 

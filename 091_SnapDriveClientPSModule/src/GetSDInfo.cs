@@ -117,7 +117,7 @@ namespace SnapDrive.Client.PSModule
                 // The channel is disposed as soon as the single call returns.
                 using (SdChannel<SDAdminChannel> channel = SdProxyFactory.GetSDAdminInfoProxy(Host, 808))
                 {
-                    getResponse = ((SDAdmin)channel.Proxy).SDAdminGetWebServicesInfo(sDAdminGetWebServicesInfoRequest);
+                    getResponse = channel.Proxy.SDAdminGetWebServicesInfo(sDAdminGetWebServicesInfoRequest);
                 }
             }
             WriteGetResponse(getResponse);

@@ -178,7 +178,7 @@ namespace SnapDrive.Client.PSModule
                 OperationState state = new OperationState(OpState.Failed, null);
 
                 // Top-level success still requires checking each relationship's own Result.
-                if ((null != response) && (null != response.Message) && (response.Message.SDError == (Int32)Result.CommandSucceeded))
+                if ((null != response) && (null != response.Message) && (response.Message.SDError == Result.CommandSucceeded))
                 {
                     // With no rules the method returns before writing any status string, so
                     // callers get no output at all.
@@ -195,7 +195,7 @@ namespace SnapDrive.Client.PSModule
                         // the rule check.
                         if ((null != relationshipPolicyRuleInfo) 
                             && (null != relationshipPolicyRuleInfo.Result)
-                            && (relationshipPolicyRuleInfo.Result.SDError != (Int32)Result.CommandSucceeded))
+                            && (relationshipPolicyRuleInfo.Result.SDError != Result.CommandSucceeded))
                         {
                             flag = false;
                             if (!String.IsNullOrEmpty(relationshipPolicyRuleInfo.Result.Message))
@@ -224,7 +224,7 @@ namespace SnapDrive.Client.PSModule
                     // error code produces an error record.
                     flag = false;
                     bOperationSuccess = false;
-                    if ((null != response) && (null != response.Message) && (response.Message.SDError != (Int32)Result.CommandSucceeded))
+                    if ((null != response) && (null != response.Message) && (response.Message.SDError != Result.CommandSucceeded))
                     {
                         WriteError(new ErrorRecord(new Exception(SDResources.GET_SNAPMIRROR_POLICYRULES_FAILED),
                                                             string.Format(SDResources.GET_SNAPMIRROR_POLICYRULE_FAILED, response.Message.Message), ErrorCategory.NotSpecified, this));

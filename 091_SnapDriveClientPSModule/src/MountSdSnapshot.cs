@@ -234,9 +234,9 @@ namespace SnapDrive.Client.PSModule
                 else
                 {
                     WriteDebug("Webservice Mode. The Webservice API will be invoked");
-                    using (SDSnapshot_v1_1Proxy proxy = (SDSnapshot_v1_1Proxy)SdProxyFactory.GetSdSnapshotProxy(Host, 808))
+                    using (SDSnapshot_v1_1Proxy proxy = SdProxyFactory.GetSdSnapshotProxy(Host, 808))
                     {
-                        wsResponse = (SDSnapshotConnectResponse1)proxy.SDSnapshotConnect(connectRequest);
+                        wsResponse = proxy.SDSnapshotConnect(connectRequest);
                     }
                 }
 

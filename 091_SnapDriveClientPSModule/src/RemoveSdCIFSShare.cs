@@ -132,7 +132,7 @@ namespace SnapDrive.Client.PSModule
                     }
 
                     // Only the overall Result is checked. No per-share outcome is reported.
-                    if (response.Result.SDError != (Int32)Result.CommandSucceeded)
+                    if (response.Result.SDError != Result.CommandSucceeded)
                     {
                         bOperationSuccess = false;
                         WriteError(new ErrorRecord(new Exception(response.Result.Message), response.Result.SDError.ToString(), ErrorCategory.NotSpecified, this));

@@ -237,7 +237,7 @@ namespace SnapDrive.Client.PSModule
 
                     // Top-level success here still allows individual relationship results to fail.
                     // Those are checked below.
-                    if ((null != response) && (null != response.Message) && (response.Message.SDError == (Int32)Result.CommandSucceeded))
+                    if ((null != response) && (null != response.Message) && (response.Message.SDError == Result.CommandSucceeded))
                     {
                         // A null result list means success with nothing to report. The method
                         // returns without writing a status string, and the finally block still
@@ -255,7 +255,7 @@ namespace SnapDrive.Client.PSModule
                             // state.Details keeps only the message of the last failed entry.
                             if ((null != relationshipPolicyRuleResult)
                                 && (null != relationshipPolicyRuleResult.Result)
-                                && (relationshipPolicyRuleResult.Result.SDError != (Int32)Result.CommandSucceeded))
+                                && (relationshipPolicyRuleResult.Result.SDError != Result.CommandSucceeded))
                             {
                                 flag = false;
                                 if (!String.IsNullOrEmpty(relationshipPolicyRuleResult.Result.Message))
@@ -273,7 +273,7 @@ namespace SnapDrive.Client.PSModule
                         // An error record is written only when an error code is present.
                         flag = false;
                         bOperationSuccess = false;
-                        if ((null != response) && (null != response.Message) && (response.Message.SDError != (Int32)Result.CommandSucceeded))
+                        if ((null != response) && (null != response.Message) && (response.Message.SDError != Result.CommandSucceeded))
                         {
                             WriteError(new ErrorRecord(new Exception(SDResources.REMOVE_SNAPMIRROR_POLICYRULE_FAILED),
                                                                 string.Format(SDResources.REMOVE_SNAPMIRROR_POLICYRULE_FAILED_DETAILS, response.Message.Message), ErrorCategory.NotSpecified, this));

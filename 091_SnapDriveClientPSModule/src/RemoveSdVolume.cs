@@ -121,7 +121,7 @@ namespace SnapDrive.Client.PSModule
 
                     // Only the overall Result code decides success; the message text is passed on
                     // unchanged as the error.
-                    if (response.Result.SDError != (Int32)Result.CommandSucceeded)
+                    if (response.Result.SDError != Result.CommandSucceeded)
                     {
                         bOperationSuccess = false;
                         WriteError(new ErrorRecord(new Exception(response.Result.Message), response.Result.SDError.ToString(), ErrorCategory.NotSpecified, this));

@@ -206,7 +206,7 @@ namespace SnapDrive.Client.PSModule
                     if (snapResponse != null)
                     {
                         // A result with no message counts as success.
-                        if (snapResponse.Message == null || snapResponse.Message.SDError == (int)SDErrors.Success)
+                        if (snapResponse.Message == null || snapResponse.Message.SDError == SDErrors.Success)
                         {
                             WriteObject(snapResponse.Snapshot);
                         }
@@ -216,8 +216,8 @@ namespace SnapDrive.Client.PSModule
                             // The failure message and error target cast the access point to
                             // SDStorageResource; a result located only by storage system and
                             // volume carries no access point.
-                            string errMsg = string.Format(SDResources.RENAMESD_RENAMEOPER_65, Convert.ToString((SDStorageResource)snapResponse.Snapshot.AccessPoint), snapResponse.Message.Message);
-                            WriteError(new ErrorRecord(new Exception(errMsg), errMsg, ErrorCategory.InvalidResult, ((SDStorageResource)snapResponse.Snapshot.AccessPoint)));
+                            string errMsg = string.Format(SDResources.RENAMESD_RENAMEOPER_65, Convert.ToString(snapResponse.Snapshot.AccessPoint), snapResponse.Message.Message);
+                            WriteError(new ErrorRecord(new Exception(errMsg), errMsg, ErrorCategory.InvalidResult, snapResponse.Snapshot.AccessPoint));
                         }
                     }
                 }

@@ -247,7 +247,7 @@ namespace SnapDrive.Client.PSModule
                 {
                     if (response.Message != null)
                     {
-                        if (response.Message.SDError == (int)SDErrors.Success)
+                        if (response.Message.SDError == SDErrors.Success)
                         {
                             opstate.Details = SDResources.RESTORES_THERESTORE_75;
                         }

@@ -90,7 +90,7 @@ namespace SnapDrive.Client.PSModule
                     // channel is disposed as soon as the single call returns.
                     using (SdChannel<SDSnapshot_v1_1Channel> proxy = SdProxyFactory.GetSnapshotProxy(Host, 808, "net.tcp://{0}:{1}/SnapDrive/Snapshot"))
                     {
-                        snapAttrResponse = ((SDSnapshot_v1_1)proxy.Proxy).SDSnapshotSetAttributes(snapAttrRequest);
+                        snapAttrResponse = proxy.Proxy.SDSnapshotSetAttributes(snapAttrRequest);
                     }
                 }
 

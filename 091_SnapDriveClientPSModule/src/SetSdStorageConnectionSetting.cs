@@ -208,8 +208,8 @@ namespace SnapDrive.Client.PSModule
         {
             // An unset port reads as 0. Callers use the port field, not this getter, to tell "not
             // set" apart from an explicit value.
-            get { return this.port.HasValue ? (ushort)this.port.Value : (ushort)0; }
-            set { this.port = (ushort)value; }
+            get { return this.port.HasValue ? this.port.Value : (ushort)0; }
+            set { this.port = value; }
         }
 
         /// <summary>

@@ -137,7 +137,7 @@ namespace SnapDrive.Client.PSModule
 
             // SDError is cast through int so the raw code maps onto SDAPIErrors to look up a
             // readable status.
-            SDAPIErrors OverallSDError = (SDAPIErrors)(int)overallResult.SDError;
+            SDAPIErrors OverallSDError = (SDAPIErrors)overallResult.SDError;
             string overallStatus = OverallSDError.GetSDErrorCodeMessage();
             string overallMsg = string.IsNullOrEmpty(overallResult.Message)
                 ? SDResources.STORAGEC_MISSINGRES_118 : overallResult.Message;
@@ -185,7 +185,7 @@ namespace SnapDrive.Client.PSModule
 
                 settingNameOrNetId = resultSetting.StorageConnectionSetting.GetStorageSystemNameDescription();
 
-                SDAPIErrors settingSDError = (SDAPIErrors)(int)resultSetting.Result.SDError;
+                SDAPIErrors settingSDError = (SDAPIErrors)resultSetting.Result.SDError;
 
                 if (string.IsNullOrEmpty(resultSetting.Result.Message))
                 {
