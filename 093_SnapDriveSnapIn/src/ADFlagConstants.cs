@@ -11,31 +11,31 @@ namespace SnapDriveSnapIn
     public class ADFlagConstants
     {
         // DsGetObjectPicker Downlevel filter flags as defined in objsel.h
-        public const uint DSOP_DOWNLEVEL_FILTER_USERS = (uint)0x80000001;
+        public const uint DSOP_DOWNLEVEL_FILTER_USERS = 0x80000001;
         /// <summary>
         /// Every downlevel filter value carries the 0x80000000 bit plus one distinct lower bit, so
         /// combining them keeps that bit once. For example, USERS | LOCAL_GROUPS gives 0x80000003.
         /// </summary>
-        public const uint DSOP_DOWNLEVEL_FILTER_LOCAL_GROUPS = (uint)0x80000002;
-        public const uint DSOP_DOWNLEVEL_FILTER_GLOBAL_GROUPS = (uint)0x80000004;
-        public const uint DSOP_DOWNLEVEL_FILTER_COMPUTERS = (uint)0x80000008;
-        public const uint DSOP_DOWNLEVEL_FILTER_WORLD = (uint)0x80000010;
-        public const uint DSOP_DOWNLEVEL_FILTER_AUTHENTICATED_USER = (uint)0x80000020;
-        public const uint DSOP_DOWNLEVEL_FILTER_ANONYMOUS = (uint)0x80000040;
-        public const uint DSOP_DOWNLEVEL_FILTER_BATCH = (uint)0x80000080;
-        public const uint DSOP_DOWNLEVEL_FILTER_CREATOR_OWNER = (uint)0x80000100;
-        public const uint DSOP_DOWNLEVEL_FILTER_CREATOR_GROUP = (uint)0x80000200;
-        public const uint DSOP_DOWNLEVEL_FILTER_DIALUP = (uint)0x80000400;
-        public const uint DSOP_DOWNLEVEL_FILTER_INTERACTIVE = (uint)0x80000800;
-        public const uint DSOP_DOWNLEVEL_FILTER_NETWORK = (uint)0x80001000;
-        public const uint DSOP_DOWNLEVEL_FILTER_SERVICE = (uint)0x80002000;
-        public const uint DSOP_DOWNLEVEL_FILTER_SYSTEM = (uint)0x80004000;
-        public const uint DSOP_DOWNLEVEL_FILTER_EXCLUDE_BUILTIN_GROUPS = (uint)0x80008000;
-        public const uint DSOP_DOWNLEVEL_FILTER_TERMINAL_SERVER = (uint)0x80010000;
-        public const uint DSOP_DOWNLEVEL_FILTER_ALL_WELLKNOWN_SIDS = (uint)0x80020000;
-        public const uint DSOP_DOWNLEVEL_FILTER_LOCAL_SERVICE = (uint)0x80040000;
-        public const uint DSOP_DOWNLEVEL_FILTER_NETWORK_SERVICE = (uint)0x80080000;
-        public const uint DSOP_DOWNLEVEL_FILTER_REMOTE_LOGON = (uint)0x80100000;
+        public const uint DSOP_DOWNLEVEL_FILTER_LOCAL_GROUPS = 0x80000002;
+        public const uint DSOP_DOWNLEVEL_FILTER_GLOBAL_GROUPS = 0x80000004;
+        public const uint DSOP_DOWNLEVEL_FILTER_COMPUTERS = 0x80000008;
+        public const uint DSOP_DOWNLEVEL_FILTER_WORLD = 0x80000010;
+        public const uint DSOP_DOWNLEVEL_FILTER_AUTHENTICATED_USER = 0x80000020;
+        public const uint DSOP_DOWNLEVEL_FILTER_ANONYMOUS = 0x80000040;
+        public const uint DSOP_DOWNLEVEL_FILTER_BATCH = 0x80000080;
+        public const uint DSOP_DOWNLEVEL_FILTER_CREATOR_OWNER = 0x80000100;
+        public const uint DSOP_DOWNLEVEL_FILTER_CREATOR_GROUP = 0x80000200;
+        public const uint DSOP_DOWNLEVEL_FILTER_DIALUP = 0x80000400;
+        public const uint DSOP_DOWNLEVEL_FILTER_INTERACTIVE = 0x80000800;
+        public const uint DSOP_DOWNLEVEL_FILTER_NETWORK = 0x80001000;
+        public const uint DSOP_DOWNLEVEL_FILTER_SERVICE = 0x80002000;
+        public const uint DSOP_DOWNLEVEL_FILTER_SYSTEM = 0x80004000;
+        public const uint DSOP_DOWNLEVEL_FILTER_EXCLUDE_BUILTIN_GROUPS = 0x80008000;
+        public const uint DSOP_DOWNLEVEL_FILTER_TERMINAL_SERVER = 0x80010000;
+        public const uint DSOP_DOWNLEVEL_FILTER_ALL_WELLKNOWN_SIDS = 0x80020000;
+        public const uint DSOP_DOWNLEVEL_FILTER_LOCAL_SERVICE = 0x80040000;
+        public const uint DSOP_DOWNLEVEL_FILTER_NETWORK_SERVICE = 0x80080000;
+        public const uint DSOP_DOWNLEVEL_FILTER_REMOTE_LOGON = 0x80100000;
 
         // DSOP_FILTER_FLAGS, as defined in objsel.h
         public enum DSOP_FILTER : int

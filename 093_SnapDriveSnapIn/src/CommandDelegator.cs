@@ -128,7 +128,7 @@ namespace SnapDriveSnapIn
                         try
                         {
                             SDManagedInterfaces.IiSCSIManagementService client =
-                                SDManagedInterfaces.IISCSIFabricServiceFactory.CreateInstance(server).channel as SDManagedInterfaces.IiSCSIManagementService;
+                                SDManagedInterfaces.IISCSIFabricServiceFactory.CreateInstance(server).channel;
                             client.DisconnectTarget(server.HostName, sdConnectediSCSItarget.name);
                         }
                         catch (Exception ex)
@@ -239,7 +239,7 @@ namespace SnapDriveSnapIn
                                     try
                                     {
                                         SDManagedInterfaces.IiSCSIManagementService client =
-                                            SDManagedInterfaces.IISCSIFabricServiceFactory.CreateInstance(server).channel as SDManagedInterfaces.IiSCSIManagementService;
+                                            SDManagedInterfaces.IISCSIFabricServiceFactory.CreateInstance(server).channel;
                                         // The session object given to the constructor is sent, not
                                         // the list entry that matched.
                                         client.TerminateSession(server.HostName, iSCSISession);
@@ -331,7 +331,7 @@ namespace SnapDriveSnapIn
                     if (operation.snapShotNodeType == eSnapShotNodeType.e_SecondarySnapshots)
                     {
                         SDManagedInterfaces.ISnapVaultManagementService client =
-                            SDManagedInterfaces.SnapVaultClientFactory.CreateInstance(server).channel as SDManagedInterfaces.ISnapVaultManagementService;
+                            SDManagedInterfaces.SnapVaultClientFactory.CreateInstance(server).channel;
                         // If CheckSDResult throws, the true result below is skipped and the catch
                         // reports the error.
                         SDManagedInterfaces.SDResult.CheckSDResult(client.DeleteSecondarySnapshot(operation.VirtualDiskInfo.szVolumeName, operation.SnapName));
@@ -339,7 +339,7 @@ namespace SnapDriveSnapIn
                     else
                     {
                         SDManagedInterfaces.ISnapShotManagementService client =
-                            SDManagedInterfaces.SnapShotClientFactory.CreateInstance(server).channel as SDManagedInterfaces.ISnapShotManagementService;
+                            SDManagedInterfaces.SnapShotClientFactory.CreateInstance(server).channel;
                         SDManagedInterfaces.SDResult.CheckSDResult(client.DeleteSnapShot(
                             operation.VirtualDiskInfo.szVolumeName, operation.SnapName, out bBusy));
                     }
@@ -439,14 +439,14 @@ namespace SnapDriveSnapIn
                     if (operation.snapShotNodeType == eSnapShotNodeType.e_SecondarySnapshots)
                     {
                         SDManagedInterfaces.ISnapVaultManagementService client =
-                            SDManagedInterfaces.SnapVaultClientFactory.CreateInstance(server).channel as SDManagedInterfaces.ISnapVaultManagementService;
+                            SDManagedInterfaces.SnapVaultClientFactory.CreateInstance(server).channel;
                         SDManagedInterfaces.SDResult.CheckSDResult(client.RenameSecondarySnapshot(
                             operation.VirtualDiskInfo.szVolumeName, operation.SnapName, operation.SnapNewName));
                     }
                     else
                     {
                         SDManagedInterfaces.ISnapShotManagementService client =
-                            SDManagedInterfaces.SnapShotClientFactory.CreateInstance(server).channel as SDManagedInterfaces.ISnapShotManagementService;
+                            SDManagedInterfaces.SnapShotClientFactory.CreateInstance(server).channel;
                         SDManagedInterfaces.SDResult.CheckSDResult(client.RenameSnapShot(
                             operation.VirtualDiskInfo.szVolumeName, operation.SnapName, operation.SnapNewName));
                     }

@@ -170,7 +170,7 @@ namespace SnapDriveSnapIn
 
                 try
                 {
-                    IiSCSIManagementService scsiService = (IiSCSIManagementService)IISCSIFabricServiceFactory.CreateInstance(this.Wizard.sdServer).channel;
+                    IiSCSIManagementService scsiService = IISCSIFabricServiceFactory.CreateInstance(this.Wizard.sdServer).channel;
                     scsiService.EnumerateFilerTargets(filerName, out filerTargetList);
                 }
                 catch (Exception ex)
@@ -183,7 +183,7 @@ namespace SnapDriveSnapIn
 
                 try
                 {
-                    IiSCSIManagementService scsiService = (IiSCSIManagementService)IISCSIFabricServiceFactory.CreateInstance(this.Wizard.sdServer).channel;
+                    IiSCSIManagementService scsiService = IISCSIFabricServiceFactory.CreateInstance(this.Wizard.sdServer).channel;
                     scsiService.EnumerateConnectedTargets(sMachineName, out machineSessionList);
                 }
                 catch (Exception ex)
@@ -213,7 +213,7 @@ namespace SnapDriveSnapIn
                                 if (machineSessionList[j].sessions.Count == 0)
                                     throw new Exception(SDResourceAccessor.GetString(MessageConstants.IDS_RECONNET_MS_ISCSI_TARGET));
 
-                                if (((int)machineSessionList[j].info_specified_flags & (int)SD_TARGET_INFO_SPECIFIED.SDTarget_INFO_SPECIFIED_PORTAL_TAGS) != 0)
+                                if ((machineSessionList[j].info_specified_flags & (int)SD_TARGET_INFO_SPECIFIED.SDTarget_INFO_SPECIFIED_PORTAL_TAGS) != 0)
                                 {
                                     for (int p = 0; p < filerTargetList[i].portals.Count && (isConnected == false); p++)
                                     {
@@ -475,9 +475,9 @@ namespace SnapDriveSnapIn
                 if (diskWizardType == DiskWizardType.CreateDisk)
                 {
                     if (this.diskCreateInfo.vdcreateInfo.bSnapSched ||
-                        (this.diskCreateInfo.vdcreateInfo.dwCreateUnicode == (uint)0) ||
-                        (this.diskCreateInfo.vdcreateInfo.dwConvertUnicode == (uint)0) ||
-                        (this.diskCreateInfo.vdcreateInfo.dwNosnapdir == (uint)1))
+                        (this.diskCreateInfo.vdcreateInfo.dwCreateUnicode == 0) ||
+                        (this.diskCreateInfo.vdcreateInfo.dwConvertUnicode == 0) ||
+                        (this.diskCreateInfo.vdcreateInfo.dwNosnapdir == 1))
                     {
                         szStepName = CreateDiskWizard.szCreateDiskSnapSchedPage;
                     }
@@ -734,7 +734,7 @@ namespace SnapDriveSnapIn
                 return(false);
             }
 
-            String szIntiator = ((object)item.Value).ToString();
+            String szIntiator = item.Value.ToString();
             hiList.InitiatorInfoDictionary[szIntiator].bIsSelected = false;
             ChangeInitiatorsView(szNode);
             return (true);
@@ -787,7 +787,7 @@ namespace SnapDriveSnapIn
                     }
                 }
 
-                String szIntiator = ((object)item.Value).ToString();
+                String szIntiator = item.Value.ToString();
                 if (hiList.InitiatorInfoDictionary[szIntiator].initiator.initiatorType == M_EInitiatorType.eInitiatorType_ISCSI)
                 {
                     if (ConnectMSiSCSIInitiatorToTarget(GetSelectedNode()) == false)

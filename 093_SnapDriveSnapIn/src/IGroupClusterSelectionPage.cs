@@ -232,7 +232,7 @@ namespace SnapDriveSnapIn
                     Cursor.Current = Cursors.WaitCursor;
                     try
                     {
-                        ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(szFilerName, out this.iGroupInfoList, false);
+                        SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel.GetFilerIGroups(szFilerName, out this.iGroupInfoList, false);
                     }
                     catch (Exception ex)
                     {
@@ -1011,7 +1011,7 @@ namespace SnapDriveSnapIn
                 Cursor.Current = Cursors.WaitCursor;
                 try
                 {
-                    ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(filerName, out manageIgrp_wizard.iGroupInfoHolder.iGroupList, false);
+                    SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel.GetFilerIGroups(filerName, out manageIgrp_wizard.iGroupInfoHolder.iGroupList, false);
                 }
                 catch (Exception ex)
                 {
@@ -1044,7 +1044,7 @@ namespace SnapDriveSnapIn
                 
                 try
                 {
-                    ((SDManagedInterfaces.IiGroupManagementService)SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel).GetFilerIGroups(filerName, out this.iGroupInfoList, false);
+                    SDManagedInterfaces.iGroupManagementClientFactory.CreateInstance(Wizard.SDServer).channel.GetFilerIGroups(filerName, out this.iGroupInfoList, false);
                 }
                 catch (Exception ex)
                 {

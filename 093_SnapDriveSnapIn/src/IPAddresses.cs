@@ -9,10 +9,10 @@ namespace SnapDriveSnapIn
         {
             long o4, o3, o2, o1;
 
-            o4 = (long)(ipAddress & 0xff);
-            o3 = (long)((ipAddress >> 8) & 0xff);
-            o2 = (long)((ipAddress >> 16) & 0xff);
-            o1 = (long)((ipAddress >> 24) & 0xff);
+            o4 = ipAddress & 0xff;
+            o3 = (ipAddress >> 8) & 0xff;
+            o2 = (ipAddress >> 16) & 0xff;
+            o1 = (ipAddress >> 24) & 0xff;
 
             return o4.ToString() + "." + o3.ToString() + "." + o2.ToString() + "." + o1.ToString();            
         }

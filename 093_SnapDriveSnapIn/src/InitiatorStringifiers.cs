@@ -23,9 +23,9 @@ namespace SnapDriveSnapIn
 			switch(initiator.initiatorType)
 			{
 				case M_EInitiatorType.eInitiatorType_FCP:
-					return (string)initiator.fcpInitiator.initiatorPortName;
+					return initiator.fcpInitiator.initiatorPortName;
 				case M_EInitiatorType.eInitiatorType_ISCSI:
-					return (string)initiator.iscsiInitiator.nodeName;
+					return initiator.iscsiInitiator.nodeName;
 			}
 			return null;
 		}

@@ -240,13 +240,13 @@ private void actionRestoreSnapShot_Triggered(object sender, ActionEventArgs e)
 /// </summary>
 private void AddSnapShotActionItems(eSnapShotNodeType data)
 {
-    ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Clear();
-    ((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName = SnapData2String.ToString(data);
-    ((Microsoft.ManagementConsole.View)parentview).SelectionData.Update(((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName, false, null, null);
-    ((Microsoft.ManagementConsole.View)parentview).SelectionData.EnabledStandardVerbs = StandardVerbs.Refresh;
+    parentview.SelectionData.ActionsPaneItems.Clear();
+    parentview.SelectionData.DisplayName = SnapData2String.ToString(data);
+    parentview.SelectionData.Update(parentview.SelectionData.DisplayName, false, null, null);
+    parentview.SelectionData.EnabledStandardVerbs = StandardVerbs.Refresh;
 
     string topic = String.Format("{0}::/{1}", HelpConstants.GetHelpPathName(), HelpConstants.IDS_SNAPSHOT_BASE_TOPIC);
-    ((Microsoft.ManagementConsole.View)parentview).SelectionData.HelpTopic = topic;
+    parentview.SelectionData.HelpTopic = topic;
 
     // Create is offered only for primary or regular snapshots; other snapshot type nodes
     // get refresh only.
@@ -266,7 +266,7 @@ private void AddSnapShotActionItems(eSnapShotNodeType data)
 
         Microsoft.ManagementConsole.Action a = new Microsoft.ManagementConsole.Action("Create Snapshot...", "Create Snapshot...");
         a.ImageIndex = 64;
-        ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Add(a);
+        parentview.SelectionData.ActionsPaneItems.Add(a);
         a.Enabled = (scopeNode.IsBusy()) ? false : true;
         a.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionCreateSnapShot_Triggered);
     }
@@ -280,10 +280,10 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
     if (snapinfo == null)  // Must be Dummy tag object
     {
         title = "Name: " + selectionName;
-        ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Clear();
-        ((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName = title;
-        ((Microsoft.ManagementConsole.View)parentview).SelectionData.Update(((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName, false, null, null);
-        ((Microsoft.ManagementConsole.View)parentview).SelectionData.EnabledStandardVerbs = StandardVerbs.None;
+        parentview.SelectionData.ActionsPaneItems.Clear();
+        parentview.SelectionData.DisplayName = title;
+        parentview.SelectionData.Update(parentview.SelectionData.DisplayName, false, null, null);
+        parentview.SelectionData.EnabledStandardVerbs = StandardVerbs.None;
         // This returns before the popup menu is cleared, so the popup keeps the items built for
         // the previous selection.
         return;
@@ -300,10 +300,10 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
     }
 
     title = "Name: " + selectionName;
-    ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Clear();
-    ((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName = title;
-    ((Microsoft.ManagementConsole.View)parentview).SelectionData.Update(((Microsoft.ManagementConsole.View)parentview).SelectionData.DisplayName, false, null, null);
-    ((Microsoft.ManagementConsole.View)parentview).SelectionData.EnabledStandardVerbs = StandardVerbs.None;
+    parentview.SelectionData.ActionsPaneItems.Clear();
+    parentview.SelectionData.DisplayName = title;
+    parentview.SelectionData.Update(parentview.SelectionData.DisplayName, false, null, null);
+    parentview.SelectionData.EnabledStandardVerbs = StandardVerbs.None;
 
     // Cleared whether or not any items follow.
     DiskBarManager.Items.Clear();
@@ -318,7 +318,7 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
             // Restore disk
             Microsoft.ManagementConsole.Action action = new Microsoft.ManagementConsole.Action("Restore Disk...", "Restore Disk...");
             action.ImageIndex = 88;
-            ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Add(action);
+            parentview.SelectionData.ActionsPaneItems.Add(action);
             action.Enabled = (scopeNode.IsBusy()) ? false : true;
             action.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionRestoreSnapShot_Triggered);
 
@@ -334,7 +334,7 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
         // Rename
         Microsoft.ManagementConsole.Action action2 = new Microsoft.ManagementConsole.Action("Rename...", "Rename...");
         action2.ImageIndex = 72;
-        ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Add(action2);
+        parentview.SelectionData.ActionsPaneItems.Add(action2);
         action2.Enabled = (scopeNode.IsBusy()) ? false : true;
         action2.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionRenameSnapShot_Triggered);
 
@@ -348,7 +348,7 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
         // Delete
         Microsoft.ManagementConsole.Action action3 = new Microsoft.ManagementConsole.Action("Delete...", "Delete...");
         action3.ImageIndex = 79;
-        ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Add(action3);
+        parentview.SelectionData.ActionsPaneItems.Add(action3);
         action3.Enabled = (scopeNode.IsBusy()) ? false : true;
         action3.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionDeleteSnapShot_Triggered);
 
@@ -366,7 +366,7 @@ private void AddSnapShotListActionItems(string selectionName, SnapSVCStat3 snapi
             // Update SV Backups
             Microsoft.ManagementConsole.Action action4 = new Microsoft.ManagementConsole.Action("SnapVault Update", "SnapVault Update");
             action4.ImageIndex = 94;
-            ((Microsoft.ManagementConsole.View)parentview).SelectionData.ActionsPaneItems.Add(action4);
+            parentview.SelectionData.ActionsPaneItems.Add(action4);
             action4.Enabled = (scopeNode.IsBusy()) ? false : true;
             action4.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionSnapVaultUpdate_Triggered);
 
@@ -452,7 +452,7 @@ public void RefreshStart()
         scopeNode.server.Lunlist.Clear();
     }
     LunCountLabel.Visible = false;
-    ((Microsoft.ManagementConsole.View)parentview).SelectionData.Clear();
+    parentview.SelectionData.Clear();
     PopulateControls(scopeNode.server.Lunlist);
     DiskListGroup.Enabled = false;
     // An empty string selects the marquee progress display.

@@ -48,36 +48,36 @@ namespace SnapDriveSnapIn
             // this class sets icons by position (41, 42, 57, 58), so inserting, removing or
             // reordering any entry shifts those positions.
             SmallImageList.Images.AddStrip(bitmap);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("ConnectToExistingVirtualDisk"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("diskcreate"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("InconsistentSnapShot"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("space_reclaimer"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("DedicatedLUN"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("ClusteredLUN"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("MirrorDedicatedLUN"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("MirrorClusteredLUN"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("ReadWriteDiskInSnapShot"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("DiskInSnapShot"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("SnapShotWait"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("CreateVirtualDisk"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("ExpandVirtualDisk"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("DeleteVirtualDisk"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("DisconnectVirtualDisk"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("ForceDiscconect"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("updatesnapmirror"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("AddRemoveVolumeMountPoints"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("MapOrRemoveInitiator"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("StartSpaceReclaiming"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("StopSpaceReclaiming"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("CreateTheSnapShot"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("RestoreSnapShot"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("RenameTheSnapShot"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("DeleteSnapShot"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("VirtualDiskWait"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("VirtualDiskFail"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("updatesnapvault"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("BootLUN"), clr);
-            SmallImageList.Images.Add((Image)SDResourceAccessor.GetBitmap("DiskInSnapShot_Fail"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("ConnectToExistingVirtualDisk"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("diskcreate"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("InconsistentSnapShot"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("space_reclaimer"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("DedicatedLUN"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("ClusteredLUN"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("MirrorDedicatedLUN"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("MirrorClusteredLUN"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("ReadWriteDiskInSnapShot"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("DiskInSnapShot"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("SnapShotWait"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("CreateVirtualDisk"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("ExpandVirtualDisk"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("DeleteVirtualDisk"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("DisconnectVirtualDisk"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("ForceDiscconect"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("updatesnapmirror"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("AddRemoveVolumeMountPoints"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("MapOrRemoveInitiator"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("StartSpaceReclaiming"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("StopSpaceReclaiming"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("CreateTheSnapShot"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("RestoreSnapShot"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("RenameTheSnapShot"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("DeleteSnapShot"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("VirtualDiskWait"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("VirtualDiskFail"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("updatesnapvault"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("BootLUN"), clr);
+            SmallImageList.Images.Add(SDResourceAccessor.GetBitmap("DiskInSnapShot_Fail"), clr);
 
             // The tab page image is not drawn through SmallImageList, so it gets its own
             // transparency key.

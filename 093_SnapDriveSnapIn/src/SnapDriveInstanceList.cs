@@ -33,7 +33,7 @@ namespace SnapDriveSnapIn
                 // unknown server gives null, and a null name throws.
                 if (snapDriveInstanceList.ContainsKey(serverName) == true)
                 {
-                    instance = (SnapDriveInstanceNode)snapDriveInstanceList[serverName];
+                    instance = snapDriveInstanceList[serverName];
                 }
             }
             catch (Exception e)

@@ -414,15 +414,15 @@ namespace SnapDriveSnapIn
             // action-menu images.
             Color transparentcolor = Color.FromArgb(0, 128, 128);
             
-            Bitmap imagebitmap = (Bitmap)SDManagedResources.SDResourceAccessor.GetBitmap("SnapDriveServerLogo_32");
+            Bitmap imagebitmap = SDManagedResources.SDResourceAccessor.GetBitmap("SnapDriveServerLogo_32");
             imagebitmap.MakeTransparent(transparentcolor);
-            this.pictureEdit1.Image = (Image)imagebitmap;
+            this.pictureEdit1.Image = imagebitmap;
             parentview = (SnapShotView)parentSelectionFormView;
             scopeNode = parentview.ScopeNode as SnapShotNode;
 
          
             
-            Bitmap snapplansbmp = (Bitmap)SDManagedResources.SDResourceAccessor.GetBitmap("vda_16");
+            Bitmap snapplansbmp = SDManagedResources.SDResourceAccessor.GetBitmap("vda_16");
             List<MountInfo> mountpoints = this.scopeNode.parent.virtualDisk.MountInfoBuffer;
             if (mountpoints.Count > 0)
             {
@@ -482,9 +482,9 @@ namespace SnapDriveSnapIn
             // appended after them or the indices shift.
             images.AddImageStrip(snapplansbmp);            
             this.images.AddImage(SDManagedResources.SDResourceAccessor.GetImage("InconsistentSnapShot"));            
-            this.images.AddImage((Bitmap)SDManagedResources.SDResourceAccessor.GetBitmap("SnapShotWait"));
-            this.images.AddImage((Bitmap)SDManagedResources.SDResourceAccessor.GetBitmap("DiskInSnapShot"));
-            this.images.AddImage((Bitmap)SDManagedResources.SDResourceAccessor.GetBitmap("VirtualDiskFail"));
+            this.images.AddImage(SDManagedResources.SDResourceAccessor.GetBitmap("SnapShotWait"));
+            this.images.AddImage(SDManagedResources.SDResourceAccessor.GetBitmap("DiskInSnapShot"));
+            this.images.AddImage(SDManagedResources.SDResourceAccessor.GetBitmap("VirtualDiskFail"));
             imageCombo.SmallImages = this.images;
 
             snapListView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(snapListView_FocusedRowChanged);
@@ -498,10 +498,10 @@ namespace SnapDriveSnapIn
 
             // Order must match the BarButtonItem ImageIndex values 0 to 3 set in
             // AddSnapItemActionItems: restore, rename, delete, vault update.
-            this.SmallImageList.Images.Add((Bitmap)SDManagedResources.SDResourceAccessor.GetBitmap("RestoreSnapShot"), transparentcolor);            
-            this.SmallImageList.Images.Add((Bitmap)SDManagedResources.SDResourceAccessor.GetBitmap("RenameTheSnapShot"), transparentcolor);
-            this.SmallImageList.Images.Add((Bitmap)SDManagedResources.SDResourceAccessor.GetBitmap("DeleteSnapShot"), transparentcolor);
-            this.SmallImageList.Images.Add((Bitmap)SDManagedResources.SDResourceAccessor.GetBitmap("updatesnapvault"), transparentcolor);
+            this.SmallImageList.Images.Add(SDManagedResources.SDResourceAccessor.GetBitmap("RestoreSnapShot"), transparentcolor);            
+            this.SmallImageList.Images.Add(SDManagedResources.SDResourceAccessor.GetBitmap("RenameTheSnapShot"), transparentcolor);
+            this.SmallImageList.Images.Add(SDManagedResources.SDResourceAccessor.GetBitmap("DeleteSnapShot"), transparentcolor);
+            this.SmallImageList.Images.Add(SDManagedResources.SDResourceAccessor.GetBitmap("updatesnapvault"), transparentcolor);
 
             this.ProgressBarCtrl.Visible = false;
             this.ProgressBarCtrl.Hide();

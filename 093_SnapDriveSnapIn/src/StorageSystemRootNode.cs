@@ -98,7 +98,7 @@ namespace SnapDriveSnapIn
                 Microsoft.ManagementConsole.Action action = new Microsoft.ManagementConsole.Action("Add Storage System", "Add Storage System");
                 action.ImageIndex = 54;
                 action.Triggered += new Microsoft.ManagementConsole.Action.ActionEventHandler(actionAddStorageSystem_Triggered);
-                this.ActionsPaneItems.Add(action as ActionsPaneItem);
+                this.ActionsPaneItems.Add(action);
             }
         }
 

@@ -206,8 +206,8 @@ namespace SnapDriveSnapIn
 
                 // CheckSDResult turns a failing result into an exception, so the progress form is
                 // only closed here on success.
-                SDResult.CheckSDResult(((SDManagedInterfaces.ISnapVaultManagementService)
-                        SnapVaultClientFactory.CreateInstance(svr).channel).SnapVaultArchive(inBkpSet,
+                SDResult.CheckSDResult(
+                        SnapVaultClientFactory.CreateInstance(svr).channel.SnapVaultArchive(inBkpSet,
                                                                             operation.SnapName, true));
 				
                 snapDriveInstanceNode.CloseProgressForm();
@@ -303,15 +303,15 @@ namespace SnapDriveSnapIn
                 if (type == eSnapShotNodeType.e_RegularSnapShots ||
                     type == eSnapShotNodeType.e_PrimarySnapshots)
                 {
-                    SDResult.CheckSDResult(((SDManagedInterfaces.ISnapShotManagementService)
-                        SnapShotClientFactory.CreateInstance(svr).channel).EnumSnapShot2(snapOperation.VirtualDiskInfo.szVolumeName, out snapList,
+                    SDResult.CheckSDResult(
+                        SnapShotClientFactory.CreateInstance(svr).channel.EnumSnapShot2(snapOperation.VirtualDiskInfo.szVolumeName, out snapList,
                                                     out pSpaceUsed, out pSpaceUntilAutoDelete, out pMaxSpace));
                     snapOperation.SnapList = snapList;
                 }
                 else
                 {
-                    SDResult.CheckSDResult(((SDManagedInterfaces.ISnapVaultManagementService)
-                            SnapVaultClientFactory.CreateInstance(svr).channel).EnumSnapvaultSecondarySnapShot(snapOperation.VirtualDiskInfo.szVolumeName,
+                    SDResult.CheckSDResult(
+                            SnapVaultClientFactory.CreateInstance(svr).channel.EnumSnapvaultSecondarySnapShot(snapOperation.VirtualDiskInfo.szVolumeName,
                                         out snapList, out pSpaceUsed, out pSpaceUntilAutoDelete, out pMaxSpace));
 
                     snapOperation.SnapList = snapList;
@@ -426,7 +426,7 @@ namespace SnapDriveSnapIn
                 SnapShotClientFactory.CreateInstance(svr).snapProgressEvent += new SnapOpProgress(SnapCreateDelegator_snapProgressEvent);
 
                 this.diskoperation.OperationResult =
-                    ((SDManagedInterfaces.ISnapShotManagementService)SnapShotClientFactory.CreateInstance(svr).channel).UpdateSnapMirror
+                    SnapShotClientFactory.CreateInstance(svr).channel.UpdateSnapMirror
                                                                                         (diskoperation.vdInfo.szVolumeName);
 
                 SDResult.CheckSDResult(this.diskoperation.OperationResult);

@@ -133,16 +133,16 @@ namespace SnapDriveSnapIn
                     if (snapOperation.snapShotNodeType == eSnapShotNodeType.e_RegularSnapShots ||
                         snapOperation.snapShotNodeType == eSnapShotNodeType.e_PrimarySnapshots)
                     {
-                        SDResult.CheckSDResult(((SDManagedInterfaces.ISnapShotManagementService)
-                            SnapShotClientFactory.CreateInstance(svr).channel).EnumSnapShot2(snapOperation.VirtualDiskInfo.szVolumeName,
+                        SDResult.CheckSDResult(
+                            SnapShotClientFactory.CreateInstance(svr).channel.EnumSnapShot2(snapOperation.VirtualDiskInfo.szVolumeName,
                             out snapList, out pSpaceUsed,
                             out pSpaceUntilAutoDelete, out pMaxSpace));
                         operOpt.SnapList = snapList;
                     }
                     else
                     {
-                        SDResult.CheckSDResult(((SDManagedInterfaces.ISnapVaultManagementService)
-                            SnapVaultClientFactory.CreateInstance(svr).channel).EnumSnapvaultSecondarySnapShot(snapOperation.VirtualDiskInfo.szVolumeName,out snapList, out pSpaceUsed, out pSpaceUntilAutoDelete, out pMaxSpace));
+                        SDResult.CheckSDResult(
+                            SnapVaultClientFactory.CreateInstance(svr).channel.EnumSnapvaultSecondarySnapShot(snapOperation.VirtualDiskInfo.szVolumeName,out snapList, out pSpaceUsed, out pSpaceUntilAutoDelete, out pMaxSpace));
                         operOpt.SnapList = snapList;
                     }
 
@@ -193,7 +193,7 @@ namespace SnapDriveSnapIn
                 SnapShotClientFactory.CreateInstance(svr).snapProgressEvent += new SnapOpProgress(SnapCreateDelegator_snapProgressEvent);
 
                 snapOperation.OperationResult =
-                    ((SDManagedInterfaces.ISnapShotManagementService)SnapShotClientFactory.CreateInstance(svr).channel).
+                    SnapShotClientFactory.CreateInstance(svr).channel.
                     CreateSnapShot(snapDriveInputinfo, snapname, bInitiateSnapmirrorUpdate);
 
                 SDResult.CheckSDResult(snapOperation.OperationResult);
@@ -213,8 +213,8 @@ namespace SnapDriveSnapIn
                 if (snapOperation.snapShotNodeType == eSnapShotNodeType.e_RegularSnapShots ||
                     snapOperation.snapShotNodeType == eSnapShotNodeType.e_PrimarySnapshots)
                 {
-                    SDResult.CheckSDResult(((SDManagedInterfaces.ISnapShotManagementService)
-                        SnapShotClientFactory.CreateInstance(svr).channel).EnumSnapShot2(
+                    SDResult.CheckSDResult(
+                        SnapShotClientFactory.CreateInstance(svr).channel.EnumSnapShot2(
                                                                 snapOperation.VirtualDiskInfo.szVolumeName, out
                                                                 pSnapList,
                                                                 out pSpaceUsed1, out pSpaceUntilAutoDelete1,
@@ -223,8 +223,8 @@ namespace SnapDriveSnapIn
                 }
                 else
                 {
-                    SDResult.CheckSDResult(((SDManagedInterfaces.ISnapVaultManagementService)
-                            SnapVaultClientFactory.CreateInstance(svr).channel).EnumSnapvaultSecondarySnapShot(snapOperation.VirtualDiskInfo.szVolumeName,
+                    SDResult.CheckSDResult(
+                            SnapVaultClientFactory.CreateInstance(svr).channel.EnumSnapvaultSecondarySnapShot(snapOperation.VirtualDiskInfo.szVolumeName,
                                 out pSnapList, out pSpaceUsed1, out pSpaceUntilAutoDelete1, out pMaxSpace1));
                     snapOperation.SnapList = pSnapList;
                 }
@@ -354,7 +354,7 @@ namespace SnapDriveSnapIn
 
                 SnapShotClientFactory.CreateInstance(svr).snapProgressEvent += new SnapOpProgress(SnapRestoreDelegator_snapProgressEvent);
 
-                snapOperation.OperationResult = ((SDManagedInterfaces.ISnapShotManagementService)SnapShotClientFactory.CreateInstance(svr).channel).
+                snapOperation.OperationResult = SnapShotClientFactory.CreateInstance(svr).channel.
                                                     RestoreSnapShot(snapOperation.VirtualDiskInfo.szVolumeName,
                                                     snapOperation.SnapName, M_ERESTORETYPE.TYPE_SNAPRESTORE);
 
