@@ -3,7 +3,6 @@ namespace dradaria.agent.UpdateClient.ServerHealActions {
     using System;
     using System.Web.Services.Protocols;
     using System.Web.Services;
-    using System.Xml.Serialization;
     
     
     public partial class ServerMMSService : System.Web.Services.Protocols.SoapHttpClientProtocol {
