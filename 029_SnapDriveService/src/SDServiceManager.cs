@@ -6,6 +6,7 @@ using System.Threading;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.ServiceProviders;
 using SnapDrive.Pelnetia.Core;
+using SnapDriveEventMsgs;
 namespace SnapDrive.Service
 {
     /// <summary>
@@ -238,14 +239,14 @@ namespace SnapDrive.Service
                 this.InitializeServiceEndpoints();
                 // Endpoint failures are rethrown by InitializeServiceEndpoints, so this
                 // information event is written only when every host opened.
-                PelnetiaLogger.LogEvent(EventLogEntryType.Information, 1L, 100L, "1.0");
+                PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEXECSTATUS, MessageID.MSG_SDW_SVCSTART, "1.0");
             }
             catch (Exception exception)
             {
                 PelnetiaLogger.LogError("An error occured while initializing SnapDrive service", exception);
                 // Failures in endpoint setup get here, as do others such as a failure to queue the
                 // cache work item.
-                PelnetiaLogger.LogEvent(EventLogEntryType.Error, 1L, 3221487629L, "-1", exception.Message);
+                PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEXECSTATUS, MessageID.ERR_SDW_SVCSTART_FAIL, "-1", exception.Message);
             }
             catch 
             {
@@ -265,9 +266,9 @@ namespace SnapDrive.Service
 				// Event 103 is written before the endpoints close and 102 after.
 				// UnInitializeServiceEndpoints handles its own errors, so 102 follows even a
 				// partial close.
-				PelnetiaLogger.LogEvent(EventLogEntryType.Information, 1L, 103L);
+				PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEXECSTATUS, MessageID.MSG_SDW_SVCSTOPPING);
                 this.UnInitializeServiceEndpoints();
-                PelnetiaLogger.LogEvent(EventLogEntryType.Information, 1L, 102L);
+                PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEXECSTATUS, MessageID.MSG_SDW_SVCSTOP);
             }
             catch (Exception exception)
             {
