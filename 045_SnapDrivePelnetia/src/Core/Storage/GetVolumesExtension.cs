@@ -10,6 +10,7 @@ using System.Management.Automation.Runspaces;
 using DataONTAP.C.Types.Volume;
 using System.Collections;
 using System.Diagnostics;
+using SnapDriveEventMsgs;
 
 namespace SnapDrive.Pelnetia.Core.Storage
 {
@@ -401,8 +402,8 @@ namespace SnapDrive.Pelnetia.Core.Storage
 						if (setVolumeStateResponse.Result.SDError != SdErrors.SUCCESS)
 						{
 							PelnetiaLogger.LogError(string.Format("Failed to online clone: {0}", targetVolume));
-							PelnetiaLogger.LogEvent(EventLogEntryType.Error, 2L,
-							   3221487643L,
+							PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_GENERIC,
+							   MessageID.ERR_SDW_VOLUME_STATE,
 							 new string[] { setVolumeStateResponse.Result.SDError.ToString(), setVolumeStateResponse.Result.Message });
 							return string.Empty;
 						}
