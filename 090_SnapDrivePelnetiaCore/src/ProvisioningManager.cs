@@ -6,6 +6,7 @@ using SnapDrive.Pelnetia.Common.Infrastructure;
 using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Core.Storage;
 using SnapDrive.Resources;
+using SnapDriveEventMsgs;
 
 namespace SnapDrive.Pelnetia.Core
 {
@@ -129,7 +130,7 @@ namespace SnapDrive.Pelnetia.Core
                 // produces a removal start event.
                 VolumeProvisioningManager.ValidateRequest(request);
 
-                PelnetiaLogger.LogEvent(EventLogEntryType.Information, 20L, 121L, new string[] { request.Name });
+                PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_PROVISION, MessageID.MSG_SDW_VOLUME_DELETION, new string[] { request.Name });
 
                 // Relationships are looked up for the storage system and volume. If any
                 // relationship is found, the volume is not deleted.
@@ -184,13 +185,13 @@ namespace SnapDrive.Pelnetia.Core
                 // chosen depends only on its SDError.
                 if (result.Result.SDError == 0)
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, 20L, 122L, new string[] { request.Name });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_PROVISION, MessageID.MSG_SDW_VOLUME_DELETION_COMPLETE, new string[] { request.Name });
                 }
                 else
                 {
                     // The error event records the name, the storage system, the numeric error code
                     // and the message, for diagnosis outside the service logs.
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 20L, 3221487642L, new string[] { request.Name, request.StorageSystem, result.Result.SDError.ToString(), result.Result.Message });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_PROVISION, MessageID.ERR_SDW_VOLUME_DELETION, new string[] { request.Name, request.StorageSystem, result.Result.SDError.ToString(), result.Result.Message });
                 }
                 PelnetiaLogger.LogEndFunction();
             }

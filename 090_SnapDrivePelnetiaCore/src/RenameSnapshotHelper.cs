@@ -13,6 +13,7 @@ namespace SnapDrive.Pelnetia.Core
 
     using SnapDrive.Pelnetia.Core.Storage;
     using SnapDrive.Resources;
+    using SnapDriveEventMsgs;
 
     /// <summary>
     /// Defines the <see cref="RenameSnapshotHelper" />.
@@ -39,7 +40,7 @@ namespace SnapDrive.Pelnetia.Core
                 // This event uses the first parameter's old and new names as the names for the
                 // whole request; validation has already made sure inParams is non-empty, so index
                 // zero exists here.
-                PelnetiaLogger.LogEvent(EventLogEntryType.Information, 5L, 108L, new String[] { request.inParams[0].OldSnapshot.SnapshotName, request.inParams[0].NewSnapshotName });
+                PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPSHOT, MessageID.MSG_SDW_SNAPSHOT_RENAME, new String[] { request.inParams[0].OldSnapshot.SnapshotName, request.inParams[0].NewSnapshotName });
 
                 // Check if StorageSystemName and Volume exist in the request .
                 if (HasStorageSystemNameAndVolume(request))
@@ -127,13 +128,13 @@ namespace SnapDrive.Pelnetia.Core
 
                 if (success)
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, 5L, 109L, new String[] { oldSnapshotName, newSnapshotName });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPSHOT, MessageID.MSG_SDW_SNAPSHOT_RENAME_COMPLETE, new String[] { oldSnapshotName, newSnapshotName });
                 }
                 else
                 {
                     // The error event also carries the comma-joined resources and both error
                     // strings built above.
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 5L, 3221487636L, new String[] { oldSnapshotName, newSnapshotName, resourceName, strResultBrief, strResultLong });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_SNAPSHOT, MessageID.ERR_SDW_SNAPSHOT_RENAME, new String[] { oldSnapshotName, newSnapshotName, resourceName, strResultBrief, strResultLong });
                 }
                 
                 PelnetiaLogger.LogEndFunction();

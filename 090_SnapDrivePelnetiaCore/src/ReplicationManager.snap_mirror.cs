@@ -16,6 +16,7 @@ using System.Management.Automation;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using SnapDriveEventMsgs;
 
 namespace SnapDrive.Pelnetia.Core
 {
@@ -152,7 +153,7 @@ namespace SnapDrive.Pelnetia.Core
                 ReplicationHelper.ValidateRequest(request);
                 // An empty destination snapshot name falls back to the source name.
                 destinationSnapshotName = string.IsNullOrEmpty(request.DestinationSnapshotName) ? request.SourceSnapshotName : request.DestinationSnapshotName;
-                PelnetiaLogger.LogEvent(EventLogEntryType.Information, 8L, 112L, new string[] { request.SourceSnapshotName, destinationSnapshotName });
+                PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPMIRROR, MessageID.MSG_SDW_UPDATE_MIRROR, new string[] { request.SourceSnapshotName, destinationSnapshotName });
                 if (request.SnapMirrorRelationships != null && request.SnapMirrorRelationships.Length > 0)
                 {
                     // Only the first relationship is used; later entries are ignored. A
@@ -214,15 +215,15 @@ namespace SnapDrive.Pelnetia.Core
                 string sourceSnapshotName = request != null ? request.SourceSnapshotName : string.Empty;
                 if (response1.Message.SDError == 0)
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, 8L, 113L, new string[] { sourceSnapshotName, destinationSnapshotName });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPMIRROR, MessageID.MSG_SDW_UPDATE_MIRROR_COMPLETE, new string[] { sourceSnapshotName, destinationSnapshotName });
                 }
                 else if (response1.Message.Message.ToLower().Contains("another transfer is in progress"))
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Warning, 8L, 3221487638L, new string[] { sourceSnapshotName, storageSystemName, storageVolumeName, response1.Message.SDError.ToString(), response1.Message.Message });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Warning, MessageID.CAT_SDW_SVCEVENT_SNAPMIRROR, MessageID.ERR_SDW_UPDATE_MIRROR, new string[] { sourceSnapshotName, storageSystemName, storageVolumeName, response1.Message.SDError.ToString(), response1.Message.Message });
                 }
                 else
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 8L, 3221487638L, new string[] { sourceSnapshotName, storageSystemName, storageVolumeName, response1.Message.SDError.ToString(), response1.Message.Message });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_SNAPMIRROR, MessageID.ERR_SDW_UPDATE_MIRROR, new string[] { sourceSnapshotName, storageSystemName, storageVolumeName, response1.Message.SDError.ToString(), response1.Message.Message });
                 }
                 PelnetiaLogger.LogEndFunction();
             }

@@ -11,6 +11,7 @@ using SnapDrive.Pelnetia.Common.Logging;
 using SnapDrive.Pelnetia.Core.Storage;
 using SnapDrive.Pelnetia.Interfaces;
 using SnapDrive.Resources;
+using SnapDriveEventMsgs;
 
 namespace SnapDrive.Pelnetia.Core
 {
@@ -29,7 +30,7 @@ namespace SnapDrive.Pelnetia.Core
 
                 // Start and end events use the first snapshot of the first parameter set only, so
                 // the request must have at least one of each.
-                PelnetiaLogger.LogEvent(EventLogEntryType.Information, 5, 110, new[] { request.SnapshotRestoreParams[0].Snapshots[0].SnapshotName });
+                PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPSHOT, MessageID.MSG_SDW_SNAPSHOT_RESTORE, new[] { request.SnapshotRestoreParams[0].Snapshots[0].SnapshotName });
 
                 PelnetiaLogger.LogTrace(string.Format("ForceRestore = {0}", request.SnapshotRestoreParams[0].ForceRestore.ToString()),null, null);
 
@@ -57,13 +58,13 @@ namespace SnapDrive.Pelnetia.Core
                 // response included, goes to the error branch, which reads response.Message.
                 if (response != null && response.Message != null && response.Message.SDError == 0)
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, 5, 111, new[] { request.SnapshotRestoreParams[0].Snapshots[0].SnapshotName });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPSHOT, MessageID.MSG_SDW_SNAPSHOT_RESTORE_COMPLETE, new[] { request.SnapshotRestoreParams[0].Snapshots[0].SnapshotName });
                 }
                 else
                 {
                     // A null response or message here is logged with empty details so the
                     // original result is kept.
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 5, 0xC0040015, new[] { request.SnapshotRestoreParams[0].Snapshots[0].SnapshotName, response != null && response.Message != null ? response.Message.SDError.ToString() : string.Empty, response != null && response.Message != null ? response.Message.Message : string.Empty });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_SNAPSHOT, MessageID.ERR_SDW_SNAPSHOT_RESTORE, new[] { request.SnapshotRestoreParams[0].Snapshots[0].SnapshotName, response != null && response.Message != null ? response.Message.SDError.ToString() : string.Empty, response != null && response.Message != null ? response.Message.Message : string.Empty });
                 }
 
                 PelnetiaLogger.LogEndFunction();

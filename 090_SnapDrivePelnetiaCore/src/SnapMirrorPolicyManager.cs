@@ -12,6 +12,7 @@ using System.Linq;
 using System.Management;
 using System.Security.AccessControl;
 using System.Threading.Tasks;
+using SnapDriveEventMsgs;
 
 namespace SnapDrive.Pelnetia.Core
 {
@@ -137,7 +138,7 @@ namespace SnapDrive.Pelnetia.Core
 
                 // Aggregate throws if RetentionPolicyRules is empty; in that case the catch below
                 // turns it into an error message, and the finally logs it as a failure.
-                PelnetiaLogger.LogEvent(EventLogEntryType.Information, 12L, 116L,
+                PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPVAULT, MessageID.MSG_SDW_SET_SNAPMIRROR_POLICYRULE,
                     request.RetentionPolicyRules.Select(rule => rule.ToString()).Aggregate((name, nameappend) => name + "," + nameappend));
 
                 // Get retentionPolicyRuleOperations from the request
@@ -223,7 +224,7 @@ namespace SnapDrive.Pelnetia.Core
                 // return when there are no rule operations.
                 if (response.Message.SDError == 0)
                 {
-                    SnapDrive.Pelnetia.Common.Logging.PelnetiaLogger.LogEvent(EventLogEntryType.Information, 12L, 117L);
+                    SnapDrive.Pelnetia.Common.Logging.PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPVAULT, MessageID.MSG_SDW_SET_SNAPMIRROR_POLICYRULE_COMPLETE);
                 }
                 else
                 {
@@ -239,7 +240,7 @@ namespace SnapDrive.Pelnetia.Core
                     {
                         policyRuleNames = SDResources.NO_SNAPMIRROR_RETENTIONRULE;
                     }
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 12L, 3221487640L, policyRuleNames, response.Message.SDError.ToString(), response.Message.Message);
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_SNAPVAULT, MessageID.ERR_SDW_SET_SNAPMIRROR_POLICYRULE, policyRuleNames, response.Message.SDError.ToString(), response.Message.Message);
                 }
                 PelnetiaLogger.LogEndFunction();
             }
@@ -264,7 +265,7 @@ namespace SnapDrive.Pelnetia.Core
                 // Validate the request
                 SnapMirrorPolicyHelper.ValidateRequest(request);
 
-                PelnetiaLogger.LogEvent(EventLogEntryType.Information, 12L, 118L,
+                PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPVAULT, MessageID.MSG_SDW_REMOVE_SNAPMIRROR_POLICYRULE,
                     request.RetentionPolicyRules.Select(rule => rule.ToString()).Aggregate((name, nameappend) => name + "," + nameappend));
 
                 // Get retention policy from relationship
@@ -363,7 +364,7 @@ namespace SnapDrive.Pelnetia.Core
                 // matched, which counts as an error.
                 if (response.Message.SDError == 0)
                 {
-                    SnapDrive.Pelnetia.Common.Logging.PelnetiaLogger.LogEvent(EventLogEntryType.Information, 12L, 119L);
+                    SnapDrive.Pelnetia.Common.Logging.PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPVAULT, MessageID.MSG_SDW_REMOVE_SNAPMIRROR_POLICYRULE_COMPLETE);
                 }
                 else
                 {
@@ -377,7 +378,7 @@ namespace SnapDrive.Pelnetia.Core
                     {
                         policyRuleNames = SDResources.NO_SNAPMIRROR_RETENTIONRULE;
                     }
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, 12L, 3221487641L, policyRuleNames, response.Message.SDError.ToString(), response.Message.Message);
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_SNAPVAULT, MessageID.ERR_SDW_REMOVE_SNAPMIRROR_POLICYRULE, policyRuleNames, response.Message.SDError.ToString(), response.Message.Message);
                 }
                 PelnetiaLogger.LogEndFunction();
             }

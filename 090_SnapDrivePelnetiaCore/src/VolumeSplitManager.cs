@@ -8,6 +8,7 @@ using SnapDrive.Pelnetia.Core.Storage;
 using System.Threading.Tasks;
 using SnapDrive.Pelnetia.Common.Infrastructure.Utils;
 using SnapDrive.Resources;
+using SnapDriveEventMsgs;
 
 namespace SnapDrive.Pelnetia.Core
 {
@@ -249,7 +250,7 @@ namespace SnapDrive.Pelnetia.Core
             // The start event is logged only when the request carries at least one resource; the
             // validation below reports anything else.
             if (request != null && request.StorageResources != null && request.StorageResources.Any())
-                PelnetiaLogger.LogEvent(System.Diagnostics.EventLogEntryType.Information, 20, 126 /*CloneSplitStartMessage*/, new string[] { request.StorageResources[0].ResourceName });
+                PelnetiaLogger.LogEvent(System.Diagnostics.EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_PROVISION, MessageID.MSG_SDW_VOLUME_SPLIT_START, new string[] { request.StorageResources[0].ResourceName });
 
 
             SDCloneSplitStartResponse response = new SDCloneSplitStartResponse();
@@ -344,7 +345,7 @@ namespace SnapDrive.Pelnetia.Core
         {
             // As in the start method, the event is logged only when the request has a resource.
             if (request != null && request.StorageResources != null && request.StorageResources.Any())
-                PelnetiaLogger.LogEvent(System.Diagnostics.EventLogEntryType.Information, 20, 127 /*CloneSplitStopMessage*/, new string[] { request.StorageResources[0].ResourceName });
+                PelnetiaLogger.LogEvent(System.Diagnostics.EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_PROVISION, MessageID.MSG_SDW_VOLUME_SPLIT_STOP, new string[] { request.StorageResources[0].ResourceName });
 
             SDCloneSplitStopResponse response = new SDCloneSplitStopResponse();
             response.SplitStopResults = new SplitStopResult[1];

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using SnapDriveEventMsgs;
 
 namespace SnapDrive.Pelnetia.Core.Storage
 {
@@ -133,7 +134,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 response.result.SDError = SDErrorCode.SD_ERROR;
                 // This writes an event log entry in addition to the returned error, so that failed
                 // saves are visible on the server.
-                PelnetiaLogger.LogEvent(EventLogEntryType.Error, 2L, 3221487631L, new string[] { response.result.SDError.ToString(), response.result.Message });
+                PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_GENERIC, MessageID.ERR_SDW_SETSTORAGE_CONNECTION, new string[] { response.result.SDError.ToString(), response.result.Message });
             }
             finally
             {
@@ -429,7 +430,7 @@ namespace SnapDrive.Pelnetia.Core.Storage
                 response.result = new SDMessage();
                 response.result.Message = string.Format(Resources.SDResources.SDCONFIG_FAILEDTOPR_498, (request == null ? "null" : request.ToString()), e.ToString());
                 response.result.SDError = SDErrorCode.SD_ERROR;
-                PelnetiaLogger.LogEvent(EventLogEntryType.Error, 2L, 3221487630L, new string[] { response.result.SDError.ToString(), response.result.Message });
+                PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_GENERIC, MessageID.ERR_SDW_GETSTORAGE_CONNECTION, new string[] { response.result.SDError.ToString(), response.result.Message });
             }
             finally
             {
