@@ -38,17 +38,17 @@ namespace SnapDrive.Pelnetia.Core
   SDSnapmirrorGetStatusRequest request)
         {
             // Starts as success so a path that assigns nothing still returns SDError 0.
-            SDSnapmirrorGetStatusResponse response1 = new SDSnapmirrorGetStatusResponse();
-            response1.Message = new SDMessage();
-            response1.Message.SDError = 0;
+            SDSnapmirrorGetStatusResponse response = new SDSnapmirrorGetStatusResponse();
+            response.Message = new SDMessage();
+            response.Message.SDError = 0;
             try
             {
                 PelnetiaLogger.LogBeginFunction();
                 GetSnapMirrorStatusHelper.ValidateRequest(request);
                 StorageSystemManager.Initialize();
-                List<StorageVolume> storageVolumeList = new List<StorageVolume>();
-                List<StorageVolume> storageVolumeList2 = new List<StorageVolume>();
-                List<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>> list = new List<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>>();
+                List<StorageVolume> classicVolumes = new List<StorageVolume>();
+                List<StorageVolume> clusterModeVolumes = new List<StorageVolume>();
+                List<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>> tasks = new List<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>>();
                 // Holds only the most recently created task; the list is what gets started and
                 // awaited.
                 Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>> task = null;
@@ -66,20 +66,20 @@ namespace SnapDrive.Pelnetia.Core
                             // along with non cluster-mode systems, so the classic query also
                             // receives unknown systems.
                             if (storageSystemId == null || !StorageSystemManager.IsStorageSystemCMode(storageSystemId))
-                                storageVolumeList.Add(storageVolume);
+                                classicVolumes.Add(storageVolume);
                             else
-                                storageVolumeList2.Add(storageVolume);
+                                clusterModeVolumes.Add(storageVolume);
                         }
                     }
                     // With no volumes resolving to cluster mode, no cluster query is built; if
                     // both lists are empty the task list stays empty and the response is built
                     // from no results.
-                    if (storageVolumeList2.Count<StorageVolume>() > 0)
+                    if (clusterModeVolumes.Count<StorageVolume>() > 0)
                     {
                         PelnetiaLogger.LogTrace(string.Format("Getting mirror relationship with {0} type on c-mode", string.IsNullOrEmpty(request.Filter) ? "any" : request.Filter), null, null);
-                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", string.Join<string>(",", storageVolumeList2.Select<StorageVolume, string>(vol => vol.StorageVolumeName))), null, null);
+                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", string.Join<string>(",", clusterModeVolumes.Select<StorageVolume, string>(vol => vol.StorageVolumeName))), null, null);
                         GetMirrorInputData objectyGetMirrorInputData = new GetMirrorInputData();
-                        objectyGetMirrorInputData.storageVolumes = storageVolumeList2.ToArray();
+                        objectyGetMirrorInputData.storageVolumes = clusterModeVolumes.ToArray();
                         objectyGetMirrorInputData.Mode = "Cluster";
                         // The filter is passed only to the cluster query; the classic query always
                         // asks for every relationship type.
@@ -87,17 +87,17 @@ namespace SnapDrive.Pelnetia.Core
                         // Tasks are created unstarted so all of them can be started together
                         // below.
                         task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(new Func<object, ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors), objectyGetMirrorInputData);
-                        list.Add(task);
+                        tasks.Add(task);
                     }
-                    if (storageVolumeList.Count<StorageVolume>() > 0)
+                    if (classicVolumes.Count<StorageVolume>() > 0)
                     {
                         PelnetiaLogger.LogTrace("Getting all type of mirror relationship.", null, null);
-                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", string.Join<string>(",", storageVolumeList.Select<StorageVolume, string>(vol => vol.StorageVolumeName))), null, null);
+                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", string.Join<string>(",", classicVolumes.Select<StorageVolume, string>(vol => vol.StorageVolumeName))), null, null);
                         GetMirrorInputData objectyGetMirrorInputData = new GetMirrorInputData();
-                        objectyGetMirrorInputData.storageVolumes = storageVolumeList.ToArray();
+                        objectyGetMirrorInputData.storageVolumes = classicVolumes.ToArray();
                         objectyGetMirrorInputData.Mode = "Classic";
                         task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(new Func<object, ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors), objectyGetMirrorInputData);
-                        list.Add(task);
+                        tasks.Add(task);
                     }
                 }
                 else
@@ -106,26 +106,26 @@ namespace SnapDrive.Pelnetia.Core
                     GetMirrorInputData objectyGetMirrorInputData = new GetMirrorInputData();
                     objectyGetMirrorInputData.Mode = "Cluster";
                     task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(new Func<object, ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors), objectyGetMirrorInputData);
-                    list.Add(task);
+                    tasks.Add(task);
                 }
                 // Every task must be started before WaitAll, since waiting on an unstarted task
                 // would block indefinitely. Parallel.ForEach only launches the tasks; the work
                 // runs on the task scheduler.
-                Parallel.ForEach<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>>(list, task1 => task1.Start());
+                Parallel.ForEach<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>>(tasks, task1 => task1.Start());
                 // If any query throws, WaitAll raises an AggregateException, which the catch below
                 // turns into the error response for the whole call.
-                Task.WaitAll(list.ToArray());
-                response1 = GetSnapMirrorStatusHelper.GenerateResponse(list);
+                Task.WaitAll(tasks.ToArray());
+                response = GetSnapMirrorStatusHelper.GenerateResponse(tasks);
             }
             catch (Exception ex)
             {
-                response1 = GetSnapMirrorStatusHelper.GenerateErrorResponse(ex);
+                response = GetSnapMirrorStatusHelper.GenerateErrorResponse(ex);
             }
             finally
             {
                 PelnetiaLogger.LogEndFunction();
             }
-            return response1;
+            return response;
         }
         #endregion SDSnapmirrorGetStatus
 
@@ -138,9 +138,9 @@ namespace SnapDrive.Pelnetia.Core
         /// </summary>
         public static SDSnapmirrorUpdateResponse SDSnapmirrorUpdate(SDSnapmirrorUpdateRequest request)
         {
-            SDSnapmirrorUpdateResponse response1 = new SDSnapmirrorUpdateResponse();
-            response1.Message = new SDMessage();
-            response1.Message.SDError = 0;
+            SDSnapmirrorUpdateResponse response = new SDSnapmirrorUpdateResponse();
+            response.Message = new SDMessage();
+            response.Message.SDError = 0;
             // These are declared outside the try so the finally block can report whatever location
             // was resolved before a failure; they stay empty if validation fails.
             string storageSystemName = string.Empty;
@@ -201,33 +201,33 @@ namespace SnapDrive.Pelnetia.Core
                 PelnetiaLogger.LogTrace(string.Format("Updating mirrors for storage system: {0}, volume: {1} : Filter: {2}", storageSystemName, storageVolumeName, request.DisableVaultOrMirrorFilter.GetValueOrDefault(false)), null, null);
                 // This replaces the initial success response, so the final event depends on the
                 // SDError returned here.
-                response1 = ReplicationHelper.UpdateMirrorsForVolume(storageSystemName, storageVolumeName, request.SourceSnapshotName, isSourceLocation, request.DisableVaultOrMirrorFilter.GetValueOrDefault(false));
+                response = ReplicationHelper.UpdateMirrorsForVolume(storageSystemName, storageVolumeName, request.SourceSnapshotName, isSourceLocation, request.DisableVaultOrMirrorFilter.GetValueOrDefault(false));
                 PelnetiaLogger.LogTrace("Invoking of update mirrors - done", null, null);
             }
             catch (Exception ex)
             {
-                response1 = ReplicationHelper.GenerateErrorResponse(ex);
+                response = ReplicationHelper.GenerateErrorResponse(ex);
             }
             finally
             {
                 // A failed validation also reaches here, so request may be null. Message.Message
                 // is read without a null check on the error path.
                 string sourceSnapshotName = request != null ? request.SourceSnapshotName : string.Empty;
-                if (response1.Message.SDError == 0)
+                if (response.Message.SDError == 0)
                 {
                     PelnetiaLogger.LogEvent(EventLogEntryType.Information, MessageID.CAT_SDW_SVCEVENT_SNAPMIRROR, MessageID.MSG_SDW_UPDATE_MIRROR_COMPLETE, new string[] { sourceSnapshotName, destinationSnapshotName });
                 }
-                else if (response1.Message.Message.ToLower().Contains("another transfer is in progress"))
+                else if (response.Message.Message.ToLower().Contains("another transfer is in progress"))
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Warning, MessageID.CAT_SDW_SVCEVENT_SNAPMIRROR, MessageID.ERR_SDW_UPDATE_MIRROR, new string[] { sourceSnapshotName, storageSystemName, storageVolumeName, response1.Message.SDError.ToString(), response1.Message.Message });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Warning, MessageID.CAT_SDW_SVCEVENT_SNAPMIRROR, MessageID.ERR_SDW_UPDATE_MIRROR, new string[] { sourceSnapshotName, storageSystemName, storageVolumeName, response.Message.SDError.ToString(), response.Message.Message });
                 }
                 else
                 {
-                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_SNAPMIRROR, MessageID.ERR_SDW_UPDATE_MIRROR, new string[] { sourceSnapshotName, storageSystemName, storageVolumeName, response1.Message.SDError.ToString(), response1.Message.Message });
+                    PelnetiaLogger.LogEvent(EventLogEntryType.Error, MessageID.CAT_SDW_SVCEVENT_SNAPMIRROR, MessageID.ERR_SDW_UPDATE_MIRROR, new string[] { sourceSnapshotName, storageSystemName, storageVolumeName, response.Message.SDError.ToString(), response.Message.Message });
                 }
                 PelnetiaLogger.LogEndFunction();
             }
-            return response1;
+            return response;
         }
 
         #endregion SDSnapmirrorUpdate
