@@ -69,7 +69,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                
                 if (String.IsNullOrEmpty(m_HOST_UUID))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
             }
             #endregion members
@@ -171,7 +171,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 {
                     if (Logger.IsErrorEnabled)
                         Logger.ErrorFormat("Unable to find a host for HostID: [{0}].", scanParams.HOST_UUID);
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
 
                 DTOResponse dtoResponse = base.GenerateResponse(session, scanParams);

@@ -53,7 +53,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 }
                 // The host UUID is mandatory; an absent key, a null value or an empty string all
                 // fail validation.
-                if (String.IsNullOrEmpty(m_Host_UUID)) { throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2)); }
+                if (String.IsNullOrEmpty(m_Host_UUID)) { throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN)); }
             }
 
             #endregion
@@ -151,7 +151,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 if (host == null)
                 {
                     if (Logger.IsErrorEnabled) { Logger.ErrorFormat("Unable to find a host for HostID: [{0}].", evteToTaskParams.Host_ID); }
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_018", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_018", C.EN));
                 }
 
                 //Build base response.
@@ -180,7 +180,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 if (status == "Unknown")
                 {
                     if (Logger.IsErrorEnabled) { Logger.ErrorFormat("Unable to retrieve Memory Status data from the evteTo server.", evteToTaskParams.Host_ID); }
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_018", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_018", C.EN));
                 }
                 else if (status == "Green")
                 {

@@ -33,7 +33,7 @@ namespace dradaria.agent.module.EvteToServiceModule
 
                 if (String.IsNullOrEmpty(m_DataStoreID))
                 {
-                    throw new dradaria.agent.framework.exception.MissingParameterException(dradaria.agent.framework.util.NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_007", 2));
+                    throw new dradaria.agent.framework.exception.MissingParameterException(dradaria.agent.framework.util.NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_007", dradaria.agent.framework.util.C.EN));
                 }
             }
         
@@ -177,7 +177,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     // A datastore name that matches none of the datastores raises the same
                     // missing-parameter exception as an absent ID. In GenerateResponse it is
                     // caught like any other failure, so it leads to the timed retries.
-                    throw new dradaria.agent.framework.exception.MissingParameterException(dradaria.agent.framework.util.NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_007", 2));
+                    throw new dradaria.agent.framework.exception.MissingParameterException(dradaria.agent.framework.util.NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_007", dradaria.agent.framework.util.C.EN));
                 }
 
                 // This calls the base class GenerateResponse overload that takes two arguments,

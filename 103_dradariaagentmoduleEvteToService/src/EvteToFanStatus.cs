@@ -57,12 +57,12 @@ namespace dradaria.agent.module.EvteToServiceModule
                 // Check for required parameter: Host NodeUUID
                 if (String.IsNullOrEmpty(m_HOST_UUID))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
                 // Check for required parameter: Fan Name
                 if (String.IsNullOrEmpty(m_FanName))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_008", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_008", C.EN));
                 }
             }
             #endregion
@@ -219,7 +219,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     {
                         Logger.ErrorFormat("Unable to find a host for HostID: [{0}].", fanParams.HostID);
                     }
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
 
                 IFan[] AllFans = targetHost.GetFans();
@@ -255,7 +255,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     {
                         Logger.ErrorFormat("Unable to find a match for FanName: [{0}].", fanParams.FanName);
                     }
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_008", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_008", C.EN));
                 }
 
                 // Assumes the base response holds at least one T_Data entry. The fan items are

@@ -87,13 +87,13 @@ namespace dradaria.agent.module.EvteToServiceModule
                 if (string.IsNullOrEmpty(m_HOST_UUID))
                 {
                     throw new MissingParameterException(NLocalMsg.Get_Exception_String(
-                        "AG_ERR_EVTETO_005", 2));
+                        "AG_ERR_EVTETO_005", C.EN));
                 }
 
                 if (string.IsNullOrEmpty(m_GuestID))
                 {
                     throw new MissingParameterException(NLocalMsg.Get_Exception_String(
-                        "AG_ERR_EVTETO_019", 2));
+                        "AG_ERR_EVTETO_019", C.EN));
                 }
             }
 
@@ -216,7 +216,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                         Logger.ErrorFormat("Unable to find a host for HostID: [{0}].", thisParams.HostID);
                     }
                     throw new MissingParameterException(NLocalMsg.Get_Exception_String(
-                        "AG_ERR_EVTETO_005", 2));                    
+                        "AG_ERR_EVTETO_005", C.EN));                    
                 }
 
                 IVirtualMachine[] vms = thisHost.GetVirtualMachines();
@@ -259,7 +259,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                         Logger.ErrorFormat("Unable to find a match for GuestName: [{0}].",thisParams.GuestName);
                     }
                     throw new MissingParameterException(NLocalMsg.Get_Exception_String(
-                        "AG_ERR_EVTETO_019", 2));
+                        "AG_ERR_EVTETO_019", C.EN));
                 }
 
                 // The base response supplies the record to which these guest values are attached.

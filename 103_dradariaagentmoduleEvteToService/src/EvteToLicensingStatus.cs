@@ -172,7 +172,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     }
                     // Thrown as MissingParameterException, so inside GenerateResponse it is caught
                     // like any other failure and the attempt is retried.
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_017", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_017", C.EN));
                 }
 
                 ILicenseInfo lic = serviceInstance.GetLicenseInfo();

@@ -78,7 +78,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 // are rejected the same way.
                 if (string.IsNullOrEmpty(m_LogicalDriveID))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_010", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_010", C.EN));
                 }
 
                 if (t.ContainsKey(Keys.EvteTo_HOST_UUID))
@@ -91,7 +91,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 }
                 if (string.IsNullOrEmpty(m_HOST_UUID))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
             }
 
@@ -211,7 +211,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     }
                     // Thrown inside the retry loop, so a host that cannot be found is retried
                     // until the retries run out and then reported as 201, not 102.
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
                 // Builds the base response; the counters are appended after its existing cooked
                 // entries, and dataArray[0] is assumed to exist.

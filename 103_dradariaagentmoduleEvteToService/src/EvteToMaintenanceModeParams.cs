@@ -34,7 +34,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 // Null and empty are both rejected, so later lookups always get a non-empty id.
                 if (String.IsNullOrEmpty(m_HOST_UUID))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
             }
 

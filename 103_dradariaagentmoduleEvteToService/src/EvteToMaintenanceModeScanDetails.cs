@@ -135,7 +135,7 @@ namespace dradaria.agent.module.EvteToServiceModule
 
                     // Reuses the missing-parameter message, because an unknown host is treated the
                     // same as an absent id.
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
 
                 //First do the base class stuff

@@ -132,7 +132,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                             evteToParams.Host_ID);
                     }
 
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
 
                 //First do the base class stuff

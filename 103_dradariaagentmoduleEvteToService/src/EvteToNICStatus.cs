@@ -41,7 +41,7 @@ namespace dradaria.agent.module.EvteToServiceModule {
                 // This also rejects a key that is present but holds an empty string or null.
                 if (String.IsNullOrEmpty(m_NICID)) {
                     MissingParameterException ex = new MissingParameterException(
-                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_004", 2));
+                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_004", C.EN));
                     throw ex;
                 }
 
@@ -53,7 +53,7 @@ namespace dradaria.agent.module.EvteToServiceModule {
                 }
                 if (String.IsNullOrEmpty(m_HOST_UUID)) {
                     MissingParameterException ex = new MissingParameterException(
-                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                     throw ex;
                 }
             }
@@ -171,7 +171,7 @@ namespace dradaria.agent.module.EvteToServiceModule {
                         Logger.ErrorFormat("Unable to find a host for HostID: [{0}].", paramz.HOST_UUID);
                     }
                     MissingParameterException ex = new MissingParameterException(
-                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                     throw ex;
                 }
                 IPhysicalNicInfo[] pnics = MyHost.GetPhysicalNicInfo();
@@ -228,7 +228,7 @@ namespace dradaria.agent.module.EvteToServiceModule {
                         Logger.ErrorFormat("Unable to find a match for NIC ID: [{0}].", paramz.NIC_ID);
                     }
                     MissingParameterException ex = new MissingParameterException(
-                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_004", 2));
+                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_004", C.EN));
                     throw ex;
                 }
 

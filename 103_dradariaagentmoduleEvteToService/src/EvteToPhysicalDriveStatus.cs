@@ -40,7 +40,7 @@ namespace dradaria.agent.module.EvteToServiceModule {
                 }
                 if (String.IsNullOrEmpty(m_PhysicalDriveID)) {
                     MissingParameterException ex = new MissingParameterException(
-                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_013", 2));
+                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_013", C.EN));
                     throw ex;
                 }
 
@@ -52,7 +52,7 @@ namespace dradaria.agent.module.EvteToServiceModule {
                 }
                 if (String.IsNullOrEmpty(m_HOST_UUID)) {
                     MissingParameterException ex = new MissingParameterException(
-                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                     throw ex;
                 }
             }
@@ -160,7 +160,7 @@ namespace dradaria.agent.module.EvteToServiceModule {
                         Logger.ErrorFormat("Unable to find a host for HostID: [{0}].", paramz.HOST_UUID);
                     }
                     MissingParameterException ex = new MissingParameterException(
-                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                     throw ex;
                 }
                 IDiskDrive[] drives = MyHost.GetPhysicalDrives();
@@ -189,7 +189,7 @@ namespace dradaria.agent.module.EvteToServiceModule {
                         Logger.ErrorFormat("Unable to find a match for physical drive ID: [{0}].", paramz.PhysicalDrive_ID);
                     }
                     MissingParameterException ex = new MissingParameterException(
-                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_013", 2));
+                        NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_013", C.EN));
                     throw ex;
                 }
 

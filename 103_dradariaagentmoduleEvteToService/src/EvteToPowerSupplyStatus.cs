@@ -42,7 +42,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 if (String.IsNullOrEmpty(m_PowerSupplyName))
                 {
                     // The 102 error is produced by Execute, which catches this exception.
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_014", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_014", C.EN));
                 }
                 if (t.ContainsKey(Keys.EvteTo_HOST_UUID))
                 {
@@ -54,7 +54,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 }
                 if (String.IsNullOrEmpty(m_HOST_UUID))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
             }
 
@@ -184,7 +184,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     {
                         Logger.ErrorFormat("Unable to find a host for HostID: [{0}].", myTaskParams.HOST_UUID);
                     }
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
 
                 EvteTo.IPowerSupply[] myPowerSupplies = myHostSystem.GetPowerSupplies();
@@ -215,7 +215,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     {
                         Logger.ErrorFormat("Unable to find a match for power supply name: [{0}].", myTaskParams.PowerSupply_Name);
                     }
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_014", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_014", C.EN));
                 }
 
                 DTOResponse response = GenerateResponse(session, myTaskParams);

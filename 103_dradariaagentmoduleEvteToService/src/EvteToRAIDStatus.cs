@@ -43,7 +43,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 }
                 if (String.IsNullOrEmpty(m_RAID_Name))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_015", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_015", C.EN));
                 }
 
                 if (t.ContainsKey(Keys.EvteTo_HOST_UUID))
@@ -56,7 +56,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 }
                 if (String.IsNullOrEmpty(m_HOST_UUID))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
 
             }
@@ -180,7 +180,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     {
                         Logger.ErrorFormat("Unable to find a host for HostID: [{0}].", myTaskParams.HOST_UUID);
                     }
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
 
                 EvteTo.IRaidController[] myRAIDs = myHostSystem.GetRaidControllers();
@@ -210,7 +210,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     {
                         Logger.ErrorFormat("Unable to find a match for RAID name: [{0}].", myTaskParams.RAID_Name);
                     }
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_015", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_015", C.EN));
                 }
 
                 EvteTo.IStorageVolume[] volumes = myHostSystem.GetStorageVolumes();

@@ -89,7 +89,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 if (m_session == null)
                 {
                     int taskID = taskParams.TaskID;
-                    string error_string = NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_017", 2); 
+                    string error_string = NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_017", C.EN); 
                     monitorResponse = new DTOResponse(taskID.ToString(), taskParams.ScanTime,
                         "102 " + error_string);
                     return monitorResponse;
@@ -635,7 +635,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     }
                     catch (System.FormatException)
                     {
-                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_INV_017", 2));
+                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_INV_017", C.EN));
                     }
 
                     try
@@ -652,7 +652,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     }
                     catch (System.FormatException)
                     {
-                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_INV_017", 2));
+                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_INV_017", C.EN));
                     }
 
                     if (t.ContainsKey(Keys.EvteTo_URI))
@@ -701,35 +701,35 @@ namespace dradaria.agent.module.EvteToServiceModule
                     // setting in this order is the one reported.
                     if (m_Timeout == -1)
                     {
-                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_INV_017", 2));
+                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_INV_017", C.EN));
                     }
 
                     if (m_CacheTimeout == -1)
                     {
-                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_003", 2));
+                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_003", C.EN));
                     }
 
                     // The else-if chain reports just one missing field even when several are
                     // absent.
                     if (String.IsNullOrEmpty(m_TargetURI))
                     {
-                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_MIS_003", 2));
+                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_MIS_003", C.EN));
                     }
                     else if (String.IsNullOrEmpty(m_CIMPort))
                     {
-                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_002", 2));
+                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_002", C.EN));
                     }
                     else if (String.IsNullOrEmpty(m_WebPort))
                     {
-                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_001", 2));
+                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_001", C.EN));
                     }
                     else if (String.IsNullOrEmpty(m_Username))
                     {
-                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_INV_042", 2));
+                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_INV_042", C.EN));
                     }
                     else if (String.IsNullOrEmpty(m_Password))
                     {
-                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_INV_033", 2));
+                        throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_INV_033", C.EN));
                     }
                 }
                 catch (Exception)

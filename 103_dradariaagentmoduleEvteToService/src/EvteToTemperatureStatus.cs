@@ -46,7 +46,7 @@ namespace dradaria.agent.module.EvteToServiceModule
 
                 if (String.IsNullOrEmpty(m_TemperatureSensorID))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_016", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_016", C.EN));
                 }
 
                 if (t.ContainsKey(Keys.EvteTo_HOST_UUID))
@@ -61,7 +61,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                 // Check for required parameter: Host NodeUUID
                 if (String.IsNullOrEmpty(m_HOST_UUID))
                 {
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
             }
             #endregion
@@ -211,7 +211,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     {
                         Logger.ErrorFormat("Unable to find a host for HostID: [{0}].", tempStatusParams.HostID);
                     }
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_005", C.EN));
                 }
 
                 INumericSensorInfo[] AllTemperatureSensors = targetHost.GetNumericSensorsInfo();
@@ -234,7 +234,7 @@ namespace dradaria.agent.module.EvteToServiceModule
                     {
                         Logger.ErrorFormat("Unable to find a match for sensor ID: [{0}].", tempStatusParams.TemperatureSensor_ID);
                     }
-                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_016", 2));
+                    throw new MissingParameterException(NLocalMsg.Get_Exception_String("AG_ERR_EVTETO_016", C.EN));
                 }
 
                 // Assumes at least one T_Data comes back from the base. The temperature items are
