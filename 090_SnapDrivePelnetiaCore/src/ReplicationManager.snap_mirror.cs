@@ -74,10 +74,10 @@ namespace SnapDrive.Pelnetia.Core
                     // With no volumes resolving to cluster mode, no cluster query is built; if
                     // both lists are empty the task list stays empty and the response is built
                     // from no results.
-                    if (clusterModeVolumes.Count<StorageVolume>() > 0)
+                    if (clusterModeVolumes.Count() > 0)
                     {
                         PelnetiaLogger.LogTrace(string.Format("Getting mirror relationship with {0} type on c-mode", string.IsNullOrEmpty(request.Filter) ? "any" : request.Filter), null, null);
-                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", string.Join<string>(",", clusterModeVolumes.Select<StorageVolume, string>(vol => vol.StorageVolumeName))), null, null);
+                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", string.Join(",", clusterModeVolumes.Select(vol => vol.StorageVolumeName))), null, null);
                         GetMirrorInputData objectyGetMirrorInputData = new GetMirrorInputData();
                         objectyGetMirrorInputData.storageVolumes = clusterModeVolumes.ToArray();
                         objectyGetMirrorInputData.Mode = "Cluster";
@@ -86,17 +86,17 @@ namespace SnapDrive.Pelnetia.Core
                         objectyGetMirrorInputData.Filter = request.Filter;
                         // Tasks are created unstarted so all of them can be started together
                         // below.
-                        task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(new Func<object, ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors), objectyGetMirrorInputData);
+                        task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors, objectyGetMirrorInputData);
                         tasks.Add(task);
                     }
-                    if (classicVolumes.Count<StorageVolume>() > 0)
+                    if (classicVolumes.Count() > 0)
                     {
                         PelnetiaLogger.LogTrace("Getting all type of mirror relationship.", null, null);
-                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", string.Join<string>(",", classicVolumes.Select<StorageVolume, string>(vol => vol.StorageVolumeName))), null, null);
+                        PelnetiaLogger.LogTrace(string.Format("The specified volumes: {0}", string.Join(",", classicVolumes.Select(vol => vol.StorageVolumeName))), null, null);
                         GetMirrorInputData objectyGetMirrorInputData = new GetMirrorInputData();
                         objectyGetMirrorInputData.storageVolumes = classicVolumes.ToArray();
                         objectyGetMirrorInputData.Mode = "Classic";
-                        task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(new Func<object, ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors), objectyGetMirrorInputData);
+                        task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors, objectyGetMirrorInputData);
                         tasks.Add(task);
                     }
                 }
@@ -105,13 +105,13 @@ namespace SnapDrive.Pelnetia.Core
                     PelnetiaLogger.LogTrace("Getting all type of mirror relationship on all storage systems", null, null);
                     GetMirrorInputData objectyGetMirrorInputData = new GetMirrorInputData();
                     objectyGetMirrorInputData.Mode = "Cluster";
-                    task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(new Func<object, ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors), objectyGetMirrorInputData);
+                    task = new Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>(GetSnapMirrorStatusHelper.GetSnapMirrors, objectyGetMirrorInputData);
                     tasks.Add(task);
                 }
                 // Every task must be started before WaitAll, since waiting on an unstarted task
                 // would block indefinitely. Parallel.ForEach only launches the tasks; the work
                 // runs on the task scheduler.
-                Parallel.ForEach<Task<ConcurrentBag<SDSnapmirrorGetStatusResponse>>>(tasks, task1 => task1.Start());
+                Parallel.ForEach(tasks, task1 => task1.Start());
                 // If any query throws, WaitAll raises an AggregateException, which the catch below
                 // turns into the error response for the whole call.
                 Task.WaitAll(tasks.ToArray());
@@ -159,7 +159,7 @@ namespace SnapDrive.Pelnetia.Core
                     // Only the first relationship is used; later entries are ignored. A
                     // destination location takes precedence over a source, and if neither is set
                     // the names stay empty.
-                    SnapMirrorRelationship relationship = request.SnapMirrorRelationships.First<SnapMirrorRelationship>();
+                    SnapMirrorRelationship relationship = request.SnapMirrorRelationships.First();
                     if (relationship.DestinationStorageLocation != null)
                     {
                         storageVolumeName = relationship.DestinationStorageLocation.StorageVolumeName;
@@ -183,20 +183,20 @@ namespace SnapDrive.Pelnetia.Core
                     // An empty graph, an empty system name or a missing graph value aborts the
                     // update with a storage layout error.
                     if (graphInfo == null || graphInfo.StorageSystemResourceGraph == null
-                        || graphInfo.StorageSystemResourceGraph.Count<KeyValuePair<string, ResourceGraphInfo>>() <= 0
-                        || string.IsNullOrEmpty(graphInfo.StorageSystemResourceGraph.ElementAt<KeyValuePair<string, ResourceGraphInfo>>(0).Key)
-                        || graphInfo.StorageSystemResourceGraph.ElementAt<KeyValuePair<string, ResourceGraphInfo>>(0).Value == null)
+                        || graphInfo.StorageSystemResourceGraph.Count() <= 0
+                        || string.IsNullOrEmpty(graphInfo.StorageSystemResourceGraph.ElementAt(0).Key)
+                        || graphInfo.StorageSystemResourceGraph.ElementAt(0).Value == null)
                     {
                         throw new PelnetiaException(SDResources.REPLICAT_STORAGELAY_421);
                     }
-                    KeyValuePair<string, ResourceGraphInfo> firstGraphEntry = graphInfo.StorageSystemResourceGraph.ElementAt<KeyValuePair<string, ResourceGraphInfo>>(0);
+                    KeyValuePair<string, ResourceGraphInfo> firstGraphEntry = graphInfo.StorageSystemResourceGraph.ElementAt(0);
                     storageSystemName = firstGraphEntry.Key;
                     IEnumerable<string> volumeList = firstGraphEntry.Value.GetStorageVolumeList();
-                    if (volumeList == null || volumeList.Count<string>() <= 0 || string.IsNullOrEmpty(volumeList.ElementAt<string>(0)))
+                    if (volumeList == null || volumeList.Count() <= 0 || string.IsNullOrEmpty(volumeList.ElementAt(0)))
                     {
                         throw new PelnetiaException(SDResources.REPLICAT_STORAGEVOL_422);
                     }
-                    storageVolumeName = volumeList.ElementAt<string>(0);
+                    storageVolumeName = volumeList.ElementAt(0);
                 }
                 PelnetiaLogger.LogTrace(string.Format("Updating mirrors for storage system: {0}, volume: {1} : Filter: {2}", storageSystemName, storageVolumeName, request.DisableVaultOrMirrorFilter.GetValueOrDefault(false)), null, null);
                 // This replaces the initial success response, so the final event depends on the
