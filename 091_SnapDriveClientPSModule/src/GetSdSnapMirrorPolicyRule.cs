@@ -174,7 +174,7 @@ namespace SnapDrive.Client.PSModule
                     }
                 }
                 // Check the response check if the operation was success or failure
-                bool flag = true;
+                bool stateSuccessful = true;
                 OperationState state = new OperationState(OpState.Failed, null);
 
                 // Top-level success still requires checking each relationship's own Result.
@@ -197,7 +197,7 @@ namespace SnapDrive.Client.PSModule
                             && (null != relationshipPolicyRuleInfo.Result)
                             && (relationshipPolicyRuleInfo.Result.SDError != Result.CommandSucceeded))
                         {
-                            flag = false;
+                            stateSuccessful = false;
                             if (!String.IsNullOrEmpty(relationshipPolicyRuleInfo.Result.Message))
                             {
                                 state.Details = string.Format(SDResources.GET_SNAPMIRROR_POLICYRULE_FAILED, relationshipPolicyRuleInfo.Result.Message);
@@ -222,7 +222,7 @@ namespace SnapDrive.Client.PSModule
                 {
                     // A null response or null Message also counts as failure, but only an explicit
                     // error code produces an error record.
-                    flag = false;
+                    stateSuccessful = false;
                     bOperationSuccess = false;
                     if ((null != response) && (null != response.Message) && (response.Message.SDError != Result.CommandSucceeded))
                     {
@@ -232,7 +232,7 @@ namespace SnapDrive.Client.PSModule
                 }
 
                 // Check for Operation Status
-                if (flag)
+                if (stateSuccessful)
                 {
                     state.State = OpState.Successful;
                     state.Details = SDResources.GET_SNAPMIRROR_POLICYRULES_OK;

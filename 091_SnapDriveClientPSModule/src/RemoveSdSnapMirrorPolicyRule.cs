@@ -230,9 +230,9 @@ namespace SnapDrive.Client.PSModule
                     }
 
 
-                    // flag tracks the status written to the pipeline, and bOperationSuccess tracks
-                    // the final verbose message. Both must be cleared on every failure path.
-                    bool flag = true;
+                    // stateSuccessful tracks the status written to the pipeline, and bOperationSuccess
+                    // tracks the final verbose message. Both must be cleared on every failure path.
+                    bool stateSuccessful = true;
                     OperationState state = new OperationState(OpState.Failed, null);
 
                     // Top-level success here still allows individual relationship results to fail.
@@ -257,7 +257,7 @@ namespace SnapDrive.Client.PSModule
                                 && (null != relationshipPolicyRuleResult.Result)
                                 && (relationshipPolicyRuleResult.Result.SDError != Result.CommandSucceeded))
                             {
-                                flag = false;
+                                stateSuccessful = false;
                                 if (!String.IsNullOrEmpty(relationshipPolicyRuleResult.Result.Message))
                                 {
                                     state.Details = string.Format(SDResources.REMOVE_SNAPMIRROR_POLICYRULE_FAILED_DETAILS, relationshipPolicyRuleResult.Result.Message);
@@ -271,7 +271,7 @@ namespace SnapDrive.Client.PSModule
                     {
                         // This covers a null response or a null Message as well as an error code.
                         // An error record is written only when an error code is present.
-                        flag = false;
+                        stateSuccessful = false;
                         bOperationSuccess = false;
                         if ((null != response) && (null != response.Message) && (response.Message.SDError != Result.CommandSucceeded))
                         {
@@ -281,7 +281,7 @@ namespace SnapDrive.Client.PSModule
                     }
 
                     // Check for Operation Status
-                    if (flag)
+                    if (stateSuccessful)
                     {
                         state.State = OpState.Successful;
                         state.Details = SDResources.REMOVE_SNAPMIRROR_POLICYRULES_OK;
