@@ -16,29 +16,29 @@ namespace Activation
             ok
         }
 
-        internal static void cm(Exception exception, Reporter reporter, bool keepRunning)
+        internal static void ReportException(Exception exception, Reporter reporter, bool keepRunning)
         {
             reporter.ReportError(exception.Message, keepRunning);
         }
 
-        internal static void cm(string message, Reporter reporter, bool invertDialog, bool keepRunning)
+        internal static void ExitWithError(string message, Reporter reporter, bool invertDialog, bool keepRunning)
         {
             reporter.ReportError(message, keepRunning);
         }
 
-        internal static void cm(string value, string message, NotifyLevel level, bool keepRunning, Reporter reporter)
+        internal static void ExitWithStatus(string value, string message, NotifyLevel level, bool keepRunning, Reporter reporter)
         {
             reporter.ReportStatus(value, message, (int)level, keepRunning);
         }
 
         /// <summary>Shows the usage help and ends the program.</summary>
-        internal static void cm(string usage, List<string> lines, Reporter reporter, string explanation, bool dialogOption)
+        internal static void ShowErrorForm(string usage, List<string> lines, Reporter reporter, string explanation, bool dialogOption)
         {
             Globals.ShowHelp(usage, lines, explanation);
         }
 
         /// <summary>Resolves a passhash argument.</summary>
-        internal static string cn(string value)
+        internal static string ResolveEncryptedValue(string value)
         {
             return Globals.FormatString(value);
         }

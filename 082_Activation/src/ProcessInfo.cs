@@ -7,7 +7,7 @@ namespace Activation
     {
         private static readonly ConsoleApplicationBase application = new ConsoleApplicationBase();
 
-        internal static ConsoleApplicationBase kq()
+        internal static ConsoleApplicationBase GetApplication()
         {
             return application;
         }

@@ -22,19 +22,19 @@ namespace Activation
         private ResponseCallback callbacks;
 
         /// <summary>Registers a callback for the next answers.</summary>
-        internal void cj(ResponseCallback callback)
+        internal void AddCallback(ResponseCallback callback)
         {
             callbacks = (ResponseCallback)Delegate.Combine(callbacks, callback);
         }
 
         /// <summary>Removes a registered callback.</summary>
-        internal void ck(ResponseCallback callback)
+        internal void RemoveCallback(ResponseCallback callback)
         {
             callbacks = (ResponseCallback)Delegate.Remove(callbacks, callback);
         }
 
         /// <summary>Sends the request and hands its answer to the registered callbacks.</summary>
-        internal void cj(string appKey, string userName, string password, string proxyAddress, string proxyUser, string proxyPassword)
+        internal void Send(string appKey, string userName, string password, string proxyAddress, string proxyUser, string proxyPassword)
         {
             XmlDocument response = null;
             Exception error = null;

@@ -4,7 +4,7 @@ namespace Activation
 {
     internal static class StringTable
     {
-        internal static string dl(int id)
+        internal static string GetString(int id)
         {
             return null;
         }

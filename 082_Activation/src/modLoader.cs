@@ -395,7 +395,7 @@ namespace Activation
         static String proxyAddress = string.Empty;
         static String proxyUser = string.Empty;
         static String proxyPassword = string.Empty;
-        static String appKey = StringTable.dl(898597052);
+        static String appKey = StringTable.GetString(898597052);
         static RequestDispatcher dispatcher = new RequestDispatcher();
         static String checkName = string.Empty;
         static String userName = string.Empty;
@@ -417,14 +417,14 @@ namespace Activation
             catch (Exception ex)
             {
                 // Any exception from parsing or sending ends up here.
-                Notifier.cm(ex, reporter, false);
+                Notifier.ReportException(ex, reporter, false);
             }
         }
 
         private static void ParseArguments()
         {
             // GetCommandLineArgs
-            ReadOnlyCollection<String> clArgs = ProcessInfo.kq().CommandLineArgs;
+            ReadOnlyCollection<String> clArgs = ProcessInfo.GetApplication().CommandLineArgs;
             if (clArgs == null) { ShowUsage(); };
             foreach (String arg in clArgs)
             {
@@ -434,15 +434,15 @@ namespace Activation
                 if (arg.Length > 4)
                 {
                     String prefix4 = arg.Substring(0, 4);
-                    if (prefix4 == StringTable.dl(898597739) || prefix4 == StringTable.dl(898597732))
+                    if (prefix4 == StringTable.GetString(898597739) || prefix4 == StringTable.GetString(898597732))
                     {
                         proxyAddress = arg.Substring(4);
                     }
-                    else if (prefix4 == StringTable.dl(898597745) || prefix4 == StringTable.dl(898597706))
+                    else if (prefix4 == StringTable.GetString(898597745) || prefix4 == StringTable.GetString(898597706))
                     {
                         proxyUser = arg.Substring(4);
                     }
-                    else if (prefix4 == StringTable.dl(898597703) || prefix4 == StringTable.dl(898597712))
+                    else if (prefix4 == StringTable.GetString(898597703) || prefix4 == StringTable.GetString(898597712))
                     {
                         proxyPassword = arg.Substring(4);
                     }
@@ -450,27 +450,27 @@ namespace Activation
                 if (arg.Length > 3)
                 {
                     String prefix3 = arg.ToLower().Substring(0, 3);
-                    if (prefix3 == StringTable.dl(898597677) || prefix3 == StringTable.dl(898597671))
+                    if (prefix3 == StringTable.GetString(898597677) || prefix3 == StringTable.GetString(898597671))
                     {
                         checkName = arg.Substring(3);
                     }
-                    else if (prefix3 == StringTable.dl(898597681) || prefix3 == StringTable.dl(898597643))
+                    else if (prefix3 == StringTable.GetString(898597681) || prefix3 == StringTable.GetString(898597643))
                     {
                         userName = arg.Substring(3);
                     }
-                    else if (prefix3 == StringTable.dl(898597637) || prefix3 == StringTable.dl(898597663))
+                    else if (prefix3 == StringTable.GetString(898597637) || prefix3 == StringTable.GetString(898597663))
                     {
                         // A value that does not parse leaves 0, which falls back to 5 minutes
                         // below.
                         int.TryParse(arg.Substring(3), out maxAgeMinutes);
                     }
-                    else if (prefix3 == StringTable.dl(898597865) || prefix3 == StringTable.dl(898597859))
+                    else if (prefix3 == StringTable.GetString(898597865) || prefix3 == StringTable.GetString(898597859))
                     {
                         password = arg.Substring(3);
                     }
                 }
             }
-            reporter.bw(clArgs, new string[] { userName, password, proxyUser, proxyPassword });
+            reporter.WriteReport(clArgs, new string[] { userName, password, proxyUser, proxyPassword });
             if (checkName == string.Empty || userName == string.Empty || password == string.Empty)
             {
                 ShowUsage();
@@ -482,32 +482,32 @@ namespace Activation
             };
             // The prefix is added only when the address does not already start with the expected
             // text.
-            if (proxyAddress != string.Empty && !proxyAddress.StartsWith(StringTable.dl(898600517)))
+            if (proxyAddress != string.Empty && !proxyAddress.StartsWith(StringTable.GetString(898600517)))
             {
-                proxyAddress = StringTable.dl(898597885) + proxyAddress;
+                proxyAddress = StringTable.GetString(898597885) + proxyAddress;
             };
-            proxyPassword = Notifier.cn(proxyPassword);
+            proxyPassword = Notifier.ResolveEncryptedValue(proxyPassword);
         }
 
         private static void SendRequest()
         {
             // The handler must be registered before the request is sent, or the response has
             // nowhere to go.
-            dispatcher.cj(new RequestDispatcher.ResponseCallback(OnResponse));
+            dispatcher.AddCallback(new RequestDispatcher.ResponseCallback(OnResponse));
             if (firstAttempt)
             {
-                reporter.bw(StringTable.dl(898597835), true);
+                reporter.WriteLine(StringTable.GetString(898597835), true);
             }
             else
             {
-                reporter.bw(StringTable.dl(898597841), true);
+                reporter.WriteLine(StringTable.GetString(898597841), true);
             };
-            dispatcher.cj(appKey, userName, password, proxyAddress, proxyUser, proxyPassword);
+            dispatcher.Send(appKey, userName, password, proxyAddress, proxyUser, proxyPassword);
         }
 
         private static void OnResponse(XmlDocument response, Exception error)
         {
-            reporter.bw(StringTable.dl(898597806), true);
+            reporter.WriteLine(StringTable.GetString(898597806), true);
             if (error != null)
             {
                 // On the first error the handler is passed to ck, then after 2 seconds the request
@@ -515,7 +515,7 @@ namespace Activation
                 if (firstAttempt == true)
                 {
                     firstAttempt = false;
-                    dispatcher.ck(new RequestDispatcher.ResponseCallback(OnResponse));
+                    dispatcher.RemoveCallback(new RequestDispatcher.ResponseCallback(OnResponse));
                     Thread.Sleep(2000);
                     SendRequest();
                     // Return here so the failed response is not parsed.
@@ -523,19 +523,19 @@ namespace Activation
                 }
                 else
                 {
-                    Notifier.cm(error, reporter, false);
+                    Notifier.ReportException(error, reporter, false);
                 }
             };
-            var errorNode = response.SelectSingleNode(StringTable.dl(898597813));
+            var errorNode = response.SelectSingleNode(StringTable.GetString(898597813));
             if (errorNode != null)
             {
-                Notifier.cm(errorNode.InnerText, reporter, false, false);
+                Notifier.ExitWithError(errorNode.InnerText, reporter, false, false);
             };
             String status = string.Empty, message = string.Empty, lastTestTime = string.Empty;
             // Each XPath format takes the check name as {0}.
-            var statusNode = response.SelectSingleNode(string.Format(StringTable.dl(898597784), checkName));
-            var messageNode = response.SelectSingleNode(string.Format(StringTable.dl(898597503), checkName));
-            var timeNode = response.SelectSingleNode(string.Format(StringTable.dl(898597420), checkName));
+            var statusNode = response.SelectSingleNode(string.Format(StringTable.GetString(898597784), checkName));
+            var messageNode = response.SelectSingleNode(string.Format(StringTable.GetString(898597503), checkName));
+            var timeNode = response.SelectSingleNode(string.Format(StringTable.GetString(898597420), checkName));
             if (statusNode != null)
             {
                 status = statusNode.InnerText;
@@ -549,9 +549,9 @@ namespace Activation
                 lastTestTime = timeNode.InnerText;
             };
             // The status is lowercased before the comparison.
-            if (status.ToLower() != StringTable.dl(898597401))
+            if (status.ToLower() != StringTable.GetString(898597401))
             {
-                Notifier.cm(string.Format(StringTable.dl(898597392), checkName, status), reporter, false, false);
+                Notifier.ExitWithError(string.Format(StringTable.GetString(898597392), checkName, status), reporter, false, false);
             };
             try
             {
@@ -561,13 +561,13 @@ namespace Activation
                 // is always stale.
                 if (DateTime.Compare(FromUnixTime(lastTestTime).AddMinutes(maxAgeMinutes), DateTime.Now) < 0)
                 {
-                    Notifier.cm(string.Format(StringTable.dl(898597568), maxAgeMinutes), reporter, false, false);
+                    Notifier.ExitWithError(string.Format(StringTable.GetString(898597568), maxAgeMinutes), reporter, false, false);
                 };
-                Notifier.cm(message, StringTable.dl(898600651), Notifier.NotifyLevel.ok, false, reporter);
+                Notifier.ExitWithStatus(message, StringTable.GetString(898600651), Notifier.NotifyLevel.ok, false, reporter);
             }
             catch (Exception ex)
             {
-                Notifier.cm(ex, reporter, false);
+                Notifier.ReportException(ex, reporter, false);
             }
         }
 
@@ -595,16 +595,16 @@ namespace Activation
         private static void ShowUsage()
         {
             List<String> lines = new List<String>();
-            lines.Add(StringTable.dl(898597513));
-            lines.Add(StringTable.dl(898598245));
-            lines.Add(StringTable.dl(898598231));
-            lines.Add(StringTable.dl(898598169));
-            lines.Add(StringTable.dl(898598360));
-            lines.Add(StringTable.dl(898598290));
-            lines.Add(StringTable.dl(898598002));
-            lines.Add(StringTable.dl(898597897));
-            lines.Add(StringTable.dl(898598091));
-            Notifier.cm(StringTable.dl(898598022), lines, reporter, StringTable.dl(898598734), false);
+            lines.Add(StringTable.GetString(898597513));
+            lines.Add(StringTable.GetString(898598245));
+            lines.Add(StringTable.GetString(898598231));
+            lines.Add(StringTable.GetString(898598169));
+            lines.Add(StringTable.GetString(898598360));
+            lines.Add(StringTable.GetString(898598290));
+            lines.Add(StringTable.GetString(898598002));
+            lines.Add(StringTable.GetString(898597897));
+            lines.Add(StringTable.GetString(898598091));
+            Notifier.ShowErrorForm(StringTable.GetString(898598022), lines, reporter, StringTable.GetString(898598734), false);
         }
     }
 }

@@ -35,14 +35,14 @@ public class ActivationTests
                 XmlDocument response = null;
                 Exception error = null;
                 var dispatcher = new RequestDispatcher();
-                dispatcher.cj((r, e) => { response = r; error = e; });
+                dispatcher.AddCallback((r, e) => { response = r; error = e; });
 
-                dispatcher.cj("k1", "monitor", "secret", string.Empty, string.Empty, string.Empty);
+                dispatcher.Send("k1", "monitor", "secret", string.Empty, string.Empty, string.Empty);
                 Assert.Null(error);
                 Assert.Equal("up", response.SelectSingleNode("/response/checks[name='web']/status").InnerText);
                 Assert.Equal("down", response.SelectSingleNode("/response/checks[name='mail']/status").InnerText);
 
-                dispatcher.cj("k1", "monitor", "wrong", string.Empty, string.Empty, string.Empty);
+                dispatcher.Send("k1", "monitor", "wrong", string.Empty, string.Empty, string.Empty);
                 Assert.Null(response);
                 Assert.Contains("401", error.Message);
             }
