@@ -160,16 +160,16 @@ internal partial class Module1
 	internal unsafe static BstrWrapper* AssignBstrWrapper(BstrWrapper* self, BstrWrapper* s)
 	{
 		*(long*)self = *(long*)s;
-		ReleaseBstrWrapper((BstrWrapper*)self);
+		AddRefBstrWrapper((BstrWrapper*)self);
 		return self;
 	}
 
-	internal unsafe static void ReleaseBstrWrapper(BstrWrapper* self)
+	internal unsafe static void AddRefBstrWrapper(BstrWrapper* self)
 	{
-		// An empty wrapper holds a null data pointer and never reaches ReleaseBstrData.
+		// An empty wrapper holds a null data pointer and never reaches AddRefBstrData.
 		if (*(long*)self != 0L)
 		{
-			ReleaseBstrData((BstrWrapper.Data_t*) (*(ulong*)self));
+			AddRefBstrData((BstrWrapper.Data_t*) (*(ulong*)self));
 		}
 	}
 
