@@ -642,7 +642,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe uint VectorMaxSize(std.im* p) {
-		var num = AllocatorMaxSize((std.ja*)((nint)p + 8));
+		var num = MaxElementCount((std.ja*)((nint)p + 8));
 		return num;
 	}
 
@@ -653,7 +653,7 @@ internal partial class Module1 {
 	internal static unsafe DatasetsNative._tagDatasetAccessPoint* AllocatorAllocate(std.ja* p, uint _Count) => bxn(_Count, 0);
 
 	internal static unsafe uint VectorMaxSize(std.gq* p) {
-		var num = AllocatorMaxSize((std.jy*)((nint)p + 8));
+		var num = MaxElementCount((std.jy*)((nint)p + 8));
 		return num;
 	}
 
@@ -734,14 +734,14 @@ internal partial class Module1 {
 		return num;
 	}
 
-	internal static unsafe uint AllocatorMaxSize(std.ja* p) {
+	internal static unsafe uint MaxElementCount(std.ja* p) {
 		// Maximum element count for 32-byte elements; 134217727 * 32 stays just under 2^32 bytes.
 		// The zero check keeps the result from ever being 0.
 		var num = 134217727U;
 		return 0U >= num ? 1U : num;
 	}
 
-	internal static unsafe uint AllocatorMaxSize(std.jy* p) {
+	internal static unsafe uint MaxElementCount(std.jy* p) {
 		// Maximum element count for 24-byte elements; 178956970 * 24 stays just under 2^32 bytes.
 		var num = 178956970U;
 		return 0U >= num ? 1U : num;
