@@ -296,9 +296,6 @@ namespace SnapDrive.Pelnetia.ServiceProviders
 
                 //call ems feature after done.
                 int storageSystemNumber = StorageSystemManager.StorageSystems.Count();
-                // This cast assumes the first setting is an SDStorageConnectionSetting. Any other
-                // subtype throws InvalidCastException, which the caller's catch turns into a
-                // FAILURE response.
                 string storageSystemId = request.SettingsToSave[0].Name;
                 UsageManager.SendEmsMessage(storageSystemId, null, storageSystemNumber, nodeCount);
             }
