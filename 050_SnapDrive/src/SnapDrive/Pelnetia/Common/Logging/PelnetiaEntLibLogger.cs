@@ -895,8 +895,8 @@ namespace SnapDrive.Pelnetia.Common.Logging
             EventInstance inst = new EventInstance(eventId, (int)eventCategory, eventType);
 
             // The string array is passed as the insertion strings for the message resolved from
-            // eventId in the message resource file. The cast keeps it a single object[] rather
-            // than one element of a params array.
+            // eventId in the message resource file. A string[] converts to object[], so it is
+            // passed as the array itself rather than as one element of a params array.
             evntLog.WriteEvent(inst, args);
         }
 
