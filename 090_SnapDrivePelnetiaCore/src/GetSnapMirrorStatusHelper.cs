@@ -390,8 +390,6 @@ namespace SnapDrive.Pelnetia.Core
                         status.Message = new SDMessage();
                         status.Message.SDError = PelnetiaErrorConstants.ERR_SUCCESS;
                         status.StorageVolume = new StorageVolume();
-                        // Assumes that StorageSystemId is an SDNetworkResourceId; any other type
-                        // makes the cast throw InvalidCastException.
                         status.StorageVolume.StorageSystemName = itrStorageSystemMirror.StorageSystemId.Identity;
                         status.StorageVolume.StorageVolumeName = itrVolume;
                         status.SnapMirrorRelationshipStatus = ReplicationHelper.GetSnapMirrorRelationshipStatus(filteredMirrors);

@@ -59,8 +59,6 @@ namespace SnapDrive.Pelnetia.Core.Storage
                         message.SDError = errorCode;
                         message.Message = errorMessage;
 
-                        // item.Data must be a SDConfigurationStorageConnectionSetting. Any other
-                        // type throws here, and the loop stops at the catch below.
                         SDConfigurationSettingResult failedSetting = new SDConfigurationSettingResult(message, item.Data);
                         currentResult.Add(failedSetting);
                     }
