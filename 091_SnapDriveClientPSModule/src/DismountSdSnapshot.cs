@@ -131,8 +131,7 @@ namespace SnapDrive.Client.PSModule
                 else
                 {
                     WriteDebug("Webservice Mode. The Webservice API will be invoked");
-                    // Remote mode uses port 808. The response is cast to the v1 disconnect
-                    // response type.
+                    // Remote mode uses port 808.
                     using (SDSnapshot_v1_1Proxy proxy = SdProxyFactory.GetSdSnapshotProxy(Host, 808))
                     {
                         wsResponse = proxy.SDSnapshotDisconnect(disconnectRequest);

@@ -213,9 +213,8 @@ namespace SnapDrive.Client.PSModule
                         else
                         {
                             bOperationSuccess = false;
-                            // The failure message and error target cast the access point to
-                            // SDStorageResource; a result located only by storage system and
-                            // volume carries no access point.
+                            // The failure message and error target use the access point; a
+                            // result located only by storage system and volume carries none.
                             string errMsg = string.Format(SDResources.RENAMESD_RENAMEOPER_65, Convert.ToString(snapResponse.Snapshot.AccessPoint), snapResponse.Message.Message);
                             WriteError(new ErrorRecord(new Exception(errMsg), errMsg, ErrorCategory.InvalidResult, snapResponse.Snapshot.AccessPoint));
                         }
