@@ -8,8 +8,8 @@ namespace SnapDrive.Pelnetia.Common
     /// </summary>
     public enum FileCheckResult
     {
-        FileExist = SDAPIErrors.SDCONSTS_SD_SUCCESS,
-        AccessDenided = SDAPIErrors.SDCONSTS_SD_FAIL_ACCESS_DENIED,
-        FileNotExist = SDAPIErrors.SDCONSTS_SD_FAIL_OBJ_NAME_NOT_FOUND,
+        FileExist = (int)SDAPIErrors.SDCONSTS_SD_SUCCESS,
+        AccessDenided = (int)SDAPIErrors.SDCONSTS_SD_FAIL_ACCESS_DENIED,
+        FileNotExist = (int)SDAPIErrors.SDCONSTS_SD_FAIL_OBJ_NAME_NOT_FOUND,
     }
 }

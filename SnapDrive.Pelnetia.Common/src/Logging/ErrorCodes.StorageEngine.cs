@@ -22,19 +22,19 @@ namespace SnapDrive.Pelnetia.Common.Logging
     {
         public enum SDErrorCodes
         {
-            SD_OK = SDAPIErrors.SDAPI_SUCCESS,
-            SD_SNAPMIRROR_POLICY_ERROR = SDAPIErrors.SDAPI_INTERNAL_ERROR,
+            SD_OK = (int)SDAPIErrors.SDAPI_SUCCESS,
+            SD_SNAPMIRROR_POLICY_ERROR = (int)SDAPIErrors.SDAPI_INTERNAL_ERROR,
         }
     }
 
     public enum SDErrorTypes
     {
-        PELNETIA_E_CIFS_ERROR = SDAPIErrors.SDAPI_INTERNAL_ERROR,
+        PELNETIA_E_CIFS_ERROR = (int)SDAPIErrors.SDAPI_INTERNAL_ERROR,
     }
 
     public enum SDImportError
     {
-        SDIMPORT_ERR_APP_ERROR = SDAPIErrors.SDAPI_INTERNAL_ERROR,
+        SDIMPORT_ERR_APP_ERROR = (int)SDAPIErrors.SDAPI_INTERNAL_ERROR,
     }
 
     /// <summary>The retry interval (ms) a read-only existence check waits between tries.</summary>

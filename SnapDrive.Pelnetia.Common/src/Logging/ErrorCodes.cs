@@ -8,53 +8,53 @@ namespace SnapDrive.Pelnetia.Common.Logging
 {
     public enum SDErrorCodes
     {
-        SUCCESS = SDAPIErrors.SDAPI_SUCCESS,
+        SUCCESS = (int)SDAPIErrors.SDAPI_SUCCESS,
         NOERROR = SUCCESS,
         SD_ERR_SUCCESS = SUCCESS,
         /// <summary>FileExists found the file.</summary>
-        FILE_EXIST = SDAPIErrors.SDCONSTS_SD_SUCCESS,
+        FILE_EXIST = (int)SDAPIErrors.SDCONSTS_SD_SUCCESS,
         /// <summary>FileExists/DirectoryExists still had no access after the last retry.</summary>
-        ERR_ACCESS_TIMEOUT = SDAPIErrors.SDCONSTS_SD_FAIL_ACCESS_DENIED,
-        ERR_PATH_DOESNOT_EXIST = SDAPIErrors.SDCONSTS_SD_FAIL_OBJ_NAME_NOT_FOUND,
-        FAILED = SDAPIErrors.SDAPI_INTERNAL_ERROR,
+        ERR_ACCESS_TIMEOUT = (int)SDAPIErrors.SDCONSTS_SD_FAIL_ACCESS_DENIED,
+        ERR_PATH_DOESNOT_EXIST = (int)SDAPIErrors.SDCONSTS_SD_FAIL_OBJ_NAME_NOT_FOUND,
+        FAILED = (int)SDAPIErrors.SDAPI_INTERNAL_ERROR,
         SD_ERR_UNEXPECTED = FAILED,
-        E_TIMED_OUT = SDAPIErrors.SDAPI_TIMEOUT,
+        E_TIMED_OUT = (int)SDAPIErrors.SDAPI_TIMEOUT,
         /// <summary>A restore failed and putting the earlier state back failed too.</summary>
         SnapshotRestore_ROLLBACKFAILED = 503,
     }
 
     public enum SdErrorCode
     {
-        SD_SUCCESS = SDAPIErrors.SDAPI_SUCCESS,
-        SD_CREDENTIALERROR = SDAPIErrors.SDAPI_ACCESS_DENIED,
-        SD_SMERROR = SDAPIErrors.SDAPI_INTERNAL_ERROR,
+        SD_SUCCESS = (int)SDAPIErrors.SDAPI_SUCCESS,
+        SD_CREDENTIALERROR = (int)SDAPIErrors.SDAPI_ACCESS_DENIED,
+        SD_SMERROR = (int)SDAPIErrors.SDAPI_INTERNAL_ERROR,
     }
 
     public enum SDKErrorCode
     {
-        SDK_UNEXPECTED_ERROR = SDAPIErrors.SDAPI_INTERNAL_ERROR,
-        SDK_INVALID_STORAGE_RESOURCE = SDAPIErrors.SDAPI_INVALID_STORAGE_RESOURCE,
+        SDK_UNEXPECTED_ERROR = (int)SDAPIErrors.SDAPI_INTERNAL_ERROR,
+        SDK_INVALID_STORAGE_RESOURCE = (int)SDAPIErrors.SDAPI_INVALID_STORAGE_RESOURCE,
     }
 
     public enum SDMessageCode
     {
-        SUCCESS = SDAPIErrors.SDAPI_SUCCESS,
-        FAILURE = SDAPIErrors.SDAPI_INTERNAL_ERROR,
-        INVALID_INPUT_FILE = SDAPIErrors.SDAPI_INVALID_INPUT,
+        SUCCESS = (int)SDAPIErrors.SDAPI_SUCCESS,
+        FAILURE = (int)SDAPIErrors.SDAPI_INTERNAL_ERROR,
+        INVALID_INPUT_FILE = (int)SDAPIErrors.SDAPI_INVALID_INPUT,
     }
 
     public enum SnapDriveError
     {
-        NoError = SDAPIErrors.SDAPI_SUCCESS,
-        Error = SDAPIErrors.SDAPI_INTERNAL_ERROR,
+        NoError = (int)SDAPIErrors.SDAPI_SUCCESS,
+        Error = (int)SDAPIErrors.SDAPI_INTERNAL_ERROR,
         RestoreFromSnapVaultFailed = 504,
     }
 
     public enum ApiErrors
     {
-        NOERROR = SDAPIErrors.SDAPI_SUCCESS,
-        INVALID_OPERATION_ERROR = SDAPIErrors.SDAPI_INTERNAL_ERROR,
-        ENTRY_DOESNOT_EXIST = SDAPIErrors.SDAPI_OBJECT_DOES_NOT_EXIST,
+        NOERROR = (int)SDAPIErrors.SDAPI_SUCCESS,
+        INVALID_OPERATION_ERROR = (int)SDAPIErrors.SDAPI_INTERNAL_ERROR,
+        ENTRY_DOESNOT_EXIST = (int)SDAPIErrors.SDAPI_OBJECT_DOES_NOT_EXIST,
     }
 
     public static class SDErrorCode
