@@ -323,7 +323,7 @@ namespace PingSweep
 					}
 					if (trace != null)
 					{
-							trace.WriteLine(StringDecoder.GetString(-1502147467), false);
+						trace.WriteLine(StringDecoder.GetString(-1502147467), false);
 						trace.WriteLine(string.Format(StringDecoder.GetString(-1502147482), resultNumber, resultLogMessage), false);
 						trace.WriteLine(string.Format(StringDecoder.GetString(-1502147113), level), false);
 					}
