@@ -24,7 +24,7 @@ namespace DnsBlacklistCheck
     [Microsoft.VisualBasic.HideModuleName]
     [Microsoft.VisualBasic.CompilerServices.StandardModule]
     [DebuggerNonUserCode]
-    internal static class SettingsAccess2
+    internal static class CustomSensorsSettingsAccess
     {
         internal static global::CustomSensors.My.MySettings GetSettings()
         {
