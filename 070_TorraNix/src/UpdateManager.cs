@@ -1368,9 +1368,9 @@ namespace TorraNix
             }
             catch (InvalidOperationException ex)
             {
-                //In some cases, getHash will error out if ran on a FIPS Enabled machine, swallow that try and return true
-                _log.Error("Invalid Operation Exception caught (FIPS Enabled) - returning TRUE for PatchIT Checksum", ex);
-                return true;
+                //In some cases, getHash will error out if ran on a FIPS Enabled machine; the checksum can't be verified then, so return false
+                _log.Error("Invalid Operation Exception caught (FIPS Enabled) - returning FALSE for PatchIT Checksum", ex);
+                return false;
             }
             catch
             {
