@@ -286,8 +286,8 @@ internal partial class Module1
 
 	internal unsafe static GaldaLor.I18N.ResourceException* CopyLocalizedException(GaldaLor.I18N.ResourceException* self, GaldaLor.I18N.ResourceException* other)
 	{
-		// Unlike AssignLocalizedException, this calls Concatenate rather than Assign.
-		Concatenate((NativeStringHandle*)self, (NativeStringHandle*)other);
+		// self is fresh storage, so the message is copy-constructed into it rather than assigned.
+		CopyConstruct((NativeStringHandle*)self, (NativeStringHandle*)other);
 		GaldaLor.I18N.ResourceException* result = self;
 		return result;
 	}

@@ -109,6 +109,11 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern NativeStringHandle* Concatenate([In] [Out] NativeStringHandle* p0, [In] NativeStringHandle* p1);
 
+	[DllImport("STRSAFE.dll", ExactSpelling = false, EntryPoint = "??0?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAE@ABV01@@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern NativeStringHandle* CopyConstruct([Out] NativeStringHandle* p0, [In] NativeStringHandle* p1);
+
 	[DllImport("STRSAFE.dll", ExactSpelling = false, EntryPoint = "?copy@?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QBEIPAGII@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
