@@ -248,7 +248,7 @@ namespace SDDRInterfaces
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.galdalor.com/SnapDrive/DR", CallbackContract=typeof(SDProvision_Deprecated), ConfigurationName="SDProvision_Deprecated", SessionMode=System.ServiceModel.SessionMode.Required)]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.galdalor.com/SnapDrive/DR", CallbackContract=typeof(SDProvision_DeprecatedCallback), ConfigurationName="SDProvision_Deprecated", SessionMode=System.ServiceModel.SessionMode.Required)]
     public interface SDProvision_Deprecated
     {
         
