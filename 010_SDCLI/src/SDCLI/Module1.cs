@@ -15,9 +15,9 @@ namespace SDCLI
         public static extern uint _wmainCRTStartup();
         /// <summary>
         /// ThisCall passes the first argument as the object pointer in ECX on x86. Declaring any of
-        /// these with another convention would shift every argument and unbalance the stack. These
-        /// overloads differ only in their parameter types, so each call site binds by the argument
-        /// types it passes.
+        /// these with another convention would shift every argument and unbalance the stack. The
+        /// native side is bound by export name alone, so overloads of one name reach different
+        /// exports only through their EntryPoint.
         /// </summary>
         [DllImport("VCOMP100.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
         unsafe public static extern std.gj* doy(std.gj* p0);
@@ -32,12 +32,12 @@ namespace SDCLI
         [DllImport("VCOMP100.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
         unsafe public static extern uint dpb(std.gj* p0);
         /// <summary>
-        /// Same entry name as the overloads further down that take two pointers, a ushort pointer,
-        /// or a uint and a ushort. The argument types alone decide which native export is reached.
+        /// The dpc overloads are the string's constructors: empty, copy, from a ushort pointer, and
+        /// from a count and a ushort. Each names its own export, as the native side has no overloads.
         /// </summary>
-        [DllImport("VCOMP100.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+        [DllImport("VCOMP100.dll", EntryPoint = "??0?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAE@XZ", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
         unsafe public static extern std.ek* dpc(std.ek* p0);
-        [DllImport("VCOMP100.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+        [DllImport("VCOMP100.dll", EntryPoint = "??0?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAE@ABV01@@Z", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
         unsafe public static extern std.ek* dpc(std.ek* p0, std.ek* p1);
         [DllImport("VCOMP100.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
         unsafe public static extern void dpd(std.ek* p0);
@@ -51,9 +51,9 @@ namespace SDCLI
         unsafe public static extern std.iy* dpg(std.iy* p0, std.iy* p1);
         [DllImport("VCOMP100.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
         unsafe public static extern std.gj* dph(std.gj* p0, sbyte p1);
-        [DllImport("VCOMP100.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+        [DllImport("VCOMP100.dll", EntryPoint = "??0?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAE@PBG@Z", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
         unsafe public static extern std.ek* dpc(std.ek* p0, ushort* p1);
-        [DllImport("VCOMP100.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+        [DllImport("VCOMP100.dll", EntryPoint = "??0?$basic_string@GU?$char_traits@G@std@@V?$allocator@G@2@@std@@QAE@IG@Z", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
         unsafe public static extern std.ek* dpc(std.ek* p0, uint p1, ushort p2);
         [DllImport("VCOMP100.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
         unsafe public static extern std.ek* dpi(std.ek* p0, ushort* p1);
