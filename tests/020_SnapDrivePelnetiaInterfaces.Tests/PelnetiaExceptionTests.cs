@@ -24,4 +24,11 @@ public class PelnetiaExceptionTests
         string text = new CreateCloneResponse(clone, new SDMessage()).ToString();
         Assert.Contains(@"SourcePath: \\?\Volume{4c1b}\a.txt", text);
     }
+
+    [Fact]
+    public void CloneRequestWithBracesInAPathBuildsTheArguments()
+    {
+        var request = new CreateCloneRequest("vol1", @"C:\data\{a}.txt", @"C:\data\{b}.txt", "s1", "filer1");
+        Assert.Equal(@" -Volume vol1 -SourcePath C:\data\{a}.txt -DestinationPath C:\data\{b}.txt -Snapshot s1 -StorageSystem filer1", request.ToString());
+    }
 }
