@@ -205,7 +205,8 @@ namespace SnapDrive.Pelnetia.Core
                                 }
                                 // A null message still counts as a failure, but SDError is only
                                 // changed when an error code is available.
-                                response.Message.Message += String.Format(SDResources.SNAPDISCON_CIFSDEL_FAILD, resource.ResourceName);
+                                lock (response)
+                                    response.Message.Message += String.Format(SDResources.SNAPDISCON_CIFSDEL_FAILD, resource.ResourceName);
                                 // Not failing the process
                             }
                             PelnetiaLogger.LogTrace("Invoking strategy::removeresource - complete");
@@ -251,12 +252,14 @@ namespace SnapDrive.Pelnetia.Core
                         if (responseSDVolumeMount == null || responseSDVolumeMount.Result.SDError != 0)
                         {
                             PelnetiaLogger.LogError(String.Format(SDResources.SNAPDISCON_VOLDISMNT_FAILD, dismountVolumeRequest.Name));
-                            response.Message.Message += String.Format(SDResources.SNAPDISCON_VOLDISMNT_FAILD, dismountVolumeRequest.Name);
+                            lock (response)
+                                response.Message.Message += String.Format(SDResources.SNAPDISCON_VOLDISMNT_FAILD, dismountVolumeRequest.Name);
                             // Not failing the process
                         }
                         else
                         {
-                            response.Message.Message += responseSDVolumeMount.Result.Message;
+                            lock (response)
+                                response.Message.Message += responseSDVolumeMount.Result.Message;
                             // This flag lets the offline step act on the volume; a failed dismount
                             // leaves it null, so the volume is skipped from then on.
                             volumeResource.Key.VolumeDismounted = true;
@@ -303,12 +306,14 @@ namespace SnapDrive.Pelnetia.Core
                             if (responseSDVolumeMount == null || responseSDVolumeMount.Result.SDError != 0)
                             {
                                 PelnetiaLogger.LogError(String.Format(SDResources.SNAPDISCON_VOLOFF_FAILD, setVolumeStateRequest.Name));
-                                response.Message.Message += String.Format(SDResources.SNAPDISCON_VOLOFF_FAILD, setVolumeStateRequest.Name);
+                                lock (response)
+                                    response.Message.Message += String.Format(SDResources.SNAPDISCON_VOLOFF_FAILD, setVolumeStateRequest.Name);
                                 // Not failing the process
                             }
                             else
                             {
-                                response.Message.Message += responseSDVolumeMount.Result.Message;
+                                lock (response)
+                                    response.Message.Message += responseSDVolumeMount.Result.Message;
                                 // Recorded on the shared key object so that
                                 // RemoveFlexClonesVolumes can tell which volumes reached the
                                 // offline state.
@@ -357,12 +362,14 @@ namespace SnapDrive.Pelnetia.Core
                             if (responseSDVolumeRemove == null || responseSDVolumeRemove.Result.SDError != 0)
                             {
                                 PelnetiaLogger.LogError(String.Format(SDResources.SNAPDISCON_VOLREM_FAILD, sdRemoveVolumeRequest.Name));
-                                response.Message.Message += String.Format(SDResources.SNAPDISCON_VOLREM_FAILD, sdRemoveVolumeRequest.Name);
+                                lock (response)
+                                    response.Message.Message += String.Format(SDResources.SNAPDISCON_VOLREM_FAILD, sdRemoveVolumeRequest.Name);
                                 // Not failing the process
                             }
                             else
                             {
-                                response.Message.Message += responseSDVolumeRemove.Result.Message;
+                                lock (response)
+                                    response.Message.Message += responseSDVolumeRemove.Result.Message;
                             }
                         }
                     });
