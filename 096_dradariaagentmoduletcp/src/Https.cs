@@ -312,7 +312,7 @@ namespace dradaria.agent.module.tcp
                                         request.CookieContainer = jar;
                                     }
 
-                                    ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(this.IgnoreCertificateErrorHandler);
+                                    request.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(this.IgnoreCertificateErrorHandler);
 
                                     DateTime requestStart = DateTime.Now;
 

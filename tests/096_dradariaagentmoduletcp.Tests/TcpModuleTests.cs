@@ -135,6 +135,13 @@ namespace dradaria.agent.module.Tests
                 Assert.Contains("HTTPS_AVAILABILITY=1", output);
                 Assert.Contains("HTTPS_CNTMATCHED=1", output);
                 Assert.Contains("HTTPS_CRT=1", output);
+
+                // In the agent's own process the scan takes any certificate for its request only: other HTTPS calls keep their checks.
+                var task = new System.Collections.Hashtable { { "TASK_ID", "5" }, { "TARGET_URI", "127.0.0.1" }, { "PORT", port }, { "TIMEOUT_VAL", "3" },
+                    { "NORMAL_RESPONSECODE", "200" }, { "WARNING_RESPONSECODE", "404" }, { "HTTP_URL", "https://127.0.0.1:" + port + "/index.html" } };
+                var scan = new dradaria.agent.module.tcp.Https().Execute(new dradaria.agent.framework.DTORequest(task));
+                Assert.Contains(scan.GetData()[0].Cooked, c => c.ScanDetail == "HTTPS_AVAILABILITY" && c.CookedData == "1");
+                Assert.Null(System.Net.ServicePointManager.ServerCertificateValidationCallback);
             }
             finally { Agent.Stop(web); }
         }
