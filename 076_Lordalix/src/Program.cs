@@ -100,9 +100,10 @@ namespace Lordalix
                     case "lif":
                         instances = ntap.getInstances(NetAppOntapAPI.API.NetAppObjects.Lif);
                         break;
-                    // The snapshot action calls the same method as lun.
+                    // Snapshots are read per volume (getVolumeSnapshots), so the snapshot action
+                    // lists the volumes.
                     case "snapshot":
-                        instances = ntap.getLuns();
+                        instances = ntap.getVolumes();
                         break;
                     case "snapmirror":
                         instances = ntap.GetSnapMirrors();

@@ -196,6 +196,13 @@ public class SensorTests
     }
 
     [Fact]
+    public void DiscoveryListsVolumesForSnapshotSensors()
+    {
+        using (var c = new Cluster())
+            Assert.Contains("<snapshot><Name>svm1:vol_data</Name><UUID>f1e2d3c4-0001-4a5b-8c7d-000000000001</UUID></snapshot>", c.Run("Lordalix_076.exe", "-act=snapshot"));
+    }
+
+    [Fact]
     public void SnapMirrorSensorReportsLagAndTransferError()
     {
         using (var c = new Cluster())
