@@ -88,6 +88,24 @@ public class InfrastructureTests
     }
 
     [Fact]
+    public void VirtualizationNamespaceFollowsEachHostsOwnVersion()
+    {
+        string old = Environment.GetEnvironmentVariable("WMI_STORE");
+        try
+        {
+            foreach (var host in new[] { new[] { "host2008", "6.1.7601", @"\\host2008\root\virtualization" },
+                                         new[] { "host2019", "10.0.17763", @"\\host2019\root\virtualization\v2" } })
+            {
+                string store = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "root", "cimv2")).FullName;
+                File.WriteAllText(Path.Combine(store, "Win32_OperatingSystem.xml"), "<Instances><Instance Version=\"" + host[1] + "\" /></Instances>");
+                Environment.SetEnvironmentVariable("WMI_STORE", Path.GetDirectoryName(Path.GetDirectoryName(store)));
+                Assert.Equal(host[2], WmiHelper.ScopeVirtualization(host[0]));
+            }
+        }
+        finally { Environment.SetEnvironmentVariable("WMI_STORE", old); }
+    }
+
+    [Fact]
     public void CloneFilePathOfAShareWithASpaceIsInsideTheSnapshot()
     {
         string src = @"\\filer1\eng docs\q3\a.txt", dst = null;

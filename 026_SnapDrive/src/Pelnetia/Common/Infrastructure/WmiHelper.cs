@@ -116,10 +116,11 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
         private const int DRIVE_TYPE_NETWORK = 4;
 
         /// <summary>
-        /// Process-wide cache of the first IsWS2012R2 result; it is shared by all hosts, so the
-        /// first host queried decides the answer for every later host.
+        /// Process-wide cache of the last IsWS2012R2 result, for the host in isWS2012R2Host; a
+        /// call for another host queries that host again.
         /// </summary>
         public static bool? isWS2012R2 = null;
+        private static string isWS2012R2Host = null;
         
         #region Scopes
         /// <summary>
@@ -300,9 +301,11 @@ namespace SnapDrive.Pelnetia.Common.Infrastructure
             try
             {
 
-                // Once set, the cached value is returned for any host argument.
-                if (isWS2012R2 != null)
+                // The cached value answers only for the host it was read from.
+                if (isWS2012R2 != null && string.Equals(isWS2012R2Host, host, StringComparison.OrdinalIgnoreCase))
                     return (bool)isWS2012R2;
+                isWS2012R2 = null;
+                isWS2012R2Host = host;
 
                 int major = 0;
                 int minor = 0;
