@@ -274,8 +274,8 @@ namespace SnapDrive.Proxy
             }
 
             binding.Security.Mode = SecurityMode.Transport;
-            // The SPN is always "SnapDrive/localhost", whatever host the URL names.
-            spnIdentity = string.Format("{0}/localhost", ProxyName);
+            // The SPN names the host that the URL names, "SnapDrive/<host>".
+            spnIdentity = string.Format("{0}/{1}", ProxyName, new Uri(endpointURL).Host);
            
             var serviceEndpoint = new EndpointAddress(new Uri(endpointURL), EndpointIdentity.CreateSpnIdentity(spnIdentity));
             channelFactory = new ChannelFactory<T>(binding, serviceEndpoint);

@@ -79,6 +79,13 @@ public class RoutingTests : IDisposable
         Assert.Equal(new[] { "/SnapDrive/SDCloneSplitManagement", "/SnapDrive/SDCloneSplit/v_10", "/SnapDrive/SDCloneSplitManagement" }, service.Served);
     }
 
+    [Fact]
+    public void TheExpectedServiceIdentityNamesTheHostOfTheUrl()
+    {
+        using (var channel = SdProxyFactory.GetCloneSplitProxy("127.0.0.1", port))
+            Assert.Equal("SnapDrive/127.0.0.1", channel.Channel.RemoteAddress.Identity.IdentityClaim.Resource);
+    }
+
 }
 
 public class SmbContextTests
