@@ -66,10 +66,10 @@ namespace SDManagedInterfaces
 
                     nettcpBinding.Security.Mode = SecurityMode.Message;
                     nettcpBinding.Security.Message.ClientCredentialType = MessageCredentialType.UserName;
+                    strConnection = String.Format("net.tcp://{0}:{1}/{2}/{3}{4}", wcfServerName, server.PortNo, "SnapDrive", "iSCSIManagementServiceUserName", server.WebServiceVersionToString());
                     strConnection = server.proxyServer.GetModifiedConnectionString(strConnection, wcfServerName);
 
                     LogUtility.WriteLog(strConnection);
-                    strConnection = String.Format("net.tcp://{0}:{1}/{2}/{3}{4}", wcfServerName, server.PortNo, "SnapDrive", "iSCSIManagementServiceUserName", server.WebServiceVersionToString());
                     endpoint = new EndpointAddress(new Uri(strConnection), EndpointIdentity.CreateDnsIdentity("SnapDrive_Service"));
                 }
 

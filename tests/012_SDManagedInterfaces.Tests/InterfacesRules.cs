@@ -26,4 +26,14 @@ public class InterfacesRules
         disk.bBootOrSystemDisk = true;
         Assert.Equal((int)DiskIconTypeEnum.SAN_BOOT, disk.GetIconType());
     }
+
+    [Fact]
+    public void ISCSIChannelOutsideATrustedDomainBuildsItsAddressBeforeTheProxyRewrite()
+    {
+        var server = new SnapDriveServer("host1", "1") { IsTrustedDomain = false, UserName = "u", PassWord = "p" };
+        server.proxyServer.bSCAndNoDotNet = true;
+        server.proxyServer.ProxyName = "127.0.0.1";
+        var e = Assert.ThrowsAny<System.Exception>(() => new IISCSIFabricServiceClient(server));
+        Assert.DoesNotContain("Object reference not set", e.Message);
+    }
 }
