@@ -40,6 +40,16 @@ public class IxdeLixTests
     }
 
     [Fact]
+    public void LoginAfterAWrongPasswordSucceeds()
+    {
+        var client = new VIClient();
+        client.CreateServiceRef("ServiceInstance");
+        Assert.False(client.Connect(sim.Host, SimFixture.User, "wrong"));
+        Assert.True(client.Connect(sim.Host, SimFixture.User, SimFixture.Password));
+        client.Disconnect();
+    }
+
+    [Fact]
     public void ProgramStartsWithItsMainForm()
     {
         using (var x = new Xvfb())

@@ -939,8 +939,15 @@ namespace IxdeLix.VIClient
 		{
 			if ((_service != null))
 			{
-				//Logout
-				_service.Logout(_sic.sessionManager);
+				//Logout; a client whose login failed (or whose session has ended) has no session to
+				//log out, and is dropped all the same
+				try
+				{
+					_service.Logout(_sic.sessionManager);
+				}
+				catch(Exception)
+				{
+				}
 				_service.Dispose();
 				_service = null;
 	            _sic = null;
