@@ -249,7 +249,8 @@ namespace SnapDrive.Proxy
             context = new InstanceContext(this);
             // All timeouts are unlimited and the message size is set to Int32.MaxValue, so long
             // snapshot operations and large replies are not cut off; a call to a hung service
-            // waits with no end.
+            // waits with no end (a call's own timeout is Int32.MaxValue ms, about 24 days, the
+            // longest a socket takes; a longer one fails every call under Mono).
             var binding = new NetTcpBinding
             {
                 ReceiveTimeout = TimeSpan.MaxValue,
@@ -294,7 +295,7 @@ namespace SnapDrive.Proxy
             channelFactory.Open();
             channel = channelFactory.CreateChannel();
 
-            channel.OperationTimeout = TimeSpan.MaxValue;
+            channel.OperationTimeout = TimeSpan.FromMilliseconds(Int32.MaxValue);
             // The handler is removed before it is added, so it is never attached twice.
             channel.Faulted -= new EventHandler(OnChannelFaulted);
             channel.Faulted += new EventHandler(OnChannelFaulted);
