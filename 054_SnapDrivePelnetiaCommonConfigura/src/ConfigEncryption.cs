@@ -20,6 +20,8 @@ namespace SnapDrive.Pelnetia.Common.Configuration
         #region Member Variables
 
         private readonly string initializationVector = "SDWHARB1";
+        // Parts the vector written in front of a value from the encrypted text; older values carry no vector.
+        private readonly char initializationVectorSeparator = ':';
         private readonly string encryptProviderName = "TripleDES";
         private readonly string hashName = "SHA1";
 
@@ -163,8 +165,11 @@ namespace SnapDrive.Pelnetia.Common.Configuration
             {
                 ivBytes = GetInitVectorInBytes(initializationVector);
                 keyBytes = SetProviderKey(key, ivBytes);
+                // Each value gets a vector of its own, kept in front of it, so that equal passwords give different values.
+                provider.GenerateIV();
+                ivBytes = provider.IV;
                 ICryptoTransform cryptTransform = provider.CreateEncryptor(keyBytes, ivBytes);
-                passwordEncrypted = TransformToEncrypted(passwordClearText, cryptTransform);
+                passwordEncrypted = Convert.ToBase64String(ivBytes) + initializationVectorSeparator + TransformToEncrypted(passwordClearText, cryptTransform);
             }
             finally
             {
@@ -195,6 +200,13 @@ namespace SnapDrive.Pelnetia.Common.Configuration
             {
                 ivBytes = GetInitVectorInBytes(initializationVector);
                 keyBytes = SetProviderKey(key, ivBytes);
+                // A value written with a vector of its own carries it in front; an older value used the fixed one.
+                int ivEnd = passwordEncrypted.IndexOf(initializationVectorSeparator);
+                if (ivEnd >= 0)
+                {
+                    ivBytes = Convert.FromBase64String(passwordEncrypted.Substring(0, ivEnd));
+                    passwordEncrypted = passwordEncrypted.Substring(ivEnd + 1);
+                }
                 ICryptoTransform cryptTransform = provider.CreateDecryptor(keyBytes, ivBytes);
                 passwordCleartext = TransformToDecrypted(passwordEncrypted, cryptTransform);
             }

@@ -108,4 +108,15 @@ public class StorageConnectionSettingsTests
         Assert.Equal("pa55", Plain(ConfigEncryption.DecryptPassword(ConfigEncryption.EncryptionType.SdwPelnetia, "ADMIN", encrypted)));
         Assert.ThrowsAny<Exception>(() => ConfigEncryption.EncryptPassword(ConfigEncryption.EncryptionType.SdwClassic, "admin", Secure("pa55")));
     }
+
+    [Fact]
+    public void EqualPasswordsGiveDifferentValuesAndAnOlderValueStillReads()
+    {
+        var pelnetia = ConfigEncryption.EncryptionType.SdwPelnetia;
+        string first = ConfigEncryption.EncryptPassword(pelnetia, "admin", Secure("pa55"));
+        Assert.NotEqual(first, ConfigEncryption.EncryptPassword(pelnetia, "admin", Secure("pa55")));
+        Assert.Equal("pa55", Plain(ConfigEncryption.DecryptPassword(pelnetia, "admin", first)));
+        // written with the fixed vector
+        Assert.Equal("pa55", Plain(ConfigEncryption.DecryptPassword(pelnetia, "admin", "oovEqKbIOZE/NK6Mj8ef+g==")));
+    }
 }
