@@ -391,13 +391,9 @@ namespace SDManagedInterfaces
         [FaultContract(typeof(SDResult))]
         void GetLunDescription(string szFilerName,string szFilerPath, out string szDescription);
         
-        /// <summary>
-        /// The description is declared as an out parameter, so no value is sent to the server
-        /// through it.
-        /// </summary>
         [OperationContract]
         [FaultContract(typeof(SDResult))]
-        void SetLunDescription(string szFilerName, string szFilerPath, out string szDescription);
+        void SetLunDescription(string szFilerName, string szFilerPath, ref string szDescription);
     }
 
     /// <summary>

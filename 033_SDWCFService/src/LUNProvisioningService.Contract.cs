@@ -19,13 +19,6 @@ namespace SDWCFService
             CanConnectVirtualDiskUsingFilerNameAndPath(filername, filerpath, out pConnectInfo);
         }
 
-        // The contract sends no description (out); the adaptor call takes it by reference.
-        void ILUNProvisioningService.SetLunDescription(string szFilerName, string szFilerPath, out string szDescription)
-        {
-            szDescription = null;
-            SetLunDescription(szFilerName, szFilerPath, ref szDescription);
-        }
-
         public virtual void ShrinkVirtualDisk(VDShrinkParam pShrinkParam, out VDInfo pVDInfo)
         {
             VDInfo info = null;

@@ -78,6 +78,10 @@ public class ClientJobs
             VDInfo expanded;
             lun.ExpandVirtualDisk(new VDExpandParam { filername = "filer1", filerpath = "/vol/vol1/lun1", uiDskExpSize = 64UL << 20 }, out expanded);
             Assert.Equal((1UL << 30) + (64UL << 20), expanded.uiDiskSize);
+            string description = "data disk";
+            lun.SetLunDescription("filer1", "/vol/vol1/lun1", ref description);
+            lun.GetLunDescription("filer1", "/vol/vol1/lun1", out description);
+            Assert.Equal("data disk", description);
             lun.EnumVirtualDisks(out disks);
             Assert.Equal("/vol/vol1/lun1", Assert.Single(disks).szFilerDiskPath);
 
