@@ -8,12 +8,12 @@ using System.Runtime.InteropServices;
 namespace SDWCFService
 {
     /// <summary>
-    /// With a single instance context, one object serves every call, so a server name set by one
-    /// caller applies to later calls from all callers.
+    /// With a per-session instance context, each client session gets its own object, so a server
+    /// name set by one caller applies only to that caller's later calls.
     /// </summary>
     [ServiceBehavior(Namespace="SnapDrive.HyperVManagementService", 
                     ConcurrencyMode=ConcurrencyMode.Reentrant, 
-                    InstanceContextMode=InstanceContextMode.Single)]
+                    InstanceContextMode=InstanceContextMode.PerSession)]
 
     [Serializable]
     public class HyperVManagementService : IHyperVManagementService
