@@ -15,11 +15,11 @@ using SDManagedServices;
 namespace SDWCFService
 {
 	/// <summary>
-	/// With InstanceContextMode.Single WCF uses one service object for all callers, so
-	/// szRemoteServerName and strID are shared by everyone who calls it.
+	/// With InstanceContextMode.PerSession WCF gives each client session its own service object, so
+	/// szRemoteServerName and strID belong to that caller alone.
 	/// </summary>
 	[Serializable]
-	[ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Reentrant, Namespace = "SnapDrive.HyperVManagementService2")]
+	[ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Reentrant, Namespace = "SnapDrive.HyperVManagementService2")]
 	public class HyperVManagementService2 : IHyperVManagementService2
 	{
 		/// <summary>

@@ -48,4 +48,8 @@ public class ClientSessions : IGenericEvent, ISnapShotManagementServiceEvent
     [Fact]
     public void HyperVRemoteServerStaysWithItsClient() =>
         Assert.Equal("", SecondClientsServer<IHyperVManagementService>(typeof(HyperVManagementService)));
+
+    [Fact]
+    public void HyperV2RemoteServerStaysWithItsClient() =>
+        Assert.Equal("", SecondClientsServer<IHyperVManagementService2>(typeof(HyperVManagementService2)));
 }
