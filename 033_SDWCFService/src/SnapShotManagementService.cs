@@ -10,11 +10,11 @@ using System.Threading;
 namespace SDWCFService
 {
     /// <summary>
-    /// InstanceContextMode.Single makes WCF route every client's calls to one object, so instance
-    /// fields such as szRemoteServerName and m_Callbacks are shared by all callers. Reentrant lets
-    /// a call go out to a client callback while an operation is still running.
+    /// InstanceContextMode.PerSession makes WCF route each client session's calls to an object of
+    /// its own, so instance fields such as szRemoteServerName and m_Callbacks belong to that
+    /// caller. Reentrant lets a call go out to a client callback while an operation is still running.
     /// </summary>
-    [ServiceBehavior(Namespace = "SnapDrive.ISnapShotManagementService", InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Reentrant)]
+    [ServiceBehavior(Namespace = "SnapDrive.ISnapShotManagementService", InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Reentrant)]
     [Serializable]
     public class SnapShotManagementService : ISnapShotManagementService_v11, ISpaceReservationsMonitorService, IDisposable
     {

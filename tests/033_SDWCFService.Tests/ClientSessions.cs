@@ -52,4 +52,8 @@ public class ClientSessions : IGenericEvent, ISnapShotManagementServiceEvent
     [Fact]
     public void HyperV2RemoteServerStaysWithItsClient() =>
         Assert.Equal("", SecondClientsServer<IHyperVManagementService2>(typeof(HyperVManagementService2)));
+
+    [Fact]
+    public void SnapShotRemoteServerStaysWithItsClient() =>
+        Assert.Equal("", SecondClientsServer<ISnapShotManagementService_v11>(typeof(SnapShotManagementService)));
 }
