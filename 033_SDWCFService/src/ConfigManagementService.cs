@@ -23,7 +23,7 @@ namespace SDWCFService
     /// </summary>
     [ServiceBehavior(Namespace="SnapDrive.ConfigManagementService",
                      ConcurrencyMode = ConcurrencyMode.Reentrant,
-                     InstanceContextMode = InstanceContextMode.Single)] 
+                     InstanceContextMode = InstanceContextMode.PerSession)] 
     [Serializable]
     public partial class ConfigManagementService : IConfigManagementService, IDisposable
     {

@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 namespace SDWCFService
 {
     [Serializable]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single,ConcurrencyMode = ConcurrencyMode.Reentrant, Namespace = "SnapDrive.IFCPManagementService")]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession,ConcurrencyMode = ConcurrencyMode.Reentrant, Namespace = "SnapDrive.IFCPManagementService")]
 
     public class FCPManagementService : IFCPManagementService, IDisposable
     {

@@ -12,7 +12,7 @@ namespace SDWCFService
     /// <summary>
     /// LUN Provisioning WCF Service
     /// </summary>
-    [ServiceBehavior(Namespace = "SnapDrive.LUNProvisioningService", ConcurrencyMode = ConcurrencyMode.Reentrant, InstanceContextMode = InstanceContextMode.Single)]
+    [ServiceBehavior(Namespace = "SnapDrive.LUNProvisioningService", ConcurrencyMode = ConcurrencyMode.Reentrant, InstanceContextMode = InstanceContextMode.PerSession)]
     [Serializable]
     public partial class LUNProvisioningService : SDManagedInterfaces.ILUNProvisioningService_v11, IDisposable
     {

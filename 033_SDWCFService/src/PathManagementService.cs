@@ -9,13 +9,13 @@ using System.Runtime.InteropServices;
 namespace SDWCFService
 {
     /// <summary>
-    /// With InstanceContextMode.Single, WCF uses one object for every client, so the remote server
-    /// name and ID below are shared by all callers. Reentrant lets calls come back into it while an
-    /// outgoing call is in progress.
+    /// With InstanceContextMode.PerSession, WCF uses one object for each client session, so the
+    /// remote server name and ID below belong to that caller. Reentrant lets calls come back into it
+    /// while an outgoing call is in progress.
     /// </summary>
     [System.ServiceModel.ServiceBehavior(
       ConcurrencyMode = System.ServiceModel.ConcurrencyMode.Reentrant,
-	InstanceContextMode = InstanceContextMode.Single,
+	InstanceContextMode = InstanceContextMode.PerSession,
 	Namespace="SnapDrive.PathManagementService")] 
     [System.Serializable()]
 	public class PathManagementService: IPathManagementService, IDisposable

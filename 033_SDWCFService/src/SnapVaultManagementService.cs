@@ -10,14 +10,14 @@ using System.Security.Principal;
 namespace SDWCFService
 {
     /// <summary>
-    /// WCF hosts one shared object for all clients (Single), so every field below is seen by every
-    /// caller. Reentrant lets a callback re-enter while this instance waits on an outbound call.
+    /// WCF hosts one object for each client session (PerSession), so every field below belongs to
+    /// that caller. Reentrant lets a callback re-enter while this instance waits on an outbound call.
     /// </summary>
     [Serializable]
     [ServiceBehavior(
         ConcurrencyMode = ConcurrencyMode.Reentrant,
         Namespace = "SnapDrive.ISnapVaultManagementService",
-        InstanceContextMode = InstanceContextMode.Single)]
+        InstanceContextMode = InstanceContextMode.PerSession)]
     public class SnapVaultManagementService : ISnapVaultManagementService
     {
         string strID;
@@ -97,8 +97,8 @@ namespace SDWCFService
             pSDResult = new SDResult();
             LogUtility.WriteLog("SetRemoteServer  called : " + strID);
             // This changes the key GetServerID returns. An entry added under the old name is no
-            // longer found by RemoveFromList. With a single shared instance, the new name applies
-            // to all callers.
+            // longer found by RemoveFromList. With an instance per session, the new name applies
+            // to this caller only.
             ApplicationRole.CheckUserValidity();
             szRemoteServerName = remoteServer;
             return pSDResult;

@@ -8,7 +8,7 @@ using System.ServiceModel.Description;
 namespace SDWCFService
 {
     [Serializable]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single ,Namespace = "SnapDrive.TransportProtocolService", ConcurrencyMode = ConcurrencyMode.Reentrant)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession ,Namespace = "SnapDrive.TransportProtocolService", ConcurrencyMode = ConcurrencyMode.Reentrant)]
     public class TransportProtocolService : ITransportProtocolService, IDisposable
     {
         /// <summary>

@@ -10,12 +10,12 @@ using System.Runtime.InteropServices;
 namespace SDWCFService
 {
     /// <summary>
-    /// A single shared instance, as with the path service. Every client sees the same remote server
-    /// name.
+    /// An instance per client session, as with the path service. Each client sees its own remote
+    /// server name.
     /// </summary>
     [System.ServiceModel.ServiceBehavior(
       ConcurrencyMode = System.ServiceModel.ConcurrencyMode.Reentrant,
-	InstanceContextMode = InstanceContextMode.Single,
+	InstanceContextMode = InstanceContextMode.PerSession,
 	Namespace="SnapDrive.iGroupManagementService")] 
     [System.Serializable()]
     public partial class iGroupManagementService : IiGroupManagementService, IDisposable

@@ -10,12 +10,12 @@ using System.Runtime.InteropServices;
 namespace SDWCFService
 {
     /// <summary>
-    /// A single instance with reentrant concurrency serves every caller. szRemoteServerName is
-    /// therefore per instance, not per caller, and SetRemoteServer changes the target for everyone
-    /// who shares the instance.
+    /// An instance per client session, with reentrant concurrency, serves each caller.
+    /// szRemoteServerName is therefore per caller, and SetRemoteServer changes the target for that
+    /// caller only.
     /// </summary>
     [Serializable]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single,ConcurrencyMode = ConcurrencyMode.Reentrant, Namespace = "SnapDrive.IISCSIManagementService")]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession,ConcurrencyMode = ConcurrencyMode.Reentrant, Namespace = "SnapDrive.IISCSIManagementService")]
 
     public class iSCSIManagementService : SDManagedInterfaces.IiSCSIManagementService, IDisposable
     {

@@ -11,11 +11,13 @@ using Xunit;
 /// Two clients of one service host over net.tcp, the host taking the service's own behavior: the remote server that
 /// one client sets stays that client's own.
 /// </summary>
-public class ClientSessions : IGenericEvent, ISnapShotManagementServiceEvent
+public class ClientSessions : IGenericEvent, ISnapShotManagementServiceEvent, ILUNProvisioningServiceEvent
 {
     public void GenericMethod(string param1) { }
     public void SnapShotProgressEvent(string strSnapName, string szMachineName, M_EPROGTYPE eProgress) { }
     public void SnapShotReadyEvent(SnapShotDriveInput pDriveInfo, string strSnapName, string szMachineName) { }
+    public void VirtualDiskEvent(string szPath, string szMachineName, M_EPROGTYPE eProgress) { }
+    public void VirtualDiskEventPercentageProgress(string serialnumber, string szMachineName, M_EPROGTYPE eProgress, uint dwPercent) { }
 
     /// <summary>The first client sets "hostA"; returns the remote server the second client then reads.</summary>
     static string SecondClientsServer<TContract>(Type service) where TContract : IRemoteServer
@@ -56,4 +58,17 @@ public class ClientSessions : IGenericEvent, ISnapShotManagementServiceEvent
     [Fact]
     public void SnapShotRemoteServerStaysWithItsClient() =>
         Assert.Equal("", SecondClientsServer<ISnapShotManagementService_v11>(typeof(SnapShotManagementService)));
+
+    [Fact]
+    public void OtherServicesRemoteServerStaysWithItsClient()
+    {
+        Assert.Equal("", SecondClientsServer<IConfigManagementService>(typeof(ConfigManagementService)));
+        Assert.Equal("", SecondClientsServer<IFCPManagementService>(typeof(FCPManagementService)));
+        Assert.Equal("", SecondClientsServer<ILUNProvisioningService_v11>(typeof(LUNProvisioningService)));
+        Assert.Equal("", SecondClientsServer<IPathManagementService>(typeof(PathManagementService)));
+        Assert.Equal("", SecondClientsServer<ISnapVaultManagementService>(typeof(SnapVaultManagementService)));
+        Assert.Equal("", SecondClientsServer<ITransportProtocolService>(typeof(TransportProtocolService)));
+        Assert.Equal("", SecondClientsServer<IiGroupManagementService>(typeof(iGroupManagementService)));
+        Assert.Equal("", SecondClientsServer<IiSCSIManagementService>(typeof(iSCSIManagementService)));
+    }
 }
