@@ -181,10 +181,11 @@ namespace HL7Sensor
                         string ERR3 = (terser.Get("/ERR-4") != null ? terser.Get("/ERR-4") : "");
                         string ERR4 = (terser.Get("/ERR-5") != null ? terser.Get("/ERR-5") : "");
                         string ERR5 = (terser.Get("/ERR-6") != null ? terser.Get("/ERR-6") : "");
-                        // ERR-3 must be a numeric key present in ErrorCodeToMessage or int.Parse
-                        // or the lookup throws and the whole parse fails.
-                        string serverResponse = $"{StatusCode}: \r HL7ErrorCode: {ERR2} \r  {textMessage} \r HL7ErrorMessage: {Utils.ErrorCodeToMessage[int.Parse(ERR2)]} \r ErrorLocation: {ERR1} \r Severity: {ERR3} \r AppErrorCode: {ERR4} \r AppErrorParam: {ERR5}";
-                        string errorMessage = acknowledgmentCode + ":" + ERR2 + " " + Utils.ErrorCodeToMessage[int.Parse(ERR2)];
+                        // Without an ERR segment, or with an ERR-3 code that is not in
+                        // ErrorCodeToMessage, the MSA-3 text stands in for the table text.
+                        string errorText = int.TryParse(ERR2, out int errorCode) && Utils.ErrorCodeToMessage.ContainsKey(errorCode) ? Utils.ErrorCodeToMessage[errorCode] : textMessage;
+                        string serverResponse = $"{StatusCode}: \r HL7ErrorCode: {ERR2} \r  {textMessage} \r HL7ErrorMessage: {errorText} \r ErrorLocation: {ERR1} \r Severity: {ERR3} \r AppErrorCode: {ERR4} \r AppErrorParam: {ERR5}";
+                        string errorMessage = acknowledgmentCode + ":" + ERR2 + " " + errorText;
                         _logger.Error(serverResponse);
                         result.Text = errorMessage;
                     } else {

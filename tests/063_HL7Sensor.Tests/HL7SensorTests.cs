@@ -107,4 +107,27 @@ public class HL7SensorTests : IClassFixture<Receiver>
         Assert.Contains(Channel(1, 0), output);
         Assert.Contains(Channel(2, 2), output);
     }
+
+    [Fact]
+    public void ErrorAckWithoutErrSegmentReportsItsStatus()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var peer = Task.Run(() =>
+        {
+            using (var client = listener.AcceptTcpClient())
+            {
+                var stream = client.GetStream();
+                while (stream.ReadByte() != 0x1C) { }
+                stream.ReadByte();
+                var ack = Encoding.ASCII.GetBytes("\x0bMSH|^~\\&|EHR|SOUTH|LAB|NORTH|202401011200||ACK|A1|P|2.5\rMSA|AE|MSG0005|Patient unknown\r\x1c\r");
+                stream.Write(ack, 0, ack.Length);
+            }
+        });
+        var output = Run(((IPEndPoint)listener.LocalEndpoint).Port, "MSH|^~\\&|LAB|NORTH|EHR|SOUTH|202401011200||ADT^A01|MSG0005|P|2.5\r");
+        peer.Wait();
+        listener.Stop();
+        Assert.Contains(Channel(1, 1), output);
+        Assert.Contains("<text>AE: Patient unknown</text>", output);
+    }
 }
