@@ -1412,7 +1412,7 @@ namespace SnapDrive.Pelnetia.Core.Hypervisor.HyperV
                     String mountPath;
                     // Each disk is indexed by exactly one of mount point, CSV reparse point or
                     // volume name, in that priority, and always by DiskID too. A duplicate key
-                    // makes Add throw. The catch then returns the map as built so far.
+                    // makes Add throw, and the catch then turns that into PelnetiaException.
                     if (disk.MountInfoBuffer.Count != 0)
                     {
                         mountPath = disk.MountInfoBuffer[0].szMountPoint.ToUpper();
@@ -1511,10 +1511,9 @@ namespace SnapDrive.Pelnetia.Core.Hypervisor.HyperV
             }
             catch (Exception e)
             {
-                // Errors are logged and not rethrown. The caller gets whatever was added before
-                // the failure.
                 PelnetiaLogger.LogError(string.Format("GetStorageFootPrintsForSANFromVdinfo: exception caught"), e);
                 PelnetiaLogger.LogEvent(EventLogEntryType.Error, (int)EventLogCategory.Exceptions, (long)(PelnetiaStatusCode.OperationInvalid), e.Message);
+                throw new PelnetiaException(e);
             }
             finally
             {

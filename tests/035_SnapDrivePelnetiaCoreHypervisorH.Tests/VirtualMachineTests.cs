@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using SnapDrive.Pelnetia.Core.Hypervisor.HyperV;
@@ -35,5 +36,13 @@ public class VirtualMachineTests
         Assert.Equal(new[] { true, false }, db.VirtualDisks.OrderBy(d => d.Name).Select(d => d.BootDisk));
         Assert.All(db.VirtualDisks, d => Assert.Equal(@"E:\", d.VirtualDiskAttributes.Location));
         Assert.Contains(db.StorageFootPrints, f => f.HostResource.ResourceName == @"E:\" && f.StorageSystemResource.ToString() == "svm1:/vol/vol_data/lun0");
+    }
+
+    [Fact]
+    public void AFailedSanFootprintIsAnErrorNotAShortMap()
+    {
+        var disk = new VDInfo { DiskID = 1, szFilerName = "svm1", szFilerDiskPath = "/vol/vol_data/lun0", MountInfoBuffer = new List<MountInfo> { new MountInfo { szMountPoint = @"E:\" } } };
+        // null: a passthrough disk whose number was not found
+        Assert.Throws<PelnetiaException>(() => new HyperVVMManagement().GetStorageFootPrintsForSANFromVdinfo(new List<string> { null, @"E:\" }, new List<VDInfo> { disk }));
     }
 }
