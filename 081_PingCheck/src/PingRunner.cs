@@ -139,8 +139,12 @@ namespace PingCheck
         {
             System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
             ping.PingCompleted += new PingCompletedEventHandler(PingCompletedCallback);
-            // TTL falls back to 64 and the payload to 32 bytes when they are missing or not
-            // positive.
+            // The timeout falls back to 1000 ms, TTL to 64 and the payload to 32 bytes when
+            // they are missing or not positive.
+            if (timeout <= 0)
+            {
+                timeout = 0x3e8;
+            }
             if (ttl <= 0)
             {
                 ttl = 0x40;
