@@ -277,39 +277,39 @@ namespace SDCLI
         unsafe public static extern void PathRemoveBlanksW(ushort* p0);
         [DllImport("KERNEL32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         unsafe public static extern int GetTimeFormatW(uint p0, uint p1, _SYSTEMTIME* p2, ushort* p3, ushort* p4, int p5);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_SNAPSHOT_DRIVE_INPUT@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_SNAPSHOT_DRIVE_INPUT* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_VD_DRIVER_PROP_BUFFER@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_VD_DRIVER_PROP_BUFFER* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_HYPERV_VM_INFO_DETAIL_ARRAY_2@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_HYPERV_VM_INFO_DETAIL_ARRAY_2* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_VD_INFO_BUFFER_2@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_VD_INFO_BUFFER_2* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_tagIGroupInfoArray@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_tagIGroupInfoArray* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_VD_UNCPATH_INFO@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_VD_UNCPATH_INFO* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_PROTOCOLINFO@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_PROTOCOLINFO* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_PROTOCOLINFO__BUFFER@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_PROTOCOLINFO__BUFFER* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_tagHolePunchInfoArray@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_tagHolePunchInfoArray* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_MOUNTINFO_BUFFER@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_MOUNTINFO_BUFFER* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_SPACE_RES_MON_SETTINGS@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_SPACE_RES_MON_SETTINGS* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_PREFERRED_IP_ADDRESS_BUFFER@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_PREFERRED_IP_ADDRESS_BUFFER* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_VD_INITIATOR@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_VD_INITIATOR* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_VD_CONNECT_INFO@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_VD_CONNECT_INFO* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_VD_SHARED_RES_INFO@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_VD_SHARED_RES_INFO* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_VD_INFO_BUFFER@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_VD_INFO_BUFFER* p0);
-        [DllImport("SWProvider.dll", CharSet = CharSet.Unicode)]
+        [DllImport("SWProvider.dll", EntryPoint = "?CleanUp@@YGXPAU_VD_INFO@@@Z", CharSet = CharSet.Unicode)]
         unsafe public static extern void CleanUp(_VD_INFO* p0);
         /// <summary>
         /// Copies p1 characters and always appends a terminator. With a null p0 the buffer is
