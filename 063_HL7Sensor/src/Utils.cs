@@ -37,8 +37,9 @@ namespace HL7Sensor
             return result;
         }
         /// <summary>
-        /// Only codes listed here can be turned into text; any other code raises
-        /// KeyNotFoundException in ParseResponse.
+        /// Only codes listed here can be turned into text; for version 2.5 and later any other
+        /// code shows the MSA-3 text instead, for older versions it raises KeyNotFoundException
+        /// in ParseResponse.
         /// </summary>
         public static Dictionary<int, string> ErrorCodeToMessage = new Dictionary<int, string>()
     {
