@@ -346,6 +346,18 @@ namespace VirtualizationAPI
                     SetUserCredentials(strUrl, strUser, strPassword);
                     b_ret = ConnectToEsxServer();
                 }
+                else
+                {
+                    // The open connection stays; the given credentials log in on a session of their own.
+                    string host = (strUrl.IndexOf("//") > 0) ? GetHostNameFromUrl(strUrl) : strUrl;
+                    VimService vimService = new VimService();
+                    vimService.Url = CESXStringConstants.URL_START + (IsIPV6Address(host) ? "[" + host + "]" : host) + CESXStringConstants.URL_END;
+                    vimService.CookieContainer = new CookieContainer();
+                    vimService.Timeout = SOCKET_TIME_OUT;
+                    ServiceContent serviceContent = vimService.RetrieveServiceContent(m_ServiceInstanceRef);
+                    vimService.Login(serviceContent.sessionManager, strUser, strPassword, null);
+                    vimService.Logout(serviceContent.sessionManager);
+                }
                 strConnect = "Passed";
                 m_Log.TraceInformation("CEsxServer::ValidateUserCredentials() - Successfully connected");
                 b_ret = true;

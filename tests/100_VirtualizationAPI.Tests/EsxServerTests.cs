@@ -54,6 +54,9 @@ public sealed class EsxServerTests : IDisposable
         Assert.Contains("Login failure", wrong.Message);
         Assert.Equal(VIR_API_STATUS.eSuccess, server.ValidateUserCredentials("127.0.0.1", "root", "secret", out connect));
         Assert.Equal(VIR_API_STATUS.eSuccess, server.Initialize());
+        // connected now: a wrong password still fails, the right one passes, the connection stays
+        Assert.Throws<COMException>(() => server.ValidateUserCredentials("127.0.0.1", "root", "wrong", out connect));
+        Assert.Equal(VIR_API_STATUS.eSuccess, server.ValidateUserCredentials("127.0.0.1", "root", "secret", out connect));
 
         uint count;
         Assert.Equal(VIR_API_STATUS.eSuccess, server.GetNumberOfVmfsDataStores(null, out count));
