@@ -764,13 +764,13 @@ namespace SDCLI
         [DllImport("MSVCR100.dll", CharSet = CharSet.Unicode)]
         public static extern void __security_init_cookie();
         [DllImport("MSVCP100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-        public static extern void duj(string p0, System.Exception p1);
+        unsafe public static extern void duj(string p0, std.exception* p1);
         [DllImport("MSVCP100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
         public static extern void duj(string p0);
         [DllImport("MSVCP100.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
         public static extern void duk();
         [DllImport("MSVCP100.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-        public static extern void dul(System.Exception p0, System.Exception p1);
+        unsafe public static extern void dul(std.exception* p0, std.exception* p1);
         [DllImport("MSVCP100.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
         public static extern void dum(System.EventHandler p0);
         /// <summary>
