@@ -45,6 +45,7 @@ namespace VirtualizationAPI
             string strLUN = "";
 
             bool bFound = false;
+            bool bDataStoreFound = false;
             string dsVMPath = null;
             ObjectContent[] objectcontents = null;
             ManagedObjectReference[] _datastoreMor;
@@ -105,8 +106,8 @@ namespace VirtualizationAPI
                 objectcontents =  GetObjectProperties(m_HostSystemMoRef, new String[] { "datastore" });
                 _datastoreMor = (ManagedObjectReference[])objectcontents[0].propSet[0].val;
                 dsMor = _datastoreMor[0];
-                // The loop leaves dsMor on the matching datastore; when nothing matches it ends on
-                // the last entry, and the code below proceeds with that one.
+                // The loop leaves dsMor on the matching datastore; when nothing matches the call
+                // fails below, after the search.
                 for (int j = 0; j < _datastoreMor.Length; j++)
                 {
                     dsMor = _datastoreMor[j];
@@ -118,6 +119,7 @@ namespace VirtualizationAPI
                         {
                         m_Log.TraceEvent(TraceEventType.Information, 4,
                         "CEsxServer::MapVirtualDisk() - Got the datastore: {0}", strDataStoreName);
+                        bDataStoreFound = true;
                         break;
                         }
                 }
@@ -203,6 +205,13 @@ namespace VirtualizationAPI
             {
                 m_Log.TraceEvent(TraceEventType.Verbose, 5,
                  "CEsxServer::MapVirtualDisk() - Error Stack Trace:  " + e.StackTrace + "Error Message:  " + e.Message);
+            }
+            if (null != dsMor && !bDataStoreFound)
+            {
+                nStatus = VIR_API_STATUS.eError;
+                m_Log.TraceEvent(TraceEventType.Critical, 1, "CEsxServer::MapVirtualDisk() - Datastore {0} not found.", strDataStoreName);
+                COMException ex = new COMException(string.Format("Datastore {0} not found.", strDataStoreName));
+                throw ex;
             }
             int iAddVdiskRetry = 5;
            
@@ -326,8 +335,8 @@ namespace VirtualizationAPI
 						strFilenamePath = dsVMPath + strRDMName;
 						m_Log.TraceEvent(TraceEventType.Information, 4,
 						"CEsxServer::MapVirtualDisk::FileName: {0}",strFilenamePath);
-						// dsMor is whichever datastore the search loop stopped at; if no name
-						// matched it is the last datastore on the host, not the requested one.
+						// dsMor is the datastore the search loop matched by name, or null when the
+						// host's datastore list could not be read.
 						backingInfo.datastore = dsMor;
 						if(bRDMFileSpecified)
 						{

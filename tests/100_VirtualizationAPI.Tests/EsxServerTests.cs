@@ -89,6 +89,8 @@ public sealed class EsxServerTests : IDisposable
         Assert.True(snapshots);
 
         uint controller;
+        var noDs = Assert.Throws<COMException>(() => server.MapVirtualDisk(Lun, 0, "NoSuchDS", "filer1", 1024 * 1024, false, null, false, EnumAdapterType.eISCSI, "iqn.1998-01.com.vmware:host", out controller));
+        Assert.Contains("NoSuchDS not found", noDs.Message);
         Assert.Equal(VIR_API_STATUS.eSuccess, server.MapVirtualDisk(Lun, 0, null, "filer1", 1024 * 1024, false, null, false, EnumAdapterType.eISCSI, "iqn.1998-01.com.vmware:host", out controller));
         Assert.Equal(202u, controller);
         Assert.Equal(VIR_API_STATUS.eSuccess, server.UnmapVirtualDisk(Lun, true, true));
