@@ -137,6 +137,14 @@ public class EvteToServiceTests : IClassFixture<EvteToPeers>
         Assert.Contains("VM194_LICENSEKEY=00000-00000-00000-00000-00000", output);
     }
 
+    // 102: a VM's Usagemhz counter is a percentage of its vCPUs at the host's speed (the simulator's samples are MHz)
+    [Fact]
+    public void GuestUsagemhzIsAPercentage()
+    {
+        var vm = EvteTo.AdminProxy.GetServiceInstance("127.0.0.1", "root", "secret", true, peers.WebPort, new[] { peers.CimPort }, null).GetHosts()[0].GetVirtualMachines()[0];
+        Assert.All(vm.GetCpuPerformance(EvteTo.EnumPerfCpu.CpuUsagemhzAverage, 10, 0), d => Assert.InRange(d.Value, 0, 100));
+    }
+
     // a missing parameter, a refused login, and a CIM server that refuses the session
     [Fact]
     public void ErrorPaths()

@@ -545,8 +545,9 @@ namespace EvteTo.PerformanceCounters
         }
 
         /// <summary>
-        /// Copies the "" series into new objects, so the caller's data is left unchanged. Throws
-        /// KeyNotFoundException if there is no "" series.
+        /// Converts MHz to a percentage of the guest's capacity: its vCPU count (at least 1) times
+        /// the host's first CPU speed. For example, 2 vCPUs × 2000 MHz = 4000, so a sample of 1000
+        /// becomes 25. Throws KeyNotFoundException if there is no "" series.
         /// </summary>
         protected override List<EvteTo.PerformanceData> GetCpuUsageMhz(Dictionary<String, List<EvteTo.PerformanceData>> data)
         {
@@ -560,7 +561,7 @@ namespace EvteTo.PerformanceCounters
                 List<EvteTo.PerformanceData> dataSeries = data[""];
                 for (int i = 0; i < dataSeries.Count; i++)
                 {
-                    results.Add(new EvteTo.PerformanceData(dataSeries[i].Value, dataSeries[i].Timestamp));
+                    results.Add(new EvteTo.PerformanceData((dataSeries[i].Value * 100) / (numCpu * hostCpuSpeed), dataSeries[i].Timestamp));
                 }
             }
 
