@@ -49,6 +49,21 @@ public class IxdeLixTests
         client.Disconnect();
     }
 
+    VIClient LoggedIn()
+    {
+        var client = new VIClient();
+        client.CreateServiceRef("ServiceInstance");
+        Assert.True(client.Connect(sim.Host, SimFixture.User, SimFixture.Password));
+        return client;
+    }
+
+    [Fact]
+    public void PathOfAVmNamesItsFolderAndDatacenter()
+    {
+        var client = LoggedIn();
+        Assert.Equal("/ha-datacenter/vm/", client.DisplayMgtObjPath(client.GetVMObjfromName("ha-host_VM0")));
+    }
+
     [Fact]
     public void ProgramStartsWithItsMainForm()
     {

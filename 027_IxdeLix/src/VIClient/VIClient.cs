@@ -1250,8 +1250,8 @@ namespace IxdeLix.VIClient
 			
 			// Walks up the parent chain until the root folder is reached and builds names in
 			// top-down order, for example Root/DC1/vm gives "/DC1/vm/". The caller's own object
-			// name is not included. The object's parent reference is changed in place. A chain
-			// that never reaches _rootFolder hits a null parent and throws.
+			// name is not included. A chain that never reaches _rootFolder hits a null parent and
+			// throws.
 			while (String.CompareOrdinal(parent.Value,_rootFolder.Value) != 0 )
 			{
 				ManagedObjectReference tmpmor = (ManagedObjectReference)GetObjectProperty(parent,"parent");
@@ -1259,7 +1259,7 @@ namespace IxdeLix.VIClient
 			    string objRef = tmpmor.Value.ToString();
 				fullpath = objRef.ToString() + "/" + fullpath;
 				fullenteringpath = objname + "/" + fullenteringpath;
-				parent.Value=tmpmor.Value;			
+				parent = tmpmor;			
 			}
 			fullenteringpath = "/" + fullenteringpath;
 			return fullenteringpath;
