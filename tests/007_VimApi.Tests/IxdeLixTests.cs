@@ -65,6 +65,13 @@ public class IxdeLixTests
     }
 
     [Fact]
+    public void DynamicPropertyReadsTheProperty()
+    {
+        var client = LoggedIn();
+        Assert.Equal("ha-host_VM0", client.getDynamicProberty(client.GetVMObjfromName("ha-host_VM0"), "name"));
+    }
+
+    [Fact]
     public void ProgramStartsWithItsMainForm()
     {
         using (var x = new Xvfb())

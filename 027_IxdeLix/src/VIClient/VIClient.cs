@@ -747,7 +747,7 @@ namespace IxdeLix.VIClient
 			PropertySpec pSpec = new PropertySpec();
 			
 			pSpec.type = moRef.type;
-		    pSpec.pathSet[0]=properties;
+		    pSpec.pathSet=new string[]{properties};
 		    
 		    ObjectSpec oSpec = new ObjectSpec();
 		    oSpec.obj = moRef;
@@ -760,9 +760,7 @@ namespace IxdeLix.VIClient
 		    objcont = _service.RetrieveProperties(_propCol,new[]{fSpec});
 		   
 		    //aufbereiten des Ergebnisses
-		    object[] ret = new object[(properties.Length - 1 + 1)];
-		    
-		    return (ret.ToString());
+		    return Conversions.ToString(objcont[0].propSet[0].val);
 		}
 	
 		public ManagedObjectReference  ReConfig_VM(ManagedObjectReference vmref,VirtualMachineConfigSpec vmSpec )
