@@ -132,13 +132,17 @@ namespace SnapDrive.Client.PSModule
                 // A null response is handled inside WriteResponse as a terminating error.
                 WriteResponse(responseGetVm);
             }
+            catch (PipelineStoppedException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 string exceptionMsg = String.Format(SDResources.GETSDVM_GETSDVMFAI_29);
                 exceptionMsg += ex.Message;
-                // The ErrorRecord exception carries only the fixed resource text, while the record
-                // id carries that text followed by the original exception message.
-                ThrowTerminatingError(new ErrorRecord(new ArgumentException(SDResources.GETSDVM_GETSDVMFAI_29), exceptionMsg, ErrorCategory.InvalidOperation, this));
+                // The ErrorRecord exception carries the fixed resource text followed by the
+                // original exception message; the record id is the fixed resource text.
+                ThrowTerminatingError(new ErrorRecord(new ArgumentException(exceptionMsg), SDResources.GETSDVM_GETSDVMFAI_29, ErrorCategory.InvalidOperation, this));
             }
 
             WriteDebug(string.Format("{0} ProcessRecord end", this.MyCmdletNameBracketed));

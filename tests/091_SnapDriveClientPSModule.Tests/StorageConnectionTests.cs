@@ -121,4 +121,9 @@ public class StorageConnectionTests
         try { using (new TcpClient(address, port)) return true; }
         catch (SocketException) { return false; }
     }
+
+    // no service on 127.0.0.254
+    [Fact]
+    public void VirtualMachinesOfAHostWithoutTheServiceEndWithTheReason() =>
+        Assert.Contains("127.0.0.254", Assert.Throws<ActionPreferenceStopException>(() => new GetSdVM { Host = "127.0.0.254" }.Invoke()).Message);
 }
