@@ -200,14 +200,13 @@ namespace SnapDrive.Client.PSModule
                         || listSnapResponse.Snapshots == null
                         || listSnapResponse.Snapshots.Count() <= 0)
                     {
-                        // An empty result with an error code shows the service message only when
-                        // it is non-empty. Otherwise the "no snapshots" message is shown. Both are
-                        // verbose only and never raise an error.
+                        // An empty result with an error code writes the service message, when it is
+                        // non-empty, as an error. Otherwise the "no snapshots" message is shown.
                         if (listSnapResponse != null && listSnapResponse.Message != null && listSnapResponse.Message.SDError != 0)
                         {
                             if (!string.IsNullOrEmpty(listSnapResponse.Message.Message))
                             {
-                                WriteVerbose(listSnapResponse.Message.Message);
+                                WriteError(new ErrorRecord(new Exception(listSnapResponse.Message.Message), listSnapResponse.Message.SDError.ToString(), ErrorCategory.InvalidResult, this));
                             }
                         }
                         else
@@ -253,7 +252,7 @@ namespace SnapDrive.Client.PSModule
                         {
                             if (!string.IsNullOrEmpty(listSnapResponse.Message.Message))
                             {
-                                WriteVerbose(listSnapResponse.Message.Message);
+                                WriteError(new ErrorRecord(new Exception(listSnapResponse.Message.Message), listSnapResponse.Message.SDError.ToString(), ErrorCategory.InvalidResult, this));
                             }
                         }
                         else
@@ -359,7 +358,7 @@ namespace SnapDrive.Client.PSModule
             catch (Exception ex)
             {
                 // Failures are returned as a response with SDError 102 rather than thrown. The
-                // caller then writes the message as verbose output, not as an error.
+                // caller then writes the message as an error.
                 if (response == null)
                 {
                     response = new SDDiscoverySnapshotListInfoResponse();

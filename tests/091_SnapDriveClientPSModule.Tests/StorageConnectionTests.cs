@@ -126,4 +126,8 @@ public class StorageConnectionTests
     [Fact]
     public void VirtualMachinesOfAHostWithoutTheServiceEndWithTheReason() =>
         Assert.Contains("127.0.0.254", Assert.Throws<ActionPreferenceStopException>(() => new GetSdVM { Host = "127.0.0.254" }.Invoke()).Message);
+
+    [Fact]
+    public void SnapshotsOfAHostWithoutTheServiceEndInAnError() =>
+        Assert.Throws<ActionPreferenceStopException>(() => new GetSdSnapshot { Host = "127.0.0.254", StorageSystem = "svm1", VolumeName = "vol_data" }.Invoke());
 }
