@@ -72,6 +72,14 @@ public class IxdeLixTests
     }
 
     [Fact]
+    public void CloneWithoutAClusterGivesNoTask()
+    {
+        var client = LoggedIn();
+        var dc = client.FindDataCenterObject("ha-datacenter");
+        Assert.Null(client.CloneVM2Template(dc, "copy", "ha-host_VM0", null, new VirtualMachineConfigSpec(), "none", null, null));
+    }
+
+    [Fact]
     public void ProgramStartsWithItsMainForm()
     {
         using (var x = new Xvfb())

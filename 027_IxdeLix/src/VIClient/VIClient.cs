@@ -603,8 +603,7 @@ namespace IxdeLix.VIClient
 			childs = (ManagedObjectReference[]) GetObjectProperty(hostFolder, "childEntity");
 			hFolder = null;
 			
-			// The last cluster in the child list wins. When none exists, hFolder stays null and
-			// the resourcePool lookup below fails.
+			// The last cluster in the child list wins. When none exists, null is returned.
 			foreach (ManagedObjectReference tmpfolder in childs)
 			{
 				if (String.CompareOrdinal(tmpfolder.type, "ClusterComputeResource") == 0)
@@ -614,9 +613,7 @@ namespace IxdeLix.VIClient
 			}
 			
 			poolRef = null;
-			// This tests hostFolder, not hFolder. When it is null, the whole process ends with
-			// exit code 0.
-			if (hostFolder != null)
+			if (hFolder != null)
 			{
 				ManagedObjectReference tmpPool = (ManagedObjectReference) GetObjectProperty(hFolder, "resourcePool");
 				poolRef = tmpPool;
@@ -624,7 +621,7 @@ namespace IxdeLix.VIClient
 			else
 			{
 				System.Console.Out.WriteLine("Kein Resourcepool gefunden");
-				System.Environment.Exit(0);
+				return null;
 			}
 			cloneSpec.config = VMSetting;
 			VirtualMachineConfigSpec confsettings = cloneSpec.config;
