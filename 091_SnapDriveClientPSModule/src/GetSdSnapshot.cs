@@ -284,6 +284,11 @@ namespace SnapDrive.Client.PSModule
                             WriteDebug(string.Format("Snapshots exist for resource: {0}", path));
                             WriteObject(snap);
                         }
+                        // The snapshots found come with the error of the paths that failed.
+                        if (listSnapResponse.Message != null && listSnapResponse.Message.SDError != 0)
+                        {
+                            WriteError(new ErrorRecord(new Exception(listSnapResponse.Message.Message), listSnapResponse.Message.SDError.ToString(), ErrorCategory.InvalidResult, this));
+                        }
                     }
                 }
 

@@ -96,6 +96,10 @@ public class StandaloneTests : IClassFixture<StandaloneTests.Controller>, IDispo
     }
 
     [Fact]
+    public void SnapshotsOfAShareAndAnUnknownShareEndInAnError() =>
+        Assert.Throws<ActionPreferenceStopException>(() => new GetSdSnapshot { Path = new object[] { @"\\svm1\eng", @"\\svm1\nosuch" } }.Invoke());
+
+    [Fact]
     public void AWrongControllerPasswordIsRefusedUnlessTheSettingGoesToTheLegacyStore()
     {
         var wrong = new SecureString();
