@@ -80,6 +80,21 @@ public class IxdeLixTests
     }
 
     [Fact]
+    public void ChangeNicMovesTheCardOfTheGivenNetwork()
+    {
+        var client = LoggedIn();
+        var vm = client.GetVMObjfromName("ha-host_VM0");
+        var s = new VimService { Url = "https://" + sim.Host + "/sdk", CookieContainer = new System.Net.CookieContainer() };
+        var sc = s.RetrieveServiceContent(new ManagedObjectReference { type = "ServiceInstance", Value = "ServiceInstance" });
+        s.Login(sc.sessionManager, SimFixture.User, SimFixture.Password, null);
+        var netSys = (ManagedObjectReference)client.GetObjectProperty((ManagedObjectReference)client.retHostfromVM(vm), "configManager.networkSystem");
+        s.AddPortGroup(netSys, new HostPortGroupSpec { name = "Lab", vswitchName = "vSwitch0", policy = new HostNetworkPolicy() });
+        client.AddNICtoVM(vm, client.FindObjectbyInventoryPath("ha-datacenter/network/Lab"), "Lab");
+        client.ChangeNICfromVM(vm, "Lab", "VM Network");
+        Assert.All(client.AllNicsfromVM(vm), c => Assert.Equal("VM Network", ((VirtualEthernetCardNetworkBackingInfo)c.backing).deviceName));
+    }
+
+    [Fact]
     public void ProgramStartsWithItsMainForm()
     {
         using (var x = new Xvfb())

@@ -272,10 +272,8 @@ namespace IxdeLix.VIClient
 			VirtualEthernetCard netCard;
 			List<VirtualEthernetCard> netCards = new List<VirtualEthernetCard>();
 			ManagedObjectReference tmpNetObj;
-			// Only the VM's first attached network (index 0) is matched. Cards backed by any other
-			// network are left alone, and vonNetwork is never read. A VM with no networks makes
-			// this index throw.
-			ManagedObjectReference[] NetMoRefs = (ManagedObjectReference[]) GetObjectProperty(VMRef, "network");
+			// Only the cards on the network named vonNetwork are changed; cards backed by any other
+			// network are left alone.
 			// Null when nachNetwork is not on the VM's host. The matching cards would then be sent
 			// with a null backing network.
 			tmpNetObj = (ManagedObjectReference) RetVMNetworkObjfromstring(VMRef, nachNetwork);
@@ -291,7 +289,7 @@ namespace IxdeLix.VIClient
 				// switch port backing.
 				VirtualEthernetCardNetworkBackingInfo netBack = (VirtualEthernetCardNetworkBackingInfo) netCard.backing;
 				ManagedObjectReference NICRef = netBack.network;
-				if (String.CompareOrdinal(NICRef.Value,NetMoRefs[0].Value)==0)
+				if (String.CompareOrdinal(netBack.deviceName,vonNetwork)==0)
 				{
 					//angepasste Netzkarte zurückliefern
 					netBack.deviceName = nachNetwork;
