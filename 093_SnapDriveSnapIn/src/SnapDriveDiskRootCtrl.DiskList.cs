@@ -391,16 +391,6 @@ namespace SnapDriveSnapIn
         {
             try
             {
-                // Null or empty input clears the tree and disables the status bar controls. This
-                // runs before the thread and disposal checks below.
-                if (vdBuffer == null
-                    || vdBuffer.Count == 0)
-                {
-                    DiskTreeList.Nodes.Clear();
-                    DisableStatusBarControls();
-                    return;
-                }
-
                 if (DiskTreeList.InvokeRequired)
                 {
                     Invoke(new PopulateControlDelegate(PopulateControls), new object[] { vdBuffer });
@@ -410,6 +400,15 @@ namespace SnapDriveSnapIn
                 if (IsDisposed || scopeNode.bViewClosed)
                 {
                     LogUtility.WriteLog("PopulateControls:: Control already disposed");
+                    return;
+                }
+
+                // Null or empty input clears the tree and disables the status bar controls.
+                if (vdBuffer == null
+                    || vdBuffer.Count == 0)
+                {
+                    DiskTreeList.Nodes.Clear();
+                    DisableStatusBarControls();
                     return;
                 }
 

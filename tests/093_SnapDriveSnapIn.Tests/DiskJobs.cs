@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SDManagedInterfaces;
@@ -135,6 +136,34 @@ public class DiskJobs
                 OperationStatusTreeView tree = WizardJobs.Find<OperationStatusTreeView>(form);
                 Assert.Equal(1, tree.Nodes.Count);
                 Assert.Equal(2, tree.Nodes[0].Nodes.Count);
+            }
+        });
+    }
+
+    /// <summary>An empty disk list from a worker thread (a refresh that found no disks) is shown on the control's own thread.</summary>
+    [Fact]
+    public void DiskList_EmptyFromAWorkerThreadIsShownOnTheUiThread()
+    {
+        WizardJobs.OnUiThread(() =>
+        {
+            using (var form = new Form())
+            {
+                var ctrl = new SnapDriveDiskRootCtrl();
+                Func<string, FieldInfo> field = name => typeof(SnapDriveDiskRootCtrl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                field("scopeNode").SetValue(ctrl, new SnapDriveGenericNode());
+                var tabs = ((DevExpress.XtraTab.XtraTabControl)field("DiskRootTabControl").GetValue(ctrl)).TabPages;
+                foreach (var (name, i) in new[] { ("DiskDetailsTabPage", 0), ("SnapshotTabPage", 1), ("OperationStatusPage", 2), ("SpaceReclaimStatusPage", 3) })
+                    field(name).SetValue(ctrl, tabs[i]);
+                form.Controls.Add(ctrl);
+                form.Show();
+                var bar = (Control)field("ProgressBarCtrl").GetValue(ctrl);
+                bar.Visible = true;
+                int hiddenOn = 0;
+                bar.VisibleChanged += delegate { hiddenOn = Thread.CurrentThread.ManagedThreadId; };
+                var worker = new Thread(() => ctrl.PopulateControls(new List<VDInfo>()));
+                worker.Start();
+                while (worker.IsAlive) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.Equal(Thread.CurrentThread.ManagedThreadId, hiddenOn);
             }
         });
     }
