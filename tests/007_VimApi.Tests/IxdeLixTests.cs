@@ -95,6 +95,14 @@ public class IxdeLixTests
     }
 
     [Fact]
+    public void ListVMsFiltersOnTheTemplateFlag()
+    {
+        var client = LoggedIn();
+        Assert.Equal(2, client.ListVMs(false).Length);
+        Assert.Empty(client.ListVMs(true));
+    }
+
+    [Fact]
     public void ProgramStartsWithItsMainForm()
     {
         using (var x = new Xvfb())

@@ -838,8 +838,8 @@ namespace IxdeLix.VIClient
 		    pfSpecs = createPFSForVMs(_rootFolder);
 		    
 		    tmp = _service.RetrieveProperties(_propCol,pfSpecs);		    
-		    // The result keeps only VMs whose first returned property equals typ. Which property
-		    // is first (name or config.template) depends on server order.
+		    // The result keeps only VMs whose config.template equals typ. The order of the returned
+		    // properties (name, config.template) is up to the server, so the flag is found by name.
 		    res = new ObjectContent[2];
 		    
 		    
@@ -848,7 +848,7 @@ namespace IxdeLix.VIClient
 		    count=0;
 		    foreach (ObjectContent tmpVal in tmp) 
 		    {
-		        if (tmpVal.propSet[0].val.Equals(typ))
+		        if (Array.Find(tmpVal.propSet, p => p.name == "config.template").val.Equals(typ))
 		    	{	
 				    count=count+1;
 				}
@@ -860,7 +860,7 @@ namespace IxdeLix.VIClient
 			count=0;
 		    foreach (ObjectContent tmpVal in tmp) 
 			{
-				if (tmpVal.propSet[0].val.Equals(typ))
+				if (Array.Find(tmpVal.propSet, p => p.name == "config.template").val.Equals(typ))
 				{	
 					res[count] = tmpVal;	
 					count = count + 1;
