@@ -103,6 +103,13 @@ public class IxdeLixTests
     }
 
     [Fact]
+    public void ResourceFolderFindsTheHostFolder()
+    {
+        var client = LoggedIn();
+        Assert.Equal("ha-folder-host", client.GetResourceFolder("host").Value);
+    }
+
+    [Fact]
     public void ProgramStartsWithItsMainForm()
     {
         using (var x = new Xvfb())

@@ -1148,7 +1148,7 @@ namespace IxdeLix.VIClient
 			tSpecVisitFolders.skip = false;
 			// Slot 0 refers back to this spec by name, which lets the walk recurse. The named
 			// specs rp2rp and rp2vm are resolved by name inside the same filter.
-			tSpecVisitFolders.selectSet = new SelectionSpec[]{new SelectionSpec(), vmFolderTS, tSpecCR2Rp, tSpecRp2Rp, tSpecRp2Vm, tSpecCR2Host, tSpecCCR2Host, tSpecHs2Vm};
+			tSpecVisitFolders.selectSet = new SelectionSpec[]{new SelectionSpec(), vmFolderTS, tSpecDC2Host, tSpecCR2Rp, tSpecRp2Rp, tSpecRp2Vm, tSpecCR2Host, tSpecCCR2Host, tSpecHs2Vm};
 			tSpecVisitFolders.selectSet[0].name = tSpecVisitFolders.name;
 
 
