@@ -85,8 +85,8 @@ public class HL7SensorTests : IClassFixture<Receiver>
         Assert.Contains("Failed to set MSH fields", output);
     }
 
-    [Fact]
-    public void AckForAnotherControlIdIsFlagged()
+    /// <summary>Sends the message to a one-shot peer on a free port that answers with the given acknowledgment.</summary>
+    static string RunAgainstAck(string ack, string message)
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -97,13 +97,20 @@ public class HL7SensorTests : IClassFixture<Receiver>
                 var stream = client.GetStream();
                 while (stream.ReadByte() != 0x1C) { }
                 stream.ReadByte();
-                var ack = Encoding.ASCII.GetBytes("\x0bMSH|^~\\&|EHR|SOUTH|LAB|NORTH|202401011200||ACK|A1|P|2.5\rMSA|AA|OTHER\r\x1c\r");
-                stream.Write(ack, 0, ack.Length);
+                var bytes = Encoding.ASCII.GetBytes("\x0bMSH|^~\\&|EHR|SOUTH|LAB|NORTH|202401011200||ACK|A1|P|2.5\r" + ack + "\r\x1c\r");
+                stream.Write(bytes, 0, bytes.Length);
             }
         });
-        var output = Run(((IPEndPoint)listener.LocalEndpoint).Port, "MSH|^~\\&|LAB|NORTH|EHR|SOUTH|202401011200||ADT^A01|MSG0003|P|2.5\r");
+        var output = Run(((IPEndPoint)listener.LocalEndpoint).Port, message);
         peer.Wait();
         listener.Stop();
+        return output;
+    }
+
+    [Fact]
+    public void AckForAnotherControlIdIsFlagged()
+    {
+        var output = RunAgainstAck("MSA|AA|OTHER", "MSH|^~\\&|LAB|NORTH|EHR|SOUTH|202401011200||ADT^A01|MSG0003|P|2.5\r");
         Assert.Contains(Channel(1, 0), output);
         Assert.Contains(Channel(2, 2), output);
     }
@@ -111,22 +118,7 @@ public class HL7SensorTests : IClassFixture<Receiver>
     [Fact]
     public void ErrorAckWithoutErrSegmentReportsItsStatus()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var peer = Task.Run(() =>
-        {
-            using (var client = listener.AcceptTcpClient())
-            {
-                var stream = client.GetStream();
-                while (stream.ReadByte() != 0x1C) { }
-                stream.ReadByte();
-                var ack = Encoding.ASCII.GetBytes("\x0bMSH|^~\\&|EHR|SOUTH|LAB|NORTH|202401011200||ACK|A1|P|2.5\rMSA|AE|MSG0005|Patient unknown\r\x1c\r");
-                stream.Write(ack, 0, ack.Length);
-            }
-        });
-        var output = Run(((IPEndPoint)listener.LocalEndpoint).Port, "MSH|^~\\&|LAB|NORTH|EHR|SOUTH|202401011200||ADT^A01|MSG0005|P|2.5\r");
-        peer.Wait();
-        listener.Stop();
+        var output = RunAgainstAck("MSA|AE|MSG0005|Patient unknown", "MSH|^~\\&|LAB|NORTH|EHR|SOUTH|202401011200||ADT^A01|MSG0005|P|2.5\r");
         Assert.Contains(Channel(1, 1), output);
         Assert.Contains("<text>AE: Patient unknown</text>", output);
     }
