@@ -288,7 +288,6 @@ namespace IxdeLix.VIClient
 				// The cast throws for cards with another backing type, for example a distributed
 				// switch port backing.
 				VirtualEthernetCardNetworkBackingInfo netBack = (VirtualEthernetCardNetworkBackingInfo) netCard.backing;
-				ManagedObjectReference NICRef = netBack.network;
 				if (String.CompareOrdinal(netBack.deviceName,vonNetwork)==0)
 				{
 					//angepasste Netzkarte zurückliefern
